@@ -1,0 +1,8 @@
+#pragma warning disable 1591
+
+namespace ALRIDEX.Accelerator.Application.ReportService {
+    
+    
+}
+
+#pragma warning restore 1591

@@ -1,0 +1,16 @@
+namespace ALRIDEX.Accelerator.Common
+{
+    public enum CaptureType
+    {
+        NotSpecified = 0,
+        Search = 1,
+        Clean = 2,
+        Alert = 3,
+        AdHoc = 4,
+        /// <summary>
+        /// No member takes 5, and Policy sits apart at 99.
+        /// </summary>
+        GuaranteedSearch = 6,
+        Policy = 99
+    }
+}

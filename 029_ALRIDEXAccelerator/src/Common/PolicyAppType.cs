@@ -1,0 +1,12 @@
+namespace ALRIDEX.Accelerator.Common
+{
+    public enum PolicyAppType
+    {
+        /// <summary>
+        /// Range 510 to 512 lies between PolicyType (500s) and PolicyAction (520s).
+        /// </summary>
+        System = 510,
+        Unknown = 511,
+        Accelerator = 512
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+[Serializable] public abstract class Message
+	{
+		public Message()
+		{
+		}
+   
+		
+	}
