@@ -7,10 +7,18 @@ namespace ALRIDEX.Accelerator.Common
    /// </summary>
    public enum ATraceLevel
     {
+        /// <summary>
+        /// Errors fall under every threshold; the console and DTrace sinks leave them to the others.
+        /// </summary>
+        Error = -1,
         None = 0,
         High = 1,
         Medium = 2,
-        Low = 3
+        Low = 3,
+        /// <summary>
+        /// Lines that are never traced.
+        /// </summary>
+        Masked = 4
     }
 
     [ComVisible(false)]
