@@ -18,7 +18,9 @@ namespace LanneBex
             LICERR_EVENTLOG = 0x01,
             LICERR_CONSOLE = 0x02,
             LICERR_RETURN = 0x04,
-            LICERR_EVENTLOG_ERROR = 0x08
+            LICERR_EVENTLOG_ERROR = 0x08,
+            LIC_SERVER_INSTALL_MODE = 0x10,
+            LIC_ENABLE_POP_UPS = 0x20
         }
 
         unsafe private CLicense2* m_pLicense = null;
