@@ -1087,6 +1087,318 @@ namespace ALRIDEX.Accelerator.Messages {
             ADSync_Started_g = 554,
             
             ADSync_Started_u = 555,
+            
+            ECMMessageELAN0000EVLaunchReportError = 556,
+            
+            ECMMessageError4 = 557,
+            
+            ERROR_InvalidXMLDataFormat = 558,
+            
+            FAILED_TO_UPDATECUSTOMER = 559,
+            
+            InstallNothingToProcess = 560,
+            
+            Install_Config_Database_Failed = 561,
+            
+            Install_Config_Database_Populate_Failed = 562,
+            
+            Install_Config_File_Error = 563,
+            
+            Install_Creating_Install_DS_Failed = 564,
+            
+            Install_Customer_Database_Creation_Failed = 565,
+            
+            Install_UpgradeActions_Failed = 566,
+            
+            LicenseUtils_1148 = 1148,
+            
+            MON006 = 567,
+            
+            SYNC_FAILED_ON_DIRECTORY_SERVER_ERROR = 568,
+            
+            Schedule_DataLoadFailed = 569,
+            
+            Security_ErrorDeterminingCustodianManagerIsAdmin = 570,
+            
+            TargetsAddTargetEmailFailed = 571,
+            
+            TargetsGetTargetDSHasOrHadFailed = 572,
+            
+            TargetsUpdateFailed = 573,
+            
+            TaskManager_SQL_ERROR_ADD_TARGET_GROUP_DATASET = 574,
+            
+            ThreadProcUnhandledExpeption = 575,
+            
+            UNABLE_TO_SYNCHRONIZE_VAULT_STORES = 576,
+            
+            UPDATE_CUSTOMER = 577,
+            
+            AcceleratorCall = Security_Update,
+            
+            AcceleratorClient_Common_Miscellaneous_Error_SqlDataAdapterFillError = Common_InitializingErrors,
+            
+            AcceleratorClient_Common_Miscellaneous_Error_UpdateException = Common_UpdatingErrors,
+            
+            Accelerator_BrowsingDominoServer = Security_DominoUsers,
+            
+            Accelerator_SelectingDominoUsers = Security_DominoDBUsers,
+            
+            AddUser = Security_AddUser,
+            
+            ApplicationEventLogFull = EventLogFull,
+            
+            ArchiveRegistrationAlreadyRunning = ArchiveRegistrationThread_MulitpleInstanceError,
+            
+            ArchiveRegistrationArchiveFailed = ArchiveRegistrationThread_ArchiveRegistrationFail,
+            
+            ArchiveRegistrationArchiveNotFoundInOriginalList = ArchiveRegistrationThread_CanNotFindArchive,
+            
+            ArchiveRegistrationFailed = ArchiveRegistrationThread_Error,
+            
+            ArchiveRegistrationFailed_475 = ArchiveRegistrationThread_Error,
+            
+            ArchiveRegistrationGeneralError = ArchiveRegistrationThread_Registration_Error,
+            
+            ArchivingCA_478 = ArchiveRegistrationThread_Discovery,
+            
+            CacheTimerError = Common_GenericCacheExpiringItems,
+            
+            CacheTimerStartError = Common_GenericCacheStartExpiryTimer,
+            
+            CacheTimerStopError = Common_GenericCacheStopExpiryTimer,
+            
+            CfgGetConfigSettingsFailed = Common_GetConfigurationSettings,
+            
+            CheckForBackGroundSQLTasksError = Common_BackgroundQueueError,
+            
+            CheckPrincipal = Security_CheckPrincipals1,
+            
+            CheckPrincipals = Security_CheckPrincipals2,
+            
+            CollectionCA_477 = ArchiveRegistrationThread_Compliance,
+            
+            Common_Processing_MultiQueues_CreateThreads_Error = Common_MultiQueueCreateThreads,
+            
+            Common_Processing_MultiQueues_Enqueue_Error = Common_MultiQueuesEnqueue,
+            
+            Common_Processing_MultiQueues_ProcessQueue_Error = Common_MultiQueueProcessThread,
+            
+            Common_Processing_MultiQueues_QueueingThread_Error = Common_MultiQueueQueueingThread,
+            
+            Common_Processing_MultiQueues_Start_Error = Common_MultiQueuesStart,
+            
+            Common_Processing_Queueing_ProcessQueue_Error = Common_ProcessingQueueProcessThread,
+            
+            Common_Processing_Queueing_Queueing_Error = Common_ProcessingQueueQueueingThread,
+            
+            Customer_Get_Customers_To_Install_Upgraded_ERROR = Common_InitializingUpgradedCustomers,
+            
+            Customer_Get_DataBase_Info_ERROR = Common_InitializingCustomers,
+            
+            Customer_Get_Migration_DataBase_Info_ERROR = Common_FetchingMigrationData,
+            
+            Customer_Update_Customer_ERROR = Common_UpdatingCustomers,
+            
+            Customer_Update_Customer_Migration_ERROR = Common_UpdatingMigrationSettings,
+            
+            DSDelegateUpdateDSFailed = Common_UpdateConfigurationSettings,
+            
+            Dataload_Error_42 = Application_DataloadExportingData,
+            
+            DlLog = Application_DataloadGettingLog,
+            
+            ERR_00080_PerDeptCap_Failed = Application_VaultsApplyingCaps,
+            
+            ERR_00081_Internal_Error = Application_VaultsCheckingEnabled,
+            
+            ERR_00082_EnableVaultSelection_Failed = Application_VaultsEnabling,
+            
+            ERR_00083_GetVaultItems_Failed = Application_VaultsGettingUnresTrans,
+            
+            ERR_00084_GetVaults_Failed = Application_VaultsInitializing,
+            
+            ERR_00085_GetIndexServers_Failed = Application_VaultsInitializingIndexServers,
+            
+            ERR_00086_Purge_Failed = Application_VaultsPurgingSamples,
+            
+            ERR_00091_MoveResolved_Failed = Application_VaultsTransferringSamples,
+            
+            ERR_00092_VaultUpdate_Failed = Application_VaultsUpdating,
+            
+            ERR_00093_VaultUpdate_Failed = Application_VaultsUpdatingForStore,
+            
+            EVENT0044IMPORTERROR = Application_DataloadUploadingData,
+            
+            Execute_SQL_BackGroundCommandError = Common_BackgroundTaskExec,
+            
+            FailUpgradeInstallUnknownError = Application_InstallQCustomerProblem2,
+            
+            FailedAfterNumberRetries = Application_InstallQCustomerProblem1,
+            
+            GetSavesetIDsFailed = Application_TransResCheckingSaveSet,
+            
+            GetUserDetails = Security_GetUserDetails,
+            
+            HlpLoad = Application_HelpSearch,
+            
+            Install_Creating_Customer_Database_Failed = Application_InstallFailedCreateDatabase,
+            
+            Install_Customer_Database_SetDBOwner_Failed = Application_InstallFailedToChangeOwner,
+            
+            Install_Customer_Database_Update_Failed = Application_InstallFailedUpdateDatabase,
+            
+            Install_DB_Upgrade_MigrateServerConfigKeys_Failed = Application_InstallFailedMigradeServerKeys,
+            
+            Install_DB_Upgrade_MigrateTblConfigKeys_Failed = Application_InstallFailedMigradeTblConfigKeys,
+            
+            Install_DB_Upgrade_MigrateWebConfigKeys_Failed = Application_InstallFailedMigrateWebConfigKeys,
+            
+            Install_DB_Upgrade_RemoveKeysFromConfigFile_Failed = Application_InstallRemovingMigratedKeys,
+            
+            Install_GetComplianceSystemCaseID = Application_InstallFailedGetCaseID,
+            
+            Install_GetDiscoverySystemCaseID = Application_InstallFailedDiscoveryCaseID,
+            
+            Install_GetLiteDiscoverySystemCaseID = Application_InstallFailedLiteCaseID,
+            
+            Install_Unable_To_Get_License_File = Application_FailedToReadLicenseFile,
+            
+            Install_Unable_To_Update_License_File = Application_FailedToUpdateLicenseFile,
+            
+            Install_UpdateConfigurationKeys_Failed = Application_InstallUpdatingConfiguration,
+            
+            Install_UpgradeAnalyticsServerAppFileKeys = Application_InstallUpdatingServerAppConfig,
+            
+            Install_UpgradeConversationTaskFileKeys = Application_InstallUpdatingConversationAnalysisConfig,
+            
+            Install_UpgradeDirectorySyncTaskFileKeys = Application_InstallUpdatingDirectorySyncConfig,
+            
+            Install_UpgradeImportExportFileKeys = Application_InstallUpdatingImportExport,
+            
+            Install_UpgradeIngestorTaskFileKeys = Application_InstallUpdatingIngestorConfig,
+            
+            Install_V1DB_Upgrade_Start_Failed = Application_InstallFailedUpdateV1Database,
+            
+            IsPrincipal = Security_IsPrincipal,
+            
+            LicenseEmpty_442 = Application_NoLicenseFile,
+            
+            LoadPrincipal = Security_InitPrincipals,
+            
+            MOD_DATABASE_ACCOUNT_RETRIEVAL_ERROR = Common_Acc_Info_Fetch_Error,
+            
+            MOD_DATABASE_ACCOUNT_SAVING_ERROR = Common_Acc_Info_UpdateError,
+            
+            MON000 = Common_AddingPerformanceCounters,
+            
+            MON001 = Common_AddingPrefetchPerformanceCounter,
+            
+            MON002 = Common_ResetAllPerformanceCounters,
+            
+            MON003 = Common_DeletingPerformanceCounters,
+            
+            MON004 = Common_ResetingPerformanceCounters,
+            
+            MON005 = Common_CreatingPerformanceCounters,
+            
+            MON007 = Common_IncrementPrefetchPerformanceCounters,
+            
+            MON016 = Common_UpdateByPerformanceCounters,
+            
+            MarkingStatus = Application_MarkStGettingStatus,
+            
+            MarkingSystemStatus = Application_MarkStGettingSystemStatus,
+            
+            MarkingUserStatus = Application_MarkStGettingUserStatus,
+            
+            Msg00017 = AddressManager_TargetGroupEmailInitError,
+            
+            Msg00019 = AddressManager_TargetGroupsTargetInitError,
+            
+            ReportingCreateReportFailed = RepEngine_SSRS_CreateReport,
+            
+            ReportingCreateReportSnapshotFailed = RepEngine_SSRS_CreateReportSnapshot,
+            
+            ReportingDeleteReportFailed = RepEngine_SSRS_DeleteReport,
+            
+            ReportingDeleteReportParametersFailed = RepEngine_SSRS_DeleteP3Parameters,
+            
+            ReportingDeleteReportSnapshotFailed = RepEngine_SSRS_DeleteReportSnapshot,
+            
+            ReportingGetParameterValuesFailed = RepEngine_SSRS_RetrieveParamList,
+            
+            ReportingGetReportParametersFailed = RepEngine_SSRS_RetrieveReportParams,
+            
+            ReportingGetReportSnapshotsFailed = RepEngine_SSRS_RetrieveReportSnapshots,
+            
+            ReportingGetReportTemplatesFailed = RepEngine_SSRS_RetrieveReportTemplates,
+            
+            ReportingInitialisationFailed = RepEngine_SSRS_Init,
+            
+            ReportingInstallReportTemplatesFailed = RepEngine_SSRS_InstallReportTemplates,
+            
+            ReportingRefreshReportSnapshotFailed = RepEngine_SSRS_RefreshReportSnapshot,
+            
+            ReportingRegisterSnapshotStatusFailed = RepEngine_SSRS_RegisterReportStatus,
+            
+            ReportingRemoveSnapshotStatusFailed = RepEngine_SSRS_RemoveReportStatus,
+            
+            ReportingRenderReportSnapshotFailed = RepEngine_SSRS_RenderReportSnapshot,
+            
+            ReportingSaveReportParametersFailed = RepEngine_SSRS_SaveP3Parameters,
+            
+            ReportingSetMessageSourceFailed = RepEngine_RepEngine_SetSrcError,
+            
+            ReportingUnsupportedCustomerType = RepEngine_SSRS_UnknownCustomer,
+            
+            ReviewerTreeGetDSError = AddressManager_ReviewerTreeInitError,
+            
+            SQL_Script_Failed = Application_InstallExecutingScript,
+            
+            Schedule_CheckOfSQLAgentFailed = Common_ScheduleJobAgent,
+            
+            Schedule_DeleteDSFailed = Common_ScheduleDeletingSchedule,
+            
+            Schedule_UpdateDSFailed = Common_ScheduleUpdatingSchedule,
+            
+            StartQueuesFailed = Application_InstallQStarting,
+            
+            Sync_GetDS_Exception = Common_Directory_Sync_Fetch_Error,
+            
+            Sync_UpdateDS_Exception = Common_ErrorUpdatingDirectorySync,
+            
+            TargetsDeletionFailed = AddressManager_TargetDeleteError,
+            
+            TargetsGetTargetDSFailed = AddressManager_TargetInitError,
+            
+            TargetsGetTargetMailAddressFailed = AddressManager_TargetEmailInitError,
+            
+            TaskManager_SQL_ERROR_DELETE_TARGET_GROUP_DATASET = AddressManager_TargetGroupDeleteError,
+            
+            TaskManager_SQL_ERROR_FILL_TARGET_GROUP_DATASET = AddressManager_TargetGroupsInitError,
+            
+            TaskManager_SQL_ERROR_UPDATE_TARGET_GROUP_DATASET = AddressManager_TargetGroupUpdateError,
+            
+            Task_GetScheduleFailed = Common_ScheduleInitializingSchedules,
+            
+            TransactionResolverGlobalFailure = Application_TransResSaveSets,
+            
+            UNABLE_TO_RETRIEVE_VAULT_STORES = Application_VaultStoresList,
+            
+            UNPARSABLE_COMMAND_LINE = Common_TaskModuleParsingArguments,
+            
+            UNRETRIVABLE_PRINCIPAL_INFO = Common_TaskModuleCallerLoginDetails,
+            
+            UNRETRIVABLE_PRINCIPAL_NAME = Common_TaskModuleUserPrincipalName,
+            
+            UpdateLicenseFile_441 = Application_FailedToCopyLicenseFile,
+            
+            WAR_00087_VaultSynchronization_Failure = Application_VaultsSynchronizing,
+            
+            WebConfigurationGetDSFailed = Common_SettingsFetch,
+            
+            WebConfigurationUpdateDSFailed = Common_SettingsUpdate,
         }
     }
 }
