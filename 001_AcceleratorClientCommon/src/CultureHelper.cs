@@ -201,7 +201,7 @@ namespace Accelerator.Client.Common
                         }
                     }
 
-                    ATrace.WriteLine(this, ATraceLevel.Verbose,
+                    ATrace.WriteLine(this, ATraceLevel.Low,
                         "From ClickOnce URL: AlwaysUseDefaultCulture={0}, DefaultCulture='{1}'",
                         fixedCulture, defaultCulture);
 
@@ -214,7 +214,7 @@ namespace Accelerator.Client.Common
                     fixedCulture = ConfigFileAccess.GetBooleanValue("AlwaysUseDefaultCulture", false);
                     defaultCulture = ConfigFileAccess.GetStringValue("DefaultCulture", string.Empty);
 
-                    ATrace.WriteLine(this, ATraceLevel.Verbose,
+                    ATrace.WriteLine(this, ATraceLevel.Low,
                         "From Config file: AlwaysUseDefaultCulture={0}, DefaultCulture='{1}'",
                         fixedCulture, defaultCulture);
                 }
@@ -233,7 +233,7 @@ namespace Accelerator.Client.Common
                     currentCulture = new CultureInfo(defaultCulture, true);
                 }
 
-                ATrace.WriteLine(this, ATraceLevel.Verbose, "Derived default culture: '{0}' ({1})",
+                ATrace.WriteLine(this, ATraceLevel.Low, "Derived default culture: '{0}' ({1})",
                                  currentCulture == null ? "<null>" : currentCulture.Name,
                                  currentCulture == null ? "invalid culture name" : currentCulture.EnglishName);
             }
@@ -277,7 +277,7 @@ namespace Accelerator.Client.Common
 
                 if (info != null)
                 {
-                    ATrace.WriteLine(this, ATraceLevel.Verbose, "Using '{0}' ({1}) as Accelerator Culture", info.Name,
+                    ATrace.WriteLine(this, ATraceLevel.Low, "Using '{0}' ({1}) as Accelerator Culture", info.Name,
                                      info.EnglishName);
                     return info;
                 }

@@ -1055,7 +1055,7 @@ namespace Accelerator.Client.Common
             }
             catch (Exception ex)
             {
-                ATrace.WriteLine(ATraceLevel.fatal, ex);
+                ATrace.WriteLine(ATraceLevel.Error, ex);
                 //Value returned is empty indicates error.
                 valToRet = string.Empty;
             }

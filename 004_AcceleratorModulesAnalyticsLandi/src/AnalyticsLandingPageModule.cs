@@ -25,7 +25,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule
         /// <param name="param">param parameter</param>
         public override void StartUseCase(String secondaryUseCase, Object param)
         {
-            ATrace.WriteLine(this,ATraceLevel.verbose,"StartUseCase - Enter");
+            ATrace.WriteLine(this,ATraceLevel.Low,"StartUseCase - Enter");
 
             if(secondaryUseCase == "UC_Cases_Analytics")
             {
@@ -50,7 +50,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule
                 }
             }
 
-            ATrace.WriteLine(this,ATraceLevel.verbose,"StartUseCase - Exit");
+            ATrace.WriteLine(this,ATraceLevel.Low,"StartUseCase - Exit");
             
         }
 

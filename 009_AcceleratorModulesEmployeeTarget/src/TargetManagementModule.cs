@@ -35,7 +35,7 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule
                 case "UC_Custodians_CustodianManager":
                     // The timer is disposed on return, so the admin check is always logged with
                     // its timing, whichever value comes back.
-                    using (TraceTimer tracer = new TraceTimer(ATraceLevel.Info, "Checking Custodian Manager permission"))
+                    using (TraceTimer tracer = new TraceTimer(ATraceLevel.Medium, "Checking Custodian Manager permission"))
                     {
                         // IsDiscovery is tested first, so the service call is made only in
                         // discovery mode.

@@ -130,7 +130,7 @@ namespace Accelerator.Modules.ObjectExplorerModule
       }
       catch (Exception ex)
       {
-        ATrace.WriteLine(ATraceLevel.error, ex);
+        ATrace.WriteLine(ATraceLevel.Error, ex);
       }
     }
 

@@ -57,7 +57,7 @@ namespace Accelerator.Client.Review
 
                 if ((principals != null) && (principals.tblPrincipal.Rows.Count > 0))
                 {
-                    ATrace.WriteLine(this, ATraceLevel.FullDetail, "User can review on behalf of {0} other users.", principals.tblPrincipal.Rows.Count);
+                    ATrace.WriteLine(this, ATraceLevel.Low, "User can review on behalf of {0} other users.", principals.tblPrincipal.Rows.Count);
 
                     //-- We got someone to select from.  Add an entry for "Myself", sort it, and make it available.
                     //--
@@ -81,7 +81,7 @@ namespace Accelerator.Client.Review
                 }
                 else
                 {
-                    ATrace.WriteLine(this, ATraceLevel.FullDetail, "User can not review on behalf of anyone else.");
+                    ATrace.WriteLine(this, ATraceLevel.Low, "User can not review on behalf of anyone else.");
                 }
 
                 // If the list is empty, Delegates keeps any earlier value. When it has entries, a

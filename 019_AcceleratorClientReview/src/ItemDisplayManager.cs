@@ -178,7 +178,7 @@ namespace Accelerator.Client.Review
                     // item or attachment, the fetch is skipped and the Result stays null.
                     if ((data.ItemRow.DiscoveredItemID != m_itemToDisplay) || (data.AttachmentID != m_attachmentToDisplay))
                     {
-                        ATrace.WriteLine(this, ATraceLevel.MediumVerbose, "ItemDisplayManager_DoWork({0},{1}) - item no longer needed, so not fetching from server", data.ItemRow.DiscoveredItemID, data.AttachmentID);
+                        ATrace.WriteLine(this, ATraceLevel.Medium, "ItemDisplayManager_DoWork({0},{1}) - item no longer needed, so not fetching from server", data.ItemRow.DiscoveredItemID, data.AttachmentID);
                     }
                     else
                     {

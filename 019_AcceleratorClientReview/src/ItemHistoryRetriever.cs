@@ -113,7 +113,7 @@ namespace Accelerator.Client.Review
         private void GetItemHistory_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             // now that we are back - see if still applicable.
-            ATrace.WriteLine(this, ATraceLevel.Detailed, "GetItemHistory_RunWorkerCompleted()");
+            ATrace.WriteLine(this, ATraceLevel.Low, "GetItemHistory_RunWorkerCompleted()");
 
             if (e.Error != null)
             {
@@ -137,7 +137,7 @@ namespace Accelerator.Client.Review
             // the user could have changed the selection - in which case, return
             if (m_itemsToDisplay.GetHashCode() != result.Items.GetHashCode())
             {
-                ATrace.WriteLine(this, ATraceLevel.Detailed, "GetItemHistory_DoWork() - items no longer to be displayed, so discarding.");
+                ATrace.WriteLine(this, ATraceLevel.Low, "GetItemHistory_DoWork() - items no longer to be displayed, so discarding.");
                 return;
             }
 

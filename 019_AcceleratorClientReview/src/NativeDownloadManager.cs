@@ -65,7 +65,7 @@ namespace Accelerator.Client.Review
             }
             catch (Exception exc)
             {
-                ATrace.WriteLine(ATraceLevel.Warning, exc, "Failed to delete NSF file");
+                ATrace.WriteLine(ATraceLevel.High, exc, "Failed to delete NSF file");
             }
         }
 
@@ -145,11 +145,11 @@ namespace Accelerator.Client.Review
                         try
                         {
                             File.Delete(file);
-                            ATrace.WriteLine(this, ATraceLevel.Rarely, "Deleted temporary file {0}", file);
+                            ATrace.WriteLine(this, ATraceLevel.Low, "Deleted temporary file {0}", file);
                         }
                         catch (Exception exc)
                         {
-                            ATrace.WriteLine(this, ATraceLevel.Warning, exc, "Failed to delete temporary file " + file);
+                            ATrace.WriteLine(this, ATraceLevel.High, exc, "Failed to delete temporary file " + file);
                         }
                     }
                 }
@@ -214,7 +214,7 @@ namespace Accelerator.Client.Review
             }
             catch (Exception exc)
             {
-                ATrace.WriteLine(ATraceLevel.Warning, exc, "AssocIsDangerous failed");
+                ATrace.WriteLine(ATraceLevel.High, exc, "AssocIsDangerous failed");
                 // If the shell check cannot run, the type is treated as dangerous, so the browser
                 // path is taken.
                 return true;
@@ -253,7 +253,7 @@ namespace Accelerator.Client.Review
                 isDangerousFileType = fileNameExtInLower == ".exe" || fileNameExtInLower == ".com" || fileNameExtInLower == ".bat" || fileNameExtInLower == ".cmd" || IsShellDangerousExtension(fileNameExtInLower);
                 if (isDangerousFileType)
                 {
-                    ATrace.WriteLine(this, ATraceLevel.Warning, "OnViewOriginalItem: Item has dangerous extension ({0}), so using IE to launch indirectly.", fileNameExtInLower);
+                    ATrace.WriteLine(this, ATraceLevel.High, "OnViewOriginalItem: Item has dangerous extension ({0}), so using IE to launch indirectly.", fileNameExtInLower);
                     // A dangerous file is not run directly. It is passed, quoted, to the browser,
                     // which handles it as a download.
                     si.FileName = "iexplore";
@@ -266,9 +266,9 @@ namespace Accelerator.Client.Review
                 // ErrorDialog makes the shell show its own dialog when no program is associated
                 // with the file.
                 si.ErrorDialog = true;
-                ATrace.WriteLine(this, ATraceLevel.Warning, "OnViewOriginalItem: Starting process {0} {1}", si.FileName, si.Arguments);
+                ATrace.WriteLine(this, ATraceLevel.High, "OnViewOriginalItem: Starting process {0} {1}", si.FileName, si.Arguments);
                 m_model.ProcessStart(si);
-                ATrace.WriteLine(this, ATraceLevel.Rarely, "OnViewOriginalItem: Process started");
+                ATrace.WriteLine(this, ATraceLevel.Low, "OnViewOriginalItem: Process started");
             }
             catch (DominoLibrariesNotPresentException exc)
             {
@@ -452,7 +452,7 @@ namespace Accelerator.Client.Review
                 {
                     // Mutex doesn't exist, create it
                     dominoFileMutex = null;
-                    ATrace.WriteLine(ATraceLevel.Rarely, "Domino file mutex does not exist");
+                    ATrace.WriteLine(ATraceLevel.Low, "Domino file mutex does not exist");
                 }
 
                 // Mutex does not exist, create it and set clearDominoFile to delete domino file.
@@ -473,11 +473,11 @@ namespace Accelerator.Client.Review
                             }
                             catch (UnauthorizedAccessException uae)
                             {
-                                ATrace.WriteLine(ATraceLevel.Rarely, "{0} file cannot be accessed. Exception message: {1}", notesNSFFile, uae.Message);
+                                ATrace.WriteLine(ATraceLevel.Low, "{0} file cannot be accessed. Exception message: {1}", notesNSFFile, uae.Message);
                             }
                             catch(IOException ioe)
                             {
-                                ATrace.WriteLine(ATraceLevel.Rarely,"Cannot delete file '{0}'. Exception message: {1}", notesNSFFile, ioe.Message);
+                                ATrace.WriteLine(ATraceLevel.Low,"Cannot delete file '{0}'. Exception message: {1}", notesNSFFile, ioe.Message);
                             }
                         }
 

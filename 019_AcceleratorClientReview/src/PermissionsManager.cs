@@ -56,7 +56,7 @@ namespace Accelerator.Client.Review
                 {
                     if (ItemUtils.IsItemDeleted(item))
                     {
-                        ATrace.WriteLine(this, ATraceLevel.Info, "Item is deleted, so skipping.");
+                        ATrace.WriteLine(this, ATraceLevel.Medium, "Item is deleted, so skipping.");
                         continue;
                     }
 
@@ -262,7 +262,7 @@ namespace Accelerator.Client.Review
             var perms = m_casePermsCache.Get(key);
             if (perms != null)
             {
-                ATrace.WriteLine(this, ATraceLevel.FullVerbose, "Retrieved from cache for {0}.  Perms: {1}", key, perms);
+                ATrace.WriteLine(this, ATraceLevel.Low, "Retrieved from cache for {0}.  Perms: {1}", key, perms);
                 return perms;
             }
             else
@@ -277,7 +277,7 @@ namespace Accelerator.Client.Review
                     CaseEntity caseSummary = m_model.GetCaseSummary(caseID);
                     if (caseSummary == null)
                     {
-                        ATrace.WriteLine(this, ATraceLevel.Info, "!!WARNING!! Case summary not found for case {0}", caseID);
+                        ATrace.WriteLine(this, ATraceLevel.Medium, "!!WARNING!! Case summary not found for case {0}", caseID);
                         continue;
                     }
 
@@ -497,7 +497,7 @@ namespace Accelerator.Client.Review
             {
                 if (!m_perms.CanApplyBulkReviewAction(caseID, proxyID))
                 {
-                    ATrace.WriteLine(this, ATraceLevel.FullVerbose, 
+                    ATrace.WriteLine(this, ATraceLevel.Low, 
                         "Can't apply bulk review action in case {0}, so returning false.", caseID);
                     canBulkReviewAction = false;
                     break;
@@ -515,7 +515,7 @@ namespace Accelerator.Client.Review
             {
                 if (!m_perms.CanApplyAppraisalStatus(caseID, proxyID))
                 {
-                    ATrace.WriteLine(this, ATraceLevel.FullVerbose, "Can't appraise in case {0}, so returning false.", caseID);
+                    ATrace.WriteLine(this, ATraceLevel.Low, "Can't appraise in case {0}, so returning false.", caseID);
                     canAppraiseInAllCases = false;
                     break;
                 }

@@ -102,7 +102,7 @@ namespace Accelerator.Client.Review
             bool found = m_escalationReviewers.TryGetValue(caseID, out reviewers);
             if (!found)
             {
-                ATrace.WriteLine(this, ATraceLevel.DataTransfer, "Fetching escalation reviewers for case {0} from server", caseID);
+                ATrace.WriteLine(this, ATraceLevel.Low, "Fetching escalation reviewers for case {0} from server", caseID);
                 using (new TraceTimer("RBOCases.GetUsersWithPermissionsInCase"))
                 {
                     // Whatever the server returns is cached as is, and the trace below reads its
@@ -115,10 +115,10 @@ namespace Accelerator.Client.Review
             }
             else
             {
-                ATrace.WriteLine(this, ATraceLevel.DataTransfer, "Using cached escalation reviewers for case {0}", caseID);
+                ATrace.WriteLine(this, ATraceLevel.Low, "Using cached escalation reviewers for case {0}", caseID);
             }
 
-            ATrace.WriteLine(this, ATraceLevel.DataTransfer, "GetEscalationReviewers({0}) - returning {1} escalation reviewers", caseID, reviewers.tblPrincipal.Rows.Count);
+            ATrace.WriteLine(this, ATraceLevel.Low, "GetEscalationReviewers({0}) - returning {1} escalation reviewers", caseID, reviewers.tblPrincipal.Rows.Count);
 
             return reviewers;
         }

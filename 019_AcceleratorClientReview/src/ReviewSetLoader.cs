@@ -129,7 +129,7 @@ namespace Accelerator.Client.Review
             if (!m_viewModel.FetchSortOrder.Equals(m_viewModel.ItemSetSortOrder))
             {
                 // Sort the item set
-                ATrace.WriteLine(this, ATraceLevel.Info, "Review set loaded, but must be sorted before use.");
+                ATrace.WriteLine(this, ATraceLevel.Medium, "Review set loaded, but must be sorted before use.");
                 System.Collections.Generic.List<SortOrder> fullSortOrder = ItemSortUtils.GetFullSortOrder(m_viewModel.ItemSetSortOrder);
                 using (TraceTimer timer = new TraceTimer("RBOItems.SortItemSet"))
                 {

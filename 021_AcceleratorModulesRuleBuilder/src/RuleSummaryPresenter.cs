@@ -106,7 +106,7 @@ namespace Accelerator.Modules.RuleBuilder
             {
                 if (ruleBuilderWorker.IsBusy)
                 {
-                    ATrace.WriteLine(this, ATraceLevel.Verbose, "OnActiveObjectChanged - Rulebuilder background worker thread is busy canceling it.");
+                    ATrace.WriteLine(this, ATraceLevel.Low, "OnActiveObjectChanged - Rulebuilder background worker thread is busy canceling it.");
                     ruleBuilderWorker.CancelAsync();
                     return;
                 }
@@ -149,7 +149,7 @@ namespace Accelerator.Modules.RuleBuilder
             {
                 if (ruleBuilderWorker.IsBusy)
                 {
-                    ATrace.WriteLine(this, ATraceLevel.Verbose, "OnViewReady - Rulebuilder background worker thread is busy canceling it.");
+                    ATrace.WriteLine(this, ATraceLevel.Low, "OnViewReady - Rulebuilder background worker thread is busy canceling it.");
                     ruleBuilderWorker.CancelAsync();
                     return;
                 }

@@ -28,7 +28,7 @@ namespace Accelerator.Modules.RuleBuilder
         /// <param name="param"></param>
         public override void StartUseCase(string secondaryUseCase, object param)
         {
-            ATrace.WriteLine(this, ATraceLevel.Info, "StartUseCase - Enter");
+            ATrace.WriteLine(this, ATraceLevel.Medium, "StartUseCase - Enter");
            
             // Use cases other than the two rule builder names fall through and do nothing here.
             switch (secondaryUseCase)
@@ -53,7 +53,7 @@ namespace Accelerator.Modules.RuleBuilder
             }
 
 
-            ATrace.WriteLine(this, ATraceLevel.Info, "StartUseCase - Exit");
+            ATrace.WriteLine(this, ATraceLevel.Medium, "StartUseCase - Exit");
         }
 
         /// <summary>

@@ -596,7 +596,7 @@ namespace ALRIDEX.Accelerator.AddressManager
 
 				if (prin == null)
 				{
-					ATrace.WriteLine(ATraceLevel.Highest, "Current Caller Thread identidy: " + Thread.CurrentPrincipal.Identity.Name);
+					ATrace.WriteLine(ATraceLevel.Low, "Current Caller Thread identidy: " + Thread.CurrentPrincipal.Identity.Name);
 					throw new Exception("The remoting call has not been set with the Window login details of the caller");
 				}
 

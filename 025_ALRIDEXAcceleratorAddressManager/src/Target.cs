@@ -1659,7 +1659,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
 				}
 				
 				TimeSpan duration = DateTime.UtcNow - start;
-				ATrace.WriteLine(this, ATraceLevel.Debug, "Retrieved email addresses for group(s) {0}, target(s) {1} in {2} hours {3} minutes {4} seconds {5} milliseconds", GroupIDList, TargetIDList, duration.Hours, duration.Minutes, duration.Seconds, duration.Milliseconds);
+				ATrace.WriteLine(this, ATraceLevel.Low, "Retrieved email addresses for group(s) {0}, target(s) {1} in {2} hours {3} minutes {4} seconds {5} milliseconds", GroupIDList, TargetIDList, duration.Hours, duration.Minutes, duration.Seconds, duration.Milliseconds);
 			} 
 			catch(Exception Ex) 
 			{
@@ -2075,7 +2075,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
 			}
 			catch (Exception e)
 			{
-				ATrace.WriteLine(ATraceLevel.Critical, "Exception in AddressManager.Target.ActivateDeactivate : {0}", e.Message);
+				ATrace.WriteLine(ATraceLevel.Error, "Exception in AddressManager.Target.ActivateDeactivate : {0}", e.Message);
 				throw;
 			}
 		}
@@ -2106,7 +2106,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
 			{
 				// Errors are traced but not rethrown, so the caller never learns that deactivation
 				// failed.
-				ATrace.WriteLine(ATraceLevel.Critical, "Exception in AddressManager.Target.DeactivateDeadUsersAndGroups : {0}", e.Message);
+				ATrace.WriteLine(ATraceLevel.Error, "Exception in AddressManager.Target.DeactivateDeadUsersAndGroups : {0}", e.Message);
 			}
 		}
 

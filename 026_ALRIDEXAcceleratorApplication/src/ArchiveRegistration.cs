@@ -146,7 +146,7 @@ namespace ALRIDEX.Accelerator.Application
             // Messages to put in the trace file
             #region Trace
 
-            ATrace.WriteLine(ATraceLevel.Information, "ArchiveRegistration: Starting the Archive Registration Thread with the following settings:" +
+            ATrace.WriteLine(ATraceLevel.Medium, "ArchiveRegistration: Starting the Archive Registration Thread with the following settings:" +
                                                         "\r\n\t- After the service starts, wait {0} minutes before starting the registration task" +
                                                         "\r\n\t- Check for registration work every {1} minutes" +
                                                         "\r\n\t- Archive Registration batch size: {2}" +
@@ -314,7 +314,7 @@ namespace ALRIDEX.Accelerator.Application
 
             try
             {
-                ATrace.WriteLine(ATraceLevel.Information, "ArchiveRegistration: Starting Archive Registration thread");
+                ATrace.WriteLine(ATraceLevel.Medium, "ArchiveRegistration: Starting Archive Registration thread");
 
                 int waitReturn = 0;
                 // Wait on the stop event for the timeout (which we
@@ -353,7 +353,7 @@ namespace ALRIDEX.Accelerator.Application
                                                     FailedException);
                     }
 
-                    ATrace.WriteLine(ATraceLevel.Information, "ArchiveRegistration: End Archive Registration: Next run " + DateTime.Now.AddMinutes(ArchiveRegistrationThreadCheckingPeriodMinutes).ToLongTimeString());
+                    ATrace.WriteLine(ATraceLevel.Medium, "ArchiveRegistration: End Archive Registration: Next run " + DateTime.Now.AddMinutes(ArchiveRegistrationThreadCheckingPeriodMinutes).ToLongTimeString());
 
                     // Sleep here for the specified number of minutes... Check for the
                     // event to be signalled also
@@ -377,7 +377,7 @@ namespace ALRIDEX.Accelerator.Application
                                             e);
             }
 
-            ATrace.WriteLine(ATraceLevel.Information, "ArchiveRegistration: Stopping Customer Synchronisation thread");
+            ATrace.WriteLine(ATraceLevel.Medium, "ArchiveRegistration: Stopping Customer Synchronisation thread");
 
             AlreadyRunning = false;
         }
@@ -412,7 +412,7 @@ namespace ALRIDEX.Accelerator.Application
         /// </summary>
         private void DoArchiveRegistration()
         {
-            ATrace.WriteLine(ATraceLevel.Information,  "ArchiveRegistration: Start Archive Registration with the following settings:" +
+            ATrace.WriteLine(ATraceLevel.Medium,  "ArchiveRegistration: Start Archive Registration with the following settings:" +
                                                         "\r\n\t- Batch size:{0}" +
                                                         "\r\n\t- Consumer ID: {1}",
                                                            ArchiveRegistrationBatchSize,
@@ -422,7 +422,7 @@ namespace ALRIDEX.Accelerator.Application
             // Callback failures are logged and swallowed so that a bad subscriber cannot stop the
             // run.
             try { if (RegistrationStartCallBack != null) RegistrationStartCallBack(); }
-            catch { ATrace.WriteLine(ATraceLevel.Information, "ArchiveRegistration: Failed to call the Start CallBack"); }
+            catch { ATrace.WriteLine(ATraceLevel.Medium, "ArchiveRegistration: Failed to call the Start CallBack"); }
 
             try
             {
@@ -448,11 +448,11 @@ namespace ALRIDEX.Accelerator.Application
 
                             if (ArchiveToUpdateDS == null || ArchiveToUpdateDS.Archive.Rows.Count == 0)
                             {
-                                ATrace.WriteLine(ATraceLevel.Information, "ArchiveRegistration: No archives to update");
+                                ATrace.WriteLine(ATraceLevel.Medium, "ArchiveRegistration: No archives to update");
                             }
                             else
                             {
-                                ATrace.WriteLine(ATraceLevel.Information, "ArchiveRegistration: Need to update {0} archives", ArchiveToUpdateDS.Archive.Rows.Count);
+                                ATrace.WriteLine(ATraceLevel.Medium, "ArchiveRegistration: Need to update {0} archives", ArchiveToUpdateDS.Archive.Rows.Count);
 
                                 #endregion
 
@@ -470,13 +470,13 @@ namespace ALRIDEX.Accelerator.Application
                     }
                     else
                     {
-                        ATrace.WriteLine(ATraceLevel.Warning, "ArchiveRegistration: the Archive Registration ran less than {0} second ago, request to re-registered will be ignored", this.MinimunPeriodBetweenTwoRegistrationSecond);
+                        ATrace.WriteLine(ATraceLevel.High, "ArchiveRegistration: the Archive Registration ran less than {0} second ago, request to re-registered will be ignored", this.MinimunPeriodBetweenTwoRegistrationSecond);
                     }
                 }
             }
             catch
             {
-                ATrace.WriteLine(ATraceLevel.Information, "ArchiveRegistration: Archive Registration failed");
+                ATrace.WriteLine(ATraceLevel.Medium, "ArchiveRegistration: Archive Registration failed");
                 throw;
             }
 
@@ -484,9 +484,9 @@ namespace ALRIDEX.Accelerator.Application
             // is not called.
             Running = false;
             try { if (RegistrationEndCallBack != null) RegistrationEndCallBack(); }
-            catch { ATrace.WriteLine(ATraceLevel.Information, "ArchiveRegistration: Failed to call the Start CallBack"); }
+            catch { ATrace.WriteLine(ATraceLevel.Medium, "ArchiveRegistration: Failed to call the Start CallBack"); }
             
-            ATrace.WriteLine(ATraceLevel.Information, "ArchiveRegistration: End Archive Registration");
+            ATrace.WriteLine(ATraceLevel.Medium, "ArchiveRegistration: End Archive Registration");
         }
 
         
@@ -545,7 +545,7 @@ namespace ALRIDEX.Accelerator.Application
                         // EV is not available, start writing to log and preparing for skip archive registration call for this DC,
                         // and continue with next DC available
                         EV_Unavailable = true;
-                        ATrace.WriteLine(ATraceLevel.Warning, "ArchiveRegistration: The EV Directory service on '{0}' is not responding at the moment, registration for this site will be postpone until the next Archive registration run.", Archive.DirectoryServer);
+                        ATrace.WriteLine(ATraceLevel.High, "ArchiveRegistration: The EV Directory service on '{0}' is not responding at the moment, registration for this site will be postpone until the next Archive registration run.", Archive.DirectoryServer);
                     }
                 }
 
@@ -603,7 +603,7 @@ namespace ALRIDEX.Accelerator.Application
             {
                 string XMLstr = XML.ToString();
 
-                ATrace.WriteLine(ATraceLevel.Information, "ArchiveRegistration: Sending XML To EV\r\n\t- Directory: {0}\r\n\t- ConsumerID: {1}\r\n\t- Number of Archives:{2}\r\n\t- Command:{3}\r\n\t- XML:{4} ",
+                ATrace.WriteLine(ATraceLevel.Medium, "ArchiveRegistration: Sending XML To EV\r\n\t- Directory: {0}\r\n\t- ConsumerID: {1}\r\n\t- Number of Archives:{2}\r\n\t- Command:{3}\r\n\t- XML:{4} ",
                                                              DirectoryServer,
                                                              consumerID,
                                                              Archives.Count,
@@ -624,7 +624,7 @@ namespace ALRIDEX.Accelerator.Application
                     }
                     ArchiveRegistrationDS RegistrationResult = new ArchiveRegistrationDS();
 
-                    ATrace.WriteLine(ATraceLevel.Information, "ArchiveRegistration: Receiving XML From EV XML:{0} ", retXML);
+                    ATrace.WriteLine(ATraceLevel.Medium, "ArchiveRegistration: Receiving XML From EV XML:{0} ", retXML);
 
                     XmlDocument Resultxml = new XmlDocument();
                     Resultxml.LoadXml(retXML);

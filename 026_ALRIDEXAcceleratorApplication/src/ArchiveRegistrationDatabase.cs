@@ -66,7 +66,7 @@ namespace ALRIDEX.Accelerator.Application
 			}
 			catch (Exception err)
 			{
-				ATrace.WriteLine(ATraceLevel.Minimal, "ArchiveRegistration: Failed to retrieve archives to update from database: {0}", err.Message);
+				ATrace.WriteLine(ATraceLevel.High, "ArchiveRegistration: Failed to retrieve archives to update from database: {0}", err.Message);
 				AcceleratorEvent.LogError(EventMessageID.ArchiveRegistrationFailed_475, err);
 				// Rethrown after logging so a caller never works from a partly filled data set.
 				throw;
@@ -118,11 +118,11 @@ namespace ALRIDEX.Accelerator.Application
             }
 			catch (Exception err)
 			{
-				ATrace.WriteLine(ATraceLevel.Minimal, "ArchiveRegistration: Failed to get the consumer id: {0}", err.Message);
+				ATrace.WriteLine(ATraceLevel.High, "ArchiveRegistration: Failed to get the consumer id: {0}", err.Message);
 				AcceleratorEvent.LogError(EventMessageID.ArchiveRegistrationFailed_475, err);
 				throw;
 			}
-			ATrace.WriteLine(ATraceLevel.Detail, "ArchiveRegistration: consumer id: {0}", guid);
+			ATrace.WriteLine(ATraceLevel.Low, "ArchiveRegistration: consumer id: {0}", guid);
 			return guid;
 		}
 

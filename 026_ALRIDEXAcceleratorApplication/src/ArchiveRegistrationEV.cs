@@ -41,7 +41,7 @@ namespace ALRIDEX.Accelerator.Application
 			}
 			catch (Exception err)
 			{
-				ATrace.WriteLine(ATraceLevel.Minimal, "ArchiveRegistration: Failed to Add Interest: {0}", err.Message);
+				ATrace.WriteLine(ATraceLevel.High, "ArchiveRegistration: Failed to Add Interest: {0}", err.Message);
 				AcceleratorEvent.LogError(EventMessageID.ArchiveRegistrationFailed_475, err);
 				throw;
 			}
@@ -77,7 +77,7 @@ namespace ALRIDEX.Accelerator.Application
 
 			catch (Exception err)
 			{
-				ATrace.WriteLine(ATraceLevel.Minimal, "ArchiveRegistration: Failed to Remove Interest: {0}", err.Message);
+				ATrace.WriteLine(ATraceLevel.High, "ArchiveRegistration: Failed to Remove Interest: {0}", err.Message);
 				AcceleratorEvent.LogError(EventMessageID.ArchiveRegistrationFailed_475, err);
 				throw;
 			}
@@ -96,7 +96,7 @@ namespace ALRIDEX.Accelerator.Application
 			}
 			catch (Exception err)
 			{
-				ATrace.WriteLine(ATraceLevel.Minimal, "ArchiveRegistration: Failed to  get archives marked for interest: {0}", err.Message);
+				ATrace.WriteLine(ATraceLevel.High, "ArchiveRegistration: Failed to  get archives marked for interest: {0}", err.Message);
 				AcceleratorEvent.LogError(EventMessageID.ArchiveRegistrationFailed_475, err);
 				throw;
 			}
@@ -113,7 +113,7 @@ namespace ALRIDEX.Accelerator.Application
 			}
 			catch (Exception err)
 			{
-				ATrace.WriteLine(ATraceLevel.Minimal, "ArchiveRegistration: Failed to interest for archives: {0}", err.Message);
+				ATrace.WriteLine(ATraceLevel.High, "ArchiveRegistration: Failed to interest for archives: {0}", err.Message);
 				AcceleratorEvent.LogError(EventMessageID.ArchiveRegistrationFailed_475, err);
 				throw;
 			}

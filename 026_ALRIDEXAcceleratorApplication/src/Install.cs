@@ -132,7 +132,7 @@ namespace ALRIDEX.Accelerator.Application {
     }
 
     public void UploadReportTemplates(string ServerName, int TimeOut, string UserName, string Password) {
-      using (TraceTimer timer = new TraceTimer(ATraceLevel.Detail, "ServerReports Timer: Load all templates: ServerName {0} TimeOut {1} UserName {2}", ServerName, TimeOut, UserName)) {
+      using (TraceTimer timer = new TraceTimer(ATraceLevel.Low, "ServerReports Timer: Load all templates: ServerName {0} TimeOut {1} UserName {2}", ServerName, TimeOut, UserName)) {
         AppConfig.ReportServer = ServerName;
         SSRS.Server = ServerName;
         AppConfig.ReportServerTimeOut = TimeOut;
@@ -148,7 +148,7 @@ namespace ALRIDEX.Accelerator.Application {
 
         foreach (String uiCulture in uiCultures) {
           if (discoveryServiceInstalledOnThisMachine) {
-            using (TraceTimer timerDetail = new TraceTimer(ATraceLevel.Detail, "ServerReports Timer: Load templates for Application {0} Language {1} from {2}",
+            using (TraceTimer timerDetail = new TraceTimer(ATraceLevel.Low, "ServerReports Timer: Load templates for Application {0} Language {1} from {2}",
                                                            "Discovery", uiCulture, discoveryReportsPath)) {
               server.InstallReportTemplates(discoveryReportsPath + @"\" +
                                             LocalisationHelper.GetLanguageFolderFromUICultureWithoutEN(uiCulture),
@@ -157,7 +157,7 @@ namespace ALRIDEX.Accelerator.Application {
           }
           if (complianceServiceInstalledOnThisMachine) {
             using (TraceTimer timerDetail =
-              new TraceTimer(ATraceLevel.Detail, "ServerReports Timer: Load templates for Application {0} Language {1} from {2}", "Compliance",
+              new TraceTimer(ATraceLevel.Low, "ServerReports Timer: Load templates for Application {0} Language {1} from {2}", "Compliance",
                              uiCulture, complianceReportsPath)) {
               server.InstallReportTemplates(complianceReportsPath + @"\" +
                                             LocalisationHelper.GetLanguageFolderFromUICultureWithoutEN(uiCulture),
@@ -832,7 +832,7 @@ namespace ALRIDEX.Accelerator.Application {
           cmdHistTrackConfig.CommandTimeout = cmdHistTrackConfig.Connection.ConnectionTimeout;
           cmdHistTrackConfig.Transaction = myTran;
           cmdHistTrackConfig.ExecuteNonQuery();
-          ATrace.WriteLine(this, ATraceLevel.Information, string.Format("Set history tracking on for CM"));
+          ATrace.WriteLine(this, ATraceLevel.Medium, string.Format("Set history tracking on for CM"));
         }
         // Version 0 always fills the daylight-saving table on a fresh install.
         PopulateDTSDataTable(0, myConnection, myTran);
@@ -883,7 +883,7 @@ namespace ALRIDEX.Accelerator.Application {
 
       SqlConnection myConnection = null;
       try {
-        ATrace.WriteLine(this, ATraceLevel.Information, "Getting Customer GUID from tblConfig");
+        ATrace.WriteLine(this, ATraceLevel.Medium, "Getting Customer GUID from tblConfig");
         myConnection = new SqlConnection(DSN);
         myConnection.Open();
         SqlCommand command = new SqlCommand("usp_CustomerGUID_Insert_Select", myConnection);
@@ -893,7 +893,7 @@ namespace ALRIDEX.Accelerator.Application {
         CustomerGUID = new Guid(command.ExecuteScalar().ToString());
       }
       catch (Exception ex) {
-        ATrace.WriteLine(this, ATraceLevel.Information, ex);
+        ATrace.WriteLine(this, ATraceLevel.Medium, ex);
       }
       finally {
         if (myConnection != null) {
@@ -908,7 +908,7 @@ namespace ALRIDEX.Accelerator.Application {
     void UpdateDatabaseVersion(string DSN, string Version) {
       SqlConnection myConnection = null;
       try {
-        ATrace.WriteLine(this, ATraceLevel.Information, "Updating Database version to {0}", Version);
+        ATrace.WriteLine(this, ATraceLevel.Medium, "Updating Database version to {0}", Version);
         myConnection = new SqlConnection(DSN);
         myConnection.Open();
         SqlCommand command = new SqlCommand("usp_Version_upd", myConnection);
@@ -920,7 +920,7 @@ namespace ALRIDEX.Accelerator.Application {
         command.ExecuteNonQuery();
       }
       catch (Exception ex) {
-        ATrace.WriteLine(this, ATraceLevel.Information, ex);
+        ATrace.WriteLine(this, ATraceLevel.Medium, ex);
       }
       finally {
         if (myConnection != null) {
@@ -932,7 +932,7 @@ namespace ALRIDEX.Accelerator.Application {
     }
 
     void ModifyNewDADatabase(SqlConnection conn, SqlTransaction aTrans) {
-      ATrace.WriteLine(this, ATraceLevel.Information, "Modifying new DA database");
+      ATrace.WriteLine(this, ATraceLevel.Medium, "Modifying new DA database");
 
       SqlCommand command = new SqlCommand("usp_DAReviewMarks_Update", conn);
       command.Transaction = aTrans;
@@ -1050,7 +1050,7 @@ namespace ALRIDEX.Accelerator.Application {
 
           if (versionHistoryRecords == null
               || versionHistoryRecords.Rows.Count == 0) {
-            ATrace.WriteLine(this, ATraceLevel.Information,
+            ATrace.WriteLine(this, ATraceLevel.Medium,
                "Customer may be at pre SP2 version. No version history record found.");
 
             return true;
@@ -1059,27 +1059,27 @@ namespace ALRIDEX.Accelerator.Application {
           versionHistoryId = versionHistoryRecords[0].VersionID;
           float checkPointVersion =
             float.Parse(versionHistoryRecords[0].CheckPointVersion);
-          ATrace.WriteLine(this, ATraceLevel.Information,
+          ATrace.WriteLine(this, ATraceLevel.Medium,
               "Checkpoint version = {0}, Product version = {1}",
                checkPointVersion, ProductVersion);
 
           // Only the first history row is checked. A checkpoint older than this build needs a full
           // upgrade, and an equal or newer one does not.
           if (checkPointVersion < ProductVersion) {
-            ATrace.WriteLine(this, ATraceLevel.Information,
+            ATrace.WriteLine(this, ATraceLevel.Medium,
                "A newer build is being used, a full customer upgrade is required");
 
             return true;
           }
           else {
-            ATrace.WriteLine(this, ATraceLevel.Information,
+            ATrace.WriteLine(this, ATraceLevel.Medium,
                "Build being used is the same, a full customer upgrade is not required");
 
             return false;
           }
         }
         catch (SqlException ex) {
-          ATrace.WriteLine(this, ATraceLevel.Information, ex);
+          ATrace.WriteLine(this, ATraceLevel.Medium, ex);
           throw;
         }
       }
@@ -1275,14 +1275,14 @@ namespace ALRIDEX.Accelerator.Application {
             MigrateConfigurationSettings(theCustomerRow, systemCaseID, myConnection, myTran);
           }
 
-          ATrace.WriteLine(this, ATraceLevel.Information, string.Format("Disabling database triggers"));
+          ATrace.WriteLine(this, ATraceLevel.Medium, string.Format("Disabling database triggers"));
           // Database triggers are switched off before the versioned scripts run. The triggers
           // script near the end of this block puts them back.
           SqlCommand cmdDisableTriggers = new SqlCommand("EXEC Util_DisableAllDatabaseTriggers", myConnection);
           cmdDisableTriggers.CommandTimeout = cmdDisableTriggers.Connection.ConnectionTimeout;
           cmdDisableTriggers.Transaction = myTran;
           cmdDisableTriggers.ExecuteNonQuery();
-          ATrace.WriteLine(this, ATraceLevel.Information, string.Format("Database triggers disabled"));
+          ATrace.WriteLine(this, ATraceLevel.Medium, string.Format("Database triggers disabled"));
 
           // These exact float comparisons skip the V5 scripts for databases stamped 5.03 or 5.04.
           // Both values come from float.Parse of the stored text, so they match only when the
@@ -1342,7 +1342,7 @@ namespace ALRIDEX.Accelerator.Application {
             cmdQueueCleanup.CommandTimeout = cmdQueueCleanup.Connection.ConnectionTimeout;
             cmdQueueCleanup.Transaction = myTran;
             cmdQueueCleanup.ExecuteNonQuery();
-            ATrace.WriteLine(this, ATraceLevel.Information, string.Format("Executed usp_Search_Queues_Cleanup_TmpUtil"));
+            ATrace.WriteLine(this, ATraceLevel.Medium, string.Format("Executed usp_Search_Queues_Cleanup_TmpUtil"));
           }
           if (vCur < 7.1F) {
             RunScript(DatabaseFileV7, cmdTran, theCustomerRow.CustomerID);
@@ -1428,7 +1428,7 @@ namespace ALRIDEX.Accelerator.Application {
           if (theCustomerRow.Type == (int)CustomerType.Compliance || theCustomerRow.Type == (int)CustomerType.eDiscovery) {
             RunScript(NotificationTriggerFile, cmdTran, theCustomerRow.CustomerID);
             // just to notify the grids call a procedure
-            ATrace.WriteLine(this, ATraceLevel.Information, "exec usp_DiscoveredItemSummary_Recalculate");
+            ATrace.WriteLine(this, ATraceLevel.Medium, "exec usp_DiscoveredItemSummary_Recalculate");
             // The recalculation procedure takes 0 for Compliance and 1 for eDiscovery.
             string str_sql = string.Format("exec usp_DiscoveredItemSummary_Recalculate {0}",
                                            theCustomerRow.Type == (int)CustomerType.Compliance ? "0" : "1");
@@ -1460,7 +1460,7 @@ namespace ALRIDEX.Accelerator.Application {
 
         }
         else {
-          ATrace.WriteLine(ATraceLevel.Information,
+          ATrace.WriteLine(ATraceLevel.Medium,
               "Customer state is {0}. Not performing DA schema upgrade",
               ((CustomerState)theCustomerRow.State).ToString());
         }
@@ -1475,7 +1475,7 @@ namespace ALRIDEX.Accelerator.Application {
           cmdDBOwner.ExecuteNonQuery();
         }
         catch (System.Exception ex) {
-          ATrace.WriteLine(this, ATraceLevel.Information, ALRIDEX.Accelerator.Messages.Resources.EventMessageText(EventMessageID.Install_Customer_Database_SetDBOwner_Failed), myConnection.DataSource, TasksModuleInfo.ServiceWindowIdentity().Name, ex);
+          ATrace.WriteLine(this, ATraceLevel.Medium, ALRIDEX.Accelerator.Messages.Resources.EventMessageText(EventMessageID.Install_Customer_Database_SetDBOwner_Failed), myConnection.DataSource, TasksModuleInfo.ServiceWindowIdentity().Name, ex);
           AcceleratorEvent.LogWarning(EventMessageID.Install_Customer_Database_SetDBOwner_Failed, new object[] {
             myConnection.DataSource, TasksModuleInfo.ServiceWindowIdentity().Name, ex
           });
@@ -1512,7 +1512,7 @@ namespace ALRIDEX.Accelerator.Application {
         // eDiscovery customers also get the dynamic schema upgrade. It is given the pre-upgrade
         // version, vCur, so it can work out what to change.
         if (theCustomerRow.Type == (int)CustomerType.eDiscovery) {
-          ATrace.WriteLine(ATraceLevel.Information, "Starting dynamic schema upgrade...");
+          ATrace.WriteLine(ATraceLevel.Medium, "Starting dynamic schema upgrade...");
           if (customer != null)
             customer.UpdateState(theCustomerRow.CustomerID, CustomerState.AnalyticsUpgrading, ALRIDEX.Accelerator.Messages.AcceleratorApplicationResource.AnalyticsUpgrading);
           DynamicSchemaUpgrader schemaUpgrader =
@@ -1640,26 +1640,26 @@ namespace ALRIDEX.Accelerator.Application {
       try {
         Customer customerConfigComponent = new ALRIDEX.Accelerator.Configuration.Customer();
         CustomerDS dsWebConfig = customerConfigComponent.GetCustomerMigrationDS(customer.CustomerID);
-        ATrace.WriteLine(this, ATraceLevel.Information, "Got customer migration DS. {0} rows.", dsWebConfig.CustomerMigration.Count);
+        ATrace.WriteLine(this, ATraceLevel.Medium, "Got customer migration DS. {0} rows.", dsWebConfig.CustomerMigration.Count);
         // The saved web.config XML is cleared after its settings are stored, so a second upgrade
         // does not migrate it again.
         if (dsWebConfig.CustomerMigration.Count > 0 && !dsWebConfig.CustomerMigration[0].IsWebConfigXmlNull()) {
-          ATrace.WriteLine(this, ATraceLevel.Information, "WebConfigXML exists");
+          ATrace.WriteLine(this, ATraceLevel.Medium, "WebConfigXML exists");
           XmlDocument xmldConfig = new XmlDocument();
           xmldConfig.XmlResolver = null;
           xmldConfig.LoadXml(dsWebConfig.CustomerMigration[0].WebConfigXml);
-          ATrace.WriteLine(this, ATraceLevel.Information, "Loaded WebConfig XML");
+          ATrace.WriteLine(this, ATraceLevel.Medium, "Loaded WebConfig XML");
           ALRIDEX.Accelerator.Common.ConfigSettingsDS dsConfigInfo = GetMigratedConfigKeySettings(customer, systemCaseID, xmldConfig);
-          ATrace.WriteLine(this, ATraceLevel.Information, "Mapped the settings");
+          ATrace.WriteLine(this, ATraceLevel.Medium, "Mapped the settings");
           ALRIDEX.Accelerator.Common.ConfigSettings configSettingsComponent = new ALRIDEX.Accelerator.Common.ConfigSettings();
           configSettingsComponent.UpdateDS(dsConfigInfo);
-          ATrace.WriteLine(this, ATraceLevel.Information, "Updated the settings");
+          ATrace.WriteLine(this, ATraceLevel.Medium, "Updated the settings");
           dsWebConfig.CustomerMigration[0].SetWebConfigXmlNull();
-          ATrace.WriteLine(this, ATraceLevel.Information, "Set the XML to NULL");
+          ATrace.WriteLine(this, ATraceLevel.Medium, "Set the XML to NULL");
           // The XML column is set to null with -1 as the extra argument to
           // UpdateCustomerMigrationDS.
           customerConfigComponent.UpdateCustomerMigrationDS(dsWebConfig, -1);
-          ATrace.WriteLine(this, ATraceLevel.Information, "Updated the MigrationDS");
+          ATrace.WriteLine(this, ATraceLevel.Medium, "Updated the MigrationDS");
         }
       }
       catch (Exception ex) {
@@ -1685,7 +1685,7 @@ namespace ALRIDEX.Accelerator.Application {
           ALRIDEX.Accelerator.Common.ConfigSettingsDS dsConfigInfo = GetMigratedConfigKeySettings(customer, systemCaseID, xmldConfig);
           ALRIDEX.Accelerator.Common.ConfigSettings configSettingsComponent = new ALRIDEX.Accelerator.Common.ConfigSettings();
           configSettingsComponent.UpdateDS(dsConfigInfo, false);
-          ATrace.WriteLine(this, ATraceLevel.Information, "Saved migrated settings");
+          ATrace.WriteLine(this, ATraceLevel.Medium, "Saved migrated settings");
 
           // Migrate the CA custom attribute mapping and extraction, or the blank search criteria import file settings
           Hashtable toFiles = new Hashtable(3);
@@ -1704,7 +1704,7 @@ namespace ALRIDEX.Accelerator.Application {
 
             if (configXmlFile.Exists) {
               xmldConfig.Load(configFileName);
-              ATrace.WriteLine(this, ATraceLevel.Information, "Loaded customer file: {0}", configFileName);
+              ATrace.WriteLine(this, ATraceLevel.Medium, "Loaded customer file: {0}", configFileName);
               string strXML = null;
               using (StringWriter strWriter = new StringWriter()) {
                 XmlTextWriter xmlWriter = new XmlTextWriter(strWriter);
@@ -1713,11 +1713,11 @@ namespace ALRIDEX.Accelerator.Application {
               }
               // The whole XML file is stored as the value of the custom conversion setting.
               dsFiles.Settings.AddSettingsRow(customer.CustomerID, systemCaseID, 1, Convert.ToInt32(entry.Key), strXML, "Name", "", -1, -1, -1, -1, true, "", DateTime.UtcNow, -1, "", false, 1);
-              ATrace.WriteLine(this, ATraceLevel.Information, "Added customer file to DS: {0}", configFileName);
+              ATrace.WriteLine(this, ATraceLevel.Medium, "Added customer file to DS: {0}", configFileName);
             }
           }
           configSettingsComponent.UpdateDS(dsFiles);
-          ATrace.WriteLine(this, ATraceLevel.Information, "Saved customer files");
+          ATrace.WriteLine(this, ATraceLevel.Medium, "Saved customer files");
 
           // Strip out most keys from ACCELERATOR.EXE.CONFIG (all bar the ones required to connect to the DB, and settings to let EV version upgrades to continue working)
           {
@@ -1774,11 +1774,11 @@ namespace ALRIDEX.Accelerator.Application {
             if (newConfigInfo != null) {
               // Blank date values are skipped rather than stored as invalid dates.
               if ((int)newConfigInfo["TypeID"] == (int)ConfigValueType.Date && value != null && value.Trim() == "") {
-                ATrace.WriteLine(this, ATraceLevel.Information, "Skipping tblConfig entry {0}, as it is a blank date.", key);  // Due to bug #K1038-2HB-R2KM in V5.12 and below
+                ATrace.WriteLine(this, ATraceLevel.Medium, "Skipping tblConfig entry {0}, as it is a blank date.", key);  // Due to bug #K1038-2HB-R2KM in V5.12 and below
               }
               else {
                 dsConfigInfo.Settings.AddSettingsRow(customer.CustomerID, systemCaseID, 1, Convert.ToInt32(newConfigInfo[1]), value, key, "", 1, 1, 1, 1, true, "", DateTime.UtcNow, 0, "", false, 1);
-                ATrace.WriteLine(this, ATraceLevel.Information, "Migrating key from tblConfig: '{0}' Value = '{1}'", key, value);
+                ATrace.WriteLine(this, ATraceLevel.Medium, "Migrating key from tblConfig: '{0}' Value = '{1}'", key, value);
               }
             }
           }
@@ -1789,7 +1789,7 @@ namespace ALRIDEX.Accelerator.Application {
           StringBuilder inList = new StringBuilder(500);
           // Only the keys that migrated are deleted from tblConfig, so unmapped keys stay there.
           foreach (ALRIDEX.Accelerator.Common.ConfigSettingsDS.SettingsRow row in dsConfigInfo.Settings) {
-            ATrace.WriteLine(this, ATraceLevel.Information, "Removing key '{0}' from tblConfig.", row.Name);
+            ATrace.WriteLine(this, ATraceLevel.Medium, "Removing key '{0}' from tblConfig.", row.Name);
             inList.AppendFormat("'{0}',", QuoteLiteral(row.Name));
           }
           string theInList = inList.ToString();
@@ -1830,11 +1830,11 @@ namespace ALRIDEX.Accelerator.Application {
             // header" and "Bate Number header text" share one ID, so whichever appears first in
             // the file wins.
             if (dsConfigInfo.Settings.FindByConfigurationID(id) == null) {
-              ATrace.WriteLine(ATraceLevel.Information, "Migrating key from WebConfig: '" + key + "' Value = '" + value.ToString() + '"');
+              ATrace.WriteLine(ATraceLevel.Medium, "Migrating key from WebConfig: '" + key + "' Value = '" + value.ToString() + '"');
               dsConfigInfo.Settings.AddSettingsRow(customer.CustomerID, systemCaseID, 1, id, value, key, "", 1, 1, 1, 1, true, "", DateTime.UtcNow, 0, "", false, 1);
             }
             else {
-              ATrace.WriteLine(ATraceLevel.Information, "Duplicate key found in WebConfig, ignoring: '" + key + "' Value = '" + value.ToString() + '"');
+              ATrace.WriteLine(ATraceLevel.Medium, "Duplicate key found in WebConfig, ignoring: '" + key + "' Value = '" + value.ToString() + '"');
             }
           }
         }
@@ -1888,7 +1888,7 @@ namespace ALRIDEX.Accelerator.Application {
           existingValueAttribute = xmldConfig.SelectSingleNode(@"/configuration/appSettings/add[@key='" + addKey.Attributes["key"].Value.ToString() + "']");
           if (existingValueAttribute != null && keysToLeave.IndexOf(existingValueAttribute.Attributes["key"].Value.ToUpper()) == -1) {
             parentNode.RemoveChild(existingValueAttribute);
-            ATrace.WriteLine(this, ATraceLevel.Information, "Removing key from Config: {0} --> {1} = {2}", addKey.Name, addKey.Attributes["key"].Value, addKey.Attributes["value"].Value);
+            ATrace.WriteLine(this, ATraceLevel.Medium, "Removing key from Config: {0} --> {1} = {2}", addKey.Name, addKey.Attributes["key"].Value, addKey.Attributes["value"].Value);
           }
         }
 
@@ -2877,7 +2877,7 @@ namespace ALRIDEX.Accelerator.Application {
         return true;
       }
       catch (Exception exDA) {
-        ATrace.WriteLine(ATraceLevel.Information, exDA, "Failed to connect to directory server on {0}", directoryMachine);
+        ATrace.WriteLine(ATraceLevel.Medium, exDA, "Failed to connect to directory server on {0}", directoryMachine);
         return false;
       }
       finally {
@@ -2937,7 +2937,7 @@ namespace ALRIDEX.Accelerator.Application {
       int iLine = 0;
       bool empty = true;
       try {
-        ATrace.WriteLine(this, ATraceLevel.Information, "Starting Script '{0}'.", ScriptName);
+        ATrace.WriteLine(this, ATraceLevel.Medium, "Starting Script '{0}'.", ScriptName);
         FileStream aFileStream = new FileStream(ScriptName, FileMode.Open, System.IO.FileAccess.Read);
         StreamReader aReader = new StreamReader(aFileStream);
         vSql = "";
@@ -2957,7 +2957,7 @@ namespace ALRIDEX.Accelerator.Application {
                 customer.UpdateInfo(CustomerID,
                                     string.Format(ALRIDEX.Accelerator.Messages.AcceleratorApplicationResource.Install_ScriptExecuting,
                                                   ScriptName, iLine));
-              ATrace.WriteLine(this, ATraceLevel.Debug, "Script: {0} executing line {1}", ScriptName, iLine);
+              ATrace.WriteLine(this, ATraceLevel.Low, "Script: {0} executing line {1}", ScriptName, iLine);
               CMD.ExecuteNonQuery();
               vSql = "";
               empty = false;
@@ -2976,7 +2976,7 @@ namespace ALRIDEX.Accelerator.Application {
             customer.UpdateInfo(CustomerID,
                                 string.Format(ALRIDEX.Accelerator.Messages.AcceleratorApplicationResource.Install_ScriptExecuting,
                                               ScriptName, iLine));
-          ATrace.WriteLine(this, ATraceLevel.Debug, "Script: {0} executing line {1}", ScriptName, iLine);
+          ATrace.WriteLine(this, ATraceLevel.Low, "Script: {0} executing line {1}", ScriptName, iLine);
           CMD.ExecuteNonQuery();
           vSql = "";
           empty = false;
@@ -2987,10 +2987,10 @@ namespace ALRIDEX.Accelerator.Application {
             customer.UpdateInfo(CustomerID,
                                 string.Format(ALRIDEX.Accelerator.Messages.AcceleratorApplicationResource.Install_ScriptEmpty,
                                               ScriptName));
-          ATrace.WriteLine(this, ATraceLevel.Information, "Script '{0}' is empty", ScriptName);
+          ATrace.WriteLine(this, ATraceLevel.Medium, "Script '{0}' is empty", ScriptName);
         }
         else {
-          ATrace.WriteLine(this, ATraceLevel.Information, "End Script '{0}'.", ScriptName);
+          ATrace.WriteLine(this, ATraceLevel.Medium, "End Script '{0}'.", ScriptName);
         }
         aReader.Close();
       }
@@ -3021,7 +3021,7 @@ namespace ALRIDEX.Accelerator.Application {
       // Extract state of CMD for later restore
       CommandType oldCommandType = CMD.CommandType;
 
-      ATrace.WriteLine(ATraceLevel.Detail, "Starting XML Configuration Files.");
+      ATrace.WriteLine(ATraceLevel.Low, "Starting XML Configuration Files.");
       // Setup the SQL to execute to update an XML file
       if (CMD.Parameters.Count > 0)
         throw new System.Exception("Expecting no SQL parameters on (re-used) SQL command");
@@ -3055,13 +3055,13 @@ namespace ALRIDEX.Accelerator.Application {
             // or "true". Any other case or value, or no attribute, skips it. In Install mode every
             // file is pushed.
             if (mode == RunXMLFilesMode.Update && xmlUpdate != @"yes" && xmlUpdate != "1" && xmlUpdate != "true") {
-              ATrace.WriteLine(ATraceLevel.Detail, "Omitting file {0} according to the manifest. Update value: {1}", xmlFileName, xmlUpdate);
+              ATrace.WriteLine(ATraceLevel.Low, "Omitting file {0} according to the manifest. Update value: {1}", xmlFileName, xmlUpdate);
               continue;
             }
             // XML files come from the CustomerSpecificDefaults language folder under the process's
             // current directory, not under the executable's folder.
             String xmlFilePath = System.Environment.CurrentDirectory + @"\" + CustomerSpecificDefaultsPathName + @"\" + LocalisationHelper.GetLanguageFolderFromUICulture(LanguageID) + @"\";
-            ATrace.WriteLine(ATraceLevel.Information, "Pushing XML configuration file: {0} from {1}", xmlFileName, xmlFilePath);
+            ATrace.WriteLine(ATraceLevel.Medium, "Pushing XML configuration file: {0} from {1}", xmlFileName, xmlFilePath);
 
             // Read in the file to memory
             FileStream aFileStream = new FileStream(xmlFilePath + xmlFileName, FileMode.Open, FileAccess.Read);
@@ -3077,7 +3077,7 @@ namespace ALRIDEX.Accelerator.Application {
             CMD.ExecuteNonQuery();
           } // end if Start Element
         } // end While
-        ATrace.WriteLine(ATraceLevel.Detail, "End XML Configuration Files.");
+        ATrace.WriteLine(ATraceLevel.Low, "End XML Configuration Files.");
       }
       catch (Exception ex) {
         AcceleratorEvent.LogError(EventMessageID.SQL_Script_Failed,
@@ -3147,11 +3147,11 @@ namespace ALRIDEX.Accelerator.Application {
       CommandType oldCommandType = CMD.CommandType;
       string oldCommandText = CMD.CommandText;
 
-      ATrace.WriteLine(this, ATraceLevel.Information, "Starting view refresh");
+      ATrace.WriteLine(this, ATraceLevel.Medium, "Starting view refresh");
       CMD.CommandText = "[Util_RefreshViews]";
       CMD.CommandType = CommandType.StoredProcedure;
       CMD.ExecuteNonQuery();
-      ATrace.WriteLine(this, ATraceLevel.Information, "Completed view refresh");
+      ATrace.WriteLine(this, ATraceLevel.Medium, "Completed view refresh");
       CMD.CommandText = oldCommandText;
       CMD.CommandType = oldCommandType;
     }
@@ -3213,7 +3213,7 @@ namespace ALRIDEX.Accelerator.Application {
             newKey.Attributes.Append(AttributeKey);
             newKey.Attributes.Append(AttributeValue);
             existingValue.AppendChild(newKey);
-            ATrace.WriteLine(this, ATraceLevel.Debug, "Adding '{0}' --> {1} = {2}", addKey.Name, addKey.Attributes["key"].Value, addKey.Attributes["value"].Value);
+            ATrace.WriteLine(this, ATraceLevel.Low, "Adding '{0}' --> {1} = {2}", addKey.Name, addKey.Attributes["key"].Value, addKey.Attributes["value"].Value);
           }
         }
 
@@ -3261,7 +3261,7 @@ namespace ALRIDEX.Accelerator.Application {
 
       string config = "\\AnalyticsIngesterTask.exe.config";
       config = Path.GetDirectoryName(System.AppDomain.CurrentDomain.SetupInformation.ConfigurationFile) + config;
-      ATrace.WriteLine(ATraceLevel.Detail, config);
+      ATrace.WriteLine(ATraceLevel.Low, config);
 
       try {
         // Only upgrade if you can find it
@@ -3287,7 +3287,7 @@ namespace ALRIDEX.Accelerator.Application {
 
       string config = "\\AnalyticsServerApp.exe.config";
       config = Path.GetDirectoryName(System.AppDomain.CurrentDomain.SetupInformation.ConfigurationFile) + config;
-      ATrace.WriteLine(ATraceLevel.Detail, config);
+      ATrace.WriteLine(ATraceLevel.Low, config);
 
       try {
         // Only upgrade if you can find it

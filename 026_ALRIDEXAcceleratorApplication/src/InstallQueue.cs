@@ -258,7 +258,7 @@ namespace ALRIDEX.Accelerator.Application
                         
                         row.State = (int)newState;
                         row.Info = "Status Reset";
-                        ATrace.WriteLine(ATraceLevel.Information, "Resetting the status of customer ID: {0} from {1} to {2}", row.CustomerID, previousState, newState);
+                        ATrace.WriteLine(ATraceLevel.Medium, "Resetting the status of customer ID: {0} from {1} to {2}", row.CustomerID, previousState, newState);
                
                         doupdate = true;
                     }

@@ -178,7 +178,7 @@ namespace ALRIDEX.Accelerator.Application
 			{
 				// XML that cannot be parsed is only traced. Any policies added before the parse
 				// failure are kept.
-				ATrace.WriteLine(this, ATraceLevel.StepsAndErrors, xmlexc,"Unable to parse policy XML. Policy XML will be disregarded : {0}", PoliciesXML);
+				ATrace.WriteLine(this, ATraceLevel.Medium, xmlexc,"Unable to parse policy XML. Policy XML will be disregarded : {0}", PoliciesXML);
 			}
 		}
 	
@@ -200,7 +200,7 @@ namespace ALRIDEX.Accelerator.Application
 				// empty string is returned, rather than a shortened list.
 				if (polxml.Length > 2000)
 				{ // Set here for what ever reason the PolicyXML length maybe
-					ATrace.WriteLine(this, ATraceLevel.ProcessingSummaries, "Had to crop {0} XML character {1} element policy list.", polxml.Length, m_PolicyIDs.Count );
+					ATrace.WriteLine(this, ATraceLevel.Medium, "Had to crop {0} XML character {1} element policy list.", polxml.Length, m_PolicyIDs.Count );
 					return "";
 				}
 				return polxml.ToString();
@@ -326,7 +326,7 @@ namespace ALRIDEX.Accelerator.Application
 			{
 				if (this.m_SessionPolicyDS.PolStat.Count == 0)
 				{	// No policies added - nothing to update
-					ATrace.WriteLine(this, ATraceLevel.Detailed, "Skipped policy stats update, no policies updated.");
+					ATrace.WriteLine(this, ATraceLevel.Low, "Skipped policy stats update, no policies updated.");
 					return;
 				}
 				StringWriter polstatwriter = new StringWriter();
@@ -357,7 +357,7 @@ namespace ALRIDEX.Accelerator.Application
 					cnn.Close();
 				}
 
-				ATrace.WriteLine(this, ATraceLevel.ProcessingSummaries, "Updated policy usage stats with {0} policies.", this.m_SessionPolicyDS.PolStat.Count);
+				ATrace.WriteLine(this, ATraceLevel.Medium, "Updated policy usage stats with {0} policies.", this.m_SessionPolicyDS.PolStat.Count);
 				// The statistics are cleared only after a successful update. If the update fails,
 				// the counts stay in memory and are sent on the next call.
 				this.m_SessionPolicyDS.PolStat.Clear();
@@ -417,7 +417,7 @@ namespace ALRIDEX.Accelerator.Application
 			{
 				cnn.Close();
 			}
-			ATrace.WriteLine(this, ATraceLevel.ProcessingSummaries, "{0} Policies (re)read from the database.", this.m_SessionPolicyDS.tblPolicy.Count);
+			ATrace.WriteLine(this, ATraceLevel.Medium, "{0} Policies (re)read from the database.", this.m_SessionPolicyDS.tblPolicy.Count);
 			return;
 		}
 

@@ -101,7 +101,7 @@ namespace ALRIDEX.Accelerator.Application
             try
             {
                 string reportTemplatesPath = "";
-                using (TraceTimer timer = new TraceTimer(ATraceLevel.debug, "ServerReports Timer: Initialisation of the Load of templates for Application {0} Language {1} from {2}", new object[] { applicationType, language, reportPath }))
+                using (TraceTimer timer = new TraceTimer(ATraceLevel.Low, "ServerReports Timer: Initialisation of the Load of templates for Application {0} Language {1} from {2}", new object[] { applicationType, language, reportPath }))
                 {
                     try
                     {
@@ -129,7 +129,7 @@ namespace ALRIDEX.Accelerator.Application
 
                 foreach (string reportTemplate in reportTemplates)
                 {
-                    using (TraceTimer timer2 = new TraceTimer(ATraceLevel.debug, "ServerReports Timer: Loading template {3} for Application {0} Language {1} from {2}", new object[] { applicationType, language, reportPath, reportTemplate }))
+                    using (TraceTimer timer2 = new TraceTimer(ATraceLevel.Low, "ServerReports Timer: Loading template {3} for Application {0} Language {1} from {2}", new object[] { applicationType, language, reportPath, reportTemplate }))
                     {
                         FileStream fs = File.OpenRead(reportTemplate);
 
@@ -152,7 +152,7 @@ namespace ALRIDEX.Accelerator.Application
                         {
                             foreach (ALRIDEX.Accelerator.Application.ReportService.Warning warning in warnings)
                             {
-                                ATrace.WriteLine(this, ATraceLevel.warning, AcceleratorApplicationResource.Reporting_ReportTemplateInstallWarning_Text, reportName, warning.Message);
+                                ATrace.WriteLine(this, ATraceLevel.High, AcceleratorApplicationResource.Reporting_ReportTemplateInstallWarning_Text, reportName, warning.Message);
                             }
                         }
 
@@ -524,7 +524,7 @@ namespace ALRIDEX.Accelerator.Application
                         parameter.ValidValues[0] = new ValidValueEntity();
                         parameter.ValidValues[0].Label = (parameter.Name == "StartDate") ? "Start Date" : "Optional Start Date";
                         string sD = startDate.ToString(format, culture);
-                        ATrace.WriteLine(ATraceLevel.debug, "Start Date received from client: {0} date converted to ISO8601 format: {1} and passed to the report", startDate, sD);
+                        ATrace.WriteLine(ATraceLevel.Low, "Start Date received from client: {0} date converted to ISO8601 format: {1} and passed to the report", startDate, sD);
                         parameter.ValidValues[0].Value = sD;
                     }
                     if (parameter.Name == "EndDate" || parameter.Name == "OptEndDate")
@@ -533,7 +533,7 @@ namespace ALRIDEX.Accelerator.Application
                         parameter.ValidValues[0] = new ValidValueEntity();
                         parameter.ValidValues[0].Label = (parameter.Name == "EndDate") ? "End Date" : "Optional End Date";
                         string eD = endDate.ToString(format, culture);
-                        ATrace.WriteLine(ATraceLevel.debug, "ServerReports: End Date received from client: {0} date converted to ISO8601 format: {1} and passed to the report", endDate, eD);
+                        ATrace.WriteLine(ATraceLevel.Low, "ServerReports: End Date received from client: {0} date converted to ISO8601 format: {1} and passed to the report", endDate, eD);
                         parameter.ValidValues[0].Value = eD;
                     }
                     if (parameter.Name == "ReportID")
@@ -740,7 +740,7 @@ namespace ALRIDEX.Accelerator.Application
         {
             ReportThreads.List.Add(((ReportThreadParameters)threadParams).snapshotID, System.Threading.Thread.CurrentThread);
             DateTime timer = DateTime.UtcNow;
-            ATrace.WriteLine(this, ATraceLevel.debug, AcceleratorApplicationResource.Reporting_ReportThreadStart_Text, ((ReportThreadParameters)threadParams).reportName, ((ReportThreadParameters)threadParams).snapshotID);
+            ATrace.WriteLine(this, ATraceLevel.Low, AcceleratorApplicationResource.Reporting_ReportThreadStart_Text, ((ReportThreadParameters)threadParams).reportName, ((ReportThreadParameters)threadParams).snapshotID);
             try
             {
                 ALRIDEX.Accelerator.Application.ReportService.Warning[] warnings;
@@ -749,7 +749,7 @@ namespace ALRIDEX.Accelerator.Application
                 {
                     foreach (ALRIDEX.Accelerator.Application.ReportService.Warning warning in warnings)
                     {
-                        ATrace.WriteLine(this, ATraceLevel.warning, AcceleratorApplicationResource.Reporting_ReportThreadWarning_Text, ((ReportThreadParameters)threadParams).reportName, ((ReportThreadParameters)threadParams).snapshotID, warning.Message);
+                        ATrace.WriteLine(this, ATraceLevel.High, AcceleratorApplicationResource.Reporting_ReportThreadWarning_Text, ((ReportThreadParameters)threadParams).reportName, ((ReportThreadParameters)threadParams).snapshotID, warning.Message);
                     }
                 }
 
@@ -764,7 +764,7 @@ namespace ALRIDEX.Accelerator.Application
                             snapshotRendered = true;
                             RegisterSnapshotStatus(((ReportThreadParameters)threadParams).reportName, ((ReportThreadParameters)threadParams).snapshotID, history.HistoryID, DateTime.UtcNow, ReportStatusEnum.Success, AcceleratorApplicationResource.Reporting_ReportSuccess_Text, history.Size);
                             TimeSpan runningTime = DateTime.UtcNow - timer;
-                            ATrace.WriteLine(this, ATraceLevel.debug, AcceleratorApplicationResource.Reporting_ReportThreadSuccess_Text, ((ReportThreadParameters)threadParams).reportName, ((ReportThreadParameters)threadParams).snapshotID, runningTime.TotalMinutes);
+                            ATrace.WriteLine(this, ATraceLevel.Low, AcceleratorApplicationResource.Reporting_ReportThreadSuccess_Text, ((ReportThreadParameters)threadParams).reportName, ((ReportThreadParameters)threadParams).snapshotID, runningTime.TotalMinutes);
                             break;
                         }
                     }
@@ -774,7 +774,7 @@ namespace ALRIDEX.Accelerator.Application
                 {
                     RegisterSnapshotStatus(((ReportThreadParameters)threadParams).reportName, ((ReportThreadParameters)threadParams).snapshotID, null, DateTime.UtcNow, ReportStatusEnum.Failed, AcceleratorApplicationResource.Reporting_ReportFailed_Text, 0);
                     TimeSpan runningTime = DateTime.UtcNow - timer;
-                    ATrace.WriteLine(this, ATraceLevel.fatal, AcceleratorApplicationResource.Reporting_ReportThreadFailed_Text, ((ReportThreadParameters)threadParams).reportName, ((ReportThreadParameters)threadParams).snapshotID, runningTime.TotalMinutes);
+                    ATrace.WriteLine(this, ATraceLevel.Error, AcceleratorApplicationResource.Reporting_ReportThreadFailed_Text, ((ReportThreadParameters)threadParams).reportName, ((ReportThreadParameters)threadParams).snapshotID, runningTime.TotalMinutes);
                 }
             }
             catch (Exception ex)
@@ -784,13 +784,13 @@ namespace ALRIDEX.Accelerator.Application
                 if (ex is ThreadAbortException)
                 {
                     RegisterSnapshotStatus(((ReportThreadParameters)threadParams).reportName, ((ReportThreadParameters)threadParams).snapshotID, null, DateTime.UtcNow, ReportStatusEnum.Deleted, null, 0);
-                    ATrace.WriteLine(this, ATraceLevel.fatal, AcceleratorApplicationResource.Reporting_ReportThreadStopped_Text, ((ReportThreadParameters)threadParams).reportName, ((ReportThreadParameters)threadParams).snapshotID);
+                    ATrace.WriteLine(this, ATraceLevel.Error, AcceleratorApplicationResource.Reporting_ReportThreadStopped_Text, ((ReportThreadParameters)threadParams).reportName, ((ReportThreadParameters)threadParams).snapshotID);
                 }
                 else
                 {
                     RegisterSnapshotStatus(((ReportThreadParameters)threadParams).reportName, ((ReportThreadParameters)threadParams).snapshotID, null, DateTime.UtcNow, ReportStatusEnum.Failed, ex.Message, 0);
                     TimeSpan runningTime = DateTime.UtcNow - timer;
-                    ATrace.WriteLine(this, ATraceLevel.fatal, ex, AcceleratorApplicationResource.Reporting_ReportThreadFailed_Text, ((ReportThreadParameters)threadParams).reportName, ((ReportThreadParameters)threadParams).snapshotID, runningTime.TotalMinutes);
+                    ATrace.WriteLine(this, ATraceLevel.Error, ex, AcceleratorApplicationResource.Reporting_ReportThreadFailed_Text, ((ReportThreadParameters)threadParams).reportName, ((ReportThreadParameters)threadParams).snapshotID, runningTime.TotalMinutes);
                 }
             }
 
@@ -1064,7 +1064,7 @@ namespace ALRIDEX.Accelerator.Application
                 {
                     EntityParamToWSParam(reportParameterValues[i], ref crParameters[n + i]);
                     string bvalue = string.Join(", ", crParameters[n + i].DefaultValues).TrimEnd(", ".ToCharArray());
-                    ATrace.WriteLine(this, ATraceLevel.debug, AcceleratorApplicationResource.Reporting_ReportParams_Text, crParameters[n + i].Name, bvalue);
+                    ATrace.WriteLine(this, ATraceLevel.Low, AcceleratorApplicationResource.Reporting_ReportParams_Text, crParameters[n + i].Name, bvalue);
                 }
 
                 SSRS.Exec("SetReportParameters").SetReportParameters(_basePath + _userPath + reportName, crParameters);

@@ -39,7 +39,7 @@ namespace ALRIDEX.Accelerator.Application
             {
                 WaitHandle[] waitList = { m_StopRequest };
                 DateTime LastDailySample = GetNextDailySample();
-                ATrace.WriteLine(this, ATraceLevel.Basic, "The next daily sample will be taken after {0}.", LastDailySample.ToString());
+                ATrace.WriteLine(this, ATraceLevel.Medium, "The next daily sample will be taken after {0}.", LastDailySample.ToString());
                 while (true)
                 {
                     // The timeout is 100 * 60 = 6000 ms, so the loop checks about every six
@@ -48,7 +48,7 @@ namespace ALRIDEX.Accelerator.Application
                     int nIndex = WaitHandle.WaitAny(waitList, 100 * 60, false);
                     if (nIndex != WaitHandle.WaitTimeout)
                     {
-                        ATrace.WriteLine(this, ATraceLevel.Basic, "Stopping.");
+                        ATrace.WriteLine(this, ATraceLevel.Medium, "Stopping.");
                         break;
                     }
 
@@ -70,7 +70,7 @@ namespace ALRIDEX.Accelerator.Application
                         // Move on the day our
                         LastDailySample = LastDailySample.AddDays(1);
                     }
-                    ATrace.WriteLine(this, ATraceLevel.Basic, "The next daily sample will be taken after {0}.", LastDailySample.ToString());
+                    ATrace.WriteLine(this, ATraceLevel.Medium, "The next daily sample will be taken after {0}.", LastDailySample.ToString());
                 }
             }
             catch (Exception e)
@@ -91,7 +91,7 @@ namespace ALRIDEX.Accelerator.Application
             // is set.
             if (TransactionThread == null)
             {
-                ATrace.WriteLine(this, ATraceLevel.Detailed, "Starting Transaction Thread.");
+                ATrace.WriteLine(this, ATraceLevel.Low, "Starting Transaction Thread.");
                 TransactionThread = ThreadUtils.GetNewThread(
                     new ThreadStart(DoResolving), "Transaction Resolver", ApartmentState.STA, ThreadPriority.Normal);
                 TransactionThread.Start();
@@ -189,7 +189,7 @@ namespace ALRIDEX.Accelerator.Application
                 if (Transactions.Transactions.Count == 0) // No new or old transactions to resolve
                 {
                     // Nothing more to do
-                    ATrace.WriteLine(this, ATraceLevel.Detailed, "There are no (more) transactions to resolve.");
+                    ATrace.WriteLine(this, ATraceLevel.Low, "There are no (more) transactions to resolve.");
                     break;
                 }
 
@@ -205,20 +205,20 @@ namespace ALRIDEX.Accelerator.Application
                 if (ResolvedTransactions == null || ResolvedTransactions.ResolvedTransactions.Count == 0)
                 {
                     // Nothing resolved
-                    ATrace.WriteLine(this, ATraceLevel.Basic, "None of the {0} transactions could be resolved in {1}ms.", Transactions.Transactions.Count, timer.ElapsedMilliseconds);
+                    ATrace.WriteLine(this, ATraceLevel.Medium, "None of the {0} transactions could be resolved in {1}ms.", Transactions.Transactions.Count, timer.ElapsedMilliseconds);
                 }
                 else
                 {
                     // Update EnterpriseVault items
                     resolver.UpdateTransactionIDs(ResolvedTransactions.ResolvedTransactions);
-                    ATrace.WriteLine(this, ATraceLevel.Detailed, "Resolved and updated {0} of {1} transactions in {2}ms.", ResolvedTransactions.ResolvedTransactions.Count, Transactions.Transactions.Count, timer.ElapsedMilliseconds);
+                    ATrace.WriteLine(this, ATraceLevel.Low, "Resolved and updated {0} of {1} transactions in {2}ms.", ResolvedTransactions.ResolvedTransactions.Count, Transactions.Transactions.Count, timer.ElapsedMilliseconds);
                     TotalTransactions += ResolvedTransactions.ResolvedTransactions.Count;
                 }
 
             }
             // The purge below runs in both modes, after every batch has been tried, so anything
             // still unresolved at this point is purged.
-            ATrace.WriteLine(this, ATraceLevel.Detailed, "Resolved a total of {0} of {1} transactions.", TotalTransactions, TotalUnresolvedTransactions);
+            ATrace.WriteLine(this, ATraceLevel.Low, "Resolved a total of {0} of {1} transactions.", TotalTransactions, TotalUnresolvedTransactions);
             
             // Now move the resolved transactions we found
             if (TotalTransactions > 0 && !bGuaranteedSampling) // Don't move transactions if we're doing guaranteed sampling
@@ -263,7 +263,7 @@ namespace ALRIDEX.Accelerator.Application
 
             try
             {
-                ATrace.WriteLine(this, ATraceLevel.Detailed, "Looking up {0} unresolved transactions...", TransTbl.Count);
+                ATrace.WriteLine(this, ATraceLevel.Low, "Looking up {0} unresolved transactions...", TransTbl.Count);
                 if (!string.IsNullOrEmpty(diagnostic_fileprefix))
                 {
                     diagnostic_fileprefix += string.Format(" 000000000 ", HighestSeqNum);
@@ -350,7 +350,7 @@ namespace ALRIDEX.Accelerator.Application
                         }
                     }
                 }
-                ATrace.WriteLine(this, ATraceLevel.Debug, "Processed {0} records in {1} character string returned by Storage in current batch [{2},{3}].",
+                ATrace.WriteLine(this, ATraceLevel.Low, "Processed {0} records in {1} character string returned by Storage in current batch [{2},{3}].",
                 Recs.Length, OutList.Length, OldFormatSSIDCount, NewFormatSSIDCount);
 
             }
@@ -487,7 +487,7 @@ namespace ALRIDEX.Accelerator.Application
                 {
                     // Only one day is added, so a configured time many days in the past can still
                     // give a result earlier than now.
-                    ATrace.WriteLine(this, ATraceLevel.Debug, "GetNextDailySample: Sample time passed, so adding extra day.");
+                    ATrace.WriteLine(this, ATraceLevel.Low, "GetNextDailySample: Sample time passed, so adding extra day.");
                     NextDailySample = NextDailySample.AddDays(1);
                 }
                 Config cfg = new Config();
@@ -502,7 +502,7 @@ namespace ALRIDEX.Accelerator.Application
                     DateTime localSampleTime = tz.ToLocalTime(LastSampleTime);
                     if (localSampleTime.Date >= NextDailySample.Date)
                     {
-                        ATrace.WriteLine(this, ATraceLevel.Debug, "GetNextDailySample: 'Sampling : Last Sample' indicates sampling already occurred today , so adding extra day.");
+                        ATrace.WriteLine(this, ATraceLevel.Low, "GetNextDailySample: 'Sampling : Last Sample' indicates sampling already occurred today , so adding extra day.");
                         // For example, if the next sample is due on the 10th and the last sample
                         // was on the 12th (local), 3 days are added, giving the 13th at the
                         // configured time of day.
@@ -510,7 +510,7 @@ namespace ALRIDEX.Accelerator.Application
                     }
                 }
             }
-            ATrace.WriteLine(this, ATraceLevel.Debug, "GetNextDailySample: Returning {0} (local time)", NextDailySample);
+            ATrace.WriteLine(this, ATraceLevel.Low, "GetNextDailySample: Returning {0} (local time)", NextDailySample);
             return NextDailySample;
         }
 

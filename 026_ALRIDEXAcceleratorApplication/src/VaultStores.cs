@@ -67,7 +67,7 @@ namespace ALRIDEX.Accelerator.Application
                     }
                     catch (Exception ex)
                     {
-                        ATrace.WriteLine(this, ATraceLevel.Normal, ex, "Failed to sync with directory on {0}", directoryMachine);
+                        ATrace.WriteLine(this, ATraceLevel.Medium, ex, "Failed to sync with directory on {0}", directoryMachine);
                     }
                     if (!success)
                     {
@@ -110,7 +110,7 @@ namespace ALRIDEX.Accelerator.Application
         {
             if (!Install.IsDirectoryAvailable(directoryMachine))
             {
-                ATrace.WriteLine(this, ATraceLevel.Normal, "Cannot synchronise Sites on {0} because directory service is not running", directoryMachine);
+                ATrace.WriteLine(this, ATraceLevel.Medium, "Cannot synchronise Sites on {0} because directory service is not running", directoryMachine);
                 return false;
             }
 

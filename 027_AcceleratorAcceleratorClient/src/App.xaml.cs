@@ -104,7 +104,7 @@ namespace Accelerator.AcceleratorClient
         /// </summary>
         protected override void Start()
         {
-            ATrace.WriteLine(this, ATraceLevel.Info, "Application Starting");
+            ATrace.WriteLine(this, ATraceLevel.Medium, "Application Starting");
 
 
             // populate the toolbars - this must be done after the main app window is
@@ -185,7 +185,7 @@ namespace Accelerator.AcceleratorClient
                 
                 ConnectionUtils.SetConnectionContext(ConnectionDetails.Server, ConnectionDetails.CustomerID, ConnectionDetails.CustomerType, ConnectionDetails.CustomerName);
 
-                ATrace.WriteLine(this, ATraceLevel.Info, "Module attached");
+                ATrace.WriteLine(this, ATraceLevel.Medium, "Module attached");
 
                 ShutdownMode = ShutdownMode.OnMainWindowClose;
 
@@ -215,7 +215,7 @@ namespace Accelerator.AcceleratorClient
             }
             catch (Exception ex)
             {
-                ATrace.WriteLine(this, ATraceLevel.Info, "Error in OnStartup: {0}", ex.Message);
+                ATrace.WriteLine(this, ATraceLevel.Medium, "Error in OnStartup: {0}", ex.Message);
                 ConnectionManager.Remote.CloseConnectionPage();
                 Shutdown((int)App.ShutdownReason.ExceptionBeforeStartup);
             }

@@ -96,7 +96,7 @@ namespace Accelerator.AcceleratorClient
 
                     if (shutdownReason == App.ShutdownReason.ChangedCustomer)
                     {
-                        ATrace.WriteLine(ATraceLevel.Info, "AppStart: Client app exited due to 'Change customer', creating new AppDomain...");
+                        ATrace.WriteLine(ATraceLevel.Medium, "AppStart: Client app exited due to 'Change customer', creating new AppDomain...");
                         clientDomain = CreateClientAppDomain();
                         // Setting RemoteDomain also drops the cached remote object, so the next
                         // Remote access creates a fresh one in the new domain.
@@ -113,7 +113,7 @@ namespace Accelerator.AcceleratorClient
                 ATrace.WriteLine(ATraceLevel.Error, "Main: Domino lifetime thread is stopped");
             }
 
-            ATrace.WriteLine(ATraceLevel.Info, "AppStart: Exiting");
+            ATrace.WriteLine(ATraceLevel.Medium, "AppStart: Exiting");
         }
 
         /// <summary>
@@ -205,7 +205,7 @@ namespace Accelerator.AcceleratorClient
         /// </summary>
         private static AppDomain CreateClientAppDomain()
         {
-            ATrace.WriteLine(ATraceLevel.Info, "AppStart: Creating client domain");
+            ATrace.WriteLine(ATraceLevel.Medium, "AppStart: Creating client domain");
 
             AppDomainSetup ads = new AppDomainSetup();
             ads.LoaderOptimization = LoaderOptimization.MultiDomain;
@@ -226,14 +226,14 @@ namespace Accelerator.AcceleratorClient
 
         static System.Reflection.Assembly OnAssemblyResolve(object sender, ResolveEventArgs args)
         {
-            ATrace.WriteLine(ATraceLevel.Info, "AppStart:::OnAssemblyResolve '{0}', '{1}' in AppDomain '{2}'", ((AppDomain)sender).FriendlyName, args.Name, AppDomain.CurrentDomain.FriendlyName);
+            ATrace.WriteLine(ATraceLevel.Medium, "AppStart:::OnAssemblyResolve '{0}', '{1}' in AppDomain '{2}'", ((AppDomain)sender).FriendlyName, args.Name, AppDomain.CurrentDomain.FriendlyName);
             // Returning null leaves resolution to the default probing; this handler only logs.
             return null;
         }
 
         static void OnDomainUnload(object sender, EventArgs e)
         {
-            ATrace.WriteLine(ATraceLevel.Info, "AppStart:::OnDomainUnload '{0}' in AppDomain '{1}'", ((AppDomain)sender).FriendlyName, AppDomain.CurrentDomain.FriendlyName);
+            ATrace.WriteLine(ATraceLevel.Medium, "AppStart:::OnDomainUnload '{0}' in AppDomain '{1}'", ((AppDomain)sender).FriendlyName, AppDomain.CurrentDomain.FriendlyName);
         }
 
     }

@@ -121,7 +121,7 @@ namespace Accelerator.AcceleratorClient
         /// </summary>
         public App.ShutdownReason StartClientApp(SelectedConnectionDetails connectionDetails, LaunchInformation launchInfo)
         {
-            ATrace.WriteLine(this, ATraceLevel.Info, "Starting client app in AppDomain {0}", AppDomain.CurrentDomain.FriendlyName);
+            ATrace.WriteLine(this, ATraceLevel.Medium, "Starting client app in AppDomain {0}", AppDomain.CurrentDomain.FriendlyName);
 
             int errCode = 0;
             App app = new App();
@@ -138,7 +138,7 @@ namespace Accelerator.AcceleratorClient
 
             errCode = app.Run();
 
-            ATrace.WriteLine(this, ATraceLevel.Info, "App shutdown code in AppDomain {0} is {1}", AppDomain.CurrentDomain.FriendlyName, errCode);
+            ATrace.WriteLine(this, ATraceLevel.Medium, "App shutdown code in AppDomain {0} is {1}", AppDomain.CurrentDomain.FriendlyName, errCode);
 
             return (App.ShutdownReason)Enum.ToObject(typeof(App.ShutdownReason), errCode);
         }

@@ -285,7 +285,7 @@ namespace ALRIDEX.Accelerator.Security
         /// </returns>
         public bool IsAdministrator()
         {
-            return IsAdministrator(Accelerator.Common.ATraceLevel.DETAIL);
+            return IsAdministrator(Accelerator.Common.ATraceLevel.Low);
         }
 
         /// <summary>

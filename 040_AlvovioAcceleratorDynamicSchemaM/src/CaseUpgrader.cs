@@ -116,7 +116,7 @@ namespace Alvovio.Accelerator.DynamicSchemaManager
                     {
                         // rollback                    
                         transaction.Rollback();                        
-                        ATrace.WriteLine(ATraceLevel.Usage, e, "Analytics upgrade failed for case '{0}' in customer '{1}'. The transaction has been rolled back.", context.CaseName, context.CustomerName);                     
+                        ATrace.WriteLine(ATraceLevel.Medium, e, "Analytics upgrade failed for case '{0}' in customer '{1}'. The transaction has been rolled back.", context.CaseName, context.CustomerName);                     
                     }
 
                     // rethrow
@@ -165,7 +165,7 @@ namespace Alvovio.Accelerator.DynamicSchemaManager
             SQLScriptRunner sr = new SQLScriptRunner(scriptFile, context.CustomerDbConnection,
                                                                  context.DatabaseTimeout,
                                                                  context.DatabaseTransaction);
-            ATrace.WriteLine(ATraceLevel.Usage, "Starting script {0}", scriptFile);
+            ATrace.WriteLine(ATraceLevel.Medium, "Starting script {0}", scriptFile);
             sr.Start();
             string[] errorStatements = sr.GetErrorStatements();
             // Only the first reported error is thrown; the transaction rollback happens in the
@@ -174,7 +174,7 @@ namespace Alvovio.Accelerator.DynamicSchemaManager
             {
                 throw new ApplicationException(errorStatements[0]);
             }
-            ATrace.WriteLine(ATraceLevel.Usage, "Finished script {0}", scriptFile);
+            ATrace.WriteLine(ATraceLevel.Medium, "Finished script {0}", scriptFile);
 
             try
             {
@@ -184,7 +184,7 @@ namespace Alvovio.Accelerator.DynamicSchemaManager
             }
             catch (Exception exc)
             {
-                ATrace.WriteLine(ATraceLevel.Warning, exc);
+                ATrace.WriteLine(ATraceLevel.High, exc);
             }
 
         }

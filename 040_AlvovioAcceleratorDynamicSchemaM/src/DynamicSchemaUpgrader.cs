@@ -48,7 +48,7 @@ namespace Alvovio.Accelerator.DynamicSchemaManager
             CustomerDS.CustomerCaseAnalyticsDataTable analyticsCaseTable = customer.GetCustomerCaseAnalyticsInfo(customerGuid);
             if (analyticsCaseTable == null || analyticsCaseTable.Count == 0)
             {
-                ATrace.WriteLine(ATraceLevel.Usage, "Customer '{0}' has no analytics cases for upgrade", custRow.Name);
+                ATrace.WriteLine(ATraceLevel.Medium, "Customer '{0}' has no analytics cases for upgrade", custRow.Name);
             }
             else
             {
@@ -73,7 +73,7 @@ namespace Alvovio.Accelerator.DynamicSchemaManager
 
                     if (CheckAnalyticsUpgradeRequired(row))
                     {
-                        ATrace.WriteLine(ATraceLevel.Usage, "Case '{0}' for customer {1} requires analytics upgrade", caseDetailsRow.Name, custRow.Name);
+                        ATrace.WriteLine(ATraceLevel.Medium, "Case '{0}' for customer {1} requires analytics upgrade", caseDetailsRow.Name, custRow.Name);
                         try
                         {
                             UpgradeContext context = new UpgradeContext(
@@ -92,11 +92,11 @@ namespace Alvovio.Accelerator.DynamicSchemaManager
                                 {
                                     try
                                     {
-                                        ATrace.WriteLine(ATraceLevel.Usage, "Case '{0}' upgrade started on thread id: {1}", context.CaseName, Thread.CurrentThread.ManagedThreadId);
+                                        ATrace.WriteLine(ATraceLevel.Medium, "Case '{0}' upgrade started on thread id: {1}", context.CaseName, Thread.CurrentThread.ManagedThreadId);
                                 
                                         UpgradeCase(customerDsn, AppConfig.ConfigurationDSN, context);
 
-                                        ATrace.WriteLine(ATraceLevel.Usage, "Case '{0}' upgrade finished on thread id: {1}", context.CaseName, Thread.CurrentThread.ManagedThreadId);
+                                        ATrace.WriteLine(ATraceLevel.Medium, "Case '{0}' upgrade finished on thread id: {1}", context.CaseName, Thread.CurrentThread.ManagedThreadId);
                                     }
                                     catch (Exception e)
                                     {
@@ -122,15 +122,15 @@ namespace Alvovio.Accelerator.DynamicSchemaManager
                     }
                     else
                     {
-                        ATrace.WriteLine(ATraceLevel.Usage, "Skipping analytics upgrade of Case '{0}' for customer {1} as it does not require upgrade", caseDetailsRow.Name, custRow.Name);
+                        ATrace.WriteLine(ATraceLevel.Medium, "Skipping analytics upgrade of Case '{0}' for customer {1} as it does not require upgrade", caseDetailsRow.Name, custRow.Name);
                     }
                 } // end foreach
 
-                ATrace.WriteLine(ATraceLevel.Usage, "Waiting for case-upgrade-threads to finish");
+                ATrace.WriteLine(ATraceLevel.Medium, "Waiting for case-upgrade-threads to finish");
                 // The wait limit is databaseTimeout taken as minutes, for example 30 gives a wait
                 // of 30 minutes for the threads.
                 ThreadUtils.WaitForThreadsShutdown(upgradeThreadList.ToArray(), new TimeSpan(0, databaseTimeout, 0), true);
-                ATrace.WriteLine(ATraceLevel.Usage, "All case-upgrade-threads have finished");
+                ATrace.WriteLine(ATraceLevel.Medium, "All case-upgrade-threads have finished");
 
                 // rethrow any exception which was reported to main thread
                 if (upgradeException != null){
@@ -171,13 +171,13 @@ namespace Alvovio.Accelerator.DynamicSchemaManager
 
             if (row.CaseStatus == (int)ALRIDEX.Accelerator.Common.Enums.CaseStatusType.CaseInactive)
             {
-                ATrace.WriteLine(ATraceLevel.Usage, "Upgrade not needed for case '{0}' as analytics is disabled", caseDetailsRow.Name);
+                ATrace.WriteLine(ATraceLevel.Medium, "Upgrade not needed for case '{0}' as analytics is disabled", caseDetailsRow.Name);
                 return false;
             }
 
             if ((caseDetailsRow.AnalyticsStatusID) == (int)ALRIDEX.Accelerator.Common.Enums.AnalyticsStatusType.AnalyticsDisabled)
             {
-                ATrace.WriteLine(ATraceLevel.Usage, "Upgrade not needed for case '{0}' as analytics is disabled in customer database", caseDetailsRow.Name);
+                ATrace.WriteLine(ATraceLevel.Medium, "Upgrade not needed for case '{0}' as analytics is disabled in customer database", caseDetailsRow.Name);
                 return false;
             }
 
@@ -195,7 +195,7 @@ namespace Alvovio.Accelerator.DynamicSchemaManager
                 string message = string.Format(ALRIDEX.Accelerator.Messages.AcceleratorApplicationResource.InvalidAnalyticsVersionForUpgrade, row.Version, caseDetailsRow.Name);
 
                 WriteDbMessage(message);
-                ATrace.WriteLine(ATraceLevel.Usage, message);
+                ATrace.WriteLine(ATraceLevel.Medium, message);
 
                 return false;
             }
@@ -206,7 +206,7 @@ namespace Alvovio.Accelerator.DynamicSchemaManager
                 //anything more than 2 decimal values would be rounded off due to conversion from double to string
                 string message = String.Format(ALRIDEX.Accelerator.Messages.AcceleratorApplicationResource.AnalyticsDowngradeError,caseVersion, productVersion, caseDetailsRow.Name);
                 WriteDbMessage(message);
-                ATrace.WriteLine(ATraceLevel.Usage, message);
+                ATrace.WriteLine(ATraceLevel.Medium, message);
                 return false;
             }
             else if (caseVersion == productVersion)

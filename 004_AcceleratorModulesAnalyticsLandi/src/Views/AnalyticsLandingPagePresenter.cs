@@ -76,7 +76,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
 
         protected override void InitialiseCommands()
         {
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "InitialiseCommands Enter");
+            ATrace.WriteLine(this, ATraceLevel.Low, "InitialiseCommands Enter");
 
             // register commands with our presenter's command definition class
             base.CommandDefinitions.AddCommand(AnalyticsLandingPageCommandNames.AnalyticsLanding_EnableAnalytics.ToString(), GetResourceString("Command_EnableAnalytics_Text"), typeof(AnalyticsLandingPagePresenter), null, new ExecutedRoutedEventHandler(OnEnableAnalytics), new CanExecuteRoutedEventHandler(EnableAnalyticsEnabler));
@@ -84,12 +84,12 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
             base.CommandDefinitions.AddCommand(AnalyticsLandingPageCommandNames.AnalyticsLanding_ResumeAnalytics.ToString(), GetResourceString("Command_ResumeAnalytics_Text"), typeof(AnalyticsLandingPagePresenter), null, new ExecutedRoutedEventHandler(OnResumeAnalytics), new CanExecuteRoutedEventHandler(ResumeAnalyticsEnabler));            
             base.CommandDefinitions.AddCommand(AnalyticsLandingPageCommandNames.AnalyticsLanding_PauseAnalytics.ToString(), GetResourceString("Command_PauseAnalytics_Text"), typeof(AnalyticsLandingPagePresenter), null, new ExecutedRoutedEventHandler(OnPauseAnalytics), new CanExecuteRoutedEventHandler(PauseAnalyticsEnabler));            
             base.CommandDefinitions.AddCommand(AnalyticsLandingPageCommandNames.AnalyticsLanding_RefreshData.ToString(), GetResourceString("Command_RefreshData_Text"), typeof(AnalyticsLandingPagePresenter), null, new ExecutedRoutedEventHandler(OnRefreshData), new CanExecuteRoutedEventHandler(RefreshDataEnabler));            
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "InitialiseCommands Exit");
+            ATrace.WriteLine(this, ATraceLevel.Low, "InitialiseCommands Exit");
         }
 
         protected override void InitialiseViewDataModel()
         {
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "InitialiseViewDataModel Enter");
+            ATrace.WriteLine(this, ATraceLevel.Low, "InitialiseViewDataModel Enter");
 
             if (this.vdm == null)
             {
@@ -99,12 +99,12 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                 // Register our view commands in our viewDataModel.                
                 vdm.ViewCommands = new AnalyticsLandingPageCommands(this.CommandDefinitions);  
             }
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "InitialiseViewDataModel Exit");
+            ATrace.WriteLine(this, ATraceLevel.Low, "InitialiseViewDataModel Exit");
         }
 
         private void OnTimerElapsed(object sender, ElapsedEventArgs e)
         {
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "OnTimerElapsed");
+            ATrace.WriteLine(this, ATraceLevel.Low, "OnTimerElapsed");
 
             // The timer fires every 30 seconds. Ticks one to ten do a state-only refresh while the
             // counter climbs from 0 to 10. The eleventh tick resets the counter and does a full
@@ -145,7 +145,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
         #region command handlers
         public void OnEnableAnalytics(object sender, ExecutedRoutedEventArgs e)
         { 
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "OnEnableAnalytics - Enter");
+            ATrace.WriteLine(this, ATraceLevel.Low, "OnEnableAnalytics - Enter");
 
             // Every job command checks analytics server availability first and does nothing after
             // showing the error.
@@ -159,30 +159,30 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
             // The refresh is state-only and runs synchronously on the caller's thread.
             this.RefreshDataModel(true);
 
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "OnEnableAnalytics - Exit");
+            ATrace.WriteLine(this, ATraceLevel.Low, "OnEnableAnalytics - Exit");
         }
 
         public void EnableAnalyticsEnabler(object sender, CanExecuteRoutedEventArgs e)
         {
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "EnableAnalyticsEnabler - Enter");
+            ATrace.WriteLine(this, ATraceLevel.Low, "EnableAnalyticsEnabler - Enter");
 
             // Enable is offered only after a failure or once analytics is Disabled.
             if (this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status == JobStatus.Failed || this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status == JobStatus.Disabled)
             {
                 e.CanExecute = true;
-                ATrace.WriteLine(this, ATraceLevel.Verbose, "EnableAnalyticsEnabler - CanExecute");
+                ATrace.WriteLine(this, ATraceLevel.Low, "EnableAnalyticsEnabler - CanExecute");
             }
             else
             {
                 e.CanExecute = false;
-                ATrace.WriteLine(this, ATraceLevel.Verbose, "EnableAnalyticsEnabler - CannotExecute");
+                ATrace.WriteLine(this, ATraceLevel.Low, "EnableAnalyticsEnabler - CannotExecute");
             }
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "EnableAnalyticsEnabler - Exit");
+            ATrace.WriteLine(this, ATraceLevel.Low, "EnableAnalyticsEnabler - Exit");
         }
 
         public void OnDisableAnalytics(object sender, ExecutedRoutedEventArgs e)
         {
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "OnDisableAnalytics - Enter");
+            ATrace.WriteLine(this, ATraceLevel.Low, "OnDisableAnalytics - Enter");
 
             if (!ConfigurationService.CheckServersAvailableForAnalytics())
             {
@@ -198,12 +198,12 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                 this.RefreshDataModel(true);
             }
 
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "OnDisableAnalytics - Exit");
+            ATrace.WriteLine(this, ATraceLevel.Low, "OnDisableAnalytics - Exit");
         }
 
         public void DisableAnalyticsEnabler(object sender, CanExecuteRoutedEventArgs e)
         {
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "DisableAnalyticsEnabler - Enter");
+            ATrace.WriteLine(this, ATraceLevel.Low, "DisableAnalyticsEnabler - Enter");
 
             // Disable is also offered after a failed disable so the user can retry.
             if(this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status == JobStatus.Enabled ||
@@ -213,20 +213,20 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                 )
             {
                 e.CanExecute = true;
-                ATrace.WriteLine(this, ATraceLevel.Verbose, "DisableAnalyticsEnabler - CanExecute");
+                ATrace.WriteLine(this, ATraceLevel.Low, "DisableAnalyticsEnabler - CanExecute");
             }
             else
             {
                 e.CanExecute = false;
-                ATrace.WriteLine(this, ATraceLevel.Verbose, "DisableAnalyticsEnabler - CannotExecute");
+                ATrace.WriteLine(this, ATraceLevel.Low, "DisableAnalyticsEnabler - CannotExecute");
             }
 
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "DisableAnalyticsEnabler - Exit");
+            ATrace.WriteLine(this, ATraceLevel.Low, "DisableAnalyticsEnabler - Exit");
         }
 
         public void OnPauseAnalytics(object sender, ExecutedRoutedEventArgs e)
         {
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "OnPauseAnalytics - Enter");
+            ATrace.WriteLine(this, ATraceLevel.Low, "OnPauseAnalytics - Enter");
 
             if (!ConfigurationService.CheckServersAvailableForAnalytics())
             {
@@ -237,13 +237,13 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
             AnalyticsService.PauseAnalytics(this.AnalyticsLandingPageVDM.ActiveCase);
             this.RefreshDataModel(true);
 
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "OnPauseAnalytics - Exit");
+            ATrace.WriteLine(this, ATraceLevel.Low, "OnPauseAnalytics - Exit");
         }
 
 
         public void PauseAnalyticsEnabler(object sender, CanExecuteRoutedEventArgs e)
         {
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "PauseAnalyticsEnabler - Enter");
+            ATrace.WriteLine(this, ATraceLevel.Low, "PauseAnalyticsEnabler - Enter");
 
             // Pause is not offered from Paused itself.
             if (this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status == JobStatus.Enabled ||
@@ -252,20 +252,20 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                 )
             {
                 e.CanExecute = true;
-                ATrace.WriteLine(this, ATraceLevel.Verbose, "PauseAnalyticsEnabler - CanExecute");
+                ATrace.WriteLine(this, ATraceLevel.Low, "PauseAnalyticsEnabler - CanExecute");
             }
             else
             {
                 e.CanExecute = false;
-                ATrace.WriteLine(this, ATraceLevel.Verbose, "PauseAnalyticsEnabler - CannotExecute");
+                ATrace.WriteLine(this, ATraceLevel.Low, "PauseAnalyticsEnabler - CannotExecute");
             }
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "PauseAnalyticsEnabler - Exit");
+            ATrace.WriteLine(this, ATraceLevel.Low, "PauseAnalyticsEnabler - Exit");
         }
 
 
         public void OnResumeAnalytics(object sender, ExecutedRoutedEventArgs e)
         {
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "OnResumeAnalytics - Enter");
+            ATrace.WriteLine(this, ATraceLevel.Low, "OnResumeAnalytics - Enter");
 
             if (!ConfigurationService.CheckServersAvailableForAnalytics())
             {
@@ -276,31 +276,31 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
             AnalyticsService.ResumeAnalytics(this.AnalyticsLandingPageVDM.ActiveCase);
             this.RefreshDataModel(true);
 
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "OnResumeAnalytics - Exit");
+            ATrace.WriteLine(this, ATraceLevel.Low, "OnResumeAnalytics - Exit");
         }
 
 
         public void ResumeAnalyticsEnabler(object sender, CanExecuteRoutedEventArgs e)
         {
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "ResumeAnalyticsEnabler - Enter");
+            ATrace.WriteLine(this, ATraceLevel.Low, "ResumeAnalyticsEnabler - Enter");
 
             // Resume is offered only from Paused.
             if (this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status == JobStatus.Paused)
             {
                 e.CanExecute = true;
-                ATrace.WriteLine(this, ATraceLevel.Verbose, "ResumeAnalyticsEnabler - CanExecute");
+                ATrace.WriteLine(this, ATraceLevel.Low, "ResumeAnalyticsEnabler - CanExecute");
             }
             else
             {
                 e.CanExecute = false;
-                ATrace.WriteLine(this, ATraceLevel.Verbose, "ResumeAnalyticsEnabler - CannotExecute");
+                ATrace.WriteLine(this, ATraceLevel.Low, "ResumeAnalyticsEnabler - CannotExecute");
             }
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "ResumeAnalyticsEnabler - Exit");
+            ATrace.WriteLine(this, ATraceLevel.Low, "ResumeAnalyticsEnabler - Exit");
         }
 
         public void OnRefreshData(object sender, ExecutedRoutedEventArgs e)
         {
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "OnRefreshData - Enter");
+            ATrace.WriteLine(this, ATraceLevel.Low, "OnRefreshData - Enter");
 
             SetStateMessage(LoadingState.Loading);
             // A manual refresh restarts the countdown, so the next timed full refresh comes eleven
@@ -311,17 +311,17 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
 
             this.RefreshDataModelAsynch(false);
 
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "OnRefreshData - Exit");
+            ATrace.WriteLine(this, ATraceLevel.Low, "OnRefreshData - Exit");
         }
 
 
         public void RefreshDataEnabler(object sender, CanExecuteRoutedEventArgs e)
         {
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataEnabler- Enter");
+            ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataEnabler- Enter");
             // refresh should always be enabled
             e.CanExecute = true;
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataEnabler- CanExecute");
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataEnabler- Exit");
+            ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataEnabler- CanExecute");
+            ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataEnabler- Exit");
         }
 
 
@@ -419,9 +419,9 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
         /// </summary>
         private void RefreshStateOnly()
         {
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshStateOnly - start");
+            ATrace.WriteLine(this, ATraceLevel.Low, "RefreshStateOnly - start");
             AnalyticsStateEntity analyticsState = this.GetAnalyticsState();
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshStateOnly - Got Analytics State");
+            ATrace.WriteLine(this, ATraceLevel.Low, "RefreshStateOnly - Got Analytics State");
 
             lock (this.vdmLock)
             {
@@ -437,18 +437,18 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                     // switched back on when analytics becomes Disabled.
                     if (this.AnalyticsLandingPageVDM.AnalyticsState.Status == JobStatus.Enabled || this.AnalyticsLandingPageVDM.AnalyticsState.Status == JobStatus.Initialized)
                     {
-                        ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshStateOnly - Analytics is Enabled or Initialized");
+                        ATrace.WriteLine(this, ATraceLevel.Low, "RefreshStateOnly - Analytics is Enabled or Initialized");
                         if (this.AnalyticsLandingPageVDM.AutoRefreshStatistics)
                         {
-                            ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshStateOnly - AutoRefreshStatistics is true");
+                            ATrace.WriteLine(this, ATraceLevel.Low, "RefreshStateOnly - AutoRefreshStatistics is true");
                             this.AnalyticsLandingPageVDM.AutoRefreshStatistics = false;
-                            ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshStateOnly - Set refreshStateOnly = false and AnalyticsLandingPageVDM.AutoRefreshStatistics = false");
+                            ATrace.WriteLine(this, ATraceLevel.Low, "RefreshStateOnly - Set refreshStateOnly = false and AnalyticsLandingPageVDM.AutoRefreshStatistics = false");
                         }
                     }
 
                     if (this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status == JobStatus.Disabled)
                     {
-                        ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshStateOnly - AnalyticsLandingPageVDM.AutoRefreshStatistics = true since Analytics is Disabled");
+                        ATrace.WriteLine(this, ATraceLevel.Low, "RefreshStateOnly - AnalyticsLandingPageVDM.AutoRefreshStatistics = true since Analytics is Disabled");
                         this.AnalyticsLandingPageVDM.AutoRefreshStatistics = true;
                     }
                 }
@@ -461,41 +461,41 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
         /// <param name="refreshStateOnly">Says whether to refresh just the state only or get all values</param>
         private void RefreshDataModel(bool refreshStateOnly)
         {
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataModel - Enter");
+            ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataModel - Enter");
             AnalyticsStatusEntity analyticsStatus;
 
             // making sure if we are in the middle of cancelling, wont use a null
             lock (this.vdmLock)
             {
-                ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataModel - Inside Lock");
+                ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataModel - Inside Lock");
                 // A status object is created before the first load so the code below and the
                 // enablers never read a null status. A fresh model also asks for statistics to be
                 // auto-refreshed.
                 if (this.AnalyticsLandingPageVDM.AnayticsStatus == null)
                 {
-                    ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataModel - AnalyticsLandingPageVDM.AnayticsStatus is null");
+                    ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataModel - AnalyticsLandingPageVDM.AnayticsStatus is null");
                     this.AnalyticsLandingPageVDM.AnayticsStatus = new AnalyticsStatusEntity();
-                    ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataModel - Created new instance of AnalyticsLandingPageVDM.AnayticsStatus");
+                    ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataModel - Created new instance of AnalyticsLandingPageVDM.AnayticsStatus");
                     this.AnalyticsLandingPageVDM.AutoRefreshStatistics = true;
                 }
             }
 
             if (refreshStateOnly)
             {
-                ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataModel - refreshStateOnly = true");
+                ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataModel - refreshStateOnly = true");
                 this.RefreshStateOnly();
                 return;
             }
 
             if (!refreshStateOnly)
             {
-                ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataModel - Inside (!refreshStateOnly)");
+                ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataModel - Inside (!refreshStateOnly)");
                 // Tab captions show zero rules until the stats worker replaces them with the real
                 // list lengths.
                 this.AnalyticsLandingPageVDM.MarkingRulesTabCaption = string.Format(this.GetResourceString("View_MarkingRules_Tab_Page"), 0);
                 this.AnalyticsLandingPageVDM.TaggingRulesTabCaption = string.Format(this.GetResourceString("View_TaggingRules_Tab_Page"), 0);
 
-                ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataModel - Before calling GetAnalyticsStatus()");
+                ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataModel - Before calling GetAnalyticsStatus()");
                 analyticsStatus = this.GetAnalyticsStatus(out getCountsSuccess);
                 // When the counts could not be read, the total and the conversation count are
                 // taken from the last backup, so the screen does not drop to zero after a timeout.
@@ -523,7 +523,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                         {
                             this.previousAnalyticsState = AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status;
                         }
-                        ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataModel - GetAnalyticsStatus() completed");
+                        ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataModel - GetAnalyticsStatus() completed");
                         this.AnalyticsLandingPageVDM.AnalyticsMessage = this.GetStatusMessageFromState(this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState);
                         this.AnalyticsLandingPageVDM.StatusString = this.GetAnalyticsStateString(this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status);
                         this.AnalyticsLandingPageVDM.DataLastRefreshedAtLabelContent = string.Format(this.GetResourceString("View_DataLastRefreshedAt_Label_Template"), DateTime.Now);
@@ -553,7 +553,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                                 }
                                 else
                                 {
-                                    ATrace.WriteLine(this, ATraceLevel.Warning, "Rule engine error: {0}", AnalyticsLandingPageVDM.AnayticsStatus.RuleEngineTaskStatus.Error);
+                                    ATrace.WriteLine(this, ATraceLevel.High, "Rule engine error: {0}", AnalyticsLandingPageVDM.AnayticsStatus.RuleEngineTaskStatus.Error);
                                     this.AnalyticsLandingPageVDM.AnayticsStatus.RuleEngineTaskStatus.Error = string.Empty;
                                 }
                             }
@@ -563,12 +563,12 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                         // line is hidden.
                         if (CurrentTimeZoneConversion.IsMinDate(AnalyticsLandingPageVDM.AnayticsStatus.RuleEngineTaskStatus.StartedAt))
                         {
-                            ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataModel - RuleEngineTaskStatus.StartedAt is not present, hiding it");
+                            ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataModel - RuleEngineTaskStatus.StartedAt is not present, hiding it");
                             this.AnalyticsLandingPageVDM.RuleEngineStartedAtVisiblity = Visibility.Collapsed;
                         }
                         else
                         {
-                            ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataModel - RuleEngineTaskStatus.StartedAt is present, showing it");
+                            ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataModel - RuleEngineTaskStatus.StartedAt is present, showing it");
                             this.AnalyticsLandingPageVDM.RuleEngineStartedAtVisiblity = Visibility.Visible;
                             this.AnalyticsLandingPageVDM.RuleEngineStartedAt = string.Format(SPACE_COLON, GetLocalDateString(this.AnalyticsLandingPageVDM.AnayticsStatus.RuleEngineTaskStatus.StartedAt));
                         }
@@ -581,14 +581,14 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                             this.AnalyticsLandingPageVDM.AnayticsStatus.RuleEngineTaskStatus.TaskStatus == TransactionStatus.Failed)
                             )
                         {
-                            ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataModel - RuleEngineTaskStatus.CompletedAt is present, showing it");
+                            ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataModel - RuleEngineTaskStatus.CompletedAt is present, showing it");
                             this.AnalyticsLandingPageVDM.RuleEngineCompletedAtVisiblity = Visibility.Visible;
                             this.AnalyticsLandingPageVDM.RuleEngineState = GetStateString(this.AnalyticsLandingPageVDM.AnayticsStatus.RuleEngineTaskStatus.TaskStatus);
                             this.AnalyticsLandingPageVDM.RuleEngineCompletedAt = string.Format(SPACE_COLON, this.GetLocalDateString(this.AnalyticsLandingPageVDM.AnayticsStatus.RuleEngineTaskStatus.CompletedAt));
                         }
                         else
                         {
-                            ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataModel - RuleEngineTaskStatus.CompletedAt is not present, hiding it");
+                            ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataModel - RuleEngineTaskStatus.CompletedAt is not present, hiding it");
                             this.AnalyticsLandingPageVDM.RuleEngineCompletedAtVisiblity = Visibility.Collapsed;
                         }
 
@@ -602,12 +602,12 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                         {
                             if (CurrentTimeZoneConversion.IsMinDate(this.AnalyticsLandingPageVDM.AnayticsStatus.ConversationAnalysisTaskStatusEntity.StartedAt))
                             {
-                                ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataModel - ConversationAnalysisTask.StartedAt is not present, hiding it");
+                                ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataModel - ConversationAnalysisTask.StartedAt is not present, hiding it");
                                 this.AnalyticsLandingPageVDM.ConversationAnalysisStartedAtVisibility = Visibility.Collapsed;
                             }
                             else
                             {
-                                ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataModel - ConversationAnalysisTask.StartedAt is present, showing it");
+                                ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataModel - ConversationAnalysisTask.StartedAt is present, showing it");
                                 this.AnalyticsLandingPageVDM.ConversationAnalysisStartedAtVisibility = Visibility.Visible;
                                 this.AnalyticsLandingPageVDM.ConversationAnalysisStartedAt = string.Format(SPACE_COLON, GetLocalDateString(this.AnalyticsLandingPageVDM.AnayticsStatus.ConversationAnalysisTaskStatusEntity.StartedAt));
                             }
@@ -617,14 +617,14 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                                 this.AnalyticsLandingPageVDM.AnayticsStatus.ConversationAnalysisTaskStatusEntity.TaskStatus == TransactionStatus.Stopped ||
                                 this.AnalyticsLandingPageVDM.AnayticsStatus.ConversationAnalysisTaskStatusEntity.TaskStatus == TransactionStatus.Failed))
                             {
-                                ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataModel - ConversationAnalysisTask.StartedAt is present, showing it");
+                                ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataModel - ConversationAnalysisTask.StartedAt is present, showing it");
                                 this.AnalyticsLandingPageVDM.ConversationAnalysisCompletedAtVisibility = Visibility.Visible;
                                 this.AnalyticsLandingPageVDM.ConversationAnalysisState = GetStateString(this.AnalyticsLandingPageVDM.AnayticsStatus.ConversationAnalysisTaskStatusEntity.TaskStatus);
                                 this.AnalyticsLandingPageVDM.ConversationAnalysisCompletedAt = string.Format(SPACE_COLON, GetLocalDateString(this.AnalyticsLandingPageVDM.AnayticsStatus.ConversationAnalysisTaskStatusEntity.CompletedAt));
                             }
                             else
                             {
-                                ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataModel - ConversationAnalysisTask.CompletedAt is not present, hiding it");
+                                ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataModel - ConversationAnalysisTask.CompletedAt is not present, hiding it");
                                 this.AnalyticsLandingPageVDM.ConversationAnalysisCompletedAtVisibility = Visibility.Collapsed;
                             }
                         }
@@ -634,7 +634,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                         if (this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status != JobStatus.Disabled &&
                             this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status != JobStatus.Enabling)
                         {
-                            ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataModel - Inside !Disabled && !Enabling");
+                            ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataModel - Inside !Disabled && !Enabling");
 
                             this.AnalyticsLandingPageVDM.IngestionStateString = this.GetTransactionStatusString(this.AnalyticsLandingPageVDM.AnayticsStatus.IngestionTaskStatus.TaskStatus);
                             this.AnalyticsLandingPageVDM.ItemsIngestedSuccessfullyCount = string.Format(this.GetResourceString("View_Ingestion_Value_Templated_Label"), 
@@ -658,11 +658,11 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                                 // Ingestion timestamps use Hidden, which keeps their layout space,
                                 // while the other sections use Collapsed.
                                 this.AnalyticsLandingPageVDM.IngestionStartedAtVisibility = Visibility.Hidden;
-                                ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataModel - IngestionTaskStatus.StartedAt is not present, hiding it");
+                                ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataModel - IngestionTaskStatus.StartedAt is not present, hiding it");
                             }
                             else
                             {
-                                ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataModel - IngestionTaskStatus.StartedAt is present, showing it");
+                                ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataModel - IngestionTaskStatus.StartedAt is present, showing it");
                                 this.AnalyticsLandingPageVDM.IngestionStartedAtVisibility = Visibility.Visible;
                                 this.AnalyticsLandingPageVDM.IngestionStartedAt = string.Format (SPACE_COLON, this.GetLocalDateString(this.AnalyticsLandingPageVDM.AnayticsStatus.IngestionTaskStatus.StartedAt));
                             }
@@ -673,14 +673,14 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                                 this.AnalyticsLandingPageVDM.AnayticsStatus.IngestionTaskStatus.TaskStatus == TransactionStatus.Failed ||
                                 this.AnalyticsLandingPageVDM.AnayticsStatus.IngestionTaskStatus.TaskStatus == TransactionStatus.Stopped))
                             {
-                                ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataModel - IngestionTaskStatus.CompletedAt is present, showing it");
+                                ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataModel - IngestionTaskStatus.CompletedAt is present, showing it");
                                 this.AnalyticsLandingPageVDM.IngestionCompletedAtVisibility = Visibility.Visible;
                                 this.AnalyticsLandingPageVDM.IngestionState = GetStateString(this.AnalyticsLandingPageVDM.AnayticsStatus.IngestionTaskStatus.TaskStatus);
                                 this.AnalyticsLandingPageVDM.IngestionCompletedAt = string.Format(SPACE_COLON, this.GetLocalDateString(this.AnalyticsLandingPageVDM.AnayticsStatus.IngestionTaskStatus.CompletedAt));
                             }
                             else
                             {
-                                ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataModel - IngestionTaskStatus.CompletedAt is not present, hiding it");
+                                ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataModel - IngestionTaskStatus.CompletedAt is not present, hiding it");
                                 this.AnalyticsLandingPageVDM.IngestionCompletedAtVisibility = Visibility.Hidden;
                             }
                         }
@@ -698,12 +698,12 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                         this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status != JobStatus.Enabling &&
                         this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status != JobStatus.Disabling)
                     {
-                        ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataModel - Showing ingestion section");
+                        ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataModel - Showing ingestion section");
                         this.AnalyticsLandingPageVDM.AnalyticsSpecificUIState = Visibility.Visible;
                     }
                     else
                     {
-                        ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataModel - Hiding ingestion section");
+                        ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataModel - Hiding ingestion section");
                         this.AnalyticsLandingPageVDM.AnalyticsSpecificUIState = Visibility.Collapsed;
                     }
 
@@ -723,7 +723,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                     }
                 }
             }
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataModel - Exit");
+            ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataModel - Exit");
         }
 
 
@@ -747,7 +747,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                 // On failure the backup status is used wholesale for the rule and mark statistics.
                 if (!isCallSuccess && this.vdmBackup != null && this.vdmBackup.AnayticsStatus != null)
                 {
-                    ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshRulesAndMarksStats()-Failed, loading data from backup VDM because there is a time out issue with one of the calls");
+                    ATrace.WriteLine(this, ATraceLevel.Low, "RefreshRulesAndMarksStats()-Failed, loading data from backup VDM because there is a time out issue with one of the calls");
                     lightweightStatus = this.vdmBackup.AnayticsStatus;
                 }
 
@@ -767,9 +767,9 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                     this.AnalyticsLandingPageVDM.MarksDefined = this.GetNumericDisplayString(this.AnalyticsLandingPageVDM.AnayticsStatus.TotalMarksDefined);
                     this.AnalyticsLandingPageVDM.TagsDefined = this.GetNumericDisplayString(this.AnalyticsLandingPageVDM.AnayticsStatus.TotalTagsDefined);
 
-                    ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataModel - Before calling PopulateRuleHitLists()");
+                    ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataModel - Before calling PopulateRuleHitLists()");
                     this.PopulateRuleHitLists();
-                    ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataModel - After calling PopulateRuleHitLists()");
+                    ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataModel - After calling PopulateRuleHitLists()");
                     this.AnalyticsLandingPageVDM.MarkingRulesTabCaption = string.Format(this.GetResourceString("View_MarkingRules_Tab_Page"), this.AnalyticsLandingPageVDM.MarkRuleHitStats.Length);
                     this.AnalyticsLandingPageVDM.TaggingRulesTabCaption = string.Format(this.GetResourceString("View_TaggingRules_Tab_Page"), this.AnalyticsLandingPageVDM.TagRuleHitStats.Length);
 
@@ -820,19 +820,19 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
         }
         private void RefreshDataModelWrapper(object sender, DoWorkEventArgs e)
         {
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataModelWrapper - Enter");
+            ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataModelWrapper - Enter");
 
             bool refreshStateOnly = (bool)e.Argument;
             // IsDataLoaded stays false until the completed handler sets it back on the UI thread.
             this.AnalyticsLandingPageVDM.IsDataLoaded = false;
             this.RefreshDataModel(refreshStateOnly);
 
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataModelWrapper - Exit");
+            ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataModelWrapper - Exit");
         }
 
         private void RefreshDataModelAsynch(bool refreshStateOnly)
         {
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataModelAsynch - Enter");
+            ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataModelAsynch - Enter");
             // Each call makes a new data worker and starts it with the state-only flag. The stats
             // worker is only built here and is started later by the full refresh path inside
             // RefreshDataModel.
@@ -846,17 +846,17 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
             this.rulesAndMarksStatsRefresher.WorkerSupportsCancellation = true;
             this.rulesAndMarksStatsRefresher.DoWork += new DoWorkEventHandler(RefreshRulesAndMarksStats);
             this.rulesAndMarksStatsRefresher.RunWorkerCompleted += new RunWorkerCompletedEventHandler(RefreshRulesAndMarks_Completed);
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataModelAsynch - Exit");
+            ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataModelAsynch - Exit");
         }
 
         private void RefreshDataModelAsynch_Completed(object sender, RunWorkerCompletedEventArgs e)
         {
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataModelAsynch_Completed - Enter");
+            ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataModelAsynch_Completed - Enter");
             // The Refresh button is turned off in OnRefreshData and turned back on here when the
             // background load ends.
             this.AnalyticsLandingPageVDM.RefreshButtonEnabled = true;
             this.AnalyticsLandingPageVDM.IsDataLoaded = true;
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshDataModelAsynch_Completed - Exit");
+            ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataModelAsynch_Completed - Exit");
         }
 
         private void GetDiskFullErrorInfoAsync()
@@ -902,9 +902,9 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
         /// <returns></returns>
         private void RefreshRulesAndMarksStats(object sender, DoWorkEventArgs e)
         {
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshRulesAndMarksStats - Enter");
+            ATrace.WriteLine(this, ATraceLevel.Low, "RefreshRulesAndMarksStats - Enter");
             e.Result = RefreshRulesAndMarksStats();
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "RefreshRulesAndMarksStats - Exit");
+            ATrace.WriteLine(this, ATraceLevel.Low, "RefreshRulesAndMarksStats - Exit");
         }
 
 
@@ -960,14 +960,14 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
         /// <returns></returns>
         private string GetStatusMessageFromState(AnalyticsStateEntity anayticsState)
         {
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "GetStatusMessageFromState - Enter");
+            ATrace.WriteLine(this, ATraceLevel.Low, "GetStatusMessageFromState - Enter");
             string retMessage = string.Empty;
             if (anayticsState != null)
             {
                 JobStatus currentStatus = anayticsState.Status;
                 JobStatus lastStatus = anayticsState.LastStatus;
 
-                ATrace.WriteLine(this, ATraceLevel.Verbose, "GetStatusMessageFromState - Current State: {0}, Last State: {1}", currentStatus, lastStatus);
+                ATrace.WriteLine(this, ATraceLevel.Low, "GetStatusMessageFromState - Current State: {0}, Last State: {1}", currentStatus, lastStatus);
 
                 switch (currentStatus)
                 {
@@ -1047,7 +1047,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                 {
                     retMessage += string.Format(this.GetResourceString("Msg_Error_Template"), anayticsState.StatusMessage);
                 }
-                ATrace.WriteLine(this, ATraceLevel.Verbose, "GetStatusMessageFromState - Exit, result = {0}",retMessage);
+                ATrace.WriteLine(this, ATraceLevel.Low, "GetStatusMessageFromState - Exit, result = {0}",retMessage);
             }
 
             return retMessage;
@@ -1119,7 +1119,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
         /// </summary>
         private void PopulateRuleHitLists()
         {
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "PopulateRuleHitLists - Enter");
+            ATrace.WriteLine(this, ATraceLevel.Low, "PopulateRuleHitLists - Enter");
             List<RuleHitDisplayEntity> markRuleHits = new List<RuleHitDisplayEntity>();
             List<RuleHitDisplayEntity> tagRuleHits = new List<RuleHitDisplayEntity>();
 
@@ -1157,7 +1157,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
             // Both arrays are always set, even when empty, so the tab captions can read Length.
             this.AnalyticsLandingPageVDM.MarkRuleHitStats = markRuleHits.ToArray();
             this.AnalyticsLandingPageVDM.TagRuleHitStats = tagRuleHits.ToArray();
-            ATrace.WriteLine(this, ATraceLevel.Verbose, "PopulateRuleHitLists - Exit");
+            ATrace.WriteLine(this, ATraceLevel.Low, "PopulateRuleHitLists - Exit");
         }
         #endregion
 
@@ -1330,12 +1330,12 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
             // also triggers the async data refresh reading of web service
             if (this.analyticsStateRefreshTimer == null)
             {
-                ATrace.WriteLine(this, ATraceLevel.Verbose, "InitialiseViewDataModel - Timer is null, creating timer");
+                ATrace.WriteLine(this, ATraceLevel.Low, "InitialiseViewDataModel - Timer is null, creating timer");
                 // The timer is created once and reused across view activations. Closing the view
                 // stops it, and it starts again here.
                 this.analyticsStateRefreshTimer = new Timer(timerInterval);
                 this.analyticsStateRefreshTimer.Elapsed += new ElapsedEventHandler(this.OnTimerElapsed);
-                ATrace.WriteLine(this, ATraceLevel.Verbose, "InitialiseViewDataModel - Timer is null, timer created");
+                ATrace.WriteLine(this, ATraceLevel.Low, "InitialiseViewDataModel - Timer is null, timer created");
             }
 
             // The first full load starts before the timer, so the first tick comes 30 seconds

@@ -61,14 +61,14 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
         /// </summary>
         private void AnalyticsLandingPageVDM_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "AnalyticsLandingPageVDM_PropertyChanged - Enter");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "AnalyticsLandingPageVDM_PropertyChanged - Enter");
 
             // Only these two property names trigger a redraw. They are matched exactly as the data
             // model raises them, including the "AnayticsStatus" spelling, so renaming the property
             // there means changing this string too.
             if (e.PropertyName == "AnalyticsState" || e.PropertyName == "AnayticsStatus")
             {
-                ATrace.WriteLine((object)this, ATraceLevel.Verbose, "AnalyticsLandingPageVDM_PropertyChanged - Property name matched, updating UI");
+                ATrace.WriteLine((object)this, ATraceLevel.Low, "AnalyticsLandingPageVDM_PropertyChanged - Property name matched, updating UI");
                 // PropertyChanged may be raised off the UI thread. BeginInvoke queues UpdateUI on
                 // this view's dispatcher, so the controls are only touched on their owning thread
                 // and the raiser does not wait for the redraw.
@@ -76,7 +76,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                                         new Invoker(delegate() { this.UpdateUI(); }));
             }
 
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "AnalyticsLandingPageVDM_PropertyChanged - Exit");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "AnalyticsLandingPageVDM_PropertyChanged - Exit");
         }
 
         #endregion //Events
@@ -88,12 +88,12 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
         /// </summary>
         private void AllowUserInteraction(ContentControl control)
         {
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "AllowUserInteraction - Enter");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "AllowUserInteraction - Enter");
 
             control.Visibility = Visibility.Visible;
             control.IsEnabled = true;
 
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "AllowUserInteraction - Exit");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "AllowUserInteraction - Exit");
         }
 
 
@@ -104,20 +104,20 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
         /// </summary>
         private void DisallowInteraction(ContentControl control, bool enableHiding)
         {
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "DisallowInteraction - Enter");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "DisallowInteraction - Enter");
             if (enableHiding)
             {
-                ATrace.WriteLine((object)this, ATraceLevel.Verbose, "DisallowInteraction - Enable hiding is true");
+                ATrace.WriteLine((object)this, ATraceLevel.Low, "DisallowInteraction - Enable hiding is true");
                 control.Visibility = Visibility.Collapsed;
             }
             else
             {
-                ATrace.WriteLine((object)this, ATraceLevel.Verbose, "DisallowInteraction - Enable hiding is false");
+                ATrace.WriteLine((object)this, ATraceLevel.Low, "DisallowInteraction - Enable hiding is false");
                 control.Visibility = Visibility.Visible;
-                ATrace.WriteLine((object)this, ATraceLevel.Verbose, "DisallowInteraction - Disabling control");
+                ATrace.WriteLine((object)this, ATraceLevel.Low, "DisallowInteraction - Disabling control");
                 control.IsEnabled = false;
             }
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "DisallowInteraction - Exit");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "DisallowInteraction - Exit");
         }
 
         /// <summary>
@@ -126,7 +126,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
         /// </summary>
         private void SetIndicator()
         {
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "SetIndicator - Enter");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "SetIndicator - Enter");
 
             AnalyticsLandingPageViewDataModel vdm = this.DataContext as AnalyticsLandingPageViewDataModel;
 
@@ -137,7 +137,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                     Style style = new Style();
                     JobStatus state = vdm.AnayticsStatus.AnalyticsState.Status;
                     
-                    ALRIDEX.Accelerator.Common.ATrace.WriteLine(this, ALRIDEX.Accelerator.Common.ATraceLevel.Verbose, "SetIndicator - State is: {0}", state.ToString());
+                    ALRIDEX.Accelerator.Common.ATrace.WriteLine(this, ALRIDEX.Accelerator.Common.ATraceLevel.Low, "SetIndicator - State is: {0}", state.ToString());
 
                     // RefreshButtonEnabled is true only in the settled states: Disabled,
                     // Initialized, Enabled and Paused. It is false in the transitional states:
@@ -147,44 +147,44 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                     switch (state)
                     {
                         case JobStatus.Disabled:
-                            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "SetIndicator - Disabled");
+                            ATrace.WriteLine((object)this, ATraceLevel.Low, "SetIndicator - Disabled");
                             style = (Style)this.Resources["Analytics_Disabled"];
                             ((AnalyticsLandingPagePresenter) this.Presenter).AnalyticsLandingPageVDM.RefreshButtonEnabled = true;
                             break;
 
                         case JobStatus.Disabling:
-                            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "SetIndicator - Disabling");
+                            ATrace.WriteLine((object)this, ATraceLevel.Low, "SetIndicator - Disabling");
                             style = (Style)this.Resources["Analytics_Disabling"];
                             ((AnalyticsLandingPagePresenter) this.Presenter).AnalyticsLandingPageVDM.RefreshButtonEnabled = false;
                             break;
 
                         case JobStatus.Enabling:
-                            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "SetIndicator - Enabling");
+                            ATrace.WriteLine((object)this, ATraceLevel.Low, "SetIndicator - Enabling");
                             style = (Style)this.Resources["Analytics_Enabling"];
                             ((AnalyticsLandingPagePresenter) this.Presenter).AnalyticsLandingPageVDM.RefreshButtonEnabled = false;
                             break;
                         
                         case JobStatus.Initialized:
                         case JobStatus.Enabled:
-                            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "SetIndicator - Enabled or Intialized");
+                            ATrace.WriteLine((object)this, ATraceLevel.Low, "SetIndicator - Enabled or Intialized");
                             style = (Style)this.Resources["Analytics_Enabled"];
                             ((AnalyticsLandingPagePresenter)this.Presenter).AnalyticsLandingPageVDM.RefreshButtonEnabled = true;
                             break;
 
                         case JobStatus.Pausing:
-                            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "SetIndicator - Pausing");
+                            ATrace.WriteLine((object)this, ATraceLevel.Low, "SetIndicator - Pausing");
                             style = (Style)this.Resources["Analytics_Pausing"];
                             ((AnalyticsLandingPagePresenter)this.Presenter).AnalyticsLandingPageVDM.RefreshButtonEnabled = false;
                             break;
 
                         case JobStatus.Paused:
-                            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "SetIndicator - Paused");
+                            ATrace.WriteLine((object)this, ATraceLevel.Low, "SetIndicator - Paused");
                             style = (Style)this.Resources["Analytics_Paused"];
                             ((AnalyticsLandingPagePresenter)this.Presenter).AnalyticsLandingPageVDM.RefreshButtonEnabled = true;
                             break;
 
                         case JobStatus.Resuming:
-                            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "SetIndicator - Resuming");
+                            ATrace.WriteLine((object)this, ATraceLevel.Low, "SetIndicator - Resuming");
                             style = (Style)this.Resources["Analytics_Resuming"];
                             ((AnalyticsLandingPagePresenter)this.Presenter).AnalyticsLandingPageVDM.RefreshButtonEnabled = false;
                             break;
@@ -199,7 +199,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                 }
             }
 
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "SetIndicator - Exit");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "SetIndicator - Exit");
         }
 
         /// <summary>
@@ -208,7 +208,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
         /// </summary>
         private void ShowHideWidgets()
         {
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "ShowHideWidgets - Enter");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "ShowHideWidgets - Enter");
 
             AnalyticsLandingPageViewDataModel vdm = this.DataContext as AnalyticsLandingPageViewDataModel;
 
@@ -224,7 +224,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                     {
                         case JobStatus.NotConfigured:
                         case JobStatus.Disabled:
-                            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "ShowHideWidgets - Disabled");
+                            ATrace.WriteLine((object)this, ATraceLevel.Low, "ShowHideWidgets - Disabled");
                             AllowUserInteraction(this.btnEnableAnalytics);
                             DisallowInteraction(this.btnDisableAnalytics, true);
                             DisallowInteraction(this.btnResumeAnalytics, true);
@@ -233,7 +233,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
 
                         case JobStatus.Enabled:
                         case JobStatus.Initialized:
-                            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "ShowHideWidgets - Enabled");
+                            ATrace.WriteLine((object)this, ATraceLevel.Low, "ShowHideWidgets - Enabled");
                             AllowUserInteraction(this.btnDisableAnalytics);
                             DisallowInteraction(this.btnEnableAnalytics, true);
                             AllowUserInteraction(this.btnPauseAnalytics);
@@ -241,7 +241,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                             break;
 
                         case JobStatus.Paused:
-                            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "ShowHideWidgets - Paused");
+                            ATrace.WriteLine((object)this, ATraceLevel.Low, "ShowHideWidgets - Paused");
                             AllowUserInteraction(this.btnDisableAnalytics);
                             AllowUserInteraction(this.btnResumeAnalytics);
                             DisallowInteraction(this.btnEnableAnalytics, true);
@@ -249,7 +249,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                             break;
 
                         case JobStatus.Failed:
-                            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "ShowHideWidgets - Failed");
+                            ATrace.WriteLine((object)this, ATraceLevel.Low, "ShowHideWidgets - Failed");
                             AllowUserInteraction(this.btnDisableAnalytics);
                             AllowUserInteraction(this.btnPauseAnalytics);
                             DisallowInteraction(this.btnEnableAnalytics, true);
@@ -257,7 +257,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                             break;
 
                         case JobStatus.Disabling:
-                            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "ShowHideWidgets - Disabling");
+                            ATrace.WriteLine((object)this, ATraceLevel.Low, "ShowHideWidgets - Disabling");
                             DisallowInteraction(this.btnDisableAnalytics, false);
                             DisallowInteraction(this.btnPauseAnalytics, false);
                             DisallowInteraction(this.btnResumeAnalytics, false);
@@ -266,7 +266,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                             break;
 
                         case JobStatus.Enabling:
-                            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "ShowHideWidgets - Enabling");
+                            ATrace.WriteLine((object)this, ATraceLevel.Low, "ShowHideWidgets - Enabling");
                             DisallowInteraction(this.btnEnableAnalytics, false);
                             DisallowInteraction(this.btnDisableAnalytics, true);
                             DisallowInteraction(this.btnPauseAnalytics, false);
@@ -275,7 +275,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                             break;
 
                         case JobStatus.Pausing:
-                            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "ShowHideWidgets - Pausing");
+                            ATrace.WriteLine((object)this, ATraceLevel.Low, "ShowHideWidgets - Pausing");
                             DisallowInteraction(this.btnPauseAnalytics, false);
                             DisallowInteraction(this.btnDisableAnalytics, false);
                             DisallowInteraction(this.btnEnableAnalytics, true);
@@ -284,7 +284,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                             break;
 
                         case JobStatus.Resuming:
-                            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "ShowHideWidgets - Resuming");
+                            ATrace.WriteLine((object)this, ATraceLevel.Low, "ShowHideWidgets - Resuming");
                             DisallowInteraction(this.btnResumeAnalytics, false);
                             DisallowInteraction(this.btnDisableAnalytics, false);
                             DisallowInteraction(this.btnPauseAnalytics, true);
@@ -294,7 +294,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                 }
             }
 
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "ShowHideWidgets - Exit");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "ShowHideWidgets - Exit");
         }
 
         /// <summary>
@@ -303,7 +303,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
         /// </summary>
         public void UpdateUI()
         {
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "UpdateUI - Enter");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "UpdateUI - Enter");
             
             // The icon is collapsed first so that a missing status or state leaves it hidden.
             // SetIndicator makes it visible again only when AnalyticsState is present.
@@ -312,12 +312,12 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
             this.SetIndicator();
 
 
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "UpdateUI - Exit");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "UpdateUI - Exit");
         }
 
         protected override void View_Loaded(object sender, RoutedEventArgs e)
         {
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "View_Loaded - Enter");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "View_Loaded - Enter");
            
             //Set View DataModel to Presenter's View DataModel
             AnalyticsLandingPagePresenter pre = this.Presenter as AnalyticsLandingPagePresenter;
@@ -329,7 +329,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                 this.DataContext = pre.AnalyticsLandingPageVDM;
             }
 
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "View_Loaded - Calling UpdateUI()");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "View_Loaded - Calling UpdateUI()");
 
            
             // Focus starts on the error label, so keyboard users can open the analytics error at
@@ -338,7 +338,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
 
             base.View_Loaded(sender, e);
             
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "View_Loaded - Exit");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "View_Loaded - Exit");
         }
 
         /// <summary>
@@ -346,7 +346,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
         /// </summary>
         private void DisplayIngestionErrors()
         {
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "DisplayIngestionErrors - Enter");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "DisplayIngestionErrors - Enter");
 
             // Temporary and permanent failures are summed. With 0 + 0 only an information message
             // is shown; with 2 + 0 or 0 + 3 the error window opens. Both counts are read from
@@ -365,7 +365,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                 AccCustomDialog.ShowDialog(GetResourceString("MessageBox_Information_Caption"), GetResourceString("Msg_NoIngestionErrorsToShow"), null, null, true, AccCustomDialogIcon.None);
             }
 
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "DisplayIngestionErrors - Exit");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "DisplayIngestionErrors - Exit");
         }
 
         /// <summary>
@@ -373,7 +373,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
         /// </summary>
         private void DisplayAnalyticsError()
         {
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "DisplayAnalyticsError - Enter");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "DisplayAnalyticsError - Enter");
             string statusMessage = ((AnalyticsLandingPageViewDataModel)this.DataContext).AnayticsStatus.AnalyticsState.StatusMessage;
 
             // A null or empty status message gives an information dialog. Only a real message is
@@ -387,7 +387,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                 AccCustomDialog.ShowDialog(GetResourceString("Error_Window_Caption"), GetResourceString("Label_AnayticStatusError"), statusMessage, null, true, AccCustomDialogIcon.Error);
             }
 
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "DisplayAnalyticsError - Exit");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "DisplayAnalyticsError - Exit");
         }
 
         /// <summary>
@@ -449,68 +449,68 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
 
         private void btnEnableAnalytics_Click(object sender, RoutedEventArgs e)
         {
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "btnEnableAnalytics_Click - Enter");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "btnEnableAnalytics_Click - Enter");
             ((AnalyticsLandingPagePresenter)this.Presenter).AnalyticsLandingPageVDM.ViewCommands.EnableAnalytics.Execute(null, null);
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "btnEnableAnalytics_Click - Exit");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "btnEnableAnalytics_Click - Exit");
         }
 
         private void btnDisableAnalytics_Click(object sender, RoutedEventArgs e)
         {
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "btnDisableAnalytics_Click - Enter");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "btnDisableAnalytics_Click - Enter");
             ((AnalyticsLandingPagePresenter)this.Presenter).AnalyticsLandingPageVDM.ViewCommands.DisableAnalytics.Execute(null, null);
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "btnDisableAnalytics_Click - Exit");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "btnDisableAnalytics_Click - Exit");
         }
 
         private void btnPauseAnalytics_Click(object sender, RoutedEventArgs e)
         {
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "btnPauseAnalytics_Click - Enter");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "btnPauseAnalytics_Click - Enter");
             ((AnalyticsLandingPagePresenter)this.Presenter).AnalyticsLandingPageVDM.ViewCommands.PauseAnalytics.Execute(null, null);
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "btnPauseAnalytics_Click - Exit");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "btnPauseAnalytics_Click - Exit");
         }
 
         private void btnResumeAnalytics_Click(object sender, RoutedEventArgs e)
         {
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "btnResumeAnalytics_Click - Enter");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "btnResumeAnalytics_Click - Enter");
             ((AnalyticsLandingPagePresenter)this.Presenter).AnalyticsLandingPageVDM.ViewCommands.ResumeAnalytics.Execute(null, null);
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "btnResumeAnalytics_Click - Exit");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "btnResumeAnalytics_Click - Exit");
         }
 
         private void btnRefresh_Click(object sender, RoutedEventArgs e)
         {
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "btnRefresh_Click - Enter");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "btnRefresh_Click - Enter");
             ((AnalyticsLandingPagePresenter)this.Presenter).AnalyticsLandingPageVDM.ViewCommands.RefreshData.Execute(null, null);
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "btnRefresh_Click - Exit");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "btnRefresh_Click - Exit");
         }
 
         private void lblShowErrors_Click(object sender, RoutedEventArgs e)
         {
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "lblShowErrors_Click - Begin");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "lblShowErrors_Click - Begin");
 
             this.DisplayIngestionErrors();
             
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "lblShowErrors_Click - End");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "lblShowErrors_Click - End");
         }
 
         private void lblDefineMarks_Click(object sender, RoutedEventArgs e)
         {
 
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "lblDefineMarks_Click - Enter");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "lblDefineMarks_Click - Enter");
             NavigateToMarks();
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "lblDefineMarks_Click - Exit");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "lblDefineMarks_Click - Exit");
         }
 
         private void lblDefineTags_Click(object sender, RoutedEventArgs e)
         {
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "lblDefineTags_MouseUp - Enter");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "lblDefineTags_MouseUp - Enter");
             NavigateToTags();
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "lblDefineTags_MouseUp - Exit");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "lblDefineTags_MouseUp - Exit");
         }
 
         private void lblDefineRules_Click(object sender, RoutedEventArgs e)
         {
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "lblDefineRules_Click - Enter");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "lblDefineRules_Click - Enter");
             NavigateToRules();
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "lblDefineRules_Click - Exit");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "lblDefineRules_Click - Exit");
         }
 
         private void errorMessage_KeyUp(object sender, KeyEventArgs e)
@@ -528,7 +528,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
             if (e.Key == Key.Return)
                 this.DisplayAnalyticsError();
 
-            ATrace.WriteLine((object)this, ATraceLevel.Verbose, "lblShowErrors_KeyDown - Enter");
+            ATrace.WriteLine((object)this, ATraceLevel.Low, "lblShowErrors_KeyDown - Enter");
             
         }
 
@@ -671,7 +671,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                 }
                 catch (Exception ex)
                 {
-                    ATrace.WriteLine(ATraceLevel.Verbose, ex);
+                    ATrace.WriteLine(ATraceLevel.Low, ex);
                 }
 
 

@@ -99,7 +99,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
 		/// </summary>
 		private void InitializeData()
 		{
-			ATrace.WriteLine(this, ATraceLevel.Verbose, "InitializeData - Enter");
+			ATrace.WriteLine(this, ATraceLevel.Low, "InitializeData - Enter");
 			activeCase = new CaseEntity();
 			// The research use case keeps its active object under the investigation location;
 			// every other use case uses the search location.
@@ -120,24 +120,24 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
 				activeCase.ID = currentObject.FolderID;
 			}
 
-			ATrace.WriteLine(this, ATraceLevel.Verbose, "InitializeData - CaseId is {0}", activeCase.ID);
+			ATrace.WriteLine(this, ATraceLevel.Low, "InitializeData - CaseId is {0}", activeCase.ID);
 
-			ATrace.WriteLine(this, ATraceLevel.Verbose, "InitializeData - Calling GetIngestionErrorCount");
+			ATrace.WriteLine(this, ATraceLevel.Low, "InitializeData - Calling GetIngestionErrorCount");
 
 			errorCount = AnalyticsService.GetIngestionErrorCount(activeCase);
 
-			ATrace.WriteLine(this, ATraceLevel.Verbose, "InitializeData - After Calling GetIngestionErrorCount, errorCount = {0}", errorCount);
+			ATrace.WriteLine(this, ATraceLevel.Low, "InitializeData - After Calling GetIngestionErrorCount, errorCount = {0}", errorCount);
 
-			ATrace.WriteLine(this, ATraceLevel.Verbose, "InitializeData - Calling GetIngestionErrors");
+			ATrace.WriteLine(this, ATraceLevel.Low, "InitializeData - Calling GetIngestionErrors");
 
 			ViewDataModel.Errors = AnalyticsService.GetIngestionErrors(activeCase, pageSize, startRowId, ViewDataModel.TotalItemsForAnalytics);
 
-			ATrace.WriteLine(this, ATraceLevel.Verbose, "InitializeData - After Calling GetIngestionErrors, number of errors received: {0}", ViewDataModel.Errors.Length);
+			ATrace.WriteLine(this, ATraceLevel.Low, "InitializeData - After Calling GetIngestionErrors, number of errors received: {0}", ViewDataModel.Errors.Length);
 
 			string messageTemplate = MyRes.Get("Error_Page_Showing_SoManyOfSoManyErrors");
 			// For example, 50 rows fetched of 120 errors gives the template arguments 50 and 120.
 			ViewDataModel.ErrorCountMessage = String.Format(messageTemplate, ViewDataModel.Errors.Length, errorCount);
-			ATrace.WriteLine(this, ATraceLevel.Verbose, "InitializeData - Exit");
+			ATrace.WriteLine(this, ATraceLevel.Low, "InitializeData - Exit");
 		}
 
 		public IngestionErrorWindowDataModel ViewDataModel
@@ -150,19 +150,19 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
 
 		private void btnClose_Click(object sender, RoutedEventArgs e)
 		{
-			ATrace.WriteLine(this, ATraceLevel.Verbose, "btnClose_Click - Enter");
+			ATrace.WriteLine(this, ATraceLevel.Low, "btnClose_Click - Enter");
 			this.Close();
-			ATrace.WriteLine(this, ATraceLevel.Verbose, "btnClose_Click - Exit");
+			ATrace.WriteLine(this, ATraceLevel.Low, "btnClose_Click - Exit");
 		}
 
 		private void Window_Loaded(object sender, RoutedEventArgs e)
 		{
-			ATrace.WriteLine(this, ATraceLevel.Verbose, "Window_Loaded - Enter");
+			ATrace.WriteLine(this, ATraceLevel.Low, "Window_Loaded - Enter");
 			// Data must be loaded first, because the retry button check reads activeCase.ID set
 			// there.
 			InitializeData();
 			UpdateResetRetryButton();
-			ATrace.WriteLine(this, ATraceLevel.Verbose, "Window_Loaded - Exit");
+			ATrace.WriteLine(this, ATraceLevel.Low, "Window_Loaded - Exit");
 		}
 
 		private void UpdateResetRetryButton()
@@ -176,19 +176,19 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
 			//If Ingestion Failed Items Count > 0 AND ItemsToBeIngestedCount == 0 show Reset Retry button. Only then perform RetryIngestionErrors. Otherwise hide the button.
 			if (counts.IngestionFailedItemsCount > 0 && counts.ItemsToBeIngestedCount == 0)
 			{
-				ATrace.WriteLine(this, ATraceLevel.Verbose, "ResetRetry Button- Show");
+				ATrace.WriteLine(this, ATraceLevel.Low, "ResetRetry Button- Show");
 				btnRetryFailedItems.Visibility = Visibility.Visible;
 			}
 			else
 			{
-				ATrace.WriteLine(this, ATraceLevel.Verbose, "ResetRetry Button- Hide");
+				ATrace.WriteLine(this, ATraceLevel.Low, "ResetRetry Button- Hide");
 				btnRetryFailedItems.Visibility = Visibility.Collapsed;
 			}
 		}
 
 		private void btnDownloadErrors_Click(object sender, RoutedEventArgs e)
 		{
-			ATrace.WriteLine(this, ATraceLevel.Verbose, "btnDownloadErrors_Click - Enter");
+			ATrace.WriteLine(this, ATraceLevel.Low, "btnDownloadErrors_Click - Enter");
 			SaveFileDialog saveFileDialog = new SaveFileDialog();
 
 			saveFileDialog.Title = MyRes.Get("Msg_SaveErrorFileAs");
@@ -206,11 +206,11 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
 				StreamWriter writer = null;
 				try
 				{
-					ATrace.WriteLine(this, ATraceLevel.Verbose, "btnDownloadErrors_Click - File selected is {0}", saveFileDialog.FileName);
+					ATrace.WriteLine(this, ATraceLevel.Low, "btnDownloadErrors_Click - File selected is {0}", saveFileDialog.FileName);
 					// Opened only after the user confirms a file name; the finally block closes it
 					// even if writing fails.
 					writer = new StreamWriter(saveFileDialog.FileName);
-					ATrace.WriteLine(this, ATraceLevel.Verbose, "btnDownloadErrors_Click - File opened");
+					ATrace.WriteLine(this, ATraceLevel.Low, "btnDownloadErrors_Click - File opened");
 					writer.WriteLine(
 						String.Format(
 							ERROR_LINE_TEMPLATE,
@@ -230,12 +230,12 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
 					if (writer != null)
 					{
 						writer.Close();
-						ATrace.WriteLine(this, ATraceLevel.Verbose, "btnDownloadErrors_Click - File closed");
+						ATrace.WriteLine(this, ATraceLevel.Low, "btnDownloadErrors_Click - File closed");
 					}
 				}
 			}
 
-			ATrace.WriteLine(this, ATraceLevel.Verbose, "btnDownloadErrors_Click - Exit");
+			ATrace.WriteLine(this, ATraceLevel.Low, "btnDownloadErrors_Click - Exit");
 		}
 
 		#region Some exceptional cases could have a error message with CRLF
@@ -267,18 +267,18 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
 
 		private void btnRetryFailedItems_Click(object sender, RoutedEventArgs e)
 		{
-			ATrace.WriteLine(this, ATraceLevel.Verbose, "btnRetryFailedItems_Click - Enter");
+			ATrace.WriteLine(this, ATraceLevel.Low, "btnRetryFailedItems_Click - Enter");
 			CaseEntity aCase = new CaseEntity();
 			aCase.ID = activeCase.ID;
 
-			ATrace.WriteLine(this, ATraceLevel.Verbose, "btnRetryFailedItems_Click - Resetting Failed Items");
+			ATrace.WriteLine(this, ATraceLevel.Low, "btnRetryFailedItems_Click - Resetting Failed Items");
 			AnalyticsService.ResetAndRetryFailedItems(aCase);
 
 			// Disabled rather than hidden so a second retry cannot be sent from this window; the
 			// button is not re-enabled while it stays open.
 			btnRetryFailedItems.IsEnabled = false;
 
-			ATrace.WriteLine(this, ATraceLevel.Verbose, "btnRetryFailedItems_Click - Exit");
+			ATrace.WriteLine(this, ATraceLevel.Low, "btnRetryFailedItems_Click - Exit");
 		}
 
 		/// <summary>
@@ -293,7 +293,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
 			}
 			catch (Exception ex)
 			{
-				ATrace.WriteLine(ATraceLevel.Verbose, ex);
+				ATrace.WriteLine(ATraceLevel.Low, ex);
 			}
 		}
 	}

@@ -1506,7 +1506,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
       }
       catch (Exception e)
       {
-        ATrace.WriteLine(ATraceLevel.error, "Error during refresh of the display: {0}", e.Message);
+        ATrace.WriteLine(ATraceLevel.Error, "Error during refresh of the display: {0}", e.Message);
       }
     }
 
@@ -1531,7 +1531,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
       }
       catch (Exception e)
       {
-        ATrace.WriteLine(ATraceLevel.error, "Error during refresh of the display: {0}", e.Message);
+        ATrace.WriteLine(ATraceLevel.Error, "Error during refresh of the display: {0}", e.Message);
       }
     }
 

@@ -549,7 +549,7 @@ namespace Accelerator.Modules.CommonControlsModule.Controls
                     }
                     ATrace.WriteLine(
                         this,
-                        ATraceLevel.Info,
+                        ATraceLevel.Medium,
                         "Fetched {0} Windows users from domain '{1}' after {2}ms.",
                         principalsList == null ? "0 (null)" : principalsList.Principal.Count.ToString(),
                         WindowsDomain,
@@ -561,7 +561,7 @@ namespace Accelerator.Modules.CommonControlsModule.Controls
                     // then reports that the domain has no users.
                     ATrace.WriteLine(
                         this,
-                        ATraceLevel.Info,
+                        ATraceLevel.Medium,
                         "Unable to get Windows users from domain '{0}' after {1}ms : {2}",
                         WindowsDomain,
                         stopwatch.ElapsedMilliseconds,

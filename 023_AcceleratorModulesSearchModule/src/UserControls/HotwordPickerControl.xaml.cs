@@ -32,7 +32,7 @@ namespace Accelerator.Modules.SearchModule.UserControls {
 				// survive OK.
 				this.freeText = this.PreselectHotwordsForDialog( partTerms );
 			} catch ( Exception ex ) {
-				ATrace.WriteLine( ATraceLevel.error, ex );
+				ATrace.WriteLine( ATraceLevel.Error, ex );
 				throw;
 			}
 		}

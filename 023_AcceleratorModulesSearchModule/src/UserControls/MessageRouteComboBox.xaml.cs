@@ -17,7 +17,7 @@ namespace Accelerator.Modules.SearchModule.UserControls {
 			try {
 				this.InitializeComponent();
 			} catch ( Exception ex ) {
-				ATrace.WriteLine( this, ATraceLevel.error, "Error in InitialiseComponent: {0}", ex.Message );
+				ATrace.WriteLine( this, ATraceLevel.Error, "Error in InitialiseComponent: {0}", ex.Message );
 				// Only the message is traced. The bare throw rethrows the original exception with
 				// its stack trace, so construction still fails for the caller.
 				throw;

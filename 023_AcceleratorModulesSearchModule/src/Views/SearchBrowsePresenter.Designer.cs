@@ -141,7 +141,7 @@ namespace Accelerator.Modules.SearchModule.Views
         public override void OnViewReady(object sender)
         {
 
-            ATrace.WriteLine(this, ATraceLevel.Mid, "OnViewReady");
+            ATrace.WriteLine(this, ATraceLevel.Medium, "OnViewReady");
 
             this.ResolveViewContext();
 
@@ -515,7 +515,7 @@ namespace Accelerator.Modules.SearchModule.Views
 
                     using (new BusyFeedback())
                     {
-                        using (new TraceTimer(ATraceLevel.Mid, "Search List view render()"))
+                        using (new TraceTimer(ATraceLevel.Medium, "Search List view render()"))
                         {
                             myBrowseViewdata.Searches = searches;
                         }
@@ -977,7 +977,7 @@ namespace Accelerator.Modules.SearchModule.Views
         private void HandleActivityChanged()
         {
             SearchActivity activity = this.myBrowseViewdata.ActivityController.Activity;
-            ATrace.WriteLine(this, ATraceLevel.Mid, "Activity={0}", activity);
+            ATrace.WriteLine(this, ATraceLevel.Medium, "Activity={0}", activity);
 
             bool isNoCaseContextWatermarkVisible = false;
             bool isVaultSearchTabVisible = true;
@@ -1389,7 +1389,7 @@ namespace Accelerator.Modules.SearchModule.Views
 
                     if (response == AccCustomDialogResult.Affirmative)
                     {
-                        ATrace.WriteLine(this, ATraceLevel.Mid, "Pause {0} searches", searchesToPause.Count); 
+                        ATrace.WriteLine(this, ATraceLevel.Medium, "Pause {0} searches", searchesToPause.Count); 
                         this.myModel.BulkPause(searchesToPause.ToArray());
                     }
                 }
@@ -1439,7 +1439,7 @@ namespace Accelerator.Modules.SearchModule.Views
                     AccCustomDialogResult response = this.CommonDialogView.ShowDialog(dialogTitle, messageText, customMessage, "AskResubmit", false, affirmText, canceltext);
                     if (response == AccCustomDialogResult.Affirmative)
                     {
-                        ATrace.WriteLine(this, ATraceLevel.Mid, "Resubmit {0} searches", searchesToResubmit.Count);
+                        ATrace.WriteLine(this, ATraceLevel.Medium, "Resubmit {0} searches", searchesToResubmit.Count);
                         this.myModel.BulkResubmit(searchesToResubmit.ToArray());
                     }
                 }
@@ -1673,7 +1673,7 @@ namespace Accelerator.Modules.SearchModule.Views
                     {
                         searchesToReject.Add(((NameIDEntity<int>)search).ID);
 
-                        ATrace.WriteLine(this, ATraceLevel.Mid, "Search {0} will be rejected", ((NameIDEntity<int>)search).ID);
+                        ATrace.WriteLine(this, ATraceLevel.Medium, "Search {0} will be rejected", ((NameIDEntity<int>)search).ID);
                     }
                 }
                 

@@ -86,7 +86,7 @@ namespace Accelerator.Modules.SearchModule.Views
 
         public SearchBrowseView()
         {
-            ATrace.WriteLine( this, ATraceLevel.Mid, "SearchBrowseView ctor()" );
+            ATrace.WriteLine( this, ATraceLevel.Medium, "SearchBrowseView ctor()" );
 
             // One SearchModel is shared by the browse presenter and the create presenter, so both
             // views work on the same data.
@@ -430,20 +430,20 @@ namespace Accelerator.Modules.SearchModule.Views
             {
                 string filePath = (string) args[0];
 
-                ATrace.WriteLine(this, ATraceLevel.Mid, "linkDownloadArchives_Click - File selected is {0}", filePath);
+                ATrace.WriteLine(this, ATraceLevel.Medium, "linkDownloadArchives_Click - File selected is {0}", filePath);
                               
                 //Create a StreamWriter 
                 sw = new StreamWriter(filePath);
 
-                ATrace.WriteLine(this, ATraceLevel.Mid, "linkDownloadArchives_Click - File opened");
+                ATrace.WriteLine(this, ATraceLevel.Medium, "linkDownloadArchives_Click - File opened");
 
                 //Fetch Vaults and keep them in a downloadtable.
                 //It returns downloadID
                 downloadID = typedPresenter.DownloadSearchVaults(out count);
 
-                ATrace.WriteLine(ATraceLevel.Debug, "Download id for this download is {0}", downloadID);
-                ATrace.WriteLine(ATraceLevel.Debug, "Total number of archives(information) that will be downloaded = {0}", count);
-                ATrace.WriteLine(this, ATraceLevel.Debug, "Chunk Size for downloading archives = {0}", CHUNK_SIZE);
+                ATrace.WriteLine(ATraceLevel.Low, "Download id for this download is {0}", downloadID);
+                ATrace.WriteLine(ATraceLevel.Low, "Total number of archives(information) that will be downloaded = {0}", count);
+                ATrace.WriteLine(this, ATraceLevel.Low, "Chunk Size for downloading archives = {0}", CHUNK_SIZE);
                 int extraRow = 0;
 
                 // Any count below one chunk, including 0, still makes one fetch.
@@ -466,7 +466,7 @@ namespace Accelerator.Modules.SearchModule.Views
                     }
                 }
 
-                ATrace.WriteLine(this, ATraceLevel.Debug, "Number of iterations in which chunks will be fetched = {0}", sessions);
+                ATrace.WriteLine(this, ATraceLevel.Low, "Number of iterations in which chunks will be fetched = {0}", sessions);
 
                 //Write headers to the file first
                 sw.WriteLine(MyRes.Get(MyStr.Archive) +","+
@@ -485,7 +485,7 @@ namespace Accelerator.Modules.SearchModule.Views
                     if (bStop)
                     {
                         sw.WriteLine(MyRes.Get(MyStr.Download_Cancelled));
-                        ATrace.WriteLine(ATraceLevel.Debug, "Download of download id {0} was cancelled at iteration {1}", downloadID, i);
+                        ATrace.WriteLine(ATraceLevel.Low, "Download of download id {0} was cancelled at iteration {1}", downloadID, i);
                         break;
                     }
 
@@ -512,7 +512,7 @@ namespace Accelerator.Modules.SearchModule.Views
                         // memory.
                         archiveslist.Clear();
 
-                        ATrace.WriteLine(this, ATraceLevel.Mid,
+                        ATrace.WriteLine(this, ATraceLevel.Medium,
                                 "Successfully written chunk no : {0}", i);
 
                     }
@@ -548,7 +548,7 @@ namespace Accelerator.Modules.SearchModule.Views
                 }
                 else
                 {
-                    ATrace.WriteLine(this, ATraceLevel.Debug, "Deleted rows from tblTempDownload corresponding to downloadid = {0}", downloadID);
+                    ATrace.WriteLine(this, ATraceLevel.Low, "Deleted rows from tblTempDownload corresponding to downloadid = {0}", downloadID);
 
                     // A cancelled download keeps whatever message the dialog already holds. Only
                     // an uncancelled run reports completion.
@@ -596,7 +596,7 @@ namespace Accelerator.Modules.SearchModule.Views
                     }
                 }
 
-                ATrace.WriteLine(this, ATraceLevel.Mid, "linkDownloadArchives_Click - File closed");
+                ATrace.WriteLine(this, ATraceLevel.Medium, "linkDownloadArchives_Click - File closed");
 
                 try
                 {

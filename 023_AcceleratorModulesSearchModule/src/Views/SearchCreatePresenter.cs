@@ -917,7 +917,7 @@ namespace Accelerator.Modules.SearchModule.Views
          
             if (myPermissions.CanSearchCapture(parentCaseID))
             {
-                ATrace.WriteLine(this, ATraceLevel.Detail, "Adding searches from parent case {0}", parentCaseID);
+                ATrace.WriteLine(this, ATraceLevel.Low, "Adding searches from parent case {0}", parentCaseID);
                 //add searches from parent case if possible ie user has search permission in parent
                 List<BrowseableSearchEntity> parentSearches = myModel.GetCaseSearches( parentCaseID, filter );
                 foreach (BrowseableSearchEntity entity in parentSearches)
@@ -932,7 +932,7 @@ namespace Accelerator.Modules.SearchModule.Views
             }
             else
             {
-                ATrace.WriteLine(this, ATraceLevel.Detail, "No search permissions in case {0}", parentCaseID);
+                ATrace.WriteLine(this, ATraceLevel.Low, "No search permissions in case {0}", parentCaseID);
             }
             return search;
         }
@@ -1055,7 +1055,7 @@ namespace Accelerator.Modules.SearchModule.Views
             this.DetermineResultsDestinationVisibility();
             this.ShowHideLegacyFields();
             this.SetupMessageRoutingData();
-            ATrace.WriteLine(this, ATraceLevel.Detail, "SearchType={0}", Criteria.Search_Type);
+            ATrace.WriteLine(this, ATraceLevel.Low, "SearchType={0}", Criteria.Search_Type);
         }
 
         private void DetermineAutoAcceptAutoIncludeVisibility()
@@ -2426,7 +2426,7 @@ namespace Accelerator.Modules.SearchModule.Views
                 // panel opens expanded.
                 deptRow.IsChecked = criteriaDeptDS.Base.FindByCaseID(deptRow.CaseID) != null;
                 foundAMatch = true;
-                ATrace.WriteLine(ATraceLevel.Detail, "Department {0} Checked", deptRow.Name);
+                ATrace.WriteLine(ATraceLevel.Low, "Department {0} Checked", deptRow.Name);
             }
 
             List<int> handled = new List<int>();
@@ -2446,7 +2446,7 @@ namespace Accelerator.Modules.SearchModule.Views
                         if (!row.IsChecked && !row.IsPopulated)
                         {
                             this.PopulateEmployees(row, authRecipDS);
-                            ATrace.WriteLine(ATraceLevel.Detail, "Populated dept {0} ", row.Name);
+                            ATrace.WriteLine(ATraceLevel.Low, "Populated dept {0} ", row.Name);
                             foundAMatch = true;
                         }
                     }
@@ -2474,7 +2474,7 @@ namespace Accelerator.Modules.SearchModule.Views
                         if (employeeRow.DepartmentRow.CaseID == targetInCaseRow.CaseID)
                         {
                             employeeRow.IsChecked = true;
-                            ATrace.WriteLine(ATraceLevel.Detail, "AddressOwner {0} ", targetInCaseRow.AddressOwnerID);
+                            ATrace.WriteLine(ATraceLevel.Low, "AddressOwner {0} ", targetInCaseRow.AddressOwnerID);
                             foundAMatch = true;
                             break;
                         }
@@ -3201,7 +3201,7 @@ namespace Accelerator.Modules.SearchModule.Views
         }
         private void ProcessAppSearchHeirarchy()
         {
-            ATrace.WriteLine(this, ATraceLevel.Detail, "");
+            ATrace.WriteLine(this, ATraceLevel.Low, "");
             Criteria.ApplicationSearchCases = new List<NameIDEntity<int>>();
 
             // Bug#34694
@@ -3636,7 +3636,7 @@ namespace Accelerator.Modules.SearchModule.Views
 
                     serializer.Serialize(stream, myCreateViewdata.Criteria);
 
-                    ATrace.WriteLine( this, ATraceLevel.Detail, "SearchCriteria written to {0}", file);
+                    ATrace.WriteLine( this, ATraceLevel.Low, "SearchCriteria written to {0}", file);
                 }
             }
             catch (Exception ex)

@@ -92,7 +92,7 @@ namespace Accelerator.Modules.SearchModule.Views
 			}
 			catch (Exception e)
 			{
-				ATrace.WriteLine(this, ATraceLevel.SEV1, "Error in InitializeComponent({0}", e.Message);
+				ATrace.WriteLine(this, ATraceLevel.Error, "Error in InitializeComponent({0}", e.Message);
 				throw;
 			}
 		}

@@ -27,7 +27,7 @@ namespace Accelerator.Modules.SearchModule.Views
 
         public SearchCreateViewDataModel(SearchModel model)
         {
-            Common.ATrace.WriteLine(this, Common.ATraceLevel.Verbose, "ctor()");
+            Common.ATrace.WriteLine(this, Common.ATraceLevel.Low, "ctor()");
 
             // The model is stored before InitialiseValidators runs because that method reads
             // myModel.AppConfig; reversing the order would dereference a null model.

@@ -243,7 +243,7 @@ namespace Accelerator.AcceleratorClient.Services
                 // Failures here are only traced at verbose level and swallowed, so a failed
                 // refresh leaves the previous availability and enabled states in place rather than
                 // stopping the dispatcher.
-                ATrace.WriteLine(this, ATraceLevel.Verbose, e);
+                ATrace.WriteLine(this, ATraceLevel.Low, e);
             }
         }
 

@@ -639,7 +639,7 @@ namespace Accelerator.AcceleratorClient.Views
         {
             if (e.Error != null)
             {
-                ATrace.WriteLine(ATraceLevel.Info, "Error connecting", e.Error);
+                ATrace.WriteLine(ATraceLevel.Medium, "Error connecting", e.Error);
                 // A permission failure leaves AllowChangeOfServer as it was. Other errors unlock
                 // the server field so the user can try another one.
                 if (e.Error is AccUserNotPermittedException)
@@ -672,7 +672,7 @@ namespace Accelerator.AcceleratorClient.Views
                 return;
             }
             
-            ATrace.WriteLine(ATraceLevel.Info, "Successful connection");
+            ATrace.WriteLine(ATraceLevel.Medium, "Successful connection");
 
             SelectedConnectionDetails details = new SelectedConnectionDetails();
             details.CustomerID = ConnectionUtils.CustomerID;
@@ -714,7 +714,7 @@ namespace Accelerator.AcceleratorClient.Views
             // kept open and unlocked.
             if ((bool)e.Result == false)
             {
-                ATrace.WriteLine(ATraceLevel.Warning, "Timeout expired while waiting for main app loaded event");
+                ATrace.WriteLine(ATraceLevel.High, "Timeout expired while waiting for main app loaded event");
 
                 ShowConnectionErrorMsg(MyRes.Get("Connect_AppDidntStart"), null);
 
@@ -727,7 +727,7 @@ namespace Accelerator.AcceleratorClient.Views
             // Setting DialogResult on a window shown modally also closes it, and ShowDialog then
             // returns true to the caller.
             this.DialogResult = true;
-            ATrace.WriteLine(ATraceLevel.Warning, "Close");
+            ATrace.WriteLine(ATraceLevel.High, "Close");
             this.Close();
         }
 
@@ -817,7 +817,7 @@ namespace Accelerator.AcceleratorClient.Views
         // save user settings
         private void SaveUserSettings()
         {
-            ATrace.WriteLine(ATraceLevel.Info, "Saving user settings");
+            ATrace.WriteLine(ATraceLevel.Medium, "Saving user settings");
 
             try
             {
@@ -863,7 +863,7 @@ namespace Accelerator.AcceleratorClient.Views
         private bool ClearUserPreferences()
         {
             bool success = false;
-            ATrace.WriteLine(ATraceLevel.Info, "Reset user settings");
+            ATrace.WriteLine(ATraceLevel.Medium, "Reset user settings");
 
             try
             {

@@ -172,7 +172,7 @@ namespace Accelerator.AcceleratorClient.Views
             if (result == 0) //ConnectedSuccesfullyEvent
             {
                 // Feedback
-                ATrace.WriteLine(this, ATraceLevel.Info, "Customer changed/re-initialised, closing application");
+                ATrace.WriteLine(this, ATraceLevel.Medium, "Customer changed/re-initialised, closing application");
 
                 // We have, so shutdown and allow the system to re-init itself with a new configuration
                 AccApplication.Current.Shutdown((int)AccClientShutdownCode.CustomerInitialized);
@@ -180,7 +180,7 @@ namespace Accelerator.AcceleratorClient.Views
             else if (result == 1) //ConnectionDialogClosedEvent
             {
                 // Feedback
-                ATrace.WriteLine(this, ATraceLevel.Debug, "Connection page closed");
+                ATrace.WriteLine(this, ATraceLevel.Low, "Connection page closed");
 
                 // Let the user cancel the connection
             }

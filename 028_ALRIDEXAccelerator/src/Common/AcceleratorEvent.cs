@@ -200,7 +200,7 @@ namespace ALRIDEX.Accelerator.Common
 			}
 
 			// Neither found, so default to Windows 2008 value
-			ATrace.WriteLine(ATraceLevel.Default, "Could not find EV log 'Enterprise Vault ' or 'Alvovio Enterprise Vault'. Defaulting to 'Alvovio Enterprise Vault'", null);
+			ATrace.WriteLine(ATraceLevel.Medium, "Could not find EV log 'Enterprise Vault ' or 'Alvovio Enterprise Vault'. Defaulting to 'Alvovio Enterprise Vault'", null);
 			return "Alvovio Enterprise Vault";
 		}
 
@@ -244,14 +244,14 @@ namespace ALRIDEX.Accelerator.Common
 		public static void LogCritical(Exception e, EventMessageID EventID, params object[] inserts)
 		{          
 			LogEvent(LogEventType.Critical, e, EventID, inserts);
-			ATrace.WriteLine(ATraceLevel.Default, e, MessageResources.EventMessageText(EventID), inserts);
+			ATrace.WriteLine(ATraceLevel.Medium, e, MessageResources.EventMessageText(EventID), inserts);
 		}
 
 		public static void LogError(EventMessageID EventID, params object[] inserts)
 		{
 			LogEvent(LogEventType.Error, EventID, inserts);
 			Exception e = new Exception(string.Format("Error {0}", EventID));
-			ATrace.WriteLine(ATraceLevel.Default, e, MessageResources.EventMessageText(EventID), inserts);
+			ATrace.WriteLine(ATraceLevel.Medium, e, MessageResources.EventMessageText(EventID), inserts);
 		}
 
 		/// <summary>
@@ -321,7 +321,7 @@ namespace ALRIDEX.Accelerator.Common
 			if (e == null)
 				e = new Exception(Description);
 
-			ATrace.WriteLine(ATraceLevel.Default, e, string.Format("ERROR EVENT: ID={0}, Message={1}", EventID, ErrorMessage));
+			ATrace.WriteLine(ATraceLevel.Medium, e, string.Format("ERROR EVENT: ID={0}, Message={1}", EventID, ErrorMessage));
 
 		}
 
@@ -336,7 +336,7 @@ namespace ALRIDEX.Accelerator.Common
 			if (e == null)
 				e = new Exception(Description);
 
-			ATrace.WriteLine(ATraceLevel.Default, e, string.Format("ERROR EVENT: ID={0}, Message={1}", EventID, ErrorMessage));
+			ATrace.WriteLine(ATraceLevel.Medium, e, string.Format("ERROR EVENT: ID={0}, Message={1}", EventID, ErrorMessage));
 
 			if (AppConfig.LogErrorsToDB)
 			{
@@ -355,7 +355,7 @@ namespace ALRIDEX.Accelerator.Common
 
 		public static void LogMessage(string Message)
 		{
-			ATrace.WriteLine(ATraceLevel.Default, Message);
+			ATrace.WriteLine(ATraceLevel.Medium, Message);
 		}
 
 		public static void LogWarning(EventMessageID EventID, params object[] inserts)
@@ -423,7 +423,7 @@ namespace ALRIDEX.Accelerator.Common
 			Console.WriteLine("-------------------------------------------------------\r\n");
 			Console.ResetColor();
 
-			ATrace.WriteLine(ATraceLevel.Default, "WARNING EVENT: ID={0}, Message={1}, Description={2}", EventID, WarningMessage,
+			ATrace.WriteLine(ATraceLevel.Medium, "WARNING EVENT: ID={0}, Message={1}, Description={2}", EventID, WarningMessage,
 				string.IsNullOrEmpty(Description) ? "(N/A)" : Description);
 
 			if (AppConfig.LogErrorsToDB)
@@ -444,14 +444,14 @@ namespace ALRIDEX.Accelerator.Common
 		public static void LogInformation(EventMessageID EventID, params object[] inserts)
 		{
 			LogEvent(LogEventType.Information, EventID, inserts);
-			ATrace.WriteLine(ATraceLevel.Default, "INFORMATION EVENT: ID={0}, Message={1}", EventID, string.Format(MessageResources.EventMessageText(EventID), inserts));
+			ATrace.WriteLine(ATraceLevel.Medium, "INFORMATION EVENT: ID={0}, Message={1}", EventID, string.Format(MessageResources.EventMessageText(EventID), inserts));
 		}
 
 		public static void LogInformation(string InfoMessage, int EventID)
 		{
             InfoMessage = TruncateMessage(InfoMessage);
             LogEvent(LogEventType.Information, InfoMessage, EventID + (int)AcceleratorEvent.EventId.FirstEvent);
-			ATrace.WriteLine(ATraceLevel.Default, "INFORMATION EVENT: ID={0}, Message={1}", EventID, InfoMessage);
+			ATrace.WriteLine(ATraceLevel.Medium, "INFORMATION EVENT: ID={0}, Message={1}", EventID, InfoMessage);
 		}
 
         /// <summary>
@@ -529,7 +529,7 @@ namespace ALRIDEX.Accelerator.Common
 					DateTime.Now.ToShortDateString(), DateTime.Now.ToShortTimeString());
 				Console.WriteLine("Error:\r\n" + EventString);
 				Console.WriteLine("*************************************************************************\r\n");
-				ATrace.WriteLine(ATraceLevel.Default, EventString);
+				ATrace.WriteLine(ATraceLevel.Medium, EventString);
 			}
 		}
 
@@ -678,7 +678,7 @@ namespace ALRIDEX.Accelerator.Common
 								string sTraceText = string.Format("Error opening registry key on {0}; RegKey = {1} : {2}",
 									sTargetServer, regKey, exp.Message);
 
-								ATrace.WriteLine(ATraceLevel.Information, exp, sTraceText);
+								ATrace.WriteLine(ATraceLevel.Medium, exp, sTraceText);
 							}
 
 							if (evRegKey != null)
@@ -692,13 +692,13 @@ namespace ALRIDEX.Accelerator.Common
 						StringBuilder logEntry = new StringBuilder("Problem logging event", 512);
 						logEntry.AppendFormat("\nEvent Id: {0:g}", eventId);
 						FormatException(e, logEntry);
-						ATrace.WriteLine(ATraceLevel.Information, e, "Problem logging event");
+						ATrace.WriteLine(ATraceLevel.Medium, e, "Problem logging event");
 						GetEventLog(LogEventLogs.Application).WriteEntry(logEntry.ToString(), EventLogEntryType.Error, 0);
 					}
 				}
 				catch (Exception exc)
 				{
-					ATrace.WriteLine(ATraceLevel.Information, exc, "Failed to execute LogEvent()");
+					ATrace.WriteLine(ATraceLevel.Medium, exc, "Failed to execute LogEvent()");
 				}
 			}
 		}
@@ -755,7 +755,7 @@ namespace ALRIDEX.Accelerator.Common
 					logEntry.Append(insert);
 				}
 				eventString = logEntry.ToString();
-				ATrace.WriteLine(ATraceLevel.Default, e, eventString);
+				ATrace.WriteLine(ATraceLevel.Medium, e, eventString);
 			}
 
 			return eventString;

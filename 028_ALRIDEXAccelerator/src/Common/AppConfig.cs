@@ -302,7 +302,7 @@ namespace ALRIDEX.Accelerator.Common
 			}
 			catch (Exception ex)
 			{
-				ATrace.WriteLine(Alvovio.EnterpriseVault.ATraceLevel.error, ex.Message);
+				ATrace.WriteLine(Alvovio.EnterpriseVault.ATraceLevel.Error, ex.Message);
 
 				//
 				//	Return default tagging date - this happens once only per application lifetime

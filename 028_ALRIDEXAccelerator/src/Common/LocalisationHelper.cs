@@ -195,7 +195,7 @@ namespace ALRIDEX.Accelerator.Common
         public static void SetLanguageID(SqlConnection connection, SqlTransaction aTrans, string LanguageID)
         {
 
-            ATrace.WriteLine(ATraceLevel.Information, "Setting Default Language for Configuration Database to {0}", LanguageID);
+            ATrace.WriteLine(ATraceLevel.Medium, "Setting Default Language for Configuration Database to {0}", LanguageID);
 
             int ConfigurationID = 804;
             string sSQLCommandText = string.Format("Update tblConfigurationDefinition Set DefaultVal = @LanguageID WHERE ConfigurationID = {0}", ConfigurationID);
@@ -212,7 +212,7 @@ namespace ALRIDEX.Accelerator.Common
         /// </summary>
         public static string GetLanguageID(SqlConnection connection, SqlTransaction aTrans)
         {
-            ATrace.WriteLine(ATraceLevel.Information, "Getting Default Language for Configuration Database");
+            ATrace.WriteLine(ATraceLevel.Medium, "Getting Default Language for Configuration Database");
             
 			string LanguageID = "en-US";
 
@@ -248,7 +248,7 @@ namespace ALRIDEX.Accelerator.Common
             settings.ConformanceLevel = ConformanceLevel.Document;
             settings.IgnoreWhitespace = true;
             settings.IgnoreComments = true;
-            ATrace.WriteLine(ATraceLevel.Information, "Starting XML Configuration Files.");
+            ATrace.WriteLine(ATraceLevel.Medium, "Starting XML Configuration Files.");
 
             using (XmlReader reader = XmlReader.Create(XMLLocalizableTablesManifest, settings))
             {
@@ -273,7 +273,7 @@ namespace ALRIDEX.Accelerator.Common
 
                 } // end while (reader.Read()) {
             }
-            ATrace.WriteLine(ATraceLevel.Information, "End XML Configuration Files.");
+            ATrace.WriteLine(ATraceLevel.Medium, "End XML Configuration Files.");
         }
         /// <summary>
         /// Loads one table, localises it in memory, and pushes the changed rows back through a
@@ -303,7 +303,7 @@ namespace ALRIDEX.Accelerator.Common
             DataTable table = needslocalisation.Tables[0];
             table.Locale = Locale;
             // one DataTable
-            ATrace.WriteLine(ATraceLevel.Information, "Localizing {0} for culture {1}", TableName, Locale.DisplayName);
+            ATrace.WriteLine(ATraceLevel.Medium, "Localizing {0} for culture {1}", TableName, Locale.DisplayName);
             LocalisationHelper.ProcessDataTable(table, columnPattern, Type, Locale);
             // The builder attaches to the adapter and supplies the update command. It has to exist
             // before Update is called.

@@ -47,7 +47,7 @@ namespace ALRIDEX.Accelerator.Common
                 }
                 if (firstTime)
                 {
-                    ATrace.WriteLine(ATraceLevel.Last,
+                    ATrace.WriteLine(ATraceLevel.Low,
                         "Memory is getting critical, the thread will stop working between {10} and {11} second.\r\n" +
                         "information (in MB):\r\n" +
                         "WorkingSet: {0}\r\nMinWorkingSet: {1}\r\n" +
@@ -72,7 +72,7 @@ namespace ALRIDEX.Accelerator.Common
             }
             if (firstTime == false)
             {
-                ATrace.WriteLine(ATraceLevel.Last,
+                ATrace.WriteLine(ATraceLevel.Low,
                   "Memory is now acceptable the thread will resum its work.\r\n" +
                         "information (in MB):\r\n" +
                         "WorkingSet: {0}\r\nMinWorkingSet: {1}\r\n" +

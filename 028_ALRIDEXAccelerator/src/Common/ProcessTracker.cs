@@ -25,7 +25,7 @@ namespace ALRIDEX.Accelerator.Common
                     // adding the same pid twice does nothing.
                     if (!processes.ContainsValue(pid))
                     {
-                        ATrace.WriteLine(this, ATraceLevel.Information, "Tracking process pid#{0}", pid);
+                        ATrace.WriteLine(this, ATraceLevel.Medium, "Tracking process pid#{0}", pid);
 
                         // Throws when no process has this pid, for example one that already
                         // exited; the error is only traced and the wait state stays as it was.

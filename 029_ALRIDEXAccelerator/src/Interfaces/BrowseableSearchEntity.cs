@@ -370,7 +370,7 @@ namespace ALRIDEX.Accelerator.Interfaces
         /// </summary>
         public void Dispose()
         {
-            ATrace.WriteLine(this, ATraceLevel.Max, "{0}", ID);
+            ATrace.WriteLine(this, ATraceLevel.Low, "{0}", ID);
         }
 
         #endregion

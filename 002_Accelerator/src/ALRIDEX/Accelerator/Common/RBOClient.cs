@@ -65,7 +65,7 @@ namespace ALRIDEX.Accelerator.Common
                 // array copy.
                 foreach ( IChannel c in ChannelServices.RegisteredChannels )
                 {
-                    ATrace.WriteLine( ATraceLevel.Trace, "Unregistered Tcp Channel : " + c.ChannelName );
+                    ATrace.WriteLine( ATraceLevel.Low, "Unregistered Tcp Channel : " + c.ChannelName );
                     ChannelServices.UnregisterChannel( c );
                 }
 
@@ -218,7 +218,7 @@ namespace ALRIDEX.Accelerator.Common
             string port = ConfigurationManager.AppSettings[ "AcceleratorServerPort" ];
             m_port = String.IsNullOrEmpty( port ) ? 8086 : Convert.ToInt32( port );
 
-            ATrace.WriteLine( this, ATraceLevel.Trace, "Creating a new RBOClient for customerID: {0} on server: {1}:{2}", customerID, server, m_port );
+            ATrace.WriteLine( this, ATraceLevel.Low, "Creating a new RBOClient for customerID: {0} on server: {1}:{2}", customerID, server, m_port );
 		}
 
         public static IRBOBroker AlternativeBroker;
@@ -243,7 +243,7 @@ namespace ALRIDEX.Accelerator.Common
             if ( credentials != null )
             {
                 //only support with TCPChannel
-                ATrace.WriteLine( this, ATraceLevel.Trace, "Using alternative credentials {0}\\{1}", credentials.Domain, credentials.UserName );
+                ATrace.WriteLine( this, ATraceLevel.Low, "Using alternative credentials {0}\\{1}", credentials.Domain, credentials.UserName );
 
                 //get sink
                 IDictionary sinkProperties = ChannelServices.GetChannelSinkProperties( rbo );

@@ -1796,10 +1796,10 @@ namespace ALRIDEX.Accelerator.Security
 							// A failed refresh with earlier data keeps the old cache, but the
 							// initial load has nothing to fall back on, so it rethrows.
 							if (_administrator != null)
-								ATrace.WriteLine(ATraceLevel.Warning, ex, "Unable to refresh the user's permissions; using previously retrieved permissions");
+								ATrace.WriteLine(ATraceLevel.High, ex, "Unable to refresh the user's permissions; using previously retrieved permissions");
 							else
 							{
-								ATrace.WriteLine(ATraceLevel.Warning, ex, "Unable to retrieve initial permission set");
+								ATrace.WriteLine(ATraceLevel.High, ex, "Unable to retrieve initial permission set");
 								throw;
 							}
 
@@ -1841,7 +1841,7 @@ namespace ALRIDEX.Accelerator.Security
                 return;
             }
 
-            ATrace.WriteLine(ATraceLevel.Note, "Starting refresh timer; interval: {0} seconds", _pollingInterval);
+            ATrace.WriteLine(ATraceLevel.Medium, "Starting refresh timer; interval: {0} seconds", _pollingInterval);
             TimeSpan interval = new TimeSpan(0, 0, _pollingInterval);
             _timer.Change(interval, interval);
         }

@@ -14,7 +14,7 @@ namespace Accelerator.Client.MiddleTierAccess
         /// </summary>
         public static void SetConnectionContext(string server, int customerID, CustomerType customerType, string customerName)
         {
-            ATrace.WriteLine(ATraceLevel.Verbose, String.Format("SetConnectionContext: Connecting to ID:{0} Server:{1}", customerID, server));
+            ATrace.WriteLine(ATraceLevel.Low, String.Format("SetConnectionContext: Connecting to ID:{0} Server:{1}", customerID, server));
 
             MiddleTierAccessBase.AcceleratorServer = server;
             MiddleTierAccessBase.CustomerID = customerID;
@@ -24,7 +24,7 @@ namespace Accelerator.Client.MiddleTierAccess
 
         public static bool CanAccessInstance()
         {
-            ATrace.WriteLine(ATraceLevel.Verbose, "CanAccessInstance: Checking permissions...");
+            ATrace.WriteLine(ATraceLevel.Low, "CanAccessInstance: Checking permissions...");
 
             // The product must be set from the stored customer type before Refresh, or permissions
             // load for the wrong product.

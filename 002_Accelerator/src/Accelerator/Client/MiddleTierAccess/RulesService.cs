@@ -108,7 +108,7 @@ namespace Accelerator.Client.MiddleTierAccess
                         // not matched.
                         if (string.Equals(type, ex.GetType().FullName))
                         {
-                            ALRIDEX.Accelerator.Common.ATrace.WriteLine(ALRIDEX.Accelerator.Common.ATraceLevel.Informational, ex.Message);
+                            ALRIDEX.Accelerator.Common.ATrace.WriteLine(ALRIDEX.Accelerator.Common.ATraceLevel.Medium, ex.Message);
                             break;
                         }
                     }

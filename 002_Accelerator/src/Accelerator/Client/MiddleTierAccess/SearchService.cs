@@ -125,7 +125,7 @@ namespace Accelerator.Client.MiddleTierAccess
 
             try
             {
-                using (TraceTimer timer = new TraceTimer(ATraceLevel.detailed, "GetCaseSearches(caseID = {0})", caseID))
+                using (TraceTimer timer = new TraceTimer(ATraceLevel.Low, "GetCaseSearches(caseID = {0})", caseID))
                 {
                     ResolveFilterDates(filter);
                     // Filter dates must be resolved before the proxy call, because the server
@@ -148,7 +148,7 @@ namespace Accelerator.Client.MiddleTierAccess
         {
             try
             {
-                using (TraceTimer timer = new TraceTimer(ATraceLevel.detailed, "GetResearchSearches()"))
+                using (TraceTimer timer = new TraceTimer(ATraceLevel.Low, "GetResearchSearches()"))
                 {
                     ResolveFilterDates(filter);
                     List<BrowseableSearchEntity> searches = SearchesProxy.GetResearchSearches(filter);
@@ -170,7 +170,7 @@ namespace Accelerator.Client.MiddleTierAccess
         {
             try
             {
-                using (TraceTimer timer = new TraceTimer(ATraceLevel.detailed, "GetApplicationSearches()"))
+                using (TraceTimer timer = new TraceTimer(ATraceLevel.Low, "GetApplicationSearches()"))
                 {
                     ResolveFilterDates(filter);
 
@@ -194,7 +194,7 @@ namespace Accelerator.Client.MiddleTierAccess
         {
             try
             {
-                using (TraceTimer timer = new TraceTimer(ATraceLevel.detailed, "GetMonitorSearches()"))
+                using (TraceTimer timer = new TraceTimer(ATraceLevel.Low, "GetMonitorSearches()"))
                 {
                     ResolveFilterDates(filter);
                     List<BrowseableSearchEntity> searches = SearchesProxy.GetMonitorSearches(filter);
@@ -214,7 +214,7 @@ namespace Accelerator.Client.MiddleTierAccess
         {
             try
             {
-                using (new TraceTimer(ATraceLevel.detailed, "GetMinimalVaultSearchesDS(CaseID={0},searchID={1})", CaseID, searchID))
+                using (new TraceTimer(ATraceLevel.Low, "GetMinimalVaultSearchesDS(CaseID={0},searchID={1})", CaseID, searchID))
                 {
                     VaultSearchDS.MinimalSearchVaultDataTable table =
                         SearchesProxy.GetMinimalVaultSearchesDS(CaseID,
@@ -452,7 +452,7 @@ namespace Accelerator.Client.MiddleTierAccess
                 // The client time zone name is stamped onto the criteria before the server call,
                 // so the caller's entity is modified as well.
                 criteria.TimeZoneStandardName = CurrentTimeZoneConversion.ZoneName;
-                using (new TraceTimer(ATraceLevel.detailed, "CreateSearch(caseID={0})", criteria.DestCaseID))
+                using (new TraceTimer(ATraceLevel.Low, "CreateSearch(caseID={0})", criteria.DestCaseID))
                 {
                     int result = SearchToolProxy.CreateSearch(criteria);
                     // Only folder type 332 triggers a refresh of the cached case data after the
@@ -478,7 +478,7 @@ namespace Accelerator.Client.MiddleTierAccess
             {
                 // This stamps StandardName, while CreateSearch uses ZoneName.
                 criteria.TimeZoneStandardName = CurrentTimeZoneConversion.StandardName;
-                using (new TraceTimer(ATraceLevel.detailed, "UpdateSearch(searchID={0})", criteria.ID))
+                using (new TraceTimer(ATraceLevel.Low, "UpdateSearch(searchID={0})", criteria.ID))
                 {
                     SearchToolProxy.UpdateSearch(criteria);
                 }
@@ -512,7 +512,7 @@ namespace Accelerator.Client.MiddleTierAccess
                     return newSearch;
                 }
 
-                using (new TraceTimer(ATraceLevel.detailed, "GetSearchTemplate(caseID={0},searchID={1})", caseID, searchID))
+                using (new TraceTimer(ATraceLevel.Low, "GetSearchTemplate(caseID={0},searchID={1})", caseID, searchID))
                 {
                     SearchTransportEntity criteria = SearchToolProxy.GetSearchTemplate(caseID, searchID);
 
@@ -542,7 +542,7 @@ namespace Accelerator.Client.MiddleTierAccess
         /// </summary>
         public static SearchCriteriaDS GetOriginalSearchCriteria(int searchID, bool adjustForCurrentMembership)
         {
-            using (new TraceTimer(ATraceLevel.detailed, "GetOriginalSearchCriteria(searchID={0})", searchID))
+            using (new TraceTimer(ATraceLevel.Low, "GetOriginalSearchCriteria(searchID={0})", searchID))
             {
                 SearchCriteriaDS criteria = SearchToolProxy.GetOriginalSearchCriteria(searchID, adjustForCurrentMembership);
                 return criteria;
@@ -552,7 +552,7 @@ namespace Accelerator.Client.MiddleTierAccess
         {
             try
             {
-                using(new TraceTimer(ATraceLevel.detailed,"GetAddressOwnerIDFromExceptionCaseID(exceptionCaseID={0})", exceptionCaseID))
+                using(new TraceTimer(ATraceLevel.Low,"GetAddressOwnerIDFromExceptionCaseID(exceptionCaseID={0})", exceptionCaseID))
                 {
                     return SearchProxy.GetAddressOwnerIDFromExceptionCaseID(exceptionCaseID);
                 }
@@ -581,7 +581,7 @@ namespace Accelerator.Client.MiddleTierAccess
         {
             try
             {
-                using (new TraceTimer(ATraceLevel.detailed, "GetSearchText()"))
+                using (new TraceTimer(ATraceLevel.Low, "GetSearchText()"))
                 {
                     return SearchToolProxy.GetSearchText(termList, hotWordDS, hotWordCategoryDS, targetsDS);
                 }
@@ -606,7 +606,7 @@ namespace Accelerator.Client.MiddleTierAccess
         {
             try
             {
-                using (new TraceTimer(ATraceLevel.detailed, "GetHotwordsInCase(caseID={0}, DestCaseID={1})", caseID, DestCaseID))
+                using (new TraceTimer(ATraceLevel.Low, "GetHotwordsInCase(caseID={0}, DestCaseID={1})", caseID, DestCaseID))
                 {
                     return SearchProxy.GetHotwordsInCase(caseID, DestCaseID);
                 }
@@ -626,7 +626,7 @@ namespace Accelerator.Client.MiddleTierAccess
         {
             try
             {
-                using (new TraceTimer(ATraceLevel.detailed, "GetHotwordsCategoriesInCase(caseID={0}, DestCaseID={1})", caseID, DestCaseID))
+                using (new TraceTimer(ATraceLevel.Low, "GetHotwordsCategoriesInCase(caseID={0}, DestCaseID={1})", caseID, DestCaseID))
                 {
                     return SearchProxy.GetHotwordsCategoriesInCase(caseID, DestCaseID);
                 }
@@ -642,7 +642,7 @@ namespace Accelerator.Client.MiddleTierAccess
         {
             try
             {
-                using (new TraceTimer(ATraceLevel.detailed, "GetHotwordsGlobal()"))
+                using (new TraceTimer(ATraceLevel.Low, "GetHotwordsGlobal()"))
                 {
                     return SearchProxy.GetHotwordsGlobal();
                 }
@@ -658,7 +658,7 @@ namespace Accelerator.Client.MiddleTierAccess
         {
             try
             {
-                using (new TraceTimer(ATraceLevel.detailed, "GetHotwordsCategoriesGlobal()"))
+                using (new TraceTimer(ATraceLevel.Low, "GetHotwordsCategoriesGlobal()"))
                 {
                     return SearchProxy.GetHotwordsCategoriesGlobal();
                 }
@@ -754,7 +754,7 @@ namespace Accelerator.Client.MiddleTierAccess
             try
             {
                 RetentionCategoryOnOffDS categories = null;
-                using (new TraceTimer(ATraceLevel.detailed, "GetRetentionCategories()"))
+                using (new TraceTimer(ATraceLevel.Low, "GetRetentionCategories()"))
                 {
                     categories = SearchToolProxy.GetRetentionCategories();
                 }
@@ -776,7 +776,7 @@ namespace Accelerator.Client.MiddleTierAccess
         {
             try
             {
-                using (new TraceTimer(ATraceLevel.detailed, "GetPolicies(caseID ={0})", caseID))
+                using (new TraceTimer(ATraceLevel.Low, "GetPolicies(caseID ={0})", caseID))
                 {
                     return SearchesProxy.GetPolicies(caseID);
                 }
@@ -799,7 +799,7 @@ namespace Accelerator.Client.MiddleTierAccess
         {
             try
             {
-                using (new TraceTimer(ATraceLevel.detailed, "GetDepartmentsForSearch(caseID={0}, DestCaseID={1})", caseID, DestCaseID))
+                using (new TraceTimer(ATraceLevel.Low, "GetDepartmentsForSearch(caseID={0}, DestCaseID={1})", caseID, DestCaseID))
                 {
                     return SearchProxy.GetDepartmentsForSearch(caseID, DestCaseID);
                 }
@@ -815,7 +815,7 @@ namespace Accelerator.Client.MiddleTierAccess
         {
             try
             {
-                using (new TraceTimer(ATraceLevel.detailed, "GetDepartmentsForAppSearch"))
+                using (new TraceTimer(ATraceLevel.Low, "GetDepartmentsForAppSearch"))
                 {
                     AuthRecipDS authRecipients = SearchProxy.GetDepartmentsForAppSearch();
                     foreach (AuthRecipDS.DepartmentRow row in authRecipients.Department)
@@ -841,7 +841,7 @@ namespace Accelerator.Client.MiddleTierAccess
         {
             try
             {
-                using (new TraceTimer(ATraceLevel.detailed, "GetEmployeesInDepartmentForSearch(caseID ={0})", caseID))
+                using (new TraceTimer(ATraceLevel.Low, "GetEmployeesInDepartmentForSearch(caseID ={0})", caseID))
                 {
                     return SearchProxy.GetEmployeesInDepartmentForSearch(caseID);
                 }
@@ -857,7 +857,7 @@ namespace Accelerator.Client.MiddleTierAccess
         {
             try
             {
-                using (new TraceTimer(ATraceLevel.detailed, "GetAllCustomAttributes"))
+                using (new TraceTimer(ATraceLevel.Low, "GetAllCustomAttributes"))
                 {
                     CustomAttributeDS attrSet = SearchToolProxy.GetAllCustomAttributes();
         
@@ -882,7 +882,7 @@ namespace Accelerator.Client.MiddleTierAccess
         public static IList<BrowseableSearchEntity> GetSearchRuns(int caseID, int searchID,
                                                                SearchServerFilterCriteria searchServerFilterCriteria)
         {
-            using (TraceTimer timer = new TraceTimer(ATraceLevel.detailed, "GetSearchRuns"))
+            using (TraceTimer timer = new TraceTimer(ATraceLevel.Low, "GetSearchRuns"))
             {
                 IList<BrowseableSearchEntity> msList = SearchesProxy.GetSearchRuns(caseID, searchID, searchServerFilterCriteria);
                 SetSearchStatusText(msList);
@@ -894,7 +894,7 @@ namespace Accelerator.Client.MiddleTierAccess
         {
             try
             {
-                using (new TraceTimer(ATraceLevel.detailed, "DepartmentInPartition({0})", caseID))
+                using (new TraceTimer(ATraceLevel.Low, "DepartmentInPartition({0})", caseID))
                 {
                     return SearchesProxy.DepartmentInPartition(caseID);
                 }

@@ -176,7 +176,7 @@ namespace Accelerator.Client.MiddleTierAccess
         public static TargetsAndTargetGroupsDS GetTargetsAndTargetGroups(int caseID)
         {
             // The timer is disposed when the method leaves, whether it returns or throws.
-            using (TraceTimer timer = new TraceTimer(ATraceLevel.basic,
+            using (TraceTimer timer = new TraceTimer(ATraceLevel.Medium,
                     "GetTargetsAndTargetGroups(caseID={0})", caseID))
             {
                 try

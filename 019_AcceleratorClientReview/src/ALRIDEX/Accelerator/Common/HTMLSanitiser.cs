@@ -64,7 +64,7 @@ namespace ALRIDEX.Accelerator.Common
 			// since when there's a huge string that is mostly script that
 			// we get rid of we end up with Object's too long to be written
 			// to a string.
-			ATrace.WriteLine(ATraceLevel.Debug, "Sanitise: size before={0}, size after={1}",
+			ATrace.WriteLine(ATraceLevel.Low, "Sanitise: size before={0}, size after={1}",
 				html.Length, newHtml.Length);
 
 			return newHtml;
@@ -103,10 +103,10 @@ namespace ALRIDEX.Accelerator.Common
 		{
 			try
 			{
-				ATrace.WriteLine( this, ATraceLevel.Debug, "LoadRxReplacementsFromFile({0})", fileName);
+				ATrace.WriteLine( this, ATraceLevel.Low, "LoadRxReplacementsFromFile({0})", fileName);
 				if (!System.IO.File.Exists(fileName))
 				{
-					ATrace.WriteLine( this, ATraceLevel.Debug, "LoadRxReplacementsFromFile - file {0} does not exist, so skipping load.", fileName);
+					ATrace.WriteLine( this, ATraceLevel.Low, "LoadRxReplacementsFromFile - file {0} does not exist, so skipping load.", fileName);
 					return null;
 				}
 
@@ -120,13 +120,13 @@ namespace ALRIDEX.Accelerator.Common
 						string[] parts = line.Split( '\t' );
 						if (parts.Length<1 || parts.Length>2)
 						{
-							ATrace.WriteLine( this, ATraceLevel.Debug, "LoadRxReplacementsFromFile: Skipping line {0}", line);
+							ATrace.WriteLine( this, ATraceLevel.Low, "LoadRxReplacementsFromFile: Skipping line {0}", line);
 							continue;
 						}
 						string findParttern = parts[0];
 						string replacementPattern = (parts.Length==2) ? parts[1] : "";
 
-						ATrace.WriteLine( this, ATraceLevel.Debug, "LoadRxReplacementsFromFile: find pattern = {0}, replacement pattern = {1}", findParttern, replacementPattern);
+						ATrace.WriteLine( this, ATraceLevel.Low, "LoadRxReplacementsFromFile: find pattern = {0}, replacement pattern = {1}", findParttern, replacementPattern);
 						
 						System.Text.RegularExpressions.Regex rx = new System.Text.RegularExpressions.Regex(findParttern, RxOptions);
 						RegexReplacement regRep = new RegexReplacement(rx, replacementPattern);

@@ -70,7 +70,7 @@ namespace ALRIDEX.Accelerator.Server
                 }
 
                 // This trace is written even when the licence was empty and nothing was saved.
-                ATrace.WriteLine(ATraceLevel.Detail, "The License has been updated from the configuration database");
+                ATrace.WriteLine(ATraceLevel.Low, "The License has been updated from the configuration database");
             }
             catch (Exception ex)
             {
