@@ -157,10 +157,10 @@ namespace ALRIDEX.Accelerator.Security
 
             // any of these in the case counts
             if (!InCaseHaveAnyOf(CaseID, ProxyID,
-                    Privileges.CanAddMonitoredEmployees,
-                    Privileges.CanGrantUsersPermissionsToDepartments,
-                    Privileges.CanCreateExceptions))
-                return ApplicationHaveAllOf(Privileges.CanViewMonitoredEmployees);
+                    Privileges.AddMonitoredEmployees,
+                    Privileges.GrantUsersAccess,
+                    Privileges.ManageException))
+                return ApplicationHaveAllOf(Privileges.ManageDelegates);
             
             return true;
         }
@@ -171,7 +171,7 @@ namespace ALRIDEX.Accelerator.Security
                 return CanManageLegalHolds();
 
             return InCaseHaveAllOf(CaseID, ProxyID,
-					Privileges.CanManageLegalHoldNotices);
+					Privileges.ManageLegalHolds);
         }
 
 		/// <summary>
@@ -183,14 +183,14 @@ namespace ALRIDEX.Accelerator.Security
 		public static bool CanReviewMessages(Int32 CaseID, Int32 ProxyID)
 		{
 			Boolean allowed = InCaseHaveAllOf(CaseID, ProxyID,
-					Privileges.CanReviewMessagesRequiredToApplyBulkReviewActions);
+					Privileges.ReviewMessages);
 
 			// Exception to this rule: Review permission in folder and requires review permission on parent
 			if (false == IsDiscovery && true == allowed && true == IsFolder(CaseID)
 				&& true == AppConfig.RequireReviewPermissionInDepartmentForReviewPermissionInFolder)
 				allowed = InCaseHaveAllOf(ParentCaseID(CaseID),
 					ProxyID,
-					Privileges.CanReviewMessagesRequiredToApplyBulkReviewActions);
+					Privileges.ReviewMessages);
 
 			return allowed;
 		}
@@ -219,7 +219,7 @@ namespace ALRIDEX.Accelerator.Security
 
 			// If this is for compliance, then preview is the same as reviewing messages
 			return IsCompliance ? CanReviewMessages(caseID, ProxyID) :
-						InCaseHaveAllOf(caseID, ProxyID, Privileges.CanPreviewSearches);
+						InCaseHaveAllOf(caseID, ProxyID, Privileges.SearchPreview);
 		}
 
 		/// <summary>
@@ -229,7 +229,7 @@ namespace ALRIDEX.Accelerator.Security
 		/// <returns>True if sufficient to make the operation possible, false if not</returns>
 		public static bool CanApplyReviewAction(Int32 CaseID, Int32 ProxyID)
 		{
-			return InCaseHaveAllOf(CaseID, ProxyID, Privileges.CanApplyReviewActions);
+			return InCaseHaveAllOf(CaseID, ProxyID, Privileges.ApplyReviewAction);
 		}
 
 		/// <summary>
@@ -239,7 +239,7 @@ namespace ALRIDEX.Accelerator.Security
 		/// <returns>True if sufficient to make the operation possible, false if not</returns>
 		public static bool CanApplyBulkReviewAction(Int32 CaseID, Int32 ProxyID)
 		{
-			return InCaseHaveAllOf(CaseID, ProxyID, Privileges.CanApplyBulkReviewActions);
+			return InCaseHaveAllOf(CaseID, ProxyID, Privileges.ApplyBulkReviewAction);
 		}
 
 
@@ -269,7 +269,7 @@ namespace ALRIDEX.Accelerator.Security
 				CaseID,
 				false,
 				ProxyID,
-				Privileges.CanCopyMessagesFromOneDepartmentToAnother);
+				Privileges.SearchCapture);
 
 			return dataView.Count > 0;
 		}
@@ -282,7 +282,7 @@ namespace ALRIDEX.Accelerator.Security
 		public static bool CanAddCannedReviewComments(Int32 CaseID, Int32 ProxyID)
 		{
 			return InCaseHaveAllOf(CaseID, ProxyID,
-				Privileges.CanApplyPreSavedReviewActionReviewComments);
+				Privileges.AddCannedReviewComments);
 		}
 
 		/// <summary>
@@ -294,7 +294,7 @@ namespace ALRIDEX.Accelerator.Security
 		{
 			if (IsCompliance)
 				return InCaseHaveAllOf(CaseID, ProxyID,
-					Privileges.CanAddCustomReviewActionReviewComments);
+					Privileges.AddReviewComments);
 			else
 				return CanReviewMessages(CaseID, ProxyID);
 		}
@@ -330,11 +330,11 @@ namespace ALRIDEX.Accelerator.Security
 			// a discovery query) in a case that he/she has explicit 
 			// permission to perform a discovery query in... no confusion
 			if (IsDiscovery)
-				return InCaseHaveAnyOf(CaseID, Privileges.CanSearchThroughCapture);
+				return InCaseHaveAnyOf(CaseID, Privileges.Search);
 
 			bool searchFolderAllowed = InCaseHaveAnyOf(CaseID,
 				ProxyID,
-				Privileges.CanCopyMessagesFromOneDepartmentToAnother);
+				Privileges.SearchCapture);
 
 			Boolean parentSearchAllowed = false;
 			Int32 parentCaseID = IsFolder(CaseID) ? ParentCaseID(CaseID) : CaseID;
@@ -346,7 +346,7 @@ namespace ALRIDEX.Accelerator.Security
 
 				if (searchFolderAllowed)
 					parentSearchAllowed = InCaseHaveAllOf(parentCaseID,
-						ProxyID, Privileges.CanCopyMessagesFromOneDepartmentToAnother);
+						ProxyID, Privileges.SearchCapture);
 
 				// Exception to this rule: Search permission in folder and requires search permission on parent,
 				return parentSearchAllowed;
@@ -359,7 +359,7 @@ namespace ALRIDEX.Accelerator.Security
         public static bool CanAssignPercentageReviewRequirement(Int32 CaseID, Int32 ProxyID)
         {
             if (CanContainMonitored(CaseID) && !IsException(CaseID))
-                return InCaseHaveAllOf(CaseID, ProxyID, Privileges.CanAssignPercentageReviewRequirement);
+                return InCaseHaveAllOf(CaseID, ProxyID, Privileges.AssignPercentageReviewRequirement);
             return false;
         }
 
@@ -374,10 +374,10 @@ namespace ALRIDEX.Accelerator.Security
 				CaseID = AnyFolder;
 
 			if (CaseID == AnyFolder || IsFolder(CaseID))
-				if (InCaseHaveAllOf(CaseID, ProxyID, Privileges.CanCommitAppraisedMessages))
+				if (InCaseHaveAllOf(CaseID, ProxyID, Privileges.CommitAppraisedFolderMessages))
 					return InCaseHaveAllOf(CaseID == AnyFolder ? AnyNonFolderCase : ParentCaseID(CaseID),
 						ProxyID,
-						Privileges.CanCommitAppraisedMessages);
+						Privileges.CommitAppraisedFolderMessages);
 			return false;
 		}
 
@@ -397,10 +397,10 @@ namespace ALRIDEX.Accelerator.Security
 				CaseID = AnyFolder;
 
 			if (CaseID == AnyFolder || IsFolder(CaseID))
-				if (InCaseHaveAllOf(CaseID, ProxyID, Privileges.CanCommitReviewedMessages))
+				if (InCaseHaveAllOf(CaseID, ProxyID, Privileges.CommitReviewedFolderMessages))
 					return InCaseHaveAllOf(CaseID == AnyFolder ? AnyNonFolderCase : ParentCaseID(CaseID),
 						ProxyID,
-						Privileges.CanCommitReviewedMessages);
+						Privileges.CommitReviewedFolderMessages);
 			return false;
 		}
 
@@ -414,7 +414,7 @@ namespace ALRIDEX.Accelerator.Security
 			if (IsCompliance && !CanContainMonitored(CaseID))
 				return false;
 
-			return InCaseHaveAllOf(CaseID, ProxyID, Privileges.CanCreateFolder);
+			return InCaseHaveAllOf(CaseID, ProxyID, Privileges.CreateFolder);
 		}
 
 		/// <summary>
@@ -448,11 +448,11 @@ namespace ALRIDEX.Accelerator.Security
 		public static bool CanDeleteFolder(Int32 CaseID, Int32 ProxyID)
 		{
 			bool isPermited = InCaseHaveAllOf(CaseID, ProxyID,
-					Privileges.CanDeleteFolder);
+					Privileges.DeleteFolder);
 
 			// Without the privilege in the folder, the same privilege in its parent is enough.
 			if (!isPermited && IsFolder(CaseID))
-				return InCaseHaveAllOf(ParentCaseID(CaseID), ProxyID, Privileges.CanDeleteFolder);
+				return InCaseHaveAllOf(ParentCaseID(CaseID), ProxyID, Privileges.DeleteFolder);
 			return isPermited;
 		}
 
@@ -475,7 +475,7 @@ namespace ALRIDEX.Accelerator.Security
 				return CanDeleteCase();
 			
 			bool isPermited = InCaseHaveAllOf(CaseID, ProxyID,
-					Privileges.CanDeleteCase);
+					Privileges.DeleteCase);
 			
 			// the application permission 'overrides all else'...
 			return isPermited ? isPermited : CanDeleteCase();
@@ -489,7 +489,7 @@ namespace ALRIDEX.Accelerator.Security
 			if (IsSystemCase(CaseID))
 				return CanManageGlobalAddressManager();
 
-			return InCaseHaveAllOf(CaseID, ProxyID, Privileges.CanManageTargets);
+			return InCaseHaveAllOf(CaseID, ProxyID, Privileges.ManageTargets);
 		}
 
 		/// <summary>
@@ -501,7 +501,7 @@ namespace ALRIDEX.Accelerator.Security
 			if (false == IsFolder(CaseID))
 			{
 				Boolean appAllowed = InCaseHaveAllOf(CaseID, ProxyID,
-                    Privileges.CanSetOverrideEscalationStatus);
+                    Privileges.ChangeEscalationStatus);
 
 				return appAllowed;
 			}
@@ -518,7 +518,7 @@ namespace ALRIDEX.Accelerator.Security
 			if (false == IsFolder(CaseID))
 			{
 				Boolean appAllowed = InCaseHaveAllOf(CaseID, ProxyID,
-                    Privileges.CanExportEscalations);
+                    Privileges.ExportEscalations);
 
 				return appAllowed;
 			}
@@ -535,7 +535,7 @@ namespace ALRIDEX.Accelerator.Security
 			if (false == IsFolder(CaseID))
 			{
 				Boolean appAllowed = InCaseHaveAnyOf(CaseID, ProxyID,
-                    Privileges.CanAssignWork);
+                    Privileges.AssignWork);
 
 				return appAllowed;
 			}
@@ -552,7 +552,7 @@ namespace ALRIDEX.Accelerator.Security
             if (false == IsFolder(CaseID))
             {
                 Boolean appAllowed = InCaseHaveAllOf(CaseID, ProxyID,
-                    Privileges.CanApplyEscalationBulkReviewActions);
+                    Privileges.ApplyEscalationBulkReviewAction);
 
                 return appAllowed;
             }
@@ -569,7 +569,7 @@ namespace ALRIDEX.Accelerator.Security
 			if (false == IsFolder(CaseID))
 			{
 				Boolean appAllowed = InCaseHaveAllOf(CaseID, ProxyID,
-					Privileges.CanApplyEscalationReviewActions);
+					Privileges.ApplyEscalationReviewAction);
 
 				return appAllowed;
 			}
@@ -586,7 +586,7 @@ namespace ALRIDEX.Accelerator.Security
 			if (false == IsFolder(CaseID))
 			{
 				Boolean appAllowed = InCaseHaveAllOf(CaseID, ProxyID,
-					Privileges.CanApplyEscalationReviewComments);
+					Privileges.ApplyEscalationReviewComments);
 
 				return appAllowed;
 			}
@@ -603,7 +603,7 @@ namespace ALRIDEX.Accelerator.Security
 			if (false == IsFolder(CaseID))
 			{
 				Boolean appAllowed = InCaseHaveAllOf(CaseID, ProxyID,
-					Privileges.CanReviewEscalations);
+					Privileges.ReviewEscalations);
 
 				return appAllowed;
 			}
@@ -618,14 +618,14 @@ namespace ALRIDEX.Accelerator.Security
 		public static bool CanEscalateMessages(Int32 CaseID, Int32 ProxyID)
 		{
 			bool isPermitted = InCaseHaveAllOf(CaseID, ProxyID,
-					Privileges.CanEscalateMessages);
+					Privileges.EscalateMessages);
 
 			if (isPermitted)
 			{
 				if (IsFolder(CaseID))
 					return InCaseHaveAllOf(ParentCaseID(CaseID),
 						ProxyID,
-						Privileges.CanEscalateMessages);
+						Privileges.EscalateMessages);
 				else
 					return true;
 			}
@@ -639,7 +639,7 @@ namespace ALRIDEX.Accelerator.Security
         /// <returns>True if it is authorized</returns>
         public static bool CanApplyAppraisalStatus(Int32 CaseID, Int32 ProxyID)
         {
-            if (InCaseHaveAllOf(CaseID, ProxyID, Privileges.CanApplyAppraisalStatusAndComments))
+            if (InCaseHaveAllOf(CaseID, ProxyID, Privileges.ApplyAppraisalStatus))
             {
                 return ALRIDEX.Accelerator.Common.AppConfig.ShowAppraisalUI;
             }
@@ -653,7 +653,7 @@ namespace ALRIDEX.Accelerator.Security
 		/// <returns>True if sufficient to make the operation possible, false if not</returns>
 		public static bool CanViewReports(Int32 CaseID, Int32 ProxyID)
 		{
-			return InCaseHaveAllOf(CaseID, ProxyID, Privileges.CanViewReports);
+			return InCaseHaveAllOf(CaseID, ProxyID, Privileges.ViewReports);
 		}
 
 		public static bool CanConfigureDepartmentProperties(Int32 CaseID, Int32 ProxyID)
@@ -677,7 +677,7 @@ namespace ALRIDEX.Accelerator.Security
 				checkCreatePermisson = false;
 
 			// Check for permission in the case
-			Boolean allowed = InCaseHaveAllOf(CaseID, ProxyID, Privileges.CanViewDepartmentManagement);
+			Boolean allowed = InCaseHaveAllOf(CaseID, ProxyID, Privileges.ConfigureDepartmentProperties);
 
 			// If no permission and checkCreatePermission is true, then check create 
 			return allowed && !IsException(CaseID)
@@ -693,7 +693,7 @@ namespace ALRIDEX.Accelerator.Security
 			if (IsSystemCase(CaseID))
 				return CanManageMarks();
 			else if (IsDiscovery)
-				return InCaseHaveAllOf(CaseID, ProxyID, Privileges.CanManageMarks);
+				return InCaseHaveAllOf(CaseID, ProxyID, Privileges.ManageMarks);
 			else
 				return false;
 		}
@@ -729,12 +729,12 @@ namespace ALRIDEX.Accelerator.Security
 					// Special compliance privilege..
 					return CanModifySystemConfiguration() && AppConfig.ShowVaultManagementOption;
 
-				return IsAdministrator ? true : ApplicationHaveAllOf(Privileges.CanManageVaults);
+				return IsAdministrator ? true : ApplicationHaveAllOf(Privileges.ManageVaults);
 			}
 			else
 			{
 				if (IsDiscovery)
-					return InCaseHaveAllOf(CaseID, Privileges.CanManageVaults);
+					return InCaseHaveAllOf(CaseID, Privileges.ManageVaults);
 				else
 
 					// Handles special compliance privilige...
@@ -753,7 +753,7 @@ namespace ALRIDEX.Accelerator.Security
 		{
 			if (CanContainMonitored(CaseID) && !IsException(CaseID))
 				return InCaseHaveAllOf(CaseID, ProxyID,
-					Privileges.CanAddMonitoredEmployees);
+					Privileges.AddMonitoredEmployees);
 
 			return false;
 		}
@@ -767,7 +767,7 @@ namespace ALRIDEX.Accelerator.Security
 		{
 			if (CanContainMonitored(CaseID) && !IsException(CaseID))
 				return InCaseHaveAllOf(CaseID, ProxyID,
-						Privileges.CanCreateExceptions);
+						Privileges.ManageException);
 
 			return false;
 		}
@@ -782,7 +782,7 @@ namespace ALRIDEX.Accelerator.Security
 			if (IsSystemCase(CaseID))
 				return CanGrantUsersAccess();
 
-			if (false == InCaseHaveAllOf(CaseID, ProxyID, Privileges.CanGrantUsersPermissionsToDepartments))
+			if (false == InCaseHaveAllOf(CaseID, ProxyID, Privileges.GrantUsersAccess))
 			{
 				// For an exception, managing exceptions in its parent also allows granting access.
 				if (IsException(CaseID) && CanManageException(ParentCaseID(CaseID), ProxyID))
@@ -804,7 +804,7 @@ namespace ALRIDEX.Accelerator.Security
 				return CanModifyAndDeleteHotwords();
 			
 			if (CanContainMonitored(CaseID))
-				return InCaseHaveAllOf(CaseID, ProxyID, Privileges.CanModifyAndDeleteHotwords);
+				return InCaseHaveAllOf(CaseID, ProxyID, Privileges.ModifyAndDeleteHotwords);
 			
 			return false;
 		}
@@ -821,7 +821,7 @@ namespace ALRIDEX.Accelerator.Security
 			
 			if (CanContainMonitored(CaseID))
 				return InCaseHaveAllOf(CaseID, ProxyID,
-						Privileges.CanAddHotwords);
+						Privileges.AddHotwords);
 			
 			return false;
 		}
@@ -839,13 +839,13 @@ namespace ALRIDEX.Accelerator.Security
 			if(IsDiscovery && IsUnlinkedFolder(CaseID) && !CanExportResearchItems() )
 				return false;
 
-			Boolean allowed = InCaseHaveAnyOf(CaseID, ProxyID, Privileges.CanExportMessages);
+			Boolean allowed = InCaseHaveAnyOf(CaseID, ProxyID, Privileges.Produce);
 
 			// Exception to this rule: Produce in folder and requires produce on parent
 			if (false == IsDiscovery && true == allowed && IsFolder(CaseID) && true == AppConfig.RequireExportPermissionInDepartmentForExportPermissionInFolder)
 				allowed = InCaseHaveAllOf(ParentCaseID(CaseID),
 					ProxyID,
-					Privileges.CanExportMessages);
+					Privileges.Produce);
 
 			return allowed;
 		}
@@ -855,7 +855,7 @@ namespace ALRIDEX.Accelerator.Security
 		/// </summary>
 		public static bool CanManageAnalytics(Int32 caseId, Int32 proxyId)
 		{
-			return InCaseHaveAnyOf(caseId, proxyId, Privileges.CanUpdateAdaptiveSearchIndex);
+			return InCaseHaveAnyOf(caseId, proxyId, Privileges.ManageAnalyticsForFolder);
 		}
 
 		/// <summary>
@@ -863,7 +863,7 @@ namespace ALRIDEX.Accelerator.Security
 		/// </summary>
 		public static bool CanManageAutomaticCategorization(Int32 caseId, Int32 proxyId)
 		{
-			return InCaseHaveAllOf(caseId, proxyId, Privileges.CanUpdateAutomaticCategorizationIndex);
+			return InCaseHaveAllOf(caseId, proxyId, Privileges.ManageAutomaticCategorization);
 		}
 
 		/// <summary>
@@ -871,7 +871,7 @@ namespace ALRIDEX.Accelerator.Security
 		/// </summary>
 		public static bool CanShowReviewersOnHomePage(Int32 caseId, Int32 proxyId)
 		{
-			if (InCaseHaveAllOf(caseId, proxyId, Privileges.CanViewReviewerSummaries))
+			if (InCaseHaveAllOf(caseId, proxyId, Privileges.ShowReviewersOnHomePage))
 			{
 				// Check If Configuration settings has been enabled to show.
 				return ALRIDEX.Accelerator.Common.AppConfig.ShowReviewersSummariesToReviewers;
@@ -888,7 +888,7 @@ namespace ALRIDEX.Accelerator.Security
 		public static bool CanViewMonitoredEmployees()
 		{
 			return IsAdministratorAndCompliance ||
-				ApplicationHaveAnyOf(Privileges.CanViewMonitoredEmployees);
+				ApplicationHaveAnyOf(Privileges.ManageDelegates);
 		}
 
 		/// <summary>
@@ -906,7 +906,7 @@ namespace ALRIDEX.Accelerator.Security
 		/// <returns>True if sufficient to make the operation possible, false if not</returns>
 		public static bool CanCreateResearchFolders()
 		{
-			return ApplicationHaveAllOf(Privileges.CanCreateResearchFolders);
+			return ApplicationHaveAllOf(Privileges.CreateResearchFolders);
 		}
 
 		/// <summary>
@@ -917,7 +917,7 @@ namespace ALRIDEX.Accelerator.Security
 		public static bool CanAllowArchiveSelectionInResearchFolders()
 		{
 			return IsAdministratorAndDiscovery ||
-				ApplicationHaveAllOf(Privileges.CanSelectArchiveFolderWhenSavingSearchResultsAsAFolder);
+				ApplicationHaveAllOf(Privileges.AllowArchiveSelectionInResearchFolders);
 		}
 
 		/// <summary>
@@ -927,7 +927,7 @@ namespace ALRIDEX.Accelerator.Security
 		public static bool CanPromoteResearchToCase()
 		{
 			return IsAdministratorAndDiscovery ||
-				ApplicationHaveAllOf(Privileges.CanPromoteFolderToCase);
+				ApplicationHaveAllOf(Privileges.PromoteResearchToCase);
 		}
 
 		/// <summary>
@@ -938,7 +938,7 @@ namespace ALRIDEX.Accelerator.Security
 		public static bool CanCopyResearchItems()
 		{
 			return IsAdministratorAndDiscovery ||
-				ApplicationHaveAllOf(Privileges.CanCopyResearchItems);
+				ApplicationHaveAllOf(Privileges.CopyResearchItems);
 		}
 
 		/// <summary>
@@ -948,7 +948,7 @@ namespace ALRIDEX.Accelerator.Security
 		public static bool CanCommitResearchItemsMarksAndComments()
 		{
 			return IsAdministratorAndDiscovery ||
-				ApplicationHaveAllOf(Privileges.CanCommitResearchItemsMarksAndComments);
+				ApplicationHaveAllOf(Privileges.CommitResearchItemsMarksAndComments);
 		}
 
 		/// <summary>
@@ -957,7 +957,7 @@ namespace ALRIDEX.Accelerator.Security
 		/// <returns>True if sufficient to make the operation possible, false if not</returns>
 		public static bool CanExportResearchItems()
 		{
-			return ApplicationHaveAllOf(Privileges.CanExportResearchItems);
+			return ApplicationHaveAllOf(Privileges.ExportResearchItems);
 		}
 		
 
@@ -967,7 +967,7 @@ namespace ALRIDEX.Accelerator.Security
 		/// <returns>True if sufficient to make the operation possible, false if not</returns>
 		public static bool CanDeleteDepartment()
 		{
-			return IsAdministrator || ApplicationHaveAllOf(Privileges.CanDeleteDepartment);
+			return IsAdministrator || ApplicationHaveAllOf(Privileges.DeleteDepartment);
 		}
 
 		/// <summary>
@@ -976,7 +976,7 @@ namespace ALRIDEX.Accelerator.Security
 		/// <returns>True if sufficient to make the operation possible, false if not</returns>
 		public static bool CanDeleteCase()
 		{
-			return IsAdministrator || ApplicationHaveAllOf(Privileges.CanDeleteCase);
+			return IsAdministrator || ApplicationHaveAllOf(Privileges.DeleteCase);
 		}
 		/// <summary>
 		/// Returns true if the user has permission(s) to save search and capture attribute search
@@ -985,7 +985,7 @@ namespace ALRIDEX.Accelerator.Security
 		/// <returns>True if sufficient to make the operation possible, false if not</returns>
 		public static bool CanManageSchemeTemplates()
 		{
-			return IsAdministratorAndDiscovery || ApplicationHaveAllOf(Privileges.CanCreateSearchTemplates);
+			return IsAdministratorAndDiscovery || ApplicationHaveAllOf(Privileges.ManageSchemeTemplates);
 		}
 
 		/// <summary>
@@ -994,7 +994,7 @@ namespace ALRIDEX.Accelerator.Security
 		/// <returns>True if sufficient to make the operation possible, false if not</returns>
 		public static bool CanManageGlobalAddressManager()
 		{
-			return IsAdministratorAndDiscovery || ApplicationHaveAllOf(Privileges.CanManageTargetLists);
+			return IsAdministratorAndDiscovery || ApplicationHaveAllOf(Privileges.ManageGlobalAddressManager);
 		}
 
 		/// <summary>
@@ -1003,7 +1003,7 @@ namespace ALRIDEX.Accelerator.Security
 		/// <returns>True if sufficient to make the operation possible, false if not</returns>
 		public static bool CanManageMarks()
 		{
-			return IsAdministratorAndDiscovery || ApplicationHaveAllOf(Privileges.CanManageMarks);
+			return IsAdministratorAndDiscovery || ApplicationHaveAllOf(Privileges.ManageMarks);
 		}
 
 		/// <summary>
@@ -1012,7 +1012,7 @@ namespace ALRIDEX.Accelerator.Security
 		/// <returns>True if sufficient to make the operation possible, false if not</returns>
 		public static bool CanManageSearchAttributes()
 		{
-			return IsAdministratorAndDiscovery || ApplicationHaveAllOf(Privileges.CanManageSearchAttributes);
+			return IsAdministratorAndDiscovery || ApplicationHaveAllOf(Privileges.ManageSearchAttributes);
 		}
 
 		/// <summary>
@@ -1021,7 +1021,7 @@ namespace ALRIDEX.Accelerator.Security
 		/// <returns>True if sufficient to make the operation possible, false if not</returns>
 		public static bool CanExportConfigurationDatabase()
 		{
-			return IsAdministrator || ApplicationHaveAllOf(Privileges.CanExportConfigurationDatabase);
+			return IsAdministrator || ApplicationHaveAllOf(Privileges.ExportConfigurationDatabase);
 		}
 
 		/// <summary>
@@ -1030,7 +1030,7 @@ namespace ALRIDEX.Accelerator.Security
 		/// <returns>True if sufficient to make the operation possible, false if not</returns>
 		public static bool CanDataLoad()
 		{
-			return IsAdministrator || ApplicationHaveAllOf(Privileges.CanLoadData);
+			return IsAdministrator || ApplicationHaveAllOf(Privileges.DataLoad);
 		}
 
 		/// <summary>
@@ -1039,7 +1039,7 @@ namespace ALRIDEX.Accelerator.Security
 		/// <returns>True if sufficient to make the operation possible, false if not</returns>
 		public static bool CanGrantUsersAccess()
 		{
-			return IsAdministrator || ApplicationHaveAllOf(Privileges.CanGrantUsersPermissionsToDepartments);
+			return IsAdministrator || ApplicationHaveAllOf(Privileges.GrantUsersAccess);
 		}
 
 		/// <summary>
@@ -1049,7 +1049,7 @@ namespace ALRIDEX.Accelerator.Security
 		/// <returns>True if sufficient to make the operation possible, false if not</returns>
 		public static bool CanManageRoles()
 		{
-			return IsAdministrator || ApplicationHaveAllOf(Privileges.CanManageRoles);
+			return IsAdministrator || ApplicationHaveAllOf(Privileges.ManageRoles);
 		}
 
 		/// <summary>
@@ -1059,7 +1059,7 @@ namespace ALRIDEX.Accelerator.Security
 		public static bool CanManageAlertSets()
 		{
 			return IsAdministratorAndCompliance ||
-					ApplicationHaveAllOf(Privileges.CanManageAlertSets);
+					ApplicationHaveAllOf(Privileges.ManageAlertSets);
 		}
 
 		/// <summary>
@@ -1069,7 +1069,7 @@ namespace ALRIDEX.Accelerator.Security
 		public static bool CanManageEmployees()
 		{
 			return IsAdministratorAndCompliance ||
-				ApplicationHaveAllOf(Privileges.CanCreateEmployees);
+				ApplicationHaveAllOf(Privileges.ManageEmployees);
 		}
 
 		/// <summary>
@@ -1090,7 +1090,7 @@ namespace ALRIDEX.Accelerator.Security
 		public static bool CanAddHotwords()
 		{
 			return IsAdministratorAndCompliance ||
-				ApplicationHaveAllOf(Privileges.CanAddHotwords);
+				ApplicationHaveAllOf(Privileges.AddHotwords);
 		}
 
 		/// <summary>
@@ -1100,7 +1100,7 @@ namespace ALRIDEX.Accelerator.Security
 		public static bool CanModifyAndDeleteHotwords()
 		{
 			return IsAdministratorAndCompliance ||
-				ApplicationHaveAllOf(Privileges.CanModifyAndDeleteHotwords);
+				ApplicationHaveAllOf(Privileges.ModifyAndDeleteHotwords);
 		}
 
 		/// <summary>
@@ -1109,7 +1109,7 @@ namespace ALRIDEX.Accelerator.Security
 		/// <returns>True if sufficient to make the operation possible, false if not</returns>
 		public static bool CanCreateDepartments()
 		{
-			return IsAdministrator || ApplicationHaveAllOf(Privileges.CanCreateCases);
+			return IsAdministrator || ApplicationHaveAllOf(Privileges.CreateDepartments);
 		}
 
 		/// <summary>
@@ -1119,7 +1119,7 @@ namespace ALRIDEX.Accelerator.Security
 		public static bool CanManageDepartmentPartitions()
 		{
 			return IsAdministratorAndCompliance ||
-				ApplicationHaveAllOf(Privileges.CanReallocateEmployees);
+				ApplicationHaveAllOf(Privileges.ManageDepartmentPartitions);
 		}
 
 		/// <summary>
@@ -1129,7 +1129,7 @@ namespace ALRIDEX.Accelerator.Security
 		/// <returns>True if sufficient to make the operation possible, false if not</returns>
 		public static bool CanViewSystemConfiguration()
 		{
-			return IsAdministrator || ApplicationHaveAllOf(Privileges.CanViewSystemConfiguration);
+			return IsAdministrator || ApplicationHaveAllOf(Privileges.ViewSystemConfiguration);
 		}
 
 		/// <summary>
@@ -1139,7 +1139,7 @@ namespace ALRIDEX.Accelerator.Security
 		/// <returns>True if sufficient to make the operation possible, false if not</returns>
 		public static bool CanModifySystemConfiguration()
 		{
-			return IsAdministrator || ApplicationHaveAllOf(Privileges.CanModifySystemConfiguration);
+			return IsAdministrator || ApplicationHaveAllOf(Privileges.ModifySystemConfiguration);
 		}
 
 		/// <summary>
@@ -1170,7 +1170,7 @@ namespace ALRIDEX.Accelerator.Security
 		public static bool CanCreateApplicationSearch()
 		{
 			return IsAdministratorAndCompliance ||
-				ApplicationHaveAllOf(Privileges.CanCreateApplicationSearch);
+				ApplicationHaveAllOf(Privileges.CreateApplicationSearch);
 		}
 
         /// <summary>
@@ -1180,7 +1180,7 @@ namespace ALRIDEX.Accelerator.Security
         public static bool CanManageSchedules()
         {
             return IsAdministrator ||
-                ApplicationHaveAllOf(Privileges.CanSetUserSchedules);
+                ApplicationHaveAllOf(Privileges.ManageSchedules);
         }
 
 		/// <summary>
@@ -1191,7 +1191,7 @@ namespace ALRIDEX.Accelerator.Security
 		public static bool CanManageDelegates()
 		{
 			return IsAdministratorAndCompliance ||
-					ApplicationHaveAllOf(Privileges.CanViewMonitoredEmployees);
+					ApplicationHaveAllOf(Privileges.ManageDelegates);
 		}
 
 		/// <summary>
@@ -1202,7 +1202,7 @@ namespace ALRIDEX.Accelerator.Security
 		public static bool CanManageCannedComments()
 		{
 			return IsAdministratorAndCompliance ||
-					ApplicationHaveAllOf(Privileges.CanManageCannedReviewComments);
+					ApplicationHaveAllOf(Privileges.ManageCannedComments);
 		}
 
 		/// <summary>
@@ -1213,7 +1213,7 @@ namespace ALRIDEX.Accelerator.Security
 		public static bool CanManageDepartmentUsers()
 		{
 			return IsAdministratorAndCompliance ||
-					ApplicationHaveAllOf(Privileges.CanManageDepartmentUsers);
+					ApplicationHaveAllOf(Privileges.ManageDepartmentUsers);
 		}
 
 		/// <summary>
@@ -1223,7 +1223,7 @@ namespace ALRIDEX.Accelerator.Security
 		/// <returns>True if sufficient to make the operation possible, false if not</returns>
 		public static bool CanMonitorSearches()
 		{
-			return IsAdministrator || ApplicationHaveAllOf(Privileges.CanAuditSearches);
+			return IsAdministrator || ApplicationHaveAllOf(Privileges.MonitorSearch);
 		}
 
 		/// <summary>
@@ -1896,6 +1896,18 @@ namespace ALRIDEX.Accelerator.Security
 		{
 			DataRowView row = GetDetailsRow(CaseID);
 			return row == null ? MissingOrNullValue : GetColumnValue(row.Row, ColumnName, MissingOrNullValue);
+		}
+
+		/// <summary>
+		/// Returns the value of the column in the datarow (or the specified missing value if the
+		/// column is missing or null); an enumeration is read from its number.
+		/// </summary>
+		private static T GetColumnValue<T>(DataRow dataRow, String ColumnName, T MissingOrNullValue) where T : struct
+		{
+			if (!dataRow.Table.Columns.Contains(ColumnName) || dataRow.IsNull(ColumnName))
+				return MissingOrNullValue;
+			object value = dataRow[ColumnName];
+			return typeof(T).IsEnum ? (T)Enum.ToObject(typeof(T), value) : (T)Convert.ChangeType(value, typeof(T));
 		}
 
 		private static Boolean HasDetailsColumnValue<T>(Int32 CaseID, String ColumnName, T ColumnValue) where T : struct

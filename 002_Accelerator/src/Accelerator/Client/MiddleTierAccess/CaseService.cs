@@ -23,7 +23,7 @@ namespace Accelerator.Client.MiddleTierAccess
         /// ownership checks read only from it, so it must be refreshed after any server-side
         /// change.
         /// </summary>
-        private static Client.Entities.CasesCache sm_casesCache = new Client.Entities.CasesCache();
+        private static CasesCache sm_casesCache = new CasesCache();
         /// <summary>
         /// The value -1 means the system case has not been fetched yet. It is kept once a fetch
         /// succeeds.

@@ -8,7 +8,6 @@ using ALRIDEX.Accelerator.AddressManager;
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Configuration;
 using ALRIDEX.Accelerator.Items;
-using Accelerator.Client.MiddleTierAccess.FC;
 using ALRIDEX.Accelerator.Marking;
 using Accelerator.Client.Common.Application;
 using System.Windows.Forms;

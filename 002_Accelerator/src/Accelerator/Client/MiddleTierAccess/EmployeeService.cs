@@ -2,14 +2,11 @@ using System;
 using System.Collections.Generic;
 
 
-using ALRIDEX.Accelerator.AddressManager.Tracing;
 using ALRIDEX.Accelerator.AddressManager;
 using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Interfaces.TypedDatasets;
 
-using ALRIDEX.Accelerator.DataAccess.Sink;
 
-using ALRIDEX.Accelerator.Enums;
 
 using System.Collections.ObjectModel;
 

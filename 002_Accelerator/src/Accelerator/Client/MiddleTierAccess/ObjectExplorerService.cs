@@ -6,7 +6,6 @@ using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Configuration;
 using ALRIDEX.Accelerator.Security;
-using ALRIDEX.Accelerator.Exceptions.Human;
 using Accelerator.Client.Common.ObjectExplorerCommon;
 
 using AccApplication = Accelerator.Client.Common.Application.AccApplication;

@@ -6,17 +6,12 @@ using System.Data;
 using ALRIDEX.Accelerator.Search;
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.AddressManager;
-using ALRIDEX.Accelerator.CaseManager;
 
 using ALRIDEX.Accelerator.Interfaces;
-using ALRIDEX.Accelerator.Interfaces.TypedCollections;
 using ALRIDEX.Accelerator.Interfaces.TypedDatasets;
-using ALRIDEX.Accelerator.Messages.SearchDetails;
-using ALRIDEX.Accelerator.Messages.GetSearchesForCase;
 using System.Collections.Generic;
 
 using ALRIDEX.Accelerator.Application;
-using ALRIDEX.Accelerator.Messages.SearchesOverview;
 
 namespace Accelerator.Client.MiddleTierAccess
 {
