@@ -83,57 +83,8 @@ namespace ALRIDEX.Accelerator.Common
                 IDictionary appSinkProps = new Hashtable();
                 appSinkProps[ "AppName" ] = CustomerID;
 
-                //parameters for RBOClient channel
-                IDictionary rboClientChannelConfig = new Hashtable();
-                bool nameConfigured = false;
-                bool portConfigured = false;
-                bool secure = true;
-                // Config is comma-separated key=value pairs; a pair with an empty key or value is
-                // skipped, though proxyName and proxyPort still count as configured.
-                string[] remotingConfig = WebConfig.RemotingConfiguration.Split( new char[] { ',' } );
-                foreach ( string s in remotingConfig )
-                {
-                    string[] confPair = s.Split( new char[] { '=' } );
-                    string key = null;
-                    string val = null;
-                    if ( confPair[ 0 ] != null ) key = confPair[ 0 ].Trim();
-                    if ( confPair.Length > 1 && confPair[ 1 ] != null ) val = confPair[ 1 ].Trim();
-                    switch ( key )
-                    {
-                        case "proxyName":
-                            // Suffixing the customer ID gives each customer DB its own proxy name,
-                            // e.g. "Proxy" with ID 7 becomes "Proxy - 7".
-                            val = val + " - " + CustomerID.ToString();
-                            nameConfigured = true;
-                            break;
-                        case "proxyPort":
-                            portConfigured = true;
-                            break;
-                        case "secure":
-                            // A "secure" key without a value leaves val null, so this line throws
-                            // and the whole setup fails.
-                            secure = val.ToLower() == "true";
-                            break;
-                        default:
-                            break;
-                    }
-                    if ( key != null && val != null )
-                    {
-                        if ( key.Length > 0 && val.Length > 0 )
-                        {
-                            rboClientChannelConfig[ key ] = val;
-                        }
-                    }
-                }
-                if ( !nameConfigured )
-                {
-                    rboClientChannelConfig[ "proxyName" ] = "Accelerator Client - " + CustomerID.ToString();
-                }
-                if ( !portConfigured )
-                {
-                    rboClientChannelConfig[ "proxyPort" ] = WebConfig.RemotePort;
-                }
-
+                bool secure;
+                IDictionary rboClientChannelConfig = ClientChannelConfiguration( CustomerID, out secure );
 
                 // Sink order is: outer client sink, optional trace sink, binary formatter, app
                 // sink; trace sits before the formatter so it sees messages, and the app sink sits
@@ -164,6 +115,64 @@ namespace ALRIDEX.Accelerator.Common
                 throw;
             }
 
+        }
+        /// <summary>
+        /// The TCP client channel's properties, read from the Remoting Configuration setting
+        /// (WebConfig's default when it is missing), with this customer's proxy name and port.
+        /// </summary>
+        public static IDictionary ClientChannelConfiguration( string CustomerID, out bool secure )
+        {
+            //parameters for RBOClient channel
+            IDictionary rboClientChannelConfig = new Hashtable();
+            bool nameConfigured = false;
+            bool portConfigured = false;
+            secure = true;
+            // Config is comma-separated key=value pairs; a pair with an empty key or value is
+            // skipped, though proxyName and proxyPort still count as configured.
+            string[] remotingConfig = WebConfig.RemotingConfiguration.Split( new char[] { ',' } );
+            foreach ( string s in remotingConfig )
+            {
+                string[] confPair = s.Split( new char[] { '=' } );
+                string key = null;
+                string val = null;
+                if ( confPair[ 0 ] != null ) key = confPair[ 0 ].Trim();
+                if ( confPair.Length > 1 && confPair[ 1 ] != null ) val = confPair[ 1 ].Trim();
+                switch ( key )
+                {
+                    case "proxyName":
+                        // Suffixing the customer ID gives each customer DB its own proxy name,
+                        // e.g. "Proxy" with ID 7 becomes "Proxy - 7".
+                        val = val + " - " + CustomerID.ToString();
+                        nameConfigured = true;
+                        break;
+                    case "proxyPort":
+                        portConfigured = true;
+                        break;
+                    case "secure":
+                        // A "secure" key without a value leaves val null, so this line throws
+                        // and the whole setup fails.
+                        secure = val.ToLower() == "true";
+                        break;
+                    default:
+                        break;
+                }
+                if ( key != null && val != null )
+                {
+                    if ( key.Length > 0 && val.Length > 0 )
+                    {
+                        rboClientChannelConfig[ key ] = val;
+                    }
+                }
+            }
+            if ( !nameConfigured )
+            {
+                rboClientChannelConfig[ "proxyName" ] = "Accelerator Client - " + CustomerID.ToString();
+            }
+            if ( !portConfigured )
+            {
+                rboClientChannelConfig[ "proxyPort" ] = WebConfig.RemotePort;
+            }
+            return rboClientChannelConfig;
         }
         private static void InitClientChannel()
         {
