@@ -139,10 +139,10 @@ namespace Accelerator.Client.RulesCommon
                 case CustodianManagerAddressOption.DisplayNames:
                     custodianOption.Option = DISPLAY_NAMES;
                     break;
-                case CustodianManagerAddressOption.EmailAddress:
+                case CustodianManagerAddressOption.EmailAddresses:
                     custodianOption.Option = EMAIL_ADRESSES;
                     break;
-                case CustodianManagerAddressOption.EmailAddressAndDisplayNames:
+                case CustodianManagerAddressOption.Both:
                     custodianOption.Option = DISP_EMAIL_BOTH;
                     break;
             }
