@@ -1,7 +1,5 @@
 using System;
 using System.Reflection;
-using System.Xml.Serialization;
-using ALRIDEX.Accelerator.Common.WCF.ExceptionHandling;
 using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Configuration;
 
@@ -17,27 +15,27 @@ namespace ALRIDEX.Accelerator.Common
     public static class ProductAttributeHelper
     {
         /// <summary>
-        /// The product currently in use; <see cref="Products.Invalid"/> until set.
+        /// The product currently in use; <see cref="Products.Unknown"/> until set.
         /// </summary>
-        private static Products _product = Products.Invalid;
+        private static Products _product = Products.Unknown;
 
         /// <summary>
         /// Initialize the product to use from the given customer type.
         /// </summary>
         public static void SetProductFromCustomerType(CustomerType customer)
         {
-            // Any customer type other than these two leaves the product Invalid, which makes
+            // Any customer type other than these two leaves the product Unknown, which makes
             // mapping lookups return Invalid.
             switch (customer)
             {
-                case CustomerType.COMPLIANCE:
-                    _product = Products.AccEnterprise;
+                case CustomerType.Compliance:
+                    _product = Products.Compliance;
                     break;
-                case CustomerType.FIND_LAW:
-                    _product = Products.AccDiscovery;
+                case CustomerType.Discovery:
+                    _product = Products.Discovery;
                     break;
                 default:
-                    _product = Products.Invalid;
+                    _product = Products.Unknown;
                     break;
             }
         }

@@ -1,6 +1,4 @@
 using System;
-using System.Xml.Serialization;
-using ALRIDEX.Accelerator.Common.WCF.ExceptionHandling;
 using ALRIDEX.Accelerator.Interfaces;
 
 namespace ALRIDEX.Accelerator.Common
@@ -36,13 +34,13 @@ namespace ALRIDEX.Accelerator.Common
 
             switch (product)
             {
-                case Products.AccEnterprise:
+                case Products.Compliance:
                     // Compliance maps to Dept IDs and both discovery products to Case IDs when
                     // application is false.
                     return application ? map.ComplianceApp : map.ComplianceDept;
-                case Products.AccDiscovery:
+                case Products.Discovery:
                     return application ? map.DiscoveryApp : map.DiscoveryCase;
-                case Products.AccLiteDiscovery:
+                case Products.LiteDiscovery:
                     return application ? map.LiteDiscoveryApp : map.LiteDiscoveryCase;
                 default:
                     return Invalid;

@@ -1,7 +1,5 @@
 using System;
 using System.Reflection;
-using System.Xml.Serialization;
-using ALRIDEX.Accelerator.Common.WCF.ExceptionHandling;
 using ALRIDEX.Accelerator.Interfaces;
 
 namespace ALRIDEX.Accelerator.Common
