@@ -5,7 +5,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Threading;
-using WPFSamplesLib;
 using System.Collections.Generic;
 
 namespace Accelerator.Client.Common

@@ -8,7 +8,6 @@ using Accelerator.Client.Common.Application;
 using Accelerator.Client.Common.Controls;
 using ALRIDEX.Accelerator.Common;
 using System.Reflection;
-using ALRIDEX.Accelerator.Common.WCF.ExceptionHandling;
 using ALRIDEX.Accelerator.Messages;
 using Accelerator.Client.Common.Interface;
 
@@ -40,9 +39,9 @@ namespace Accelerator.Client.Common
             string summary = string.Empty;
 
             // form the error strings from a client-server exception, or if not then from a general one
-            if (e is ClientException)
+            if (e is AcceleratorExceptionBase)
             {
-                ClientException ex = (ClientException)e;
+                AcceleratorExceptionBase ex = (AcceleratorExceptionBase)e;
                 System.Exception innerEx = ex.InnerException;
 
                 // make sure the inner exception retains the message of the TargetInvocationException as well

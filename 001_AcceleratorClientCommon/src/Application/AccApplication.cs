@@ -9,7 +9,6 @@ using Accelerator.Client.Common.Application.Interface;
 using Accelerator.Client.Common.Controls;
 using Accelerator.Client.Common.Interface;
 using ALRIDEX.Accelerator.Common;
-using ALRIDEX.Accelerator.Common.UI;
 
 namespace Accelerator.Client.Common.Application
 {

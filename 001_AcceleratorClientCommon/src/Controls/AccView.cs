@@ -7,11 +7,8 @@ using System.Windows.Input;
 using ALRIDEX.Accelerator.Common;
 using Accelerator.Client.Common.Application;
 using Accelerator.Client.Common.Interface;
-using Accelerator.Client.Common.Validation;
 using System.Data;
-using Accelerator.Client.Review;
 using System.Collections;
-using Accelerator.Client.Common.DataHandlers.DiscoveryAutomationDataHandlers;
 using System.Windows.Threading;
 
 namespace Accelerator.Client.Common.Controls

@@ -54,7 +54,7 @@ namespace Accelerator.Client.Common.Converters
 			
 			// Any non-null value that is not a DateTime is rejected rather than passed through to
 			// the control.
-			if ((value != null) && !(value is DateTime)) throw new ClientException("Invalid Date");
+			if ((value != null) && !(value is DateTime)) throw new AcceleratorExceptionBase("Invalid Date");
 			
 			if (value != null)								
 			{				
@@ -71,7 +71,7 @@ namespace Accelerator.Client.Common.Converters
 					}
 					else return (IsNullable) ? new Nullable<DateTime>() : (object)null;
 				}
-				catch{throw new ClientException("Invalid Date");}
+				catch{throw new AcceleratorExceptionBase("Invalid Date");}
 			}
 			else return value;									
 
@@ -101,7 +101,7 @@ namespace Accelerator.Client.Common.Converters
 				}
 				else value = null;
 			}
-			if ((value != null) && !(value is DateTime)) throw new ClientException("Invalid Date");
+			if ((value != null) && !(value is DateTime)) throw new AcceleratorExceptionBase("Invalid Date");
 
 			if (value != null)								
 			{	
@@ -117,7 +117,7 @@ namespace Accelerator.Client.Common.Converters
 						return (IsNullable) ? new Nullable<DateTime>(dateToReturn) : (object)dateToReturn; 
 					}
 				}
-				catch{throw new ClientException("Invalid Date");}
+				catch{throw new AcceleratorExceptionBase("Invalid Date");}
 			}
 
 			// Reached for null input and for sentinel dates; without the parameter a non-nullable
