@@ -17,7 +17,7 @@ namespace  Accelerator.Client.Common
         public static void LaunchHelp(string useCaseName)
         {
             // get the path for the help file
-            var helpFile = GetHelpFilePath(CustomerType.SPE_UNKNOWN);
+            var helpFile = GetHelpFilePath(CustomerType.Undefined);
             // An empty path means no help file is defined for this customer type, and nothing is
             // shown.
             if (helpFile != string.Empty)
@@ -45,14 +45,14 @@ namespace  Accelerator.Client.Common
             string langCode = "EN";
             //default the help file name to empty
             string helpFilePath = string.Empty;
-            CustomerType custType = CustomerType.SPE_UNKNOWN;
+            CustomerType custType = CustomerType.Undefined;
             // The running application's customer type wins over the argument; the argument is used
             // only when no application object exists.
             if (AccApplication.Current != null )
             {
                 custType = AccApplication.Current.AppContext.CustomerType;
             }
-            else if (customerType != CustomerType.SPE_UNKNOWN)
+            else if (customerType != CustomerType.Undefined)
             {
                 custType = customerType;
             }
@@ -78,12 +78,12 @@ namespace  Accelerator.Client.Common
                langCode = "zh-tw";
             }
             // Only these two customer types have help files; any other type yields an empty path.
-            if (custType == CustomerType.SPE_EV_COMPLIANCE_SEARCH)  
+            if (custType == CustomerType.Discovery)  
             {
                 helpFilePath = String.Format("Help/{0}/EVDiscovery.chm", langCode);
 
             }
-            else if (custType == CustomerType.SPE_EV_LICENSE_DONOTUSE)
+            else if (custType == CustomerType.Compliance)
             {
                 helpFilePath = String.Format("Help/{0}/EVCompliance.chm", langCode);
             }

@@ -15,7 +15,7 @@ namespace Accelerator.Client.Common
         private int             _objectID = -1;
         private FolderType      _objectType;
         private int             _markingID;
-        private EscalationStatus _escalationID = EscalationStatus.All;
+        private EscalationStatus _escalationID = EscalationStatus.Unset;
         private int             _reviewerID = -1;
         private string          _reviewerName = String.Empty;
         private DateTime?       _captureFromDate;

@@ -17,6 +17,7 @@ using Accelerator.Client.Entities;
 
 using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Interfaces.RuleBuilder;
+using ALRIDEX.Accelerator.Marking;
 
 using Microsoft.Samples.KMoore.WPFSamples.DateControls;
 using DatePicker = Microsoft.Samples.KMoore.WPFSamples.DateControls.DatePicker;
@@ -193,7 +194,7 @@ namespace Accelerator.Client.Common
                     {
                         // The property group's header is renamed to the localized "no group" text.
                         // Only the first matching group is renamed.
-                        if (item.MarkingGroup.GroupType == ObjectiveSubClassNames.PropertyGroup)
+                        if (item.MarkingGroup.GroupType == TagGroupType.System)
                         {
                             ((MarkingBaseEntity)item.MarkingGroup).Name = CRes.Get("NoGroup_String");
                             break;

@@ -34,7 +34,7 @@ namespace Accelerator.Client.Common
                 // Create the base path for the files
                 string companyName = CRes.Get("DataFolderCompanyName");
                 string productName = CRes.Get("DataFolderProductName");
-                int atype = ConfigFileAccess.GetIntValue("AType", (int)CustomerType.SPE_UNKNOWN);
+                int atype = ConfigFileAccess.GetIntValue("AType", (int)CustomerType.Undefined, int.MinValue);
                 // The customer type read from config becomes part of the folder name, so clients
                 // of different types keep separate data. An unknown number still yields a folder
                 // named with that number.

@@ -1211,16 +1211,16 @@ namespace Accelerator.Client.Common
             string TARGETID;
             string TARGETGROUPID;
 
-            int i = Convert.ToInt32(SearchTextType.CUSTODIANSETID);
+            int i = Convert.ToInt32(SearchTextType.Custodian);
             CUSTODIANSETID = i.ToString() + COLON;
 
-            int j = Convert.ToInt32(SearchTextType.CUSTODIANGROUPID);
+            int j = Convert.ToInt32(SearchTextType.CustodianGroup);
             CUSTODIANGROUPID = j.ToString() + COLON;
 
-            int k = Convert.ToInt32(SearchTextType.TARGETID);
+            int k = Convert.ToInt32(SearchTextType.Target);
             TARGETID = k.ToString() + COLON;
 
-            int p = Convert.ToInt32(SearchTextType.TARGETGROUPID);
+            int p = Convert.ToInt32(SearchTextType.TargetGroup);
             TARGETGROUPID = p.ToString() + COLON;
 
             // The order matters. An earlier replacement can change text that a later tag would
@@ -1282,16 +1282,16 @@ namespace Accelerator.Client.Common
             string TARGETID;
             string TARGETGROUPID;
 
-            int i = Convert.ToInt32(SearchTextType.CUSTODIANSETID);
+            int i = Convert.ToInt32(SearchTextType.Custodian);
             CUSTODIANSETID = i.ToString() + COLON;
 
-            int j = Convert.ToInt32(SearchTextType.CUSTODIANGROUPID);
+            int j = Convert.ToInt32(SearchTextType.CustodianGroup);
             CUSTODIANGROUPID = j.ToString() + COLON;
 
-            int k = Convert.ToInt32(SearchTextType.TARGETID);
+            int k = Convert.ToInt32(SearchTextType.Target);
             TARGETID = k.ToString() + COLON;
 
-            int p = Convert.ToInt32(SearchTextType.TARGETGROUPID);
+            int p = Convert.ToInt32(SearchTextType.TargetGroup);
             TARGETGROUPID = p.ToString() + COLON;
 
             strRDL = ConvertHotwordsIdToDisplayName(strRDL, custodianTag, CUSTODIANSETID);

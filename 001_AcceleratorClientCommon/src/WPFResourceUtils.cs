@@ -35,7 +35,7 @@ namespace Accelerator.Client.Common
             // The CA icon is the default; every customer type other than DA gets it.
             string szFile = "pack://application:,,,/Accelerator.Client.Skins;component/Themes/Midlander/Resources/Icons/Icon_CA_Desktop.ico";
 
-            if ( customerType == CustomerType.DA)
+            if ( customerType == CustomerType.Discovery)
                 szFile = "pack://application:,,,/Accelerator.Client.Skins;component/Themes/Midlander/Resources/Icons/Icon_DA_Desktop.ico";
             
             Uri uri = new Uri(szFile, UriKind.Absolute);

@@ -65,7 +65,7 @@ namespace Accelerator.Client.Common.Application
             {
                 IAccApplication current = AccApplication.Current;
 
-                return current != null && current.AppContext.CustomerType == CustomerType.Custodian;
+                return current != null && current.AppContext.CustomerType == CustomerType.CustodianManager;
             }
         }
 

@@ -541,7 +541,7 @@ namespace Accelerator.Client.Common.ObjectExplorerCommon
                 {
                     case NodeObjectType.Department:
                     case NodeObjectType.Case:
-                        if (objectType == ActiveObjectType.Case && node.NodeID == objectID)
+                        if (objectType == ActiveObjectType.DeptCase && node.NodeID == objectID)
                         {
                             Node parent = node.Parent;
                             if (parent == null || (parent.NodeType != NodeObjectType.UnreviewedDeptContainer && parent.NodeType != NodeObjectType.UnsupervisedDeptContainer) )
@@ -586,12 +586,12 @@ namespace Accelerator.Client.Common.ObjectExplorerCommon
         }
 
         /// <summary>
-        /// NodeType.None always returns null. Non-recursive mode still descends into the listed
+        /// NodeType.Undefined always returns null. Non-recursive mode still descends into the listed
         /// container types so items grouped under them are found.
         /// </summary>
         public Node FindNode(NodeObjectType nodeType, int nodeID, bool searchRecursively)
         {
-            if (nodeType == NodeObjectType.None)
+            if (nodeType == NodeObjectType.Undefined)
                 return null;
             
             foreach (Node node in this.Nodes)
