@@ -5,19 +5,15 @@ using System.DirectoryServices;
 using System.Collections.Specialized;
 using System.Security.Principal;
 using System.Web.Security;
-using AcceleratorCommon;
-using AcceleratorTracing;
 using System.Runtime.InteropServices;
 using System.IO;
 using System.IO.Compression;
 using System.Threading;
 using System.Collections;
 using System.Data;
-using EnterpriseVault.NSF;
 using System.Security.Cryptography;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Runtime.Serialization.Formatters.Soap;
-using ALRIDEXMessages;
 
 
 namespace ALRIDEX.Accelerator.Common
@@ -225,7 +221,7 @@ namespace ALRIDEX.Accelerator.Common
                         throw comErEx;
 
                     retryCount++;
-                    ATrace.WriteLine(ATraceLevel.LOW, "GetNameTranslateClass error [There are no more endpoints available from the endpoint mapper], retry attempts [{0}]", retryCount);
+                    ATrace.WriteLine(ATraceLevel.Low, "GetNameTranslateClass error [There are no more endpoints available from the endpoint mapper], retry attempts [{0}]", retryCount);
                     // Sleeping outside the lock lets other threads keep creating translators while
                     // this one waits.
                     Thread.Sleep(10000);
@@ -386,7 +382,7 @@ namespace ALRIDEX.Accelerator.Common
             }
             catch (Exception ex)
             {
-                ATrace.WriteLine(ATraceLevel.LOW, "Exception in GetDCName - domain [{0}] : {1}", domain, ex.Message);
+                ATrace.WriteLine(ATraceLevel.Low, "Exception in GetDCName - domain [{0}] : {1}", domain, ex.Message);
             }
 
             return -1;
@@ -703,7 +699,7 @@ namespace ALRIDEX.Accelerator.Common
             bool getUsers, bool getGroups, bool mustBeMailEnabled, string domainToMatch, bool? bDirectoryFirstSync,
             ManualResetEvent stopEvent, bool bRecursiveCall)
         {
-            ATrace.WriteLine(ATraceLevel.HIGH, "In EnumerateObjectsInContainer()");
+            ATrace.WriteLine(ATraceLevel.High, "In EnumerateObjectsInContainer()");
 
             try
             {
@@ -717,23 +713,23 @@ namespace ALRIDEX.Accelerator.Common
                 DirectoryEntry entry = GetDirectoryEntry(adsPath);
 
                 int chunkSize = AppConfig.ADSync_ChunkSize;
-                ATrace.WriteLine(ATraceLevel.MEDIUM, "Chunk Size is {0}", chunkSize);
+                ATrace.WriteLine(ATraceLevel.Medium, "Chunk Size is {0}", chunkSize);
 
-                ATrace.WriteLine(ATraceLevel.MEDIUM, "Enumerating object {0}", entry.Path);
-                ATrace.WriteLine(ATraceLevel.HIGH, "SchemaClass of object = {0}", entry.SchemaClassName);
+                ATrace.WriteLine(ATraceLevel.Medium, "Enumerating object {0}", entry.Path);
+                ATrace.WriteLine(ATraceLevel.High, "SchemaClass of object = {0}", entry.SchemaClassName);
 
                 if (TargetGroupId == -1)
                 {
-                    ATrace.WriteLine(ATraceLevel.HIGH, "This method is being called during directory sync");
+                    ATrace.WriteLine(ATraceLevel.High, "This method is being called during directory sync");
                 }
                 else
                 {
-                    ATrace.WriteLine(ATraceLevel.HIGH, "This method is being called by group sync");
+                    ATrace.WriteLine(ATraceLevel.High, "This method is being called by group sync");
                 }
 
                 if (bRecursiveCall)
                 {
-                    ATrace.WriteLine(ATraceLevel.HIGH, "This is a recursive call");
+                    ATrace.WriteLine(ATraceLevel.High, "This is a recursive call");
                 }
 
                 bool enumerateChildren = false;
@@ -820,10 +816,10 @@ namespace ALRIDEX.Accelerator.Common
                             // Membership is read through the ADSI Members method. Non-user members
                             // recurse only when recurseNestedContainers is set.
                             ActiveDs.IADsMembers groupMembers = entry.Invoke("Members", new object[0]) as ActiveDs.IADsMembers;
-                            ATrace.WriteLine(ATraceLevel.HIGH, "Fetched members of the group {0}", entry.Name);
+                            ATrace.WriteLine(ATraceLevel.High, "Fetched members of the group {0}", entry.Name);
 
                             if (groupMembers != null)
-                                ATrace.WriteLine(ATraceLevel.MEDIUM, "Members count = {0}", groupMembers.Count);
+                                ATrace.WriteLine(ATraceLevel.Medium, "Members count = {0}", groupMembers.Count);
                             foreach (ActiveDs.IADs groupMember in groupMembers)
                             {
                                 if (groupMember.Class.ToLower() == "user")
@@ -876,7 +872,7 @@ namespace ALRIDEX.Accelerator.Common
                         }
                         catch (Exception ex)
                         {
-                            ATrace.WriteLine(ATraceLevel.LOW, ex);
+                            ATrace.WriteLine(ATraceLevel.Low, ex);
                             break;
                         }
                     // Any other class, such as an OU, container or domain root, is treated as a
@@ -989,7 +985,7 @@ namespace ALRIDEX.Accelerator.Common
                     {
                         if (users.Count > 0)
                         {
-                            ATrace.WriteLine(ATraceLevel.MEDIUM, "Last {0} number of users in this batch", users.Count);
+                            ATrace.WriteLine(ATraceLevel.Medium, "Last {0} number of users in this batch", users.Count);
                             RaiseUsersFetchedEvent(users, TargetGroupId, bDirectoryFirstSync);
                         }
                     }
@@ -997,10 +993,10 @@ namespace ALRIDEX.Accelerator.Common
             }
             catch (Exception ex)
             {
-                ATrace.WriteLine(ATraceLevel.LOW, ex);
+                ATrace.WriteLine(ATraceLevel.Low, ex);
             }
 
-            ATrace.WriteLine(ATraceLevel.HIGH, "Exiting EnumerateObjectsInContainer()");
+            ATrace.WriteLine(ATraceLevel.High, "Exiting EnumerateObjectsInContainer()");
         }
 
         public delegate void UsersFetchedEventHandler(
@@ -1016,7 +1012,7 @@ namespace ALRIDEX.Accelerator.Common
             usersFetchedEventArgs.TargetGroupID = targetGroupId;
             usersFetchedEventArgs.bDirectoryFirstSync = bDirectoryFirstSync;
 
-            ATrace.WriteLine(ATraceLevel.MEDIUM, "Raising event for the next {0} users", users.Count);
+            ATrace.WriteLine(ATraceLevel.Medium, "Raising event for the next {0} users", users.Count);
 
             // Raise various events so the appropriate DB row and updated                
             UsersFetchedEvent(this, usersFetchedEventArgs);
@@ -1122,7 +1118,7 @@ namespace ALRIDEX.Accelerator.Common
             }
             catch (Exception ex)
             {
-                ATrace.WriteLine(ATraceLevel.LOW, "Failed to get start date for entry {0} : {1}", entry.Path, ex.Message);
+                ATrace.WriteLine(ATraceLevel.Low, "Failed to get start date for entry {0} : {1}", entry.Path, ex.Message);
             }
 
             return null;
@@ -1348,7 +1344,7 @@ namespace ALRIDEX.Accelerator.Common
             }
             catch (Exception ex)
             {
-                ATrace.WriteLine(ATraceLevel.LOW, ex,
+                ATrace.WriteLine(ATraceLevel.Low, ex,
                     "Exception while trying to search for '{0}' in domain '{1}' with objectClass '{2}'",
                     searchCriteria, domain, objectClass);
                 throw;
@@ -1396,7 +1392,7 @@ namespace ALRIDEX.Accelerator.Common
             catch (Exception ex)
             {
 
-                ATrace.WriteLine(ATraceLevel.LOW, ex,
+                ATrace.WriteLine(ATraceLevel.Low, ex,
                     "Exception while trying to process results for domain '{0}' ",
                     domain);
                 throw;
@@ -1709,7 +1705,7 @@ namespace ALRIDEX.Accelerator.Common
 
                 foreach (DirectoryEntry childEntry in entry.Children)
                 {
-                    ATrace.WriteLine(ATraceLevel.MEDIUM, "Enumerating(recursive) OU : {0}", childEntry.Name);
+                    ATrace.WriteLine(ATraceLevel.Medium, "Enumerating(recursive) OU : {0}", childEntry.Name);
 
                     // Mail-enabled users only, matched on domainName. Each OU gets its own visited
                     // list, and each top-level call flushes its own final batch.
@@ -1718,14 +1714,14 @@ namespace ALRIDEX.Accelerator.Common
                         true, domainName, DirectorySyncRow.IsSyncDateNull(), stopEvent,
                         false);
 
-                    ATrace.WriteLine(ATraceLevel.MEDIUM, "Done enumerating OU : {0} ", childEntry.Name);
+                    ATrace.WriteLine(ATraceLevel.Medium, "Done enumerating OU : {0} ", childEntry.Name);
                 }
             }
             catch (Exception ex)
             {
                 // Any failure is logged and the list gathered so far is returned. retVal is null
                 // only if the list itself failed to construct.
-                ATrace.WriteLine(ATraceLevel.LOW, ex);
+                ATrace.WriteLine(ATraceLevel.Low, ex);
             }
             return retVal;
         }

@@ -63,13 +63,13 @@ namespace ALRIDEX.Accelerator.Common
       {
         if ( propCol == null )
         {
-          ATrace.WriteLine( ATraceLevel.verbose, "Property_Sync: The property collection is null, can not retrieve the Property '{0}'", PropertyName );
+          ATrace.WriteLine( ATraceLevel.Low, "Property_Sync: The property collection is null, can not retrieve the Property '{0}'", PropertyName );
           return null;
         }
 
         if ( propCol.Count == 0 )
         {
-          ATrace.WriteLine( ATraceLevel.verbose, "Property_Sync: The result property collection has no properties, can not retrieve the Property '{0}'", PropertyName );
+          ATrace.WriteLine( ATraceLevel.Low, "Property_Sync: The result property collection has no properties, can not retrieve the Property '{0}'", PropertyName );
           return null;
         }
 
@@ -91,19 +91,19 @@ namespace ALRIDEX.Accelerator.Common
         }
         else
         {
-          ATrace.WriteLine( ATraceLevel.verbose, "Property_Sync: The result property collection does not contain the Property '{0}' for object {1}", PropertyName, sObjectName );
+          ATrace.WriteLine( ATraceLevel.Low, "Property_Sync: The result property collection does not contain the Property '{0}' for object {1}", PropertyName, sObjectName );
           return null;
         }
 
         if ( objPropColSpecificIndex == null )
         {
-          ATrace.WriteLine( ATraceLevel.verbose, "Property_Sync: The result property collection does contain the Property '{0}' but has no value for object {1}", PropertyName, sObjectName );
+          ATrace.WriteLine( ATraceLevel.Low, "Property_Sync: The result property collection does contain the Property '{0}' but has no value for object {1}", PropertyName, sObjectName );
           return null;
         }
 
         if ( objPropColSpecificIndex.Count == 0 )
         {
-          ATrace.WriteLine( ATraceLevel.verbose, "Property_Sync: The result property collection does contain the Property '{0}' but does not have any values for object {1}", PropertyName, sObjectName );
+          ATrace.WriteLine( ATraceLevel.Low, "Property_Sync: The result property collection does contain the Property '{0}' but does not have any values for object {1}", PropertyName, sObjectName );
           return null;
         }
 
@@ -111,7 +111,7 @@ namespace ALRIDEX.Accelerator.Common
         // null.
         if ( IndexProp >= objPropColSpecificIndex.Count )
         {
-          ATrace.WriteLine( ATraceLevel.verbose, "Property_Sync: The result property collection does contain the Property '{0}' but does not a value at position {1}, maximun index {2} for object {3}", PropertyName, IndexProp, objPropColSpecificIndex.Count - 1, sObjectName );
+          ATrace.WriteLine( ATraceLevel.Low, "Property_Sync: The result property collection does contain the Property '{0}' but does not a value at position {1}, maximun index {2} for object {3}", PropertyName, IndexProp, objPropColSpecificIndex.Count - 1, sObjectName );
           return null;
         }
 
@@ -119,11 +119,11 @@ namespace ALRIDEX.Accelerator.Common
 
         if ( objPropVal == null )
         {
-          ATrace.WriteLine( ATraceLevel.verbose, "Property_Sync: The result property collection does contain the Property '{0}' but the value is null for object {1}", PropertyName, sObjectName );
+          ATrace.WriteLine( ATraceLevel.Low, "Property_Sync: The result property collection does contain the Property '{0}' but the value is null for object {1}", PropertyName, sObjectName );
           return null;
         }
 
-        ATrace.WriteLine( ATraceLevel.verbose, "Property_Sync: The result property collection does contain the Property '{0}' and contain a value of type '{1}' for object {2}", PropertyName, objPropVal.GetType(), sObjectName );
+        ATrace.WriteLine( ATraceLevel.Low, "Property_Sync: The result property collection does contain the Property '{0}' and contain a value of type '{1}' for object {2}", PropertyName, objPropVal.GetType(), sObjectName );
 
         Type valueType = objPropVal.GetType();
 
@@ -141,13 +141,13 @@ namespace ALRIDEX.Accelerator.Common
         }
         else
         {
-          ATrace.WriteLine( ATraceLevel.error, "Property_Sync: Can not converter Property '{0}' of type '{1}' to type 'string', this type is not supported for object {2}", PropertyName, objPropVal.GetType(), sObjectName );
+          ATrace.WriteLine( ATraceLevel.Error, "Property_Sync: Can not converter Property '{0}' of type '{1}' to type 'string', this type is not supported for object {2}", PropertyName, objPropVal.GetType(), sObjectName );
           return null;
         }
       }
       catch ( Exception e )
       {
-        ATrace.WriteLine( ATraceLevel.error, "Property_Sync: Exception getting Property '{0}' for object {2}: {1}", PropertyName, e.Message, sObjectName );
+        ATrace.WriteLine( ATraceLevel.Error, "Property_Sync: Exception getting Property '{0}' for object {2}: {1}", PropertyName, e.Message, sObjectName );
         return null;
       }
     } // GetObjectProperty
@@ -200,13 +200,13 @@ namespace ALRIDEX.Accelerator.Common
       {
         if ( propCol == null )
         {
-          ATrace.WriteLine( ATraceLevel.verbose, "Property_Sync: The result property collection is null, can not retrieve the Property '{0}'", PropertyName );
+          ATrace.WriteLine( ATraceLevel.Low, "Property_Sync: The result property collection is null, can not retrieve the Property '{0}'", PropertyName );
           return null;
         }
 
         if ( propCol.Count == 0 )
         {
-          ATrace.WriteLine( ATraceLevel.verbose, "Property_Sync: The result property collection has no properties, can not retrieve the Property '{0}'", PropertyName );
+          ATrace.WriteLine( ATraceLevel.Low, "Property_Sync: The result property collection has no properties, can not retrieve the Property '{0}'", PropertyName );
           return null;
         }
 
@@ -229,25 +229,25 @@ namespace ALRIDEX.Accelerator.Common
         }
         else
         {
-          ATrace.WriteLine( ATraceLevel.verbose, "Property_Sync: The result property collection does not contain the Property '{0}' for object {1}", PropertyName, sObjectName );
+          ATrace.WriteLine( ATraceLevel.Low, "Property_Sync: The result property collection does not contain the Property '{0}' for object {1}", PropertyName, sObjectName );
           return null;
         }
 
         if ( objPropColSpecificIndex == null )
         {
-          ATrace.WriteLine( ATraceLevel.verbose, "Property_Sync: The result property collection does contain the Property '{0}' but has no value for object {1}", PropertyName, sObjectName );
+          ATrace.WriteLine( ATraceLevel.Low, "Property_Sync: The result property collection does contain the Property '{0}' but has no value for object {1}", PropertyName, sObjectName );
           return null;
         }
 
         if ( objPropColSpecificIndex.Count == 0 )
         {
-          ATrace.WriteLine( ATraceLevel.verbose, "Property_Sync: The result property collection does contain the Property '{0}' but does not have any values for object {1}", PropertyName, sObjectName );
+          ATrace.WriteLine( ATraceLevel.Low, "Property_Sync: The result property collection does contain the Property '{0}' but does not have any values for object {1}", PropertyName, sObjectName );
           return null;
         }
 
         if ( IndexProp >= objPropColSpecificIndex.Count )
         {
-          ATrace.WriteLine( ATraceLevel.verbose, "Property_Sync: The result property collection does contain the Property '{0}' but does not a value at position {1}, maximun index {2} for object {3}.", PropertyName, IndexProp, objPropColSpecificIndex.Count - 1, sObjectName );
+          ATrace.WriteLine( ATraceLevel.Low, "Property_Sync: The result property collection does contain the Property '{0}' but does not a value at position {1}, maximun index {2} for object {3}.", PropertyName, IndexProp, objPropColSpecificIndex.Count - 1, sObjectName );
           return null;
         }
 
@@ -255,7 +255,7 @@ namespace ALRIDEX.Accelerator.Common
 
         if ( objPropVal == null )
         {
-          ATrace.WriteLine( ATraceLevel.verbose, "Property_Sync: The result property collection does contain the Property '{0}' but the value is null for object {1}", PropertyName, sObjectName );
+          ATrace.WriteLine( ATraceLevel.Low, "Property_Sync: The result property collection does contain the Property '{0}' but the value is null for object {1}", PropertyName, sObjectName );
           return null;
         }
 
@@ -272,13 +272,13 @@ namespace ALRIDEX.Accelerator.Common
         }
         else
         {
-          ATrace.WriteLine( ATraceLevel.error, "Property_Sync: Can not converter Property '{0}' of type '{1}' to type 'string', this type is not supported for object {2}", PropertyName, objPropVal.GetType(), sObjectName );
+          ATrace.WriteLine( ATraceLevel.Error, "Property_Sync: Can not converter Property '{0}' of type '{1}' to type 'string', this type is not supported for object {2}", PropertyName, objPropVal.GetType(), sObjectName );
           return null;
         }
       }
       catch ( Exception e )
       {
-        ATrace.WriteLine( ATraceLevel.error, "Property_Sync: Exception getting Property '{0}' for object {2}: {1}", PropertyName, e.Message, sObjectName );
+        ATrace.WriteLine( ATraceLevel.Error, "Property_Sync: Exception getting Property '{0}' for object {2}: {1}", PropertyName, e.Message, sObjectName );
         return null;
       }
     } // GetObjectProperty

@@ -89,7 +89,7 @@ namespace ALRIDEX.Accelerator.Common
                                 aBOObject.CacheItemRemovedCallback);
                             if (DoTracing)
                             {
-                                ATrace.WriteLine(ATraceLevel.Detailed, "ServerCache: object {0} Key='{1}' added to the cache with following options:\r\nDependency:'{2}'\r\nAbsoluteExpiration:'{3}'\r\nSlidingExpiration:'{4}'\r\nCacheItemPriority:'{5}'",
+                                ATrace.WriteLine(ATraceLevel.Low, "ServerCache: object {0} Key='{1}' added to the cache with following options:\r\nDependency:'{2}'\r\nAbsoluteExpiration:'{3}'\r\nSlidingExpiration:'{4}'\r\nCacheItemPriority:'{5}'",
                                     aBOObject.GetType().Name,
                                     CreateKey(aBOObject.Key),
                                     aBOObject.CacheDependency == null ? "<None>" : aBOObject.CacheDependency.GetType().Name,
@@ -109,7 +109,7 @@ namespace ALRIDEX.Accelerator.Common
                                 aBOObject.CacheItemRemovedCallback);
                             if (DoTracing)
                             {
-                                ATrace.WriteLine(ATraceLevel.Detailed, "ServerCache: object {0} Key='{1}' added to the cache with following options:\r\nIntermediaryExpiration:'{2}'",
+                                ATrace.WriteLine(ATraceLevel.Low, "ServerCache: object {0} Key='{1}' added to the cache with following options:\r\nIntermediaryExpiration:'{2}'",
                                     aBOObject.GetType().Name,
                                     CreateKey(aBOObject.Key),
                                     aBOObject.IntermediaryExpiration == DateTime.MaxValue ? "<None>" : aBOObject.IntermediaryExpiration.ToString());
@@ -120,7 +120,7 @@ namespace ALRIDEX.Accelerator.Common
                         {
                             if (DoTracing)
                             {
-                                ATrace.WriteLine(ATraceLevel.Detailed, "ServerCache: object {0} Key='{1}' Not cached",
+                                ATrace.WriteLine(ATraceLevel.Low, "ServerCache: object {0} Key='{1}' Not cached",
                                     aBOObject.GetType().Name,
                                     CreateKey(aBOObject.Key));
                             }
@@ -209,7 +209,7 @@ namespace ALRIDEX.Accelerator.Common
                 if (Cache != null && !UseSessionCache(Key))
                 {
                     Cache.Remove(CreateKey(Key));
-                    ATrace.WriteLine(ATraceLevel.Detailed, "ServerCache: {0} removed from", CreateKey(Key));
+                    ATrace.WriteLine(ATraceLevel.Low, "ServerCache: {0} removed from", CreateKey(Key));
                 }
                 else if (HttpContext.Current != null && HttpContext.Current.Session != null)
                 {
@@ -267,7 +267,7 @@ namespace ALRIDEX.Accelerator.Common
             }
             if (retreivedObject == null)
             {
-                ATrace.WriteLine(ATraceLevel.Detailed, "ServerCache: {0} NOT cached", CreateKey(Key));
+                ATrace.WriteLine(ATraceLevel.Low, "ServerCache: {0} NOT cached", CreateKey(Key));
             }
             return retreivedObject;
         }
@@ -348,7 +348,7 @@ namespace ALRIDEX.Accelerator.Common
             // Default and Desktop applications use the bare key. All others get the customer
             // prefix: CustomerRef "C12" and key "Rates" give "C12_Rates". Every read, write and
             // removal goes through here, so they must agree on the application type.
-            if (app == ApplicationType.Default || app == ApplicationType.Desktop)
+            if (app == ApplicationType.Undefined || app == ApplicationType.WPF)
             {
                 return Key;
             }
@@ -409,7 +409,7 @@ namespace ALRIDEX.Accelerator.Common
                 // Only the locked overload traces. Clear() with no lock runs silently.
                 lock (CacheLock)
                 {
-                    ATrace.WriteLine(ATraceLevel.Detailed, "ServerCache: Clearing {0} objects from the cache", Cache.Count);
+                    ATrace.WriteLine(ATraceLevel.Low, "ServerCache: Clearing {0} objects from the cache", Cache.Count);
 
                     foreach (System.Collections.DictionaryEntry de in Cache)
                     {
@@ -431,7 +431,7 @@ namespace ALRIDEX.Accelerator.Common
         public static string RefreshAllCacheOfType(Type aType)
         {
             // Empty the cache of all the objects associated with a specific type
-            ATrace.WriteLine(ATraceLevel.Detailed, "ServerCache: Invalidating all objects of type {0} for customerID {1}", aType.ToString(), TasksModuleInfo.CustomerID);
+            ATrace.WriteLine(ATraceLevel.Low, "ServerCache: Invalidating all objects of type {0} for customerID {1}", aType.ToString(), TasksModuleInfo.CustomerID);
             string listOfInvalidatedUnits = "";
             if (Cache != null)
             {

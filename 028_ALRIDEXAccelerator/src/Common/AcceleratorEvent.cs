@@ -7,7 +7,6 @@ using System.Threading;
 using System.Text;
 using System.Runtime.InteropServices;
 using Microsoft.Win32;
-using ALRIDEX.EnterpriseVault.NSFManager;
 using ALRIDEX.Accelerator.Messages;
 using ALRIDEX.Accelerator.Common;
 using MessageResources = ALRIDEX.Accelerator.Messages.Resources;
@@ -88,7 +87,7 @@ namespace ALRIDEX.Accelerator.Common
 		/// </summary>
 		public AcceleratorEvent()
 		{
-			if (TasksModuleInfo.Type == ApplicationType.ServiceManager)
+			if (TasksModuleInfo.Type == ApplicationType.ATM)
 			{
 				bShowMessage = AppConfig.EnableServiceManagerTracing;
 			}
@@ -200,7 +199,7 @@ namespace ALRIDEX.Accelerator.Common
 			}
 
 			// Neither found, so default to Windows 2008 value
-			ATrace.WriteLine(ATraceLevel.Default, "Could not find EV log 'Enterprise Vault ' or 'Alvovio Enterprise Vault'. Defaulting to 'Alvovio Enterprise Vault'", null);
+			ATrace.WriteLine(ATraceLevel.High, "Could not find EV log 'Enterprise Vault ' or 'Alvovio Enterprise Vault'. Defaulting to 'Alvovio Enterprise Vault'", null);
 			return "Alvovio Enterprise Vault";
 		}
 
@@ -244,14 +243,14 @@ namespace ALRIDEX.Accelerator.Common
 		public static void LogCritical(Exception e, EventMessageID EventID, params object[] inserts)
 		{          
 			LogEvent(LogEventType.Critical, e, EventID, inserts);
-			ATrace.WriteLine(ATraceLevel.Default, e, MessageResources.EventMessageText(EventID), inserts);
+			ATrace.WriteLine(ATraceLevel.High, e, MessageResources.EventMessageText(EventID), inserts);
 		}
 
 		public static void LogError(EventMessageID EventID, params object[] inserts)
 		{
 			LogEvent(LogEventType.Error, EventID, inserts);
 			Exception e = new Exception(string.Format("Error {0}", EventID));
-			ATrace.WriteLine(ATraceLevel.Default, e, MessageResources.EventMessageText(EventID), inserts);
+			ATrace.WriteLine(ATraceLevel.High, e, MessageResources.EventMessageText(EventID), inserts);
 		}
 
 		/// <summary>
@@ -321,7 +320,7 @@ namespace ALRIDEX.Accelerator.Common
 			if (e == null)
 				e = new Exception(Description);
 
-			ATrace.WriteLine(ATraceLevel.Default, e, string.Format("ERROR EVENT: ID={0}, Message={1}", EventID, ErrorMessage));
+			ATrace.WriteLine(ATraceLevel.High, e, string.Format("ERROR EVENT: ID={0}, Message={1}", EventID, ErrorMessage));
 
 		}
 
@@ -336,7 +335,7 @@ namespace ALRIDEX.Accelerator.Common
 			if (e == null)
 				e = new Exception(Description);
 
-			ATrace.WriteLine(ATraceLevel.Default, e, string.Format("ERROR EVENT: ID={0}, Message={1}", EventID, ErrorMessage));
+			ATrace.WriteLine(ATraceLevel.High, e, string.Format("ERROR EVENT: ID={0}, Message={1}", EventID, ErrorMessage));
 
 			if (AppConfig.LogErrorsToDB)
 			{
@@ -355,7 +354,7 @@ namespace ALRIDEX.Accelerator.Common
 
 		public static void LogMessage(string Message)
 		{
-			ATrace.WriteLine(ATraceLevel.Default, Message);
+			ATrace.WriteLine(ATraceLevel.High, Message);
 		}
 
 		public static void LogWarning(EventMessageID EventID, params object[] inserts)
@@ -423,7 +422,7 @@ namespace ALRIDEX.Accelerator.Common
 			Console.WriteLine("-------------------------------------------------------\r\n");
 			Console.ResetColor();
 
-			ATrace.WriteLine(ATraceLevel.Default, "WARNING EVENT: ID={0}, Message={1}, Description={2}", EventID, WarningMessage,
+			ATrace.WriteLine(ATraceLevel.High, "WARNING EVENT: ID={0}, Message={1}, Description={2}", EventID, WarningMessage,
 				string.IsNullOrEmpty(Description) ? "(N/A)" : Description);
 
 			if (AppConfig.LogErrorsToDB)
@@ -444,14 +443,14 @@ namespace ALRIDEX.Accelerator.Common
 		public static void LogInformation(EventMessageID EventID, params object[] inserts)
 		{
 			LogEvent(LogEventType.Information, EventID, inserts);
-			ATrace.WriteLine(ATraceLevel.Default, "INFORMATION EVENT: ID={0}, Message={1}", EventID, string.Format(MessageResources.EventMessageText(EventID), inserts));
+			ATrace.WriteLine(ATraceLevel.High, "INFORMATION EVENT: ID={0}, Message={1}", EventID, string.Format(MessageResources.EventMessageText(EventID), inserts));
 		}
 
 		public static void LogInformation(string InfoMessage, int EventID)
 		{
             InfoMessage = TruncateMessage(InfoMessage);
             LogEvent(LogEventType.Information, InfoMessage, EventID + (int)AcceleratorEvent.EventId.FirstEvent);
-			ATrace.WriteLine(ATraceLevel.Default, "INFORMATION EVENT: ID={0}, Message={1}", EventID, InfoMessage);
+			ATrace.WriteLine(ATraceLevel.High, "INFORMATION EVENT: ID={0}, Message={1}", EventID, InfoMessage);
 		}
 
         /// <summary>
@@ -463,11 +462,11 @@ namespace ALRIDEX.Accelerator.Common
         {
             switch ((TasksModuleInfo.Type))
             {
-                case ApplicationType.CustomerTasks:
-                    Message = string.Format("APP {0} - Customer ID: {1} - {2}", ApplicationType.CustomerTasks.ToString(), TasksModuleInfo.CustomerRef, Message);
+                case ApplicationType.AT:
+                    Message = string.Format("APP {0} - Customer ID: {1} - {2}", ApplicationType.AT.ToString(), TasksModuleInfo.CustomerRef, Message);
                     break;
-                case ApplicationType.CustomerManager:
-                    Message = string.Format("APP {0} - Customer ID: {1} - {2}", ApplicationType.CustomerManager.ToString(), TasksModuleInfo.CustomerRef, Message);
+                case ApplicationType.AS:
+                    Message = string.Format("APP {0} - Customer ID: {1} - {2}", ApplicationType.AS.ToString(), TasksModuleInfo.CustomerRef, Message);
                     break;
                 default:
                     Message = string.Format("APP {0} - {1}", TasksModuleInfo.Type, Message);
@@ -529,7 +528,7 @@ namespace ALRIDEX.Accelerator.Common
 					DateTime.Now.ToShortDateString(), DateTime.Now.ToShortTimeString());
 				Console.WriteLine("Error:\r\n" + EventString);
 				Console.WriteLine("*************************************************************************\r\n");
-				ATrace.WriteLine(ATraceLevel.Default, EventString);
+				ATrace.WriteLine(ATraceLevel.High, EventString);
 			}
 		}
 
@@ -678,7 +677,7 @@ namespace ALRIDEX.Accelerator.Common
 								string sTraceText = string.Format("Error opening registry key on {0}; RegKey = {1} : {2}",
 									sTargetServer, regKey, exp.Message);
 
-								ATrace.WriteLine(ATraceLevel.Information, exp, sTraceText);
+								ATrace.WriteLine(ATraceLevel.Medium, exp, sTraceText);
 							}
 
 							if (evRegKey != null)
@@ -692,13 +691,13 @@ namespace ALRIDEX.Accelerator.Common
 						StringBuilder logEntry = new StringBuilder("Problem logging event", 512);
 						logEntry.AppendFormat("\nEvent Id: {0:g}", eventId);
 						FormatException(e, logEntry);
-						ATrace.WriteLine(ATraceLevel.Information, e, "Problem logging event");
+						ATrace.WriteLine(ATraceLevel.Medium, e, "Problem logging event");
 						GetEventLog(LogEventLogs.Application).WriteEntry(logEntry.ToString(), EventLogEntryType.Error, 0);
 					}
 				}
 				catch (Exception exc)
 				{
-					ATrace.WriteLine(ATraceLevel.Information, exc, "Failed to execute LogEvent()");
+					ATrace.WriteLine(ATraceLevel.Medium, exc, "Failed to execute LogEvent()");
 				}
 			}
 		}
@@ -755,7 +754,7 @@ namespace ALRIDEX.Accelerator.Common
 					logEntry.Append(insert);
 				}
 				eventString = logEntry.ToString();
-				ATrace.WriteLine(ATraceLevel.Default, e, eventString);
+				ATrace.WriteLine(ATraceLevel.High, e, eventString);
 			}
 
 			return eventString;

@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 using System.Collections.Generic;
 
 using ALRIDEX.Accelerator.Messages;
-using ALRIDEX.Accelerator.Messages.Resources;
+using EventMessageID = ALRIDEX.Accelerator.Messages.Resources.EventMessageID;
 
 namespace ALRIDEX.Accelerator.Common
 {

@@ -3,17 +3,11 @@ using System.Xml.Serialization;
 using System.IO;
 using Alvovio.EnterpriseVault;
 using ALRIDEX.Accelerator.Configuration;
-using ALRIDEX.Accelerator.DAO;
 using System.Collections.Generic;
 using System.DirectoryServices;
-using ALRIDEX.Accelerator.Common.Storage;
-using ALRIDEX.Accelerator.Common.ECMObjectStore;
 using System.Runtime.InteropServices;
-using Alvovio.EVAccelerator.Common;
 using System.Runtime.CompilerServices;
 using ALRIDEX.Accelerator.Common;
-using ALRIDEX.Accelerator.Common.Compression;
-using ALRIDEX.Accelerator.Common.Encryption;
 using ATrace = ALRIDEX.Accelerator.Common.ATrace;
 using System.Configuration;
 using System.Data.SqlClient;
@@ -278,7 +272,7 @@ namespace ALRIDEX.Accelerator.Common
 
 			try
 			{
-				if (CustomerType.AD == AppConfig.TasksModuleInfo.CustomerType)
+				if (CustomerType.Compliance == TasksModuleInfo.CustomerType)
 				{
 					//
 					//	Get the date at which the department was first tagged against archived
@@ -302,7 +296,7 @@ namespace ALRIDEX.Accelerator.Common
 			}
 			catch (Exception ex)
 			{
-				ATrace.WriteLine(Alvovio.EnterpriseVault.ATraceLevel.error, ex.Message);
+				ATrace.WriteLine(ATraceLevel.Error, ex.Message);
 
 				//
 				//	Return default tagging date - this happens once only per application lifetime

@@ -1,6 +1,6 @@
 using System;
 using System.Threading;
-using ALRIDEX.Accelerator.Messages.Resources;
+using EventMessageID = ALRIDEX.Accelerator.Messages.Resources.EventMessageID;
 
 namespace ALRIDEX.Accelerator.Common
 {
@@ -129,7 +129,7 @@ namespace ALRIDEX.Accelerator.Common
                 // Set status to queue and update DB
                 foreach (BackgroundSQLTaskDS.tblBackgroundSQLRow qBackgroundSQLRow in qBackgroundSQL.tblBackgroundSQL.Rows)
                 {
-                    qBackgroundSQLRow.StatusID = (int)BackgroundSQLTaskStatus.Queued;
+                    qBackgroundSQLRow.StatusID = (int)BackgroundSQLTaskStatus.Queuing;
                     qBackgroundSQLRow.Info = string.Format(
                         "Added to queue at {0}.",
                         DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString());

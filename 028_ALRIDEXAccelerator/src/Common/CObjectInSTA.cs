@@ -90,26 +90,26 @@ namespace ALRIDEX.Accelerator.Common
     {
       try
       {
-        ATrace.WriteLine( this, ATraceLevel.warning, "CObjectInSTA.ThreadMain: Creating object on STA thread." );
+        ATrace.WriteLine( this, ATraceLevel.High, "CObjectInSTA.ThreadMain: Creating object on STA thread." );
 
         m_objectInSTA = new T();
 
-        ATrace.WriteLine( this, ATraceLevel.warning, "CObjectInSTA.ThreadMain: Created object {0} on STA thread.", m_objectInSTA.GetHashCode() );
+        ATrace.WriteLine( this, ATraceLevel.High, "CObjectInSTA.ThreadMain: Created object {0} on STA thread.", m_objectInSTA.GetHashCode() );
 
         // Tell the main thread that the object is available
         // to talk to.
         m_objectAvailableEvent.Set();
 
-        ATrace.WriteLine( this, ATraceLevel.warning, "CObjectInSTA.ThreadMain: Waiting for shutdown signal." );
+        ATrace.WriteLine( this, ATraceLevel.High, "CObjectInSTA.ThreadMain: Waiting for shutdown signal." );
 
         // Wait until the object is shutdown.
         m_shutdownEvent.WaitOne();
 
-        ATrace.WriteLine( this, ATraceLevel.warning, "CObjectInSTA.ThreadMain: Shutting down." );
+        ATrace.WriteLine( this, ATraceLevel.High, "CObjectInSTA.ThreadMain: Shutting down." );
       }
       catch ( Exception e )
       {
-        ATrace.WriteLine( this, ATraceLevel.error, e, "CObjectInSTA.ThreadMain: Exception on STA thread." );
+        ATrace.WriteLine( this, ATraceLevel.Error, e, "CObjectInSTA.ThreadMain: Exception on STA thread." );
       }
       finally
       {

@@ -64,7 +64,7 @@ namespace ALRIDEX.Accelerator.Common
 			// but are not localised.
 			switch (msgtype)
 			{
-				case MessageType.None:
+				case MessageType.NotSpecified:
 					return AcceleratorCommonResource.MessageTypeNotSpecified; 
 				case MessageType.Exchange:
 					return AcceleratorCommonResource.MessageTypeExchange; 
@@ -89,7 +89,7 @@ namespace ALRIDEX.Accelerator.Common
 		{	
 			switch (captype) 
 			{
-				case CaptureType.None:
+				case CaptureType.NotSpecified:
 					return AcceleratorCommonResource.CaptureTypeNotSpecified;
 				case CaptureType.Search:
 					return AcceleratorCommonResource.CaptureTypeSearch;
@@ -101,7 +101,7 @@ namespace ALRIDEX.Accelerator.Common
 					return AcceleratorCommonResource.CaptureTypeAdHoc;
  				case CaptureType.Policy:
 					return AcceleratorCommonResource.CaptureTypePolicy;
-				case CaptureType.GuaranteedSampleSearch:
+				case CaptureType.GuaranteedSearch:
 					return AcceleratorCommonResource.CaptureTypeGuaranteedSampleSearch;
 				default :
 					return captype.ToString();
@@ -112,7 +112,7 @@ namespace ALRIDEX.Accelerator.Common
 		{
 			switch (direction) 
 			{
-				case MessageDirection.None:
+				case MessageDirection.NotSpecified:
 					return AcceleratorCommonResource.MessageDirectionNotSpecified;
 				case MessageDirection.Internal:
 					return AcceleratorCommonResource.MessageDirectionInternal;
@@ -146,7 +146,7 @@ namespace ALRIDEX.Accelerator.Common
 			if (propval == SMTPDTYPVal)
 				return MessageType.SMTP;
 
-			return MessageType.None;
+			return MessageType.NotSpecified;
 		}
 
 		/// <summary>

@@ -740,6 +740,24 @@ namespace ALRIDEX.Accelerator.Common
 			SetKeyValue(key, val);
 		}
 
+		public static void SetIntValue(ConfigKeys key, int val)
+		{
+			SetKeyValue(key, val.ToString());
+		}
+
+		public static void SetLongValue(ConfigKeys key, long val)
+		{
+			SetKeyValue(key, val.ToString());
+		}
+
+		/// <summary>
+		/// Written in the form TimeSpan.Parse reads back, e.g. 01:30:00.
+		/// </summary>
+		public static void SetTimeValue(ConfigKeys key, TimeSpan val)
+		{
+			SetKeyValue(key, val.ToString());
+		}
+
 		public static void SetDateTimeValue(ConfigKeys key, DateTime val)
 		{
 			// The "s" format is the sortable ISO form without a zone, so DateTime.Parse reads it

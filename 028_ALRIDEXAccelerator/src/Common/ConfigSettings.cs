@@ -3,7 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.ComponentModel;
 using ALRIDEX.Accelerator.Messages;
-using ALRIDEX.Accelerator.Messages.Resources;
+using EventMessageID = ALRIDEX.Accelerator.Messages.Resources.EventMessageID;
 
 namespace ALRIDEX.Accelerator.Common
 {
@@ -169,7 +169,7 @@ namespace ALRIDEX.Accelerator.Common
 			}
 			// The trace runs only after a successful load. The early return for an empty data
 			// source skips it.
-			ATrace.WriteLine(ATraceLevel.information, String.Format("{0} configuration keys loaded for Customer {1} of type {2}", DS.Settings.Rows.Count, CustomerID, appType));
+			ATrace.WriteLine(ATraceLevel.Medium, String.Format("{0} configuration keys loaded for Customer {1} of type {2}", DS.Settings.Rows.Count, CustomerID, appType));
 			return DS;
 		}
 
@@ -256,7 +256,7 @@ namespace ALRIDEX.Accelerator.Common
 						}
 						else
 						{
-							ATrace.WriteLine(this,	ATraceLevel.information, "Error when deleting config setting ignored, as probably due to revert to default of setting already on default. RowError={0}", Row.RowError);
+							ATrace.WriteLine(this,	ATraceLevel.Medium, "Error when deleting config setting ignored, as probably due to revert to default of setting already on default. RowError={0}", Row.RowError);
 						}
 					}
 				}

@@ -1,7 +1,7 @@
 using System;
 using System.Web.Caching;
 using ALRIDEX.Accelerator.Messages;
-using ALRIDEX.Accelerator.Messages.Resources;
+using EventMessageID = ALRIDEX.Accelerator.Messages.Resources.EventMessageID;
 using ALRIDEX.Accelerator.Configuration;
 
 namespace ALRIDEX.Accelerator.Common

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
 
-using ALRIDEX.Accelerator.Messages.Resources;
+using EventMessageID = ALRIDEX.Accelerator.Messages.Resources.EventMessageID;
 
 namespace ALRIDEX.Accelerator.Common
 {
@@ -163,7 +163,7 @@ namespace ALRIDEX.Accelerator.Common
         cmdInsert.Parameters.Add(new SqlParameter("@ServerID", TasksModuleInfo.ServerID));
         cmdInsert.Parameters.Add(new SqlParameter("@CustomerID", TasksModuleInfo.CustomerID));
         cmdInsert.Parameters.Add(new SqlParameter("@JobTypeID", JobTypes.AllDirectorySync));
-        cmdInsert.Parameters.Add(new SqlParameter("@StatusID", JobStatus.Waiting));
+        cmdInsert.Parameters.Add(new SqlParameter("@StatusID", JobTaskStatus.ToBeStarted));
         cmdInsert.Parameters.Add(new SqlParameter("@ItemID", -1));
         cmdInsert.ExecuteNonQuery();
       }

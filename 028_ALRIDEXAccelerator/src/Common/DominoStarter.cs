@@ -6,9 +6,7 @@ using System.Diagnostics;
 using System.Configuration;
 using System.Runtime.InteropServices;
 using System.Threading;
-using ALRIDEX.Accelerator.DAL;
 using ALRIDEX.Accelerator.Common;
-using ALRIDEX.Accelerator.DynaExh8;
 
 namespace ALRIDEX.Accelerator.Common
 {
@@ -291,7 +289,7 @@ namespace ALRIDEX.Accelerator.Common
         {
             try
             {
-                Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+                System.Configuration.Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
                 if (config == null)
                     return null;
 

@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 
-using ALRIDEX.Accelerator.Messages.Resources;
-using ALRIDEX.Accelerator.DAL;
 using ALRIDEX.Accelerator.Common;
 
 namespace ALRIDEX.Accelerator.Common

@@ -40,7 +40,7 @@ namespace ALRIDEX.Accelerator.Common
 					// stale until the next call with bUseCache true.
 					if (DateTime.UtcNow - sm_lastCacheRefresh > sm_timeBetweenCacheRefreshes)
 					{
-						ATrace.WriteLine(ATraceLevel.Verbose, "ReadStorageServiceComputerByVault: Cache has expired ({0} mins old), so clearing.", sm_timeBetweenCacheRefreshes.TotalMinutes);
+						ATrace.WriteLine(ATraceLevel.Low, "ReadStorageServiceComputerByVault: Cache has expired ({0} mins old), so clearing.", sm_timeBetweenCacheRefreshes.TotalMinutes);
 						// Clearing everything at once means every vault is re-queried after
 						// expiry, not just the old entries.
 						sm_storageComputers.Clear();

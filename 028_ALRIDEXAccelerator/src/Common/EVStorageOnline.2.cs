@@ -25,7 +25,7 @@ namespace ALRIDEX.Accelerator.Common
 
 		// Creates a storage online for the given computer:
 		public EVStorageOnline(String storageComputer) : base (storageComputer) {
-			ATrace.WriteLine(ATraceLevel.Detailed, "New EVStorageOnline instance {0} created (storageComputer={1}, thread state={2}, thread Id={3})",
+			ATrace.WriteLine(ATraceLevel.Low, "New EVStorageOnline instance {0} created (storageComputer={1}, thread state={2}, thread Id={3})",
 				m_instanceNum, storageComputer, System.Threading.Thread.CurrentThread.GetApartmentState(), Thread.CurrentThread.ManagedThreadId);
 		}
 
@@ -41,7 +41,7 @@ namespace ALRIDEX.Accelerator.Common
 		// Override base class Dispose() method, so we can trace it:
 		public override void Dispose()
 		{
-			ATrace.WriteLine(ATraceLevel.Detailed, "EVStorageOnline instance {0} being disposed (thread state={1}, thread Id={2})",
+			ATrace.WriteLine(ATraceLevel.Low, "EVStorageOnline instance {0} being disposed (thread state={1}, thread Id={2})",
 				m_instanceNum, Thread.CurrentThread.GetApartmentState(), Thread.CurrentThread.ManagedThreadId);
 			
 			base.Dispose();
@@ -50,7 +50,7 @@ namespace ALRIDEX.Accelerator.Common
 		// Override base class Dispose(bool) method, so we can trace it:
 		protected override void Dispose(bool bExplicitlyDisposed)
 		{
-			ATrace.WriteLine(ATraceLevel.Detailed, "EVStorageOnline instance {0} being Disposed(bool)", m_instanceNum);
+			ATrace.WriteLine(ATraceLevel.Low, "EVStorageOnline instance {0} being Disposed(bool)", m_instanceNum);
 			base.Dispose(bExplicitlyDisposed);
 		}
 	}

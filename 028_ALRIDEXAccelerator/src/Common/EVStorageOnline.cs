@@ -67,7 +67,7 @@ namespace ALRIDEX.Accelerator.Common
 			{
 				// Any exception leads to one retry; a second failure is thrown to the caller.
 				bQuerySuccessfull = false;
-				ATrace.WriteLine(this, ATraceLevel.Warning, ex, "GetOnlineSaveset: Failed to get saveset directly from storage. Maybe cached object is stale? We'll try again with a fresh storage object.");
+				ATrace.WriteLine(this, ATraceLevel.High, ex, "GetOnlineSaveset: Failed to get saveset directly from storage. Maybe cached object is stale? We'll try again with a fresh storage object.");
 			}
 
 			// If the call fails, maybe the cached object is stale. Try again after re-loading the storage online object.
@@ -104,12 +104,12 @@ namespace ALRIDEX.Accelerator.Common
 			catch (System.Runtime.InteropServices.InvalidComObjectException ex)
 			{
 				bQuerySuccessfull = false;
-				ATrace.WriteLine(this, ATraceLevel.Verbose, "GetOnlineAttachment. Underlying COM object is invalid. Will reload storage online object. Ex={0}", ex.Message);
+				ATrace.WriteLine(this, ATraceLevel.Low, "GetOnlineAttachment. Underlying COM object is invalid. Will reload storage online object. Ex={0}", ex.Message);
 			}
 			catch (Exception ex)
 			{
 				bQuerySuccessfull = false;
-				ATrace.WriteLine(this, ATraceLevel.Warning, ex, "GetOnlineAttachment: Failed to get item directly from storage. Maybe cached object is stale? We'll try again with a fresh storage object.");
+				ATrace.WriteLine(this, ATraceLevel.High, ex, "GetOnlineAttachment: Failed to get item directly from storage. Maybe cached object is stale? We'll try again with a fresh storage object.");
 			}
 
 			// If the call fails, repeat.
@@ -137,7 +137,7 @@ namespace ALRIDEX.Accelerator.Common
 		{
 			if (m_storageOnline != null)
 			{
-				ATrace.WriteLine(this, ATraceLevel.Verbose, "Releasing storage object {0}", InstanceNum);
+				ATrace.WriteLine(this, ATraceLevel.Low, "Releasing storage object {0}", InstanceNum);
 				System.Runtime.InteropServices.Marshal.ReleaseComObject(m_storageOnline);
 				// Nulling the field makes repeated release calls from Dispose and the finalizer
 				// harmless.
@@ -159,17 +159,17 @@ namespace ALRIDEX.Accelerator.Common
 				ReleaseStorage();
 
 				// Load the storage online object
-				ATrace.WriteLine(this, ATraceLevel.Verbose, "Acquiring storageOnline object from {0} (ThreadState={1})", m_storageComputer, System.Threading.Thread.CurrentThread.GetApartmentState());
+				ATrace.WriteLine(this, ATraceLevel.Low, "Acquiring storageOnline object from {0} (ThreadState={1})", m_storageComputer, System.Threading.Thread.CurrentThread.GetApartmentState());
 				// Passing true makes a failed lookup of the class on the remote computer throw
 				// instead of returning null.
 				Type serverType = Type.GetTypeFromCLSID(m_storageOnlineCLSID, m_storageComputer, true);
 				object unknown = Activator.CreateInstance(serverType);
-				ATrace.WriteLine(this, ATraceLevel.Verbose, "Acquired storageOnline object from {0}. Now QI-ing for IStorageOnline2.", m_storageComputer);
+				ATrace.WriteLine(this, ATraceLevel.Low, "Acquired storageOnline object from {0}. Now QI-ing for IStorageOnline2.", m_storageComputer);
 				// The cast does the interface query; it throws InvalidCastException if the object
 				// lacks IStorageOnline2.
 				m_storageOnline = (global::IStorageOnline2)unknown;
 				m_storageOnline.CacheIfCollected = true;
-				ATrace.WriteLine(this, ATraceLevel.Verbose, "Successfully acquired storageOnline object from {0}.", m_storageComputer);
+				ATrace.WriteLine(this, ATraceLevel.Low, "Successfully acquired storageOnline object from {0}.", m_storageComputer);
 			}
 		}
 	}

@@ -42,14 +42,14 @@ namespace ALRIDEX.Accelerator.Common
 			if (storageOnline == null)
 			{
 				// If we don't have one in the pool, just create a new one:
-				ATrace.WriteLine(ATraceLevel.Detailed, "GetStorageOnline: No storage object in pool for {0}, so creating one.", storageComputer);
+				ATrace.WriteLine(ATraceLevel.Low, "GetStorageOnline: No storage object in pool for {0}, so creating one.", storageComputer);
 				// A new instance is not registered anywhere; it enters the pool only when the
 				// caller releases it.
 				storageOnline = new EVStorageOnline(storageComputer);
 			}
 			else
 			{
-				ATrace.WriteLine(ATraceLevel.Detailed, "GetStorageOnline: Got storage object {0} from pool for {1} (ThreadState={2})",
+				ATrace.WriteLine(ATraceLevel.Low, "GetStorageOnline: Got storage object {0} from pool for {1} (ThreadState={2})",
 					storageOnline.InstanceNum, storageComputer, Thread.CurrentThread.GetApartmentState());
 			}
 
@@ -97,7 +97,7 @@ namespace ALRIDEX.Accelerator.Common
 				// This is more guesswork, but basically clears the pool if it has reached a certain age.
 				if ((DateTime.UtcNow - sm_lastClearTime) > sm_maximumPoolAge)
 				{
-					ATrace.WriteLine(ATraceLevel.Detailed, "ReleaseStorageOnline: Pool has reached maximum age. Clearing it.");
+					ATrace.WriteLine(ATraceLevel.Low, "ReleaseStorageOnline: Pool has reached maximum age. Clearing it.");
 					// Clear takes sm_lock again; this works because Monitor locks are reentrant on
 					// the same thread.
 					Clear();

@@ -50,7 +50,7 @@ namespace ALRIDEX.Accelerator.Common
 			}
 			catch (Exception ex)
 			{
-				ATrace.WriteLine( ATraceLevel.error, ex, "Failed to get EV version from HKEY_LOCAL_MACHINE\\Software\\ALRIDEX\\Enterprise Vault\\Install" );
+				ATrace.WriteLine( ATraceLevel.Error, ex, "Failed to get EV version from HKEY_LOCAL_MACHINE\\Software\\ALRIDEX\\Enterprise Vault\\Install" );
 				version = defaultVersion;
 			}
 
@@ -79,7 +79,7 @@ namespace ALRIDEX.Accelerator.Common
 			}
 			catch (Exception ex)
 			{
-				ATrace.WriteLine( ATraceLevel.error, ex, "Failed to get EV version from HKEY_LOCAL_MACHINE\\Software\\ALRIDEX\\Enterprise Vault\\Install" );
+				ATrace.WriteLine( ATraceLevel.Error, ex, "Failed to get EV version from HKEY_LOCAL_MACHINE\\Software\\ALRIDEX\\Enterprise Vault\\Install" );
 				throw;
 			}
 		}

@@ -1,8 +1,7 @@
 using System.Data;
 using System.Data.SqlClient;
-using ALRIDEX.Accelerator.DAL;
 using ALRIDEX.Accelerator.Common;
-using ALRIDEX.Accelerator.Messages.Resources;
+using EventMessageID = ALRIDEX.Accelerator.Messages.Resources.EventMessageID;
 using System;
 
 namespace ALRIDEX.Accelerator.Common

@@ -86,7 +86,7 @@ namespace ALRIDEX.Accelerator.Common
 		/// </summary>
 		public static bool	Refresh()
 		{
-			ATrace.WriteLine(ATraceLevel.Max, "Refeshing...");
+			ATrace.WriteLine(ATraceLevel.Low, "Refeshing...");
 			return UpdateServerList();
 		}// public static bool Refresh()
 
@@ -207,11 +207,11 @@ namespace ALRIDEX.Accelerator.Common
 						}// if(WebConfig.LoadBalancing) else
 						
 						ServerName	= (string)RunningServerList[CurrentServer];
-						ATrace.WriteLine(ATraceLevel.Max, "RemoteServer: Current RemoteServer: " + ServerName);
+						ATrace.WriteLine(ATraceLevel.Low, "RemoteServer: Current RemoteServer: " + ServerName);
 					}
 					else
 					{
-						ATrace.WriteLine(ATraceLevel.Max, "RemoteServer: No servers are avaliable for remoting");
+						ATrace.WriteLine(ATraceLevel.Low, "RemoteServer: No servers are avaliable for remoting");
 						// This is thrown while the lock is held; the finally block still releases
 						// it.
 						throw new AccServerUnavailableException();
@@ -344,7 +344,7 @@ namespace ALRIDEX.Accelerator.Common
 			}
 			catch(Exception e)
 			{
-				ATrace.WriteLine(ATraceLevel.Max,"Ping failed with the following error: " + e.Message);
+				ATrace.WriteLine(ATraceLevel.Low,"Ping failed with the following error: " + e.Message);
 				return e.Message;
 			}
 		}// public string PerformPing(string ServerName)
@@ -463,7 +463,7 @@ namespace ALRIDEX.Accelerator.Common
 
 			try
 			{
-				ATrace.WriteLine(ATraceLevel.Max, "updating server list starting...");
+				ATrace.WriteLine(ATraceLevel.Low, "updating server list starting...");
 					
 				try
 				{
@@ -476,21 +476,21 @@ namespace ALRIDEX.Accelerator.Common
 					//one with the Failover Config File.
 
 					i = 0;
-					ATrace.WriteLine(ATraceLevel.Max, String.Format("There are {0} servers in the current list to try", AllServers.Count));
+					ATrace.WriteLine(ATraceLevel.Low, String.Format("There are {0} servers in the current list to try", AllServers.Count));
 					// Servers are tried in table order until one answers. That server's own list
 					// of servers then replaces everything gathered so far.
 					foreach(DictionaryEntry o in AllServers)
 					{
 						Server	= (string)o.Key;
 
-						ATrace.WriteLine(ATraceLevel.Max, String.Format("Ping {0}", Server));
+						ATrace.WriteLine(ATraceLevel.Low, String.Format("Ping {0}", Server));
 						Ping	= PingRemoteServer(Server);
 
 						if(Ping == "OK")
 						{
 							//Clear all Previous Server info to start from nothing so that any loose ends
 							//are removed.
-							ATrace.WriteLine(ATraceLevel.Max, String.Format("Ping OK on {0}", Server));
+							ATrace.WriteLine(ATraceLevel.Low, String.Format("Ping OK on {0}", Server));
 							// Results for servers that failed earlier in the loop are thrown away
 							// once a server answers.
 							NewServerList.Clear();
@@ -511,10 +511,10 @@ namespace ALRIDEX.Accelerator.Common
 								try
 								{
 									//enumerate the servers and there values
-									ATrace.WriteLine(ATraceLevel.Max, String.Format("Get the list of all the servers from {0}", Server));
+									ATrace.WriteLine(ATraceLevel.Low, String.Format("Get the list of all the servers from {0}", Server));
 									ServerDS			ds						= ConfigurationServer.GetServerDS();
 									ServerDS.ServerRow[]	ServerRecords =(ServerDS.ServerRow[])ds.Server.Select();
-									ATrace.WriteLine(ATraceLevel.Max, String.Format("{0} returns {1} servers", Server, ServerRecords.Length));
+									ATrace.WriteLine(ATraceLevel.Low, String.Format("{0} returns {1} servers", Server, ServerRecords.Length));
 
 									for(int k = 0;k < ServerRecords.Length;k++)
 									{
@@ -525,23 +525,23 @@ namespace ALRIDEX.Accelerator.Common
 										{
 											try
 											{
-												ATrace.WriteLine(ATraceLevel.Max, String.Format("server {0} ASEnabled set to {1}", ServerRecords[k].ServerName, ServerRecords[k].ASEnabled));
+												ATrace.WriteLine(ATraceLevel.Low, String.Format("server {0} ASEnabled set to {1}", ServerRecords[k].ServerName, ServerRecords[k].ASEnabled));
 												// Only records with ASEnabled equal to 30 and
 												// AS_Status equal to 21 are pinged. Any other record
 												// is kept with its value as the reason it was not
 												// used.
 												if((int)ServerRecords[k].ASEnabled == 30)
 												{
-													ATrace.WriteLine(ATraceLevel.Max, String.Format("server {0} AS_Status set to {1}", ServerRecords[k].ServerName, ServerRecords[k].AS_Status));
+													ATrace.WriteLine(ATraceLevel.Low, String.Format("server {0} AS_Status set to {1}", ServerRecords[k].ServerName, ServerRecords[k].AS_Status));
 													if((int)ServerRecords[k].AS_Status == 21)
 													{
 														//ping the server to determine that its really alive
-														ATrace.WriteLine(ATraceLevel.Max, String.Format("try to ping serve{0}", ServerRecords[k].ServerName));
+														ATrace.WriteLine(ATraceLevel.Low, String.Format("try to ping serve{0}", ServerRecords[k].ServerName));
 														Ping	= PingRemoteServer(ServerRecords[k].ServerName);
 
 														if(Ping == "OK")
 														{
-															ATrace.WriteLine(ATraceLevel.Max, String.Format("Ping OK server{0} is avaliable", ServerRecords[k].ServerName));
+															ATrace.WriteLine(ATraceLevel.Low, String.Format("Ping OK server{0} is avaliable", ServerRecords[k].ServerName));
 															// Connected becomes true only when a listed server
 															// other than the one first reached answers. When
 															// enumeration is off, it stays false even though one
@@ -561,7 +561,7 @@ namespace ALRIDEX.Accelerator.Common
 														}
 														else
 														{
-															ATrace.WriteLine(ATraceLevel.Max, String.Format("Ping Failed server{0} is not avaliable", ServerRecords[k].ServerName));
+															ATrace.WriteLine(ATraceLevel.Low, String.Format("Ping Failed server{0} is not avaliable", ServerRecords[k].ServerName));
 															NewServerList.Add(ServerRecords[k].ServerName.ToUpper(), Ping);
 														}
 													}
@@ -578,7 +578,7 @@ namespace ALRIDEX.Accelerator.Common
 											catch(Exception exc)
 											{
 												NewServerList.Add(ServerRecords[k].ServerName.ToUpper(), exc.Message);
-												ATrace.WriteLine(ATraceLevel.Max, ATraceLevel.Max, exc);
+												ATrace.WriteLine(ATraceLevel.Low, ATraceLevel.Low, exc);
 											}
 										}// if(Server != ServerRecords[k].ServerName.ToUpper())				
 									}// for(int k = 0;k < ServerRecords.Length;k++)
@@ -592,7 +592,7 @@ namespace ALRIDEX.Accelerator.Common
 									// message and the loop goes on to the next server. That server
 									// stays in RunningServerList, because it did answer the ping.
 									NewServerList[Server]	= e1.Message;
-									ATrace.WriteLine(ATraceLevel.Max, ATraceLevel.Max, e1);
+									ATrace.WriteLine(ATraceLevel.Low, ATraceLevel.Low, e1);
 									i++;
 								}
 							}// if(CanEnumerateServers)
@@ -607,7 +607,7 @@ namespace ALRIDEX.Accelerator.Common
 				{	
 					// Any failure ends the pass early. Whatever was gathered so far still replaces
 					// AllServers below.
-					ATrace.WriteLine(ATraceLevel.Max, ATraceLevel.Max, e);	
+					ATrace.WriteLine(ATraceLevel.Low, ATraceLevel.Low, e);	
 				}// try/catch
 
 			}// lock
@@ -624,7 +624,7 @@ namespace ALRIDEX.Accelerator.Common
 			}
 			catch(Exception e)
 			{
-				ATrace.WriteLine(ATraceLevel.Max, ATraceLevel.Min, "Could not serialize out the servers list: " + e.Message);
+				ATrace.WriteLine(ATraceLevel.Low, ATraceLevel.High, "Could not serialize out the servers list: " + e.Message);
 			}
 
 			return Connected;
@@ -670,7 +670,7 @@ namespace ALRIDEX.Accelerator.Common
 				}
 				catch(Exception exc)
 				{
-					ATrace.WriteLine(ATraceLevel.Max, ATraceLevel.Max, exc); 
+					ATrace.WriteLine(ATraceLevel.Low, ATraceLevel.Low, exc); 
 					throw;
 				}
 				finally
@@ -719,7 +719,7 @@ namespace ALRIDEX.Accelerator.Common
 						{
 							// A missing or unreadable file is not an error here; the table is then
 							// filled from the configured server below.
-							ATrace.WriteLine(ATraceLevel.Max, ATraceLevel.Max, exc);
+							ATrace.WriteLine(ATraceLevel.Low, ATraceLevel.Low, exc);
 						}// try/catch
 					}// if(WCF.Exists)
 				}//if(WebConfig.FailOver)

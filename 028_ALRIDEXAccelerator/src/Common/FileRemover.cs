@@ -35,7 +35,7 @@ namespace ALRIDEX.Accelerator.Common
 				}
 				catch(Exception exc)
 				{
-					ATrace.WriteLine(ATraceLevel.Detailed, "WARNING: Failed to delete file {0}. Error = {1}", fileName, exc.Message);
+					ATrace.WriteLine(ATraceLevel.Low, "WARNING: Failed to delete file {0}. Error = {1}", fileName, exc.Message);
 
 					if (! bSkipLockedFiles)
 					{
@@ -62,7 +62,7 @@ namespace ALRIDEX.Accelerator.Common
 			}
 			catch(Exception exc)
 			{
-				ATrace.WriteLine(ATraceLevel.Detailed, "WARNING: Failed to delete directory {0}. Error = {1}", directory, exc.Message);
+				ATrace.WriteLine(ATraceLevel.Low, "WARNING: Failed to delete directory {0}. Error = {1}", directory, exc.Message);
 
 				if (! bSkipLockedFiles)
 				{

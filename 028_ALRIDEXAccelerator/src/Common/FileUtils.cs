@@ -168,7 +168,7 @@ namespace ALRIDEX.Accelerator.Common
 			}
 			catch(Exception e)
 			{
-				ATrace.WriteLine(ATraceLevel.Max, e, "Failed to set last access time on file {0}. No big deal, unless it's happening all the time.", fileName);
+				ATrace.WriteLine(ATraceLevel.Low, e, "Failed to set last access time on file {0}. No big deal, unless it's happening all the time.", fileName);
 			}
 		}
 	}

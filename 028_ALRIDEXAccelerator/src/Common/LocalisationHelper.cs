@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Data;
 using ALRIDEX.Accelerator.Messages;
-using ALRIDEX.EnterpriseVault.NSFManager;
 using System.Xml;
 using System.Globalization;
 using System.Data.SqlClient;
@@ -171,7 +170,7 @@ namespace ALRIDEX.Accelerator.Common
                     if (resourceID != lastResourceID)
                     {
                         sLocaleStringId = string.Format(dataResourceIDPattern, resourceID, col.ColumnName);
-                        if (Type == DatabaseType.Config)
+                        if (Type == DatabaseType.Configuration)
                         {
                             localisedString = AcceleratorConfigDatabaseStaticDataResource.ResourceManager.GetString(sLocaleStringId, Culture);
                         }
@@ -195,7 +194,7 @@ namespace ALRIDEX.Accelerator.Common
         public static void SetLanguageID(SqlConnection connection, SqlTransaction aTrans, string LanguageID)
         {
 
-            ATrace.WriteLine(ATraceLevel.Information, "Setting Default Language for Configuration Database to {0}", LanguageID);
+            ATrace.WriteLine(ATraceLevel.Medium, "Setting Default Language for Configuration Database to {0}", LanguageID);
 
             int ConfigurationID = 804;
             string sSQLCommandText = string.Format("Update tblConfigurationDefinition Set DefaultVal = @LanguageID WHERE ConfigurationID = {0}", ConfigurationID);
@@ -212,7 +211,7 @@ namespace ALRIDEX.Accelerator.Common
         /// </summary>
         public static string GetLanguageID(SqlConnection connection, SqlTransaction aTrans)
         {
-            ATrace.WriteLine(ATraceLevel.Information, "Getting Default Language for Configuration Database");
+            ATrace.WriteLine(ATraceLevel.Medium, "Getting Default Language for Configuration Database");
             
 			string LanguageID = "en-US";
 
@@ -248,7 +247,7 @@ namespace ALRIDEX.Accelerator.Common
             settings.ConformanceLevel = ConformanceLevel.Document;
             settings.IgnoreWhitespace = true;
             settings.IgnoreComments = true;
-            ATrace.WriteLine(ATraceLevel.Information, "Starting XML Configuration Files.");
+            ATrace.WriteLine(ATraceLevel.Medium, "Starting XML Configuration Files.");
 
             using (XmlReader reader = XmlReader.Create(XMLLocalizableTablesManifest, settings))
             {
@@ -273,7 +272,7 @@ namespace ALRIDEX.Accelerator.Common
 
                 } // end while (reader.Read()) {
             }
-            ATrace.WriteLine(ATraceLevel.Information, "End XML Configuration Files.");
+            ATrace.WriteLine(ATraceLevel.Medium, "End XML Configuration Files.");
         }
         /// <summary>
         /// Loads one table, localises it in memory, and pushes the changed rows back through a
@@ -303,7 +302,7 @@ namespace ALRIDEX.Accelerator.Common
             DataTable table = needslocalisation.Tables[0];
             table.Locale = Locale;
             // one DataTable
-            ATrace.WriteLine(ATraceLevel.Information, "Localizing {0} for culture {1}", TableName, Locale.DisplayName);
+            ATrace.WriteLine(ATraceLevel.Medium, "Localizing {0} for culture {1}", TableName, Locale.DisplayName);
             LocalisationHelper.ProcessDataTable(table, columnPattern, Type, Locale);
             // The builder attaches to the adapter and supplies the update command. It has to exist
             // before Update is called.

@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using ALRIDEX.EVLogger.Logger;
 
 namespace ALRIDEX.Accelerator.Common
 {
@@ -47,7 +46,7 @@ namespace ALRIDEX.Accelerator.Common
                 }
                 if (firstTime)
                 {
-                    ATrace.WriteLine(ATraceLevel.Last,
+                    ATrace.WriteLine(ATraceLevel.Low,
                         "Memory is getting critical, the thread will stop working between {10} and {11} second.\r\n" +
                         "information (in MB):\r\n" +
                         "WorkingSet: {0}\r\nMinWorkingSet: {1}\r\n" +
@@ -72,7 +71,7 @@ namespace ALRIDEX.Accelerator.Common
             }
             if (firstTime == false)
             {
-                ATrace.WriteLine(ATraceLevel.Last,
+                ATrace.WriteLine(ATraceLevel.Low,
                   "Memory is now acceptable the thread will resum its work.\r\n" +
                         "information (in MB):\r\n" +
                         "WorkingSet: {0}\r\nMinWorkingSet: {1}\r\n" +

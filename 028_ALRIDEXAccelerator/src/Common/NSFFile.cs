@@ -89,7 +89,7 @@ namespace ALRIDEX.Accelerator.Common
                 if (File.Exists(outputFile))
                 {
                     this.nsfManager.OpenNSF(outputFile);
-                    ATrace.WriteLine(this, ATraceLevel.Information, "Opened nsf file '{0}'", outputFile);
+                    ATrace.WriteLine(this, ATraceLevel.Medium, "Opened nsf file '{0}'", outputFile);
                 }
                 else
                 {
@@ -97,12 +97,12 @@ namespace ALRIDEX.Accelerator.Common
                     // parameterless constructor never runs Init, so for instances built that way
                     // TemplateFile stays null unless it is assigned first.
                     this.nsfManager.CreateNSF(this.TemplateFile, outputFile);
-                    ATrace.WriteLine(this, ATraceLevel.Information, "Created nsf file '{0}' using template '{1}'", outputFile, this.templateFile);
+                    ATrace.WriteLine(this, ATraceLevel.Medium, "Created nsf file '{0}' using template '{1}'", outputFile, this.templateFile);
                 }
             }
             catch (Exception ex)
             {
-                ATrace.WriteLine(this, ATraceLevel.Basic, ex);
+                ATrace.WriteLine(this, ATraceLevel.Medium, ex);
                 throw;
             }
         }
@@ -113,7 +113,7 @@ namespace ALRIDEX.Accelerator.Common
         public void Close()
         {
             this.nsfManager.CloseNSF(false);
-            ATrace.WriteLine(this, ATraceLevel.Information, "Closed NSF file");
+            ATrace.WriteLine(this, ATraceLevel.Medium, "Closed NSF file");
         }
 
         /// <summary>
@@ -132,16 +132,16 @@ namespace ALRIDEX.Accelerator.Common
                 // finally block, whether the import succeeds or throws.
                 noteStream = new MemoryStream(bytes);
                 COMStream comStream = new COMStream(noteStream);
-                ATrace.WriteLine(this, ATraceLevel.Information, "Streams ready");
+                ATrace.WriteLine(this, ATraceLevel.Medium, "Streams ready");
                 // The id returned by the import is cast to int. ViewNote casts it back to uint, so
                 // the value round-trips through the two types unchanged.
                 noteId = (int) (this.nsfManager.ImportNote(comStream));
-                ATrace.WriteLine(this, ATraceLevel.Information, "Finished importing note, id is {0}", noteId);
+                ATrace.WriteLine(this, ATraceLevel.Medium, "Finished importing note, id is {0}", noteId);
                 return noteId;
             }
             catch (Exception ex)
             {
-                ATrace.WriteLine(this, ATraceLevel.Detail, ex);
+                ATrace.WriteLine(this, ATraceLevel.Low, ex);
                 throw;
             }
             finally
@@ -150,7 +150,7 @@ namespace ALRIDEX.Accelerator.Common
                 {
                     noteStream.Dispose();
                     noteStream = null;
-                    ATrace.WriteLine(this, ATraceLevel.Information, "noteStream has been disposed");
+                    ATrace.WriteLine(this, ATraceLevel.Medium, "noteStream has been disposed");
                 }
             }
         }
@@ -162,7 +162,7 @@ namespace ALRIDEX.Accelerator.Common
         public void ViewNote(int noteId)
         {
             this.nsfManager.ViewNote((uint)noteId);
-            ATrace.WriteLine(this, ATraceLevel.Information, "Viewing note, id is {0}", noteId);
+            ATrace.WriteLine(this, ATraceLevel.Medium, "Viewing note, id is {0}", noteId);
         }
 
         /// <summary>
@@ -200,7 +200,7 @@ namespace ALRIDEX.Accelerator.Common
         #region Private/Protected Methods
         private void Init(string notesIdFile, string notesIdPassword, string fallbackTemplateFile, bool initAdditionalThread)
         {
-            ATrace.WriteLine(this, ATraceLevel.Information, "Enter");
+            ATrace.WriteLine(this, ATraceLevel.Medium, "Enter");
             if (string.IsNullOrEmpty(notesIdFile))
                 throw new ArgumentException("null and empty strings are not allowed", "notesIdFileLocation");
             // A missing ID file fails here, before any Notes initialization, so nothing needs to
@@ -210,7 +210,7 @@ namespace ALRIDEX.Accelerator.Common
                 throw new FileNotFoundException(string.Format("id file '{0}' does not exist", notesIdFile), notesIdFile);
 
             if (string.IsNullOrEmpty(fallbackTemplateFile))
-                ATrace.WriteLine(this, ATraceLevel.Information, "No fallback template file has been specified");
+                ATrace.WriteLine(this, ATraceLevel.Medium, "No fallback template file has been specified");
             else if (!File.Exists(fallbackTemplateFile))
                 throw new FileNotFoundException(string.Format("fallback template file '{0}' does not exist", fallbackTemplateFile), fallbackTemplateFile);
             
@@ -228,13 +228,13 @@ namespace ALRIDEX.Accelerator.Common
                     this.templateFile = fallbackTemplateFile;
                 else if (!File.Exists(this.templateFile))
                 {
-                    ATrace.WriteLine(ATraceLevel.Basic, "Notes template file {0} does not exist. Using the default template {1}", this.templateFile, fallbackTemplateFile);
+                    ATrace.WriteLine(ATraceLevel.Medium, "Notes template file {0} does not exist. Using the default template {1}", this.templateFile, fallbackTemplateFile);
                     this.templateFile = fallbackTemplateFile;
                 }
             }
             catch (Exception ex)
             {
-                ATrace.WriteLine(this, ATraceLevel.Information, ex, "Exception while getting template file from Notes, defaulting to fallback template");
+                ATrace.WriteLine(this, ATraceLevel.Medium, ex, "Exception while getting template file from Notes, defaulting to fallback template");
                 this.templateFile = fallbackTemplateFile;
             }
 
@@ -248,15 +248,15 @@ namespace ALRIDEX.Accelerator.Common
             }
             catch (Exception ex)
             {
-                ATrace.WriteLine(this, ATraceLevel.Detail, ex, "Exception while initializing Lotus Notes");
+                ATrace.WriteLine(this, ATraceLevel.Low, ex, "Exception while initializing Lotus Notes");
                 throw;
             }
-            ATrace.WriteLine(this, ATraceLevel.Information, "Exit");
+            ATrace.WriteLine(this, ATraceLevel.Medium, "Exit");
         }
 
         private void InitializeAPI(bool initAdditionalThread)
         {
-            ATrace.WriteLine(ATraceLevel.Information, "Initializing Domino API...");
+            ATrace.WriteLine(ATraceLevel.Medium, "Initializing Domino API...");
             this.nsfManager = new NSFManager();
             if (initAdditionalThread)
             {
@@ -267,19 +267,19 @@ namespace ALRIDEX.Accelerator.Common
                 this.initMode = EV_NOTES_INIT_MODE.EV_NOTES_INIT_MODE_SINGLE_THREAD;
             }
 
-            ATrace.WriteLine(this, ATraceLevel.Basic, "Initializing as {0} on thread id {1}", this.initMode, this.initialThreadId);
+            ATrace.WriteLine(this, ATraceLevel.Medium, "Initializing as {0} on thread id {1}", this.initMode, this.initialThreadId);
             this.nsfManager.InitializeNotes(this.initMode);
-            ATrace.WriteLine(ATraceLevel.Information, "Finished Initializing Domino API");
+            ATrace.WriteLine(ATraceLevel.Medium, "Finished Initializing Domino API");
         }
 
         private void UninitializeAPI()
         {
-            ATrace.WriteLine(ATraceLevel.Information, "Uninitializing Domino API...");
+            ATrace.WriteLine(ATraceLevel.Medium, "Uninitializing Domino API...");
             // Only a trace is written here. Termination goes ahead on whatever thread calls
             // Dispose.
             if (Thread.CurrentThread.ManagedThreadId != this.initialThreadId)
             {
-                ATrace.WriteLine(this, ATraceLevel.Basic, "Intiailized with thread-id: {0}, Uninitialized with different thread-id: {1}", this.initialThreadId, Thread.CurrentThread.ManagedThreadId);
+                ATrace.WriteLine(this, ATraceLevel.Medium, "Intiailized with thread-id: {0}, Uninitialized with different thread-id: {1}", this.initialThreadId, Thread.CurrentThread.ManagedThreadId);
             }
             // The manager is set to null after teardown, which makes a repeated uninitialize do
             // nothing. The disposed flag in Dispose also guards against double teardown.
@@ -292,7 +292,7 @@ namespace ALRIDEX.Accelerator.Common
                 this.nsfManager.Dispose();
                 this.nsfManager = null;
             }
-            ATrace.WriteLine(ATraceLevel.Information, "Finished Uninitializing Domino API");
+            ATrace.WriteLine(ATraceLevel.Medium, "Finished Uninitializing Domino API");
         }
 
         /// <summary>
@@ -325,7 +325,7 @@ namespace ALRIDEX.Accelerator.Common
             }
             catch (SecurityException ex)
             {
-                ATrace.WriteLine(ATraceLevel.Detail, ex, "Not enough rights to access the Registry");
+                ATrace.WriteLine(ATraceLevel.Low, ex, "Not enough rights to access the Registry");
                 notesDataPath = string.Empty;
             }
             finally
@@ -366,7 +366,7 @@ namespace ALRIDEX.Accelerator.Common
                         // built with Path.Combine before it is compared.
                         if (CheckStringPresentInArray(candidateFullPath, existingMailFiles, true))
                         {
-                            ATrace.WriteLine(ATraceLevel.Information, "Found Notes template file '{0}'", candidateFileName);
+                            ATrace.WriteLine(ATraceLevel.Medium, "Found Notes template file '{0}'", candidateFileName);
                             notesTemplateFile = candidateFullPath;
                         }
                         else
@@ -378,7 +378,7 @@ namespace ALRIDEX.Accelerator.Common
                 }
                 catch (Exception ex)
                 {
-                    ATrace.WriteLine(ATraceLevel.Detail, ex);
+                    ATrace.WriteLine(ATraceLevel.Low, ex);
                     // On failure the cache is reset to null rather than empty. Callers therefore
                     // get null back, and the next call retries the lookup.
                     notesTemplateFile = null;

@@ -25,7 +25,7 @@ namespace ALRIDEX.Accelerator.Common
                     // adding the same pid twice does nothing.
                     if (!processes.ContainsValue(pid))
                     {
-                        ATrace.WriteLine(this, ATraceLevel.Information, "Tracking process pid#{0}", pid);
+                        ATrace.WriteLine(this, ATraceLevel.Medium, "Tracking process pid#{0}", pid);
 
                         // Throws when no process has this pid, for example one that already
                         // exited; the error is only traced and the wait state stays as it was.
@@ -104,21 +104,21 @@ namespace ALRIDEX.Accelerator.Common
         {
             switch (msgType)
             {
-                case MessageType.ExchMessage:
+                case MessageType.Exchange:
                     // Example: a base name "Exch" with Print gives "Exch_Print.xsl"; the base
                     // names come from configuration.
                     return string.Format("{0}{1}.xsl", AppConfig.XSLBaseFilenameforExchangeMessages, RenderTypeStr(renderType));
-                case MessageType.IMMessage:
+                case MessageType.InstantMessaging:
                     return string.Format("{0}{1}.xsl", AppConfig.XSLBaseFilenameforIMMessages, RenderTypeStr(renderType));
-                case MessageType.BMessage:
+                case MessageType.Bloomberg:
                     return string.Format("{0}{1}.xsl", AppConfig.XSLBaseFilenameforBloombergMessages, RenderTypeStr(renderType));
-                case MessageType.FMessage:
+                case MessageType.Fax:
                     return string.Format("{0}{1}.xsl", AppConfig.XSLBaseFilenameforFaxMessages, RenderTypeStr(renderType));
-                case MessageType.DMessage:
+                case MessageType.Lotus:
                     return string.Format("{0}{1}.xsl", AppConfig.XSLBaseFilenameforDominoMessages, RenderTypeStr(renderType));
-                case MessageType.FSAMessage:
+                case MessageType.FSA:
                     return string.Format("{0}{1}.xsl", AppConfig.XSLBaseFilenameforFSAMessages, RenderTypeStr(renderType));
-                case MessageType.SMTPMessage:
+                case MessageType.SMTP:
                     return string.Format("{0}{1}.xsl", AppConfig.XSLBaseFilenameforSMTPMessages, RenderTypeStr(renderType));
                 default:
                     // Any type without its own entry falls back to the generic WebViewItem

@@ -4,7 +4,7 @@ using System.Threading;
 using System.DirectoryServices;
 using System.Runtime.InteropServices;
 using ALRIDEX.Accelerator.Messages;
-using ALRIDEX.Accelerator.Messages.Resources;
+using EventMessageID = ALRIDEX.Accelerator.Messages.Resources.EventMessageID;
 using ALRIDEX.Accelerator.Common;
 
 namespace ALRIDEX.Accelerator.Common
@@ -330,7 +330,7 @@ namespace ALRIDEX.Accelerator.Common
 
                     if (!m_ManageThreadsOnDemand)
                     {	// THe threads will not be stopped until the app is stopped....
-                        ATrace.WriteLine(ATraceLevel.Fine, "<Start> starting all the Threads - " + Thread.CurrentThread.Name + " Manage threads on demand is disabled");
+                        ATrace.WriteLine(ATraceLevel.Low, "<Start> starting all the Threads - " + Thread.CurrentThread.Name + " Manage threads on demand is disabled");
                         // With on-demand management the workers are created by Enqueue instead,
                         // and they exit after the inactivity lifetime.
                         CreateThreads();
@@ -417,14 +417,14 @@ namespace ALRIDEX.Accelerator.Common
                 es = queue.Enqueue(obj, stopEvent, ForceEnqueue, delaySeconds);
                 if (m_ManageThreadsOnDemand)
                 {
-                    ATrace.WriteLine(ATraceLevel.Fine, "<Enqueue> ManageThreadsOnDemand is enabled - " + Thread.CurrentThread.Name);
+                    ATrace.WriteLine(ATraceLevel.Low, "<Enqueue> ManageThreadsOnDemand is enabled - " + Thread.CurrentThread.Name);
                     // Restarts only slots that are empty or stopped, so calling it on every
                     // enqueue does not add threads beyond WorkerThreads.
                     CreateThreads();
                 }
                 else
                 {
-                    ATrace.WriteLine(ATraceLevel.Fine, "<Enqueue> ManageThreadsOnDemand is DISABLED - " + Thread.CurrentThread.Name);
+                    ATrace.WriteLine(ATraceLevel.Low, "<Enqueue> ManageThreadsOnDemand is DISABLED - " + Thread.CurrentThread.Name);
                 }
             }
             catch (Exception exception)
@@ -503,7 +503,7 @@ namespace ALRIDEX.Accelerator.Common
                 }
                 if (ThreadName == null || ThreadName == string.Empty)
                 {
-                    ATrace.WriteLine(ATraceLevel.Fine, "<CreateThreads> setting thread name - " + Thread.CurrentThread.Name);
+                    ATrace.WriteLine(ATraceLevel.Low, "<CreateThreads> setting thread name - " + Thread.CurrentThread.Name);
                     this.WorkerThreadName = "ProcessingMultiQueues - queue processing thread";
                     ThreadName = this.WorkerThreadName;
                 }
@@ -515,23 +515,23 @@ namespace ALRIDEX.Accelerator.Common
                     {	// if the worker thread is not there, just ignore it...
                         try
                         {
-                            ATrace.WriteLine(ATraceLevel.Fine, String.Format("<CreateThreads> Thread {0} NOT running, starting it... - {1}", ThreadName + " (" + i.ToString() + ")", Thread.CurrentThread.Name));
+                            ATrace.WriteLine(ATraceLevel.Low, String.Format("<CreateThreads> Thread {0} NOT running, starting it... - {1}", ThreadName + " (" + i.ToString() + ")", Thread.CurrentThread.Name));
                             workerThreadArray[i] = ThreadUtils.GetNewThread(new ThreadStart(ProcessQueueThread), string.Format("{0} ({1})", ThreadName, i), this.WorkerApartmentState,
                                 this.WorkerThreadPriority);
                             workerThreadArray[i].Start();
-                            ATrace.WriteLine(ATraceLevel.Fine, String.Format("<CreateThreads> Thread {0} Started - {1}", workerThreadArray[i].Name, Thread.CurrentThread.Name));
+                            ATrace.WriteLine(ATraceLevel.Low, String.Format("<CreateThreads> Thread {0} Started - {1}", workerThreadArray[i].Name, Thread.CurrentThread.Name));
                         }
                         catch (Exception x)
                         {
                             // If GetNewThread threw, the slot may still be null, so building this
                             // message can itself throw and reach the outer catch.
                             string errMsg = String.Format("An error occured in ProcessingMultiQueues::CreateThreads, Thread {0} failed to start", workerThreadArray[i].Name);
-                            ATrace.WriteLine(ATraceLevel.Fine, errMsg, x.ToString(), false, 2000, x);
+                            ATrace.WriteLine(ATraceLevel.Low, errMsg, x.ToString(), false, 2000, x);
                         }
                     }
                     else
                     {
-                        ATrace.WriteLine(ATraceLevel.Fine, String.Format("<CreateThreads> Thread {0} already running - {1}", workerThreadArray[i].Name, Thread.CurrentThread.Name));
+                        ATrace.WriteLine(ATraceLevel.Low, String.Format("<CreateThreads> Thread {0} already running - {1}", workerThreadArray[i].Name, Thread.CurrentThread.Name));
                     }
                 }
             }
@@ -773,7 +773,7 @@ namespace ALRIDEX.Accelerator.Common
                                 if (iItemsWaiting == 0)
                                 {
                                     bExit = true;
-                                    ATrace.WriteLine(ATraceLevel.Fine, String.Format("<ProcessQueueThread> Thread {0} has no more work to do, no items found on the queue", Thread.CurrentThread.Name));
+                                    ATrace.WriteLine(ATraceLevel.Low, String.Format("<ProcessQueueThread> Thread {0} has no more work to do, no items found on the queue", Thread.CurrentThread.Name));
                                 }
                             }
                             break;
@@ -838,7 +838,7 @@ namespace ALRIDEX.Accelerator.Common
                 }
             }
             while (!bExit);
-            ATrace.WriteLine(ATraceLevel.Fine, String.Format("<ProcessQueueThread> Thread {0} is stopping....", Thread.CurrentThread.Name));
+            ATrace.WriteLine(ATraceLevel.Low, String.Format("<ProcessQueueThread> Thread {0} is stopping....", Thread.CurrentThread.Name));
         }
         // Get A queue to process...so data are processed in order
         QueueInfo GetQueueInfo()

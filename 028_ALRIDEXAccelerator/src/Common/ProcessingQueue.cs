@@ -4,7 +4,7 @@ using System.DirectoryServices;
 using System.Runtime.InteropServices;
 using System.Security.Principal;
 using ALRIDEX.Accelerator.Messages;
-using ALRIDEX.Accelerator.Messages.Resources;
+using EventMessageID = ALRIDEX.Accelerator.Messages.Resources.EventMessageID;
 using ALRIDEX.Accelerator.Common;
 
 namespace ALRIDEX.Accelerator.Common

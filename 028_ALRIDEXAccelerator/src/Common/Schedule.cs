@@ -5,7 +5,7 @@ namespace ALRIDEX.Accelerator.Common
 	using System.Data.SqlClient;
 	using System.Configuration;
 	using System.ComponentModel;
-    using ALRIDEX.Accelerator.Messages.Resources;
+    using EventMessageID = ALRIDEX.Accelerator.Messages.Resources.EventMessageID;
 
 	/// <summary>
 	///		Summary description for Schedule.

@@ -32,7 +32,7 @@ namespace ALRIDEX.Accelerator.Common
 		
 		private static Hashtable CustomerCollection = null;
         private static Hashtable CustomerCacheCollection = new Hashtable();
-		private static ApplicationType TheType = ApplicationType.UNDEFINED;
+		private static ApplicationType TheType = ApplicationType.Undefined;
 
 		private static Thread UpdatecustomerThread = null;
 		private static bool doneUpdateCustomer = false;
@@ -78,10 +78,10 @@ namespace ALRIDEX.Accelerator.Common
 				// is returned as is, where CustomerRef resolves it to a customer ID.
 				switch (Type)			
 				{
-					case ApplicationType.EVM_ARCHIVING_TASK:                           
+					case ApplicationType.JC:                           
 						// Throws if the VaultID slot was never set on this thread.
 						return Thread.GetData(Thread.GetNamedDataSlot("VaultID")).ToString();
-					case ApplicationType.ACCELERATOR_WEBSERVICE:
+					case ApplicationType.Web:
                         string virtualDirectory = (string)Thread.GetData(Thread.GetNamedDataSlot(VirtualDirectoryName));
                         // The remoting call context wins over the virtual directory slot, which
                         // wins over the ID slot; "-1" means none of them is set.
@@ -93,8 +93,8 @@ namespace ALRIDEX.Accelerator.Common
 							return Thread.GetData(Thread.GetNamedDataSlot(IDName)).ToString();
 
 						return "-1";
-					case ApplicationType.DOTNET_CONSOLE:
-					case ApplicationType.ACCELERATOR_CONFIGURATION:
+					case ApplicationType.AS:
+					case ApplicationType.AT:
 					default:
 						return TheCustomerRef;
 				}
@@ -110,10 +110,10 @@ namespace ALRIDEX.Accelerator.Common
 			{
 				switch (Type)
 				{
-					case ApplicationType.EVM_ARCHIVING_TASK:
+					case ApplicationType.JC:
 						return Thread.GetData(Thread.GetNamedDataSlot("VaultID")).ToString();
 
-					case ApplicationType.ACCELERATOR_WEBSERVICE:
+					case ApplicationType.Web:
 						if(AcceleratorRemoteContext.Get()!=null)
 							return AcceleratorRemoteContext.Get().CustomerID;
                         else if (Thread.GetData(Thread.GetNamedDataSlot(VirtualDirectoryName)) != null)
@@ -122,8 +122,8 @@ namespace ALRIDEX.Accelerator.Common
                             return Thread.GetData(Thread.GetNamedDataSlot(IDName)).ToString();
 						return "-1";  
 
-					case ApplicationType.DOTNET_CONSOLE:
-					case ApplicationType.ACCELERATOR_CONFIGURATION:
+					case ApplicationType.AS:
+					case ApplicationType.AT:
 					default:
 						return TheCustomerRef;
 				}
@@ -132,7 +132,7 @@ namespace ALRIDEX.Accelerator.Common
 			{
 				switch (Type)			
 				{
-					case ApplicationType.EVM_ARCHIVING_TASK:
+					case ApplicationType.JC:
 						// Archiving tasks keep the reference per thread; all other types share one
 						// static value across threads.
 						Thread.SetData(Thread.GetNamedDataSlot("VaultID"), value);
@@ -483,7 +483,7 @@ namespace ALRIDEX.Accelerator.Common
 
                 // Vault mapping runs only in archiving tasks; virtual directory mapping runs in
                 // every process type.
-                if (Type == ApplicationType.EVM_ARCHIVING_TASK)
+                if (Type == ApplicationType.JC)
 				{
 					MapVaultsToCustomers();
 				}
@@ -879,9 +879,9 @@ namespace ALRIDEX.Accelerator.Common
             get
             {
                 if (CustomerRef == "0")
-                    return ALRIDEX.Accelerator.Configuration.CustomerType.UNDEFINED;
+                    return ALRIDEX.Accelerator.Configuration.CustomerType.Undefined;
 
-                ALRIDEX.Accelerator.Configuration.CustomerType val = ALRIDEX.Accelerator.Configuration.CustomerType.UNKNOWN;
+                ALRIDEX.Accelerator.Configuration.CustomerType val = ALRIDEX.Accelerator.Configuration.CustomerType.Undefined;
                 CustomerDS.CustomerRow row = GetCustomerRow(CustomerRef);
 
                 if (row != null)
@@ -965,7 +965,7 @@ namespace ALRIDEX.Accelerator.Common
 				Type = (ApplicationType)Convert.ToInt32(CleanOutputArray[0]);
 				ServerID = Convert.ToInt32(CleanOutputArray[1]);
 
-				if (Type == ApplicationType.DOTNET_CONSOLE)
+				if (Type == ApplicationType.AS)
 					CustomerID = Convert.ToInt32(CleanOutputArray[2]);
 
 			}
@@ -987,7 +987,7 @@ namespace ALRIDEX.Accelerator.Common
 
 			// Outside archiving tasks the key is the customer ID; in archiving tasks it is a vault
 			// ID resolved through VaultCustomerPairs.
-			if(Type != ApplicationType.EVM_ARCHIVING_TASK)
+			if(Type != ApplicationType.JC)
 			{
 				string vkey = customerKey;
 				val= (CustomerDS.CustomerRow)CustomerCollection[vkey];
@@ -1022,7 +1022,7 @@ namespace ALRIDEX.Accelerator.Common
 
 		private static void ForceCustomerSynchronisation()
 		{
-			if (Type == ApplicationType.EVM_ARCHIVING_TASK)
+			if (Type == ApplicationType.JC)
 			{
 				// Archiving tasks skip a forced sync when the last successful sync was under 30
 				// minutes ago, so lookups that miss within that window just return nothing.
@@ -1091,7 +1091,7 @@ namespace ALRIDEX.Accelerator.Common
 				CustomerDS.CustomerRow row = (CustomerDS.CustomerRow)CustomerCollection[custid];
 
 				// Skip on premise customers
-				if (row.Type == (int) ALRIDEX.Accelerator.Configuration.CustomerType.ONUNITTYPELOCALISABLE)
+				if (row.Type == (int) ALRIDEX.Accelerator.Configuration.CustomerType.Compliance)
 				{
 
 					// Reads the database a second time, because the cached rows do not carry the
@@ -1462,7 +1462,7 @@ namespace ALRIDEX.Accelerator.Common
         {
             // Checks apply only to the web service; other process types, RBO calls and calls from
             // the service account itself are always allowed.
-            return (Type != ApplicationType.ACCELERATOR_WEBSERVICE
+            return (Type != ApplicationType.Web
                 || IsFromRBO
                 || TasksModuleInfo.RemotingCallerIsServicePrincipal
                 || IsInAdminGroup(ref details));

@@ -65,7 +65,7 @@ namespace ALRIDEX.Accelerator.Common
                     sw.Start();
                     returnVal = command.ExecuteNonQuery();
                     sw.Stop();
-                    ATrace.WriteLine(ATraceLevel.verbose, "Executed {0} in {1} ms after {2} retries. {3} rows affected. {4}", command.CommandText, sw.ElapsedMilliseconds, nRetries, returnVal, GetCommandArgs(command));
+                    ATrace.WriteLine(ATraceLevel.Low, "Executed {0} in {1} ms after {2} retries. {3} rows affected. {4}", command.CommandText, sw.ElapsedMilliseconds, nRetries, returnVal, GetCommandArgs(command));
                 }
                 catch(SqlException sqlEx)
                 {
@@ -110,7 +110,7 @@ namespace ALRIDEX.Accelerator.Common
                     sw.Stop();
                     // Only reached after the reader has been created, so the reported time covers
                     // opening it but not reading the rows.
-                    ATrace.WriteLine(ATraceLevel.verbose, "Executed {0} in {1} ms after {2} retries. {3}", command.CommandText, sw.ElapsedMilliseconds, nRetries, GetCommandArgs(command));
+                    ATrace.WriteLine(ATraceLevel.Low, "Executed {0} in {1} ms after {2} retries. {3}", command.CommandText, sw.ElapsedMilliseconds, nRetries, GetCommandArgs(command));
                 }
                 catch (SqlException sqlEx)
                 {
@@ -152,7 +152,7 @@ namespace ALRIDEX.Accelerator.Common
                     returnVal = command.ExecuteScalar();
                     sw.Stop();
 
-                    ATrace.WriteLine(ATraceLevel.verbose, "Executed {0} in {1} ms after {2} retries. {3}", command.CommandText, sw.ElapsedMilliseconds, nRetries, GetCommandArgs(command));
+                    ATrace.WriteLine(ATraceLevel.Low, "Executed {0} in {1} ms after {2} retries. {3}", command.CommandText, sw.ElapsedMilliseconds, nRetries, GetCommandArgs(command));
                 }
                 catch (SqlException sqlEx)
                 {
@@ -196,7 +196,7 @@ namespace ALRIDEX.Accelerator.Common
                     sw.Stop();
                     // Timing and arguments are reported against SelectCommand only. The adapter
                     // must have one, or this line and the catch path throw NullReferenceException.
-                    ATrace.WriteLine(ATraceLevel.verbose, "Executed {0} in {1} ms after {2} retries. {3}", adapter.SelectCommand.CommandText, sw.ElapsedMilliseconds, nRetries, GetCommandArgs(adapter.SelectCommand));
+                    ATrace.WriteLine(ATraceLevel.Low, "Executed {0} in {1} ms after {2} retries. {3}", adapter.SelectCommand.CommandText, sw.ElapsedMilliseconds, nRetries, GetCommandArgs(adapter.SelectCommand));
                 }
                 catch (SqlException sqlEx)
                 {
@@ -228,7 +228,7 @@ namespace ALRIDEX.Accelerator.Common
                     sw.Start();
                     adapter.Fill(dt);
                     sw.Stop();
-                    ATrace.WriteLine(ATraceLevel.verbose, "Executed {0} in {1} ms after {2} retries. {3}", adapter.SelectCommand.CommandText, sw.ElapsedMilliseconds, nRetries, GetCommandArgs(adapter.SelectCommand));
+                    ATrace.WriteLine(ATraceLevel.Low, "Executed {0} in {1} ms after {2} retries. {3}", adapter.SelectCommand.CommandText, sw.ElapsedMilliseconds, nRetries, GetCommandArgs(adapter.SelectCommand));
                 }
                 catch (SqlException sqlEx)
                 {
@@ -265,7 +265,7 @@ namespace ALRIDEX.Accelerator.Common
                     // Logs UpdateCommand only, although Update may also run Insert and Delete
                     // commands. Without an UpdateCommand, this line and the catch path throw
                     // NullReferenceException.
-                    ATrace.WriteLine(ATraceLevel.verbose, "Executed {0} in {1} ms after {2} retries. {3}", adapter.UpdateCommand.CommandText, sw.ElapsedMilliseconds, nRetries, GetCommandArgs(adapter.UpdateCommand));
+                    ATrace.WriteLine(ATraceLevel.Low, "Executed {0} in {1} ms after {2} retries. {3}", adapter.UpdateCommand.CommandText, sw.ElapsedMilliseconds, nRetries, GetCommandArgs(adapter.UpdateCommand));
                 }
                 catch (SqlException sqlEx)
                 {
@@ -296,7 +296,7 @@ namespace ALRIDEX.Accelerator.Common
             // 1205 = SqlDeadLock, so if sqlEx != SqlDeadlock, rethrow
             if (sqlEx != 1205)
             {
-                ATrace.WriteLine(ATraceLevel.error, "Failed to execute {0} after {1} ms and {2} retries. Exception={4}. Args={3}", CmdText, ms, nRetries, GetCommandArgs(Cmd), ex.Message);
+                ATrace.WriteLine(ATraceLevel.Error, "Failed to execute {0} after {1} ms and {2} retries. Exception={4}. Args={3}", CmdText, ms, nRetries, GetCommandArgs(Cmd), ex.Message);
                 return true;
             }
 
@@ -305,7 +305,7 @@ namespace ALRIDEX.Accelerator.Common
             {
                 // This message reports m_maxretries instead of the actual count, so when retries
                 // are disabled it still shows the configured limit.
-                ATrace.WriteLine(ATraceLevel.error, "Deadlocked {0} aborted after {1} ms and {2} retries. {3}", CmdText, ms, m_maxretries, GetCommandArgs(Cmd));  
+                ATrace.WriteLine(ATraceLevel.Error, "Deadlocked {0} aborted after {1} ms and {2} retries. {3}", CmdText, ms, m_maxretries, GetCommandArgs(Cmd));  
                 return true;
             }
             

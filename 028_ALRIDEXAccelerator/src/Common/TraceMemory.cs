@@ -23,7 +23,7 @@ namespace ALRIDEX.Accelerator.Common
     private long PrivateMemorySize64;
     private long PeakWorkingSet64;
     private long VirtualMemorySize64;
-    private ATraceLevel m_level = ATraceLevel.verbose;
+    private ATraceLevel m_level = ATraceLevel.Low;
     /// <summary>
     /// The threshold is in KB and compared against the working-set growth, so 40000 means roughly
     /// 39 MB.
@@ -58,7 +58,7 @@ namespace ALRIDEX.Accelerator.Common
       }
       catch ( Exception e )
       {
-        ATrace.WriteLine( this, ATraceLevel.verbose, "Failed to trace memory usage", e );
+        ATrace.WriteLine( this, ATraceLevel.Low, "Failed to trace memory usage", e );
       }
     }
 
@@ -74,11 +74,11 @@ namespace ALRIDEX.Accelerator.Common
     }
 
     public TraceMemory( string format, params object[] inserts )
-      : this( ATraceLevel.verbose, format, inserts )
+      : this( ATraceLevel.Low, format, inserts )
     { }
 
     public TraceMemory( string format )
-      : this( ATraceLevel.verbose, format, null )
+      : this( ATraceLevel.Low, format, null )
     { }
 
     #region IDisposable Members
@@ -173,7 +173,7 @@ namespace ALRIDEX.Accelerator.Common
       }
       catch ( Exception e )
       {
-        ATrace.WriteLine( this, ATraceLevel.verbose, "Failed to trace memory usage", e );
+        ATrace.WriteLine( this, ATraceLevel.Low, "Failed to trace memory usage", e );
       }
     }
 

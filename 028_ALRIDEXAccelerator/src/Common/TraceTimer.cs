@@ -16,7 +16,7 @@ namespace ALRIDEX.Accelerator.Common
         private bool ouputTimeAtTheEndOfTheTrace;
 
         private Stopwatch m_stopWatch = new Stopwatch();
-        private ATraceLevel m_level = ATraceLevel.Info;
+        private ATraceLevel m_level = ATraceLevel.Medium;
         private bool m_timerstopped = false;
         private string m_format;
         private object[] m_inserts;
@@ -36,7 +36,7 @@ namespace ALRIDEX.Accelerator.Common
             m_inserts = inserts;
         }
 
-        public TraceTimer(string format, params object[] inserts) : this(ATraceLevel.Info, format, inserts)
+        public TraceTimer(string format, params object[] inserts) : this(ATraceLevel.Medium, format, inserts)
         {
         }
 
@@ -44,7 +44,7 @@ namespace ALRIDEX.Accelerator.Common
         /// Passing null inserts makes WriteTrace use the format as it stands, so braces in it are
         /// not read as placeholders.
         /// </summary>
-        public TraceTimer(string format) : this(ATraceLevel.Info, format, null)
+        public TraceTimer(string format) : this(ATraceLevel.Medium, format, null)
         {
         }
 

@@ -6,8 +6,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Security.AccessControl;
 using ALRIDEX.Accelerator.Messages;
-using ALRIDEX.Accelerator.Messages.Resources;
-using ALRIDEX.EVLogger.Logger;
+using EventMessageID = ALRIDEX.Accelerator.Messages.Resources.EventMessageID;
 
 namespace ALRIDEX.Accelerator.Common
 {
@@ -302,7 +301,7 @@ namespace ALRIDEX.Accelerator.Common
                 // For timed queues the first item's time is held in oldestItemInTheQueue and later
                 // items' times queue behind it, so each Dequeue can promote the next item's time
                 // as the new oldest.
-                if (type == QueueType.Timed)
+                if (type == QueueType.TimeStamp)
                 {
                     // get the date of the next item in the queue
                     if (theQueue.Count == 1)
@@ -384,7 +383,7 @@ namespace ALRIDEX.Accelerator.Common
                 if (theQueue.Count > 0)
                 {
                     obj = theQueue.Dequeue();
-                    if (type == QueueType.Timed)
+                    if (type == QueueType.TimeStamp)
                     {
                         if (TheTimeItemQueue.Count > 0)
                         {

@@ -1,7 +1,7 @@
 namespace ALRIDEX.Accelerator.Configuration
 {
     using ALRIDEX.Accelerator.Common;
-    using ALRIDEX.Accelerator.Messages.Resources;
+    using EventMessageID = ALRIDEX.Accelerator.Messages.Resources.EventMessageID;
     using System;
     using System.ComponentModel;
     using System.Configuration;
@@ -61,7 +61,7 @@ namespace ALRIDEX.Accelerator.Configuration
         public CustomerDS GetCustomerDS()
         {
             // -1 means no CustomerID filter. This overload together with GetCustomerDS(int) and
-            // GetCustomerDS(string) passes State 0, which is presumably CustomerState.NotDefined,
+            // GetCustomerDS(string) passes State 0, which is presumably CustomerState.Undefined,
             // so no state filter is applied.
             return this.GetCustomerDS(-1);
         }
@@ -111,7 +111,7 @@ namespace ALRIDEX.Accelerator.Configuration
                     {
                         this.sqlDataAdapterCustomer.SelectCommand.Parameters["@ServerID"].Value = ServerID;
                     }
-                    if (State != CustomerState.NotDefined)
+                    if (State != CustomerState.Undefined)
                     {
                         this.sqlDataAdapterCustomer.SelectCommand.Parameters["@State"].Value = (int) State;
                     }

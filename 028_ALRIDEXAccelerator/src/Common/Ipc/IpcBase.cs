@@ -4,7 +4,6 @@ using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Ipc;
 using System.Runtime.Remoting.Lifetime;
 using System.Diagnostics;
-using ALRIDEX.EV2007.Svc.Common.ServerInterop;
 using ALRIDEX.Accelerator.Common;
 using System.Collections;
 using System.Security.Principal;
