@@ -368,6 +368,11 @@ namespace ALRIDEX.Accelerator.Common
 		}
 
 
+		public static void LogWarning(string WarningMessage, string Description, bool ThrowError, int EventID)
+		{
+			LogWarning(WarningMessage, Description, ThrowError, EventID, null);
+		}
+
 		public static void LogWarning(string WarningMessage, string Description, bool ThrowError, int EventID, Exception e)
 		{
 			LogEventType eventType = LogEventType.Warning;

@@ -10,8 +10,13 @@ namespace ALRIDEX.Accelerator.Common
 	/// It's based around a using/disposable pattern: Create it and then put it in a using block, so that
 	/// when the block executes the EVStorageOnline object is disposed (Dispose being part of IDisposable).
 	/// </summary>
-	public class EVStorageOnline : ALRIDEX.EnterpriseVault.Storage.EVStorageOnline
+	// The storage online helper class this wrapped is EVStorageOnline.cs, the other part of
+	// this class, so the base class is not named here.
+	public partial class EVStorageOnline
 	{
+#if EVSTORAGEONLINE_WRAPPER
+		// Repeats of EVStorageOnline.cs, where the built copies stand: the instance number, the
+		// constructor, the finalizer and Dispose. Their creation and disposal traces are there too.
 		// Keep track of instances:
 		private static int sm_nextInstanceNum = 1;
 		/// <summary>
@@ -53,5 +58,6 @@ namespace ALRIDEX.Accelerator.Common
 			ATrace.WriteLine(ATraceLevel.Low, "EVStorageOnline instance {0} being Disposed(bool)", m_instanceNum);
 			base.Dispose(bExplicitlyDisposed);
 		}
+#endif
 	}
 }

@@ -6,7 +6,7 @@ namespace ALRIDEX.Accelerator.Common
 	/// <summary>
 	/// Storage online wrapper
 	/// </summary>
-	public class EVStorageOnline : IDisposable
+	public partial class EVStorageOnline : IDisposable
 	{
 		#region Instance stuff
 
@@ -21,6 +21,8 @@ namespace ALRIDEX.Accelerator.Common
 		public EVStorageOnline(string storageComputer)
 		{
 			m_storageComputer = storageComputer;
+			ATrace.WriteLine(ATraceLevel.Low, "New EVStorageOnline instance {0} created (storageComputer={1}, thread state={2}, thread Id={3})",
+				InstanceNum, storageComputer, System.Threading.Thread.CurrentThread.GetApartmentState(), System.Threading.Thread.CurrentThread.ManagedThreadId);
 		}
 
 		#endregion Instance stuff
@@ -32,6 +34,8 @@ namespace ALRIDEX.Accelerator.Common
 		/// </summary>
 		public void Dispose()
 		{
+			ATrace.WriteLine(ATraceLevel.Low, "EVStorageOnline instance {0} being disposed (thread state={1}, thread Id={2})",
+				InstanceNum, System.Threading.Thread.CurrentThread.GetApartmentState(), System.Threading.Thread.CurrentThread.ManagedThreadId);
 			ReleaseStorage();
 		}
 
