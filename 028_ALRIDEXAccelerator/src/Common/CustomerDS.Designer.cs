@@ -1736,11 +1736,11 @@ namespace ALRIDEX.Accelerator.Common {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public string VirtualDirectory {
                 get {
-                    try {
-                        return ((string)(this[this.tableCustomer.VirtualDirectoryColumn]));
+                    if (this.IsNull(this.tableCustomer.VirtualDirectoryColumn)) {
+                        return null;
                     }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'VirtualDirectory\' in table \'Customer\' is DBNull.", e);
+                    else {
+                        return ((string)(this[this.tableCustomer.VirtualDirectoryColumn]));
                     }
                 }
                 set {
@@ -2246,11 +2246,11 @@ namespace ALRIDEX.Accelerator.Common {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public string DSN {
                 get {
-                    try {
-                        return ((string)(this[this.tableCustomer.DSNColumn]));
+                    if (this.IsNull(this.tableCustomer.DSNColumn)) {
+                        return null;
                     }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'DSN\' in table \'Customer\' is DBNull.", e);
+                    else {
+                        return ((string)(this[this.tableCustomer.DSNColumn]));
                     }
                 }
                 set {
@@ -2291,11 +2291,11 @@ namespace ALRIDEX.Accelerator.Common {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public string WSVirtualDirectory {
                 get {
-                    try {
-                        return ((string)(this[this.tableCustomer.WSVirtualDirectoryColumn]));
+                    if (this.IsNull(this.tableCustomer.WSVirtualDirectoryColumn)) {
+                        return null;
                     }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("The value for column \'WSVirtualDirectory\' in table \'Customer\' is DBNull.", e);
+                    else {
+                        return ((string)(this[this.tableCustomer.WSVirtualDirectoryColumn]));
                     }
                 }
                 set {
