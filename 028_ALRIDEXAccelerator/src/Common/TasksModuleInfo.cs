@@ -81,7 +81,7 @@ namespace ALRIDEX.Accelerator.Common
 					case ApplicationType.JC:                           
 						// Throws if the VaultID slot was never set on this thread.
 						return Thread.GetData(Thread.GetNamedDataSlot("VaultID")).ToString();
-					case ApplicationType.Web:
+					case ApplicationType.AS:
                         string virtualDirectory = (string)Thread.GetData(Thread.GetNamedDataSlot(VirtualDirectoryName));
                         // The remoting call context wins over the virtual directory slot, which
                         // wins over the ID slot; "-1" means none of them is set.
@@ -93,8 +93,8 @@ namespace ALRIDEX.Accelerator.Common
 							return Thread.GetData(Thread.GetNamedDataSlot(IDName)).ToString();
 
 						return "-1";
-					case ApplicationType.AS:
 					case ApplicationType.AT:
+					case ApplicationType.Web:
 					default:
 						return TheCustomerRef;
 				}
@@ -113,7 +113,7 @@ namespace ALRIDEX.Accelerator.Common
 					case ApplicationType.JC:
 						return Thread.GetData(Thread.GetNamedDataSlot("VaultID")).ToString();
 
-					case ApplicationType.Web:
+					case ApplicationType.AS:
 						if(AcceleratorRemoteContext.Get()!=null)
 							return AcceleratorRemoteContext.Get().CustomerID;
                         else if (Thread.GetData(Thread.GetNamedDataSlot(VirtualDirectoryName)) != null)
@@ -122,8 +122,8 @@ namespace ALRIDEX.Accelerator.Common
                             return Thread.GetData(Thread.GetNamedDataSlot(IDName)).ToString();
 						return "-1";  
 
-					case ApplicationType.AS:
 					case ApplicationType.AT:
+					case ApplicationType.Web:
 					default:
 						return TheCustomerRef;
 				}
@@ -956,7 +956,7 @@ namespace ALRIDEX.Accelerator.Common
 			try
 			{    
 				// Only the last argument is read; it has the form "-CUSTOM:type|server" and adds
-				// "|customer" for console processes, e.g. "-CUSTOM:3|7|12".
+				// "|customer" for console processes, e.g. "-CUSTOM:2|7|12".
 				CurrentThreadDetail =  args[argsLen].Replace("-CUSTOM:","");
 
 				string[] CleanOutputArray = CurrentThreadDetail.Split('|');
@@ -965,7 +965,7 @@ namespace ALRIDEX.Accelerator.Common
 				Type = (ApplicationType)Convert.ToInt32(CleanOutputArray[0]);
 				ServerID = Convert.ToInt32(CleanOutputArray[1]);
 
-				if (Type == ApplicationType.AS)
+				if (Type == ApplicationType.AT)
 					CustomerID = Convert.ToInt32(CleanOutputArray[2]);
 
 			}
@@ -1462,7 +1462,7 @@ namespace ALRIDEX.Accelerator.Common
         {
             // Checks apply only to the web service; other process types, RBO calls and calls from
             // the service account itself are always allowed.
-            return (Type != ApplicationType.Web
+            return (Type != ApplicationType.AS
                 || IsFromRBO
                 || TasksModuleInfo.RemotingCallerIsServicePrincipal
                 || IsInAdminGroup(ref details));
