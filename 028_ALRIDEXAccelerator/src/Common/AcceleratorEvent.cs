@@ -199,7 +199,7 @@ namespace ALRIDEX.Accelerator.Common
 			}
 
 			// Neither found, so default to Windows 2008 value
-			ATrace.WriteLine(ATraceLevel.High, "Could not find EV log 'Enterprise Vault ' or 'Alvovio Enterprise Vault'. Defaulting to 'Alvovio Enterprise Vault'", null);
+			ATrace.WriteLine(ATraceLevel.Medium, "Could not find EV log 'Enterprise Vault ' or 'Alvovio Enterprise Vault'. Defaulting to 'Alvovio Enterprise Vault'", null);
 			return "Alvovio Enterprise Vault";
 		}
 
@@ -243,14 +243,14 @@ namespace ALRIDEX.Accelerator.Common
 		public static void LogCritical(Exception e, EventMessageID EventID, params object[] inserts)
 		{          
 			LogEvent(LogEventType.Critical, e, EventID, inserts);
-			ATrace.WriteLine(ATraceLevel.High, e, MessageResources.EventMessageText(EventID), inserts);
+			ATrace.WriteLine(ATraceLevel.Medium, e, MessageResources.EventMessageText(EventID), inserts);
 		}
 
 		public static void LogError(EventMessageID EventID, params object[] inserts)
 		{
 			LogEvent(LogEventType.Error, EventID, inserts);
 			Exception e = new Exception(string.Format("Error {0}", EventID));
-			ATrace.WriteLine(ATraceLevel.High, e, MessageResources.EventMessageText(EventID), inserts);
+			ATrace.WriteLine(ATraceLevel.Medium, e, MessageResources.EventMessageText(EventID), inserts);
 		}
 
 		/// <summary>
@@ -320,7 +320,7 @@ namespace ALRIDEX.Accelerator.Common
 			if (e == null)
 				e = new Exception(Description);
 
-			ATrace.WriteLine(ATraceLevel.High, e, string.Format("ERROR EVENT: ID={0}, Message={1}", EventID, ErrorMessage));
+			ATrace.WriteLine(ATraceLevel.Medium, e, string.Format("ERROR EVENT: ID={0}, Message={1}", EventID, ErrorMessage));
 
 		}
 
@@ -335,7 +335,7 @@ namespace ALRIDEX.Accelerator.Common
 			if (e == null)
 				e = new Exception(Description);
 
-			ATrace.WriteLine(ATraceLevel.High, e, string.Format("ERROR EVENT: ID={0}, Message={1}", EventID, ErrorMessage));
+			ATrace.WriteLine(ATraceLevel.Medium, e, string.Format("ERROR EVENT: ID={0}, Message={1}", EventID, ErrorMessage));
 
 			if (AppConfig.LogErrorsToDB)
 			{
@@ -354,7 +354,7 @@ namespace ALRIDEX.Accelerator.Common
 
 		public static void LogMessage(string Message)
 		{
-			ATrace.WriteLine(ATraceLevel.High, Message);
+			ATrace.WriteLine(ATraceLevel.Medium, Message);
 		}
 
 		public static void LogWarning(EventMessageID EventID, params object[] inserts)
@@ -427,7 +427,7 @@ namespace ALRIDEX.Accelerator.Common
 			Console.WriteLine("-------------------------------------------------------\r\n");
 			Console.ResetColor();
 
-			ATrace.WriteLine(ATraceLevel.High, "WARNING EVENT: ID={0}, Message={1}, Description={2}", EventID, WarningMessage,
+			ATrace.WriteLine(ATraceLevel.Medium, "WARNING EVENT: ID={0}, Message={1}, Description={2}", EventID, WarningMessage,
 				string.IsNullOrEmpty(Description) ? "(N/A)" : Description);
 
 			if (AppConfig.LogErrorsToDB)
@@ -448,14 +448,14 @@ namespace ALRIDEX.Accelerator.Common
 		public static void LogInformation(EventMessageID EventID, params object[] inserts)
 		{
 			LogEvent(LogEventType.Information, EventID, inserts);
-			ATrace.WriteLine(ATraceLevel.High, "INFORMATION EVENT: ID={0}, Message={1}", EventID, string.Format(MessageResources.EventMessageText(EventID), inserts));
+			ATrace.WriteLine(ATraceLevel.Medium, "INFORMATION EVENT: ID={0}, Message={1}", EventID, string.Format(MessageResources.EventMessageText(EventID), inserts));
 		}
 
 		public static void LogInformation(string InfoMessage, int EventID)
 		{
             InfoMessage = TruncateMessage(InfoMessage);
             LogEvent(LogEventType.Information, InfoMessage, EventID + (int)AcceleratorEvent.EventId.FirstEvent);
-			ATrace.WriteLine(ATraceLevel.High, "INFORMATION EVENT: ID={0}, Message={1}", EventID, InfoMessage);
+			ATrace.WriteLine(ATraceLevel.Medium, "INFORMATION EVENT: ID={0}, Message={1}", EventID, InfoMessage);
 		}
 
         /// <summary>
@@ -533,7 +533,7 @@ namespace ALRIDEX.Accelerator.Common
 					DateTime.Now.ToShortDateString(), DateTime.Now.ToShortTimeString());
 				Console.WriteLine("Error:\r\n" + EventString);
 				Console.WriteLine("*************************************************************************\r\n");
-				ATrace.WriteLine(ATraceLevel.High, EventString);
+				ATrace.WriteLine(ATraceLevel.Medium, EventString);
 			}
 		}
 
@@ -759,7 +759,7 @@ namespace ALRIDEX.Accelerator.Common
 					logEntry.Append(insert);
 				}
 				eventString = logEntry.ToString();
-				ATrace.WriteLine(ATraceLevel.High, e, eventString);
+				ATrace.WriteLine(ATraceLevel.Medium, e, eventString);
 			}
 
 			return eventString;
