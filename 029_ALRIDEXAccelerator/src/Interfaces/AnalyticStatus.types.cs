@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.ComponentModel;
 using System.ServiceModel;
-using ALRIDEX.Foundation.Common;
 
 namespace ALRIDEX.Accelerator.Interfaces
 {

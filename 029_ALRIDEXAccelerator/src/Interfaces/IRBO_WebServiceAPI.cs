@@ -1,7 +1,7 @@
-using ALRIDEX.Accelerator.WebService;
-
 namespace ALRIDEX.Accelerator.Interfaces
 {
+    using ALRIDEX.Accelerator.WebService;
+
     /// <summary>
     /// This interface carries no ServiceContract attribute, so WCF does not expose it from these
     /// declarations alone.

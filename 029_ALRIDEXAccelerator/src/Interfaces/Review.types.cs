@@ -6,7 +6,6 @@ using System.ServiceModel;
 using System.Xml.Serialization;
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Items;
-using ALRIDEX.Foundation.Common;
 
 namespace ALRIDEX.Accelerator.Interfaces
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.ComponentModel;
-using ALRIDEX.Accelerator.Items.DiscoveryItemDS;
+using static ALRIDEX.Accelerator.Items.DiscoveryItemDS;
 using ALRIDEX.Accelerator.Messages;
 
 namespace Accelerator.Client.Entities {

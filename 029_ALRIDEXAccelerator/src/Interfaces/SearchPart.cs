@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Runtime.Serialization;
+
+namespace ALRIDEX.Accelerator.Interfaces
+{
+    /// <summary>
+    /// One part of a search: the terms to look for and the fields to look in. DisplayTerms is
+    /// the terms as one text, separated by spaces.
+    /// </summary>
+    [Serializable]
+    [DataContract]
+    public class SearchPart : INotifyPropertyChanged
+    {
+        [DataMember] private FieldsToSearch myFields;
+        [DataMember] private List<string> myTerms = new List<string>();
+
+        public SearchPart()
+        {
+        }
+
+        public SearchPart(FieldsToSearch fieldsToSearch)
+        {
+            myFields = fieldsToSearch;
+        }
+
+        public FieldsToSearch Fields
+        {
+            get { return myFields; }
+            set { myFields = value; SendPropertyChanged("Fields"); }
+        }
+
+        public List<string> Terms
+        {
+            get { return myTerms; }
+            set { myTerms = value ?? new List<string>(); SendPropertyChanged("Terms"); SendPropertyChanged("DisplayTerms"); }
+        }
+
+        public string DisplayTerms
+        {
+            get { return string.Join(" ", myTerms.ToArray()); }
+            set
+            {
+                myTerms = new List<string>((value ?? string.Empty).Split(new char[] { ' ', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries));
+                SendPropertyChanged("Terms");
+                SendPropertyChanged("DisplayTerms");
+            }
+        }
+
+        [field: NonSerialized]
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public void SendPropertyChanged(string propertyName)
+        {
+            if (PropertyChanged != null)
+            {
+                PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}
