@@ -22,7 +22,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
             if ((this.DetermineSchemaSerializationMode(info, context) == global::System.Data.SchemaSerializationMode.IncludeSchema)) {
                 global::System.Data.DataSet ds = new global::System.Data.DataSet();
                 ds.ReadXmlSchema(new global::System.Xml.XmlTextReader(new global::System.IO.StringReader(strSchema)));
-                if ((ds.Tables["TargetGroupMember"] != null)) { this.Tables.Add(new TargetGroupMemberDataTable(ds.Tables["TargetGroupMember"])); }
+                if ((ds.Tables["TargetGroupMember"] != null)) { base.Tables.Add(new TargetGroupMemberDataTable(ds.Tables["TargetGroupMember"])); }
                 this.DataSetName = ds.DataSetName; this.Prefix = ds.Prefix; this.Namespace = ds.Namespace; this.Locale = ds.Locale;
                 this.CaseSensitive = ds.CaseSensitive; this.EnforceConstraints = ds.EnforceConstraints;
                 this.Merge(ds, false, global::System.Data.MissingSchemaAction.Add);

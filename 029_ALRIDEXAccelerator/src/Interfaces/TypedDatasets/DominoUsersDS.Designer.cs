@@ -22,7 +22,7 @@ namespace ALRIDEX.Accelerator.Interfaces.TypedDatasets {
             if ((this.DetermineSchemaSerializationMode(info, context) == global::System.Data.SchemaSerializationMode.IncludeSchema)) {
                 global::System.Data.DataSet ds = new global::System.Data.DataSet();
                 ds.ReadXmlSchema(new global::System.Xml.XmlTextReader(new global::System.IO.StringReader(strSchema)));
-                if ((ds.Tables["tblAddressUser"] != null)) { this.Tables.Add(new tblAddressUserDataTable(ds.Tables["tblAddressUser"])); }
+                if ((ds.Tables["tblAddressUser"] != null)) { base.Tables.Add(new tblAddressUserDataTable(ds.Tables["tblAddressUser"])); }
                 this.DataSetName = ds.DataSetName; this.Prefix = ds.Prefix; this.Namespace = ds.Namespace; this.Locale = ds.Locale;
                 this.CaseSensitive = ds.CaseSensitive; this.EnforceConstraints = ds.EnforceConstraints;
                 this.Merge(ds, false, global::System.Data.MissingSchemaAction.Add);
