@@ -189,19 +189,6 @@ namespace ALRIDEX.Accelerator.Interfaces
     #region Review Entities
 
     /// <summary>
-    /// Definition of Search Types
-    /// </summary>
-    public enum SearchType
-    {
-        AdHoc,
-        Facet,
-        File,
-        Category,
-        RunSearch,
-        ProxyFile
-    }
-
-    /// <summary>
     /// Defines quick search query parameters.
     /// </summary>
     [Serializable]
