@@ -11,16 +11,16 @@ namespace ALRIDEX.Accelerator.Application {
                     this.tableCase.InitVars();
                 }
             }
-            this.tablalriVanVaultStore = ((ApplicationVaultStoreDataTable)(base.Tables["ApplicationVaultStore"]));
+            this.tableApplicationVaultStore = ((ApplicationVaultStoreDataTable)(base.Tables["ApplicationVaultStore"]));
             if ((initTable == true)) {
-                if ((this.tablalriVanVaultStore != null)) {
-                    this.tablalriVanVaultStore.InitVars();
+                if ((this.tableApplicationVaultStore != null)) {
+                    this.tableApplicationVaultStore.InitVars();
                 }
             }
-            this.tablalriVanVault = ((ApplicationVaultDataTable)(base.Tables["ApplicationVault"]));
+            this.tableApplicationVault = ((ApplicationVaultDataTable)(base.Tables["ApplicationVault"]));
             if ((initTable == true)) {
-                if ((this.tablalriVanVault != null)) {
-                    this.tablalriVanVault.InitVars();
+                if ((this.tableApplicationVault != null)) {
+                    this.tableApplicationVault.InitVars();
                 }
             }
             this.tableCaptureExclusions = ((CaptureExclusionsDataTable)(base.Tables["CaptureExclusions"]));
@@ -47,10 +47,10 @@ namespace ALRIDEX.Accelerator.Application {
                     this.tableEmailAddress.InitVars();
                 }
             }
-            this.tablalriVanEmployeeRole = ((ApplicationEmployeeRoleDataTable)(base.Tables["ApplicationEmployeeRole"]));
+            this.tableApplicationEmployeeRole = ((ApplicationEmployeeRoleDataTable)(base.Tables["ApplicationEmployeeRole"]));
             if ((initTable == true)) {
-                if ((this.tablalriVanEmployeeRole != null)) {
-                    this.tablalriVanEmployeeRole.InitVars();
+                if ((this.tableApplicationEmployeeRole != null)) {
+                    this.tableApplicationEmployeeRole.InitVars();
                 }
             }
             this.tableEmployeeGroup = ((EmployeeGroupDataTable)(base.Tables["EmployeeGroup"]));
@@ -65,34 +65,34 @@ namespace ALRIDEX.Accelerator.Application {
                     this.tableGroupMember.InitVars();
                 }
             }
-            this.tablalriVanGroupRole = ((ApplicationGroupRoleDataTable)(base.Tables["ApplicationGroupRole"]));
+            this.tableApplicationGroupRole = ((ApplicationGroupRoleDataTable)(base.Tables["ApplicationGroupRole"]));
             if ((initTable == true)) {
-                if ((this.tablalriVanGroupRole != null)) {
-                    this.tablalriVanGroupRole.InitVars();
+                if ((this.tableApplicationGroupRole != null)) {
+                    this.tableApplicationGroupRole.InitVars();
                 }
             }
-            this.tablalriVanTarget = ((ApplicationTargetDataTable)(base.Tables["ApplicationTarget"]));
+            this.tableApplicationTarget = ((ApplicationTargetDataTable)(base.Tables["ApplicationTarget"]));
             if ((initTable == true)) {
-                if ((this.tablalriVanTarget != null)) {
-                    this.tablalriVanTarget.InitVars();
+                if ((this.tableApplicationTarget != null)) {
+                    this.tableApplicationTarget.InitVars();
                 }
             }
-            this.tablalriVanTargetEmailAddress = ((ApplicationTargetEmailAddressDataTable)(base.Tables["ApplicationTargetEmailAddress"]));
+            this.tableApplicationTargetEmailAddress = ((ApplicationTargetEmailAddressDataTable)(base.Tables["ApplicationTargetEmailAddress"]));
             if ((initTable == true)) {
-                if ((this.tablalriVanTargetEmailAddress != null)) {
-                    this.tablalriVanTargetEmailAddress.InitVars();
+                if ((this.tableApplicationTargetEmailAddress != null)) {
+                    this.tableApplicationTargetEmailAddress.InitVars();
                 }
             }
-            this.tablalriVanTargetGroup = ((ApplicationTargetGroupDataTable)(base.Tables["ApplicationTargetGroup"]));
+            this.tableApplicationTargetGroup = ((ApplicationTargetGroupDataTable)(base.Tables["ApplicationTargetGroup"]));
             if ((initTable == true)) {
-                if ((this.tablalriVanTargetGroup != null)) {
-                    this.tablalriVanTargetGroup.InitVars();
+                if ((this.tableApplicationTargetGroup != null)) {
+                    this.tableApplicationTargetGroup.InitVars();
                 }
             }
-            this.tablalriVanTargetMember = ((ApplicationTargetMemberDataTable)(base.Tables["ApplicationTargetMember"]));
+            this.tableApplicationTargetMember = ((ApplicationTargetMemberDataTable)(base.Tables["ApplicationTargetMember"]));
             if ((initTable == true)) {
-                if ((this.tablalriVanTargetMember != null)) {
-                    this.tablalriVanTargetMember.InitVars();
+                if ((this.tableApplicationTargetMember != null)) {
+                    this.tableApplicationTargetMember.InitVars();
                 }
             }
             this.tableHotWordCategory = ((HotWordCategoryDataTable)(base.Tables["HotWordCategory"]));
@@ -282,7 +282,7 @@ namespace ALRIDEX.Accelerator.Application {
                 }
             }
             this.relationApplicationVaultStore_ApplicationVault = this.Relations["ApplicationVaultStore_ApplicationVault"];
-            this.relationCasalriVanVault = this.Relations["CasalriVanVault"];
+            this.relationCaseApplicationVault = this.Relations["CaseApplicationVault"];
             this.relationCase_CaptureExclusions = this.Relations["Case_CaptureExclusions"];
             this.relationCaptureExclusions_CaptureExclusion = this.Relations["CaptureExclusions_CaptureExclusion"];
             this.relationCase_Employee = this.Relations["Case_Employee"];
