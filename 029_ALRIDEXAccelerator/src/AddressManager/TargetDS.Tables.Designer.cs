@@ -106,6 +106,8 @@ namespace ALRIDEX.Accelerator.AddressManager {
             return cln;
         }
 
+        internal void InitVars() { this.InitVars(true); }
+
         internal void InitVars(bool initTable) {
             this.tabletblAddressUser = ((tblAddressUserDataTable)(base.Tables["tblAddressUser"]));
             if (((initTable == true) && (this.tabletblAddressUser != null))) { this.tabletblAddressUser.InitVars(); }
@@ -710,6 +712,10 @@ namespace ALRIDEX.Accelerator.AddressManager {
 
             public global::System.Data.DataColumn AddressOwnerIDColumn { get { return this.columnAddressOwnerID; } }
             public global::System.Data.DataColumn CaseIDColumn { get { return this.columnCaseID; } }
+            private MonitoredRowChangeEventHandler xx;
+            private MonitoredRowChangeEventHandler xy;
+            private MonitoredRowChangeEventHandler xz;
+            private MonitoredRowChangeEventHandler ya;
         }
 
         public partial class HistoryDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {

@@ -85,6 +85,8 @@ namespace ALRIDEX.Accelerator.AddressManager {
             return cln;
         }
 
+        internal void InitVars() { this.InitVars(true); }
+
         internal void InitVars(bool initTable) {
             this.tableTargetGroup = ((TargetGroupDataTable)(base.Tables["TargetGroup"]));
             if (((initTable == true) && (this.tableTargetGroup != null))) { this.tableTargetGroup.InitVars(); }
@@ -211,22 +213,22 @@ namespace ALRIDEX.Accelerator.AddressManager {
 
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.TargetGroupInCaseRowChanging != null)) { this.TargetGroupInCaseRowChanging(this, new TargetGroupInCaseRowChangeEvent(((TargetGroupInCaseRow)(e.Row)), e.Action)); }
+                if ((this.targetGroupInCaseRowChangingEvent != null)) { this.targetGroupInCaseRowChangingEvent(this, new TargetGroupInCaseRowChangeEvent(((TargetGroupInCaseRow)(e.Row)), e.Action)); }
             }
 
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.TargetGroupInCaseRowChanged != null)) { this.TargetGroupInCaseRowChanged(this, new TargetGroupInCaseRowChangeEvent(((TargetGroupInCaseRow)(e.Row)), e.Action)); }
+                if ((this.targetGroupInCaseRowChangedEvent != null)) { this.targetGroupInCaseRowChangedEvent(this, new TargetGroupInCaseRowChangeEvent(((TargetGroupInCaseRow)(e.Row)), e.Action)); }
             }
 
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.TargetGroupInCaseRowDeleting != null)) { this.TargetGroupInCaseRowDeleting(this, new TargetGroupInCaseRowChangeEvent(((TargetGroupInCaseRow)(e.Row)), e.Action)); }
+                if ((this.targetGroupInCaseRowDeletingEvent != null)) { this.targetGroupInCaseRowDeletingEvent(this, new TargetGroupInCaseRowChangeEvent(((TargetGroupInCaseRow)(e.Row)), e.Action)); }
             }
 
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.TargetGroupInCaseRowDeleted != null)) { this.TargetGroupInCaseRowDeleted(this, new TargetGroupInCaseRowChangeEvent(((TargetGroupInCaseRow)(e.Row)), e.Action)); }
+                if ((this.targetGroupInCaseRowDeletedEvent != null)) { this.targetGroupInCaseRowDeletedEvent(this, new TargetGroupInCaseRowChangeEvent(((TargetGroupInCaseRow)(e.Row)), e.Action)); }
             }
 
             public void RemoveTargetGroupInCaseRow(TargetGroupInCaseRow row) { this.Rows.Remove(row); }

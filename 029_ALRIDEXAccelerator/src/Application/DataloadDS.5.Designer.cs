@@ -527,14 +527,14 @@ namespace ALRIDEX.Accelerator.Application {
             public string DominoUserID {
                 get {
                     try {
-                        return ((string)(this[this.tableEmployee.DominoUserID]));
+                        return ((string)(this[this.tableEmployee.DominoUserIDColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("The value for column \'DominoUserID\' in table \'Employee\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableEmployee.DominoUserID] = value;
+                    this[this.tableEmployee.DominoUserIDColumn] = value;
                 }
             }
             
@@ -542,14 +542,14 @@ namespace ALRIDEX.Accelerator.Application {
             public string DominoLDAPServer {
                 get {
                     try {
-                        return ((string)(this[this.tableEmployee.DominoLDAPServer]));
+                        return ((string)(this[this.tableEmployee.DominoLDAPServerColumn]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("The value for column \'DominoLDAPServer\' in table \'Employee\' is DBNull.", e);
                     }
                 }
                 set {
-                    this[this.tableEmployee.DominoLDAPServer] = value;
+                    this[this.tableEmployee.DominoLDAPServerColumn] = value;
                 }
             }
             
@@ -850,22 +850,22 @@ namespace ALRIDEX.Accelerator.Application {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsDominoUserIDNull() {
-                return this.IsNull(this.tableEmployee.DominoUserID);
+                return this.IsNull(this.tableEmployee.DominoUserIDColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetDominoUserIDNull() {
-                this[this.tableEmployee.DominoUserID] = global::System.Convert.DBNull;
+                this[this.tableEmployee.DominoUserIDColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsDominoLDAPServerNull() {
-                return this.IsNull(this.tableEmployee.DominoLDAPServer);
+                return this.IsNull(this.tableEmployee.DominoLDAPServerColumn);
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetDominoLDAPServerNull() {
-                this[this.tableEmployee.DominoLDAPServer] = global::System.Convert.DBNull;
+                this[this.tableEmployee.DominoLDAPServerColumn] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

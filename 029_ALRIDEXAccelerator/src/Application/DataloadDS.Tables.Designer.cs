@@ -325,6 +325,8 @@ namespace ALRIDEX.Accelerator.Application {
             return cln;
         }
 
+        internal void InitVars() { this.InitVars(true); }
+
         public partial class CaseDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCustID;
             private global::System.Data.DataColumn columnLegalKey;
@@ -740,6 +742,8 @@ namespace ALRIDEX.Accelerator.Application {
             private global::System.Data.DataColumn columnPercentageReviewDominoExtOut;
             private global::System.Data.DataColumn columnRemove;
             private global::System.Data.DataColumn columnDominoSync;
+            private global::System.Data.DataColumn columnDominoUserID;
+            private global::System.Data.DataColumn columnDominoLDAPServer;
             private global::System.Data.DataColumn columnDeactivated;
 
             public EmployeeDataTable() {
@@ -789,6 +793,8 @@ namespace ALRIDEX.Accelerator.Application {
             public global::System.Data.DataColumn PercentageReviewDominoExtOutColumn { get { return this.columnPercentageReviewDominoExtOut; } }
             public global::System.Data.DataColumn RemoveColumn { get { return this.columnRemove; } }
             public global::System.Data.DataColumn DominoSyncColumn { get { return this.columnDominoSync; } }
+            public global::System.Data.DataColumn DominoUserIDColumn { get { return this.columnDominoUserID; } }
+            public global::System.Data.DataColumn DominoLDAPServerColumn { get { return this.columnDominoLDAPServer; } }
             public global::System.Data.DataColumn DeactivatedColumn { get { return this.columnDeactivated; } }
 
             [global::System.ComponentModel.Browsable(false)]
@@ -838,6 +844,8 @@ namespace ALRIDEX.Accelerator.Application {
                 this.columnPercentageReviewDominoExtOut = base.Columns["PercentageReviewDominoExtOut"];
                 this.columnRemove = base.Columns["Remove"];
                 this.columnDominoSync = base.Columns["DominoSync"];
+                this.columnDominoUserID = base.Columns["DominoUserID"];
+                this.columnDominoLDAPServer = base.Columns["DominoLDAPServer"];
                 this.columnDeactivated = base.Columns["Deactivated"];
             }
 
@@ -900,6 +908,10 @@ namespace ALRIDEX.Accelerator.Application {
                 base.Columns.Add(this.columnRemove);
                 this.columnDominoSync = new global::System.Data.DataColumn("DominoSync", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDominoSync);
+                this.columnDominoUserID = new global::System.Data.DataColumn("DominoUserID", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDominoUserID);
+                this.columnDominoLDAPServer = new global::System.Data.DataColumn("DominoLDAPServer", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnDominoLDAPServer);
                 this.columnDeactivated = new global::System.Data.DataColumn("Deactivated", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDeactivated);
             }
@@ -2667,22 +2679,22 @@ namespace ALRIDEX.Accelerator.Application {
 
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.DepartmentMemberRowChanging != null)) { this.DepartmentMemberRowChanging(this, new DepartmentMemberRowChangeEvent(((DepartmentMemberRow)(e.Row)), e.Action)); }
+                if ((this.DepartmentMemberRowChangingEvent != null)) { this.DepartmentMemberRowChangingEvent(this, new DepartmentMemberRowChangeEvent(((DepartmentMemberRow)(e.Row)), e.Action)); }
             }
 
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.DepartmentMemberRowChanged != null)) { this.DepartmentMemberRowChanged(this, new DepartmentMemberRowChangeEvent(((DepartmentMemberRow)(e.Row)), e.Action)); }
+                if ((this.DepartmentMemberRowChangedEvent != null)) { this.DepartmentMemberRowChangedEvent(this, new DepartmentMemberRowChangeEvent(((DepartmentMemberRow)(e.Row)), e.Action)); }
             }
 
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.DepartmentMemberRowDeleting != null)) { this.DepartmentMemberRowDeleting(this, new DepartmentMemberRowChangeEvent(((DepartmentMemberRow)(e.Row)), e.Action)); }
+                if ((this.DepartmentMemberRowDeletingEvent != null)) { this.DepartmentMemberRowDeletingEvent(this, new DepartmentMemberRowChangeEvent(((DepartmentMemberRow)(e.Row)), e.Action)); }
             }
 
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.DepartmentMemberRowDeleted != null)) { this.DepartmentMemberRowDeleted(this, new DepartmentMemberRowChangeEvent(((DepartmentMemberRow)(e.Row)), e.Action)); }
+                if ((this.DepartmentMemberRowDeletedEvent != null)) { this.DepartmentMemberRowDeletedEvent(this, new DepartmentMemberRowChangeEvent(((DepartmentMemberRow)(e.Row)), e.Action)); }
             }
 
             public void RemoveDepartmentMemberRow(DepartmentMemberRow row) { this.Rows.Remove(row); }

@@ -231,32 +231,32 @@ namespace ALRIDEX.Accelerator.Application {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.DepartmentRowChangedEvent != null)) {
-                    this.DepartmentRowChangedEvent(this, new DepartmentRowChangeEvent(((DepartmentRow)(e.Row)), e.Action));
+                if ((this.DepartmentRowChanged != null)) {
+                    this.DepartmentRowChanged(this, new DepartmentRowChangeEvent(((DepartmentRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.DepartmentRowChangingEvent != null)) {
-                    this.DepartmentRowChangingEvent(this, new DepartmentRowChangeEvent(((DepartmentRow)(e.Row)), e.Action));
+                if ((this.DepartmentRowChanging != null)) {
+                    this.DepartmentRowChanging(this, new DepartmentRowChangeEvent(((DepartmentRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.DepartmentRowDeletedEvent != null)) {
-                    this.DepartmentRowDeletedEvent(this, new DepartmentRowChangeEvent(((DepartmentRow)(e.Row)), e.Action));
+                if ((this.DepartmentRowDeleted != null)) {
+                    this.DepartmentRowDeleted(this, new DepartmentRowChangeEvent(((DepartmentRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.DepartmentRowDeletingEvent != null)) {
-                    this.DepartmentRowDeletingEvent(this, new DepartmentRowChangeEvent(((DepartmentRow)(e.Row)), e.Action));
+                if ((this.DepartmentRowDeleting != null)) {
+                    this.DepartmentRowDeleting(this, new DepartmentRowChangeEvent(((DepartmentRow)(e.Row)), e.Action));
                 }
             }
             

@@ -187,7 +187,7 @@ namespace ALRIDEX.Accelerator.Interfaces {
             List<EmployeeAndGroupBasicEntity> tmp = new List<EmployeeAndGroupBasicEntity>();
 
             foreach (EmployeeAndGroupBasicEntity entity in _Members) {
-               if (entity.AddedRemovedState != SetBasedOperationStateEnum.Removed) {
+               if (entity.AddedRemovedState != AddRemoveState.Removed) {
                   tmp.Add(entity);
                }
             }

@@ -2230,6 +2230,10 @@ namespace ALRIDEX.Accelerator.Search {
             public global::System.Data.DataColumn DataTypeColumn { get { return this.columnDataType; } }
             public global::System.Data.DataColumn AssociativityColumn { get { return this.columnAssociativity; } }
             public global::System.Data.DataColumn FreeFormColumn { get { return this.columnFreeForm; } }
+            private SearchCustomAttributeRowChangeEventHandler vo;
+            private SearchCustomAttributeRowChangeEventHandler vp;
+            private SearchCustomAttributeRowChangeEventHandler vq;
+            private SearchCustomAttributeRowChangeEventHandler vr;
         }
 
         public partial class PoliciesDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
