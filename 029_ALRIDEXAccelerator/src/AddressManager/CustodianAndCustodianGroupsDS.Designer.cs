@@ -66,6 +66,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
             base.Tables.Add(this.tableAttributes);
         }
 
+        [global::System.Serializable()]
         public partial class AttributeDefinitionsDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnID;
             private global::System.Data.DataColumn columnName;
@@ -129,6 +130,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
             public void RemoveAttributeDefinitionsRow(AttributeDefinitionsRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class AttributesDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnID;
             private global::System.Data.DataColumn columnName;

@@ -197,6 +197,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
             this.Relations.Add(this.relationFK_tblAddressUser_TargetAttributeHistory);
         }
 
+        [global::System.Serializable()]
         public partial class tblAddressUserDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnAddressOwnerID;
             private global::System.Data.DataColumn columnPrincipalName;
@@ -444,6 +445,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
             public void RemovetblAddressUserRow(tblAddressUserRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class EmailAddressDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnAddressID;
             private global::System.Data.DataColumn columnAddressTypeID;
@@ -527,6 +529,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
             public void RemoveEmailAddressRow(EmailAddressRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class TargetInCaseDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnAddressOwnerID;
             private global::System.Data.DataColumn columnCaseID;
@@ -670,6 +673,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
             public void RemoveTargetInCaseRow(TargetInCaseRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class MonitoredDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnPercentageReviewExchInternal;
             private global::System.Data.DataColumn columnPercentageReviewExchExtIn;
@@ -718,6 +722,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
             private MonitoredRowChangeEventHandler ya;
         }
 
+        [global::System.Serializable()]
         public partial class HistoryDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCaseID;
             private global::System.Data.DataColumn columnDepartment;
@@ -806,6 +811,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
             public void RemoveHistoryRow(HistoryRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class RoleDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCaseID;
             private global::System.Data.DataColumn columnRoleID;
@@ -884,6 +890,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
             public void RemoveRoleRow(RoleRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class PermissionHistoryDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnHistCasePermissionID;
             private global::System.Data.DataColumn columnCaseID;
@@ -987,6 +994,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
             public void RemovePermissionHistoryRow(PermissionHistoryRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class TargetAttributeDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnAddressOwnerID;
             private global::System.Data.DataColumn columnAttributeDefinitionID;
@@ -1060,6 +1068,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
             public void RemoveTargetAttributeRow(TargetAttributeRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class EmailAddressHistoryDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnAddressID;
             private global::System.Data.DataColumn columnAddressTypeID;
@@ -1168,6 +1177,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
             public void RemoveEmailAddressHistoryRow(EmailAddressHistoryRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class TargetAttributeHistoryDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnAttributeID;
             private global::System.Data.DataColumn columnAddressOwnerID;
@@ -1246,6 +1256,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
             public void RemoveTargetAttributeHistoryRow(TargetAttributeHistoryRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class GroupMembershipHistoryDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnTargetGroupID;
             private global::System.Data.DataColumn columnAddressOwnerID;

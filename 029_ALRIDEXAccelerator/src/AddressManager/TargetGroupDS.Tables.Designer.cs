@@ -148,6 +148,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
             this.Relations.Add(this.relationFK_TargetGroup_EmailAddress);
         }
 
+        [global::System.Serializable()]
         public partial class TargetGroupDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
 
             public TargetGroupDataTable() {
@@ -234,6 +235,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
             public void RemoveTargetGroupInCaseRow(TargetGroupInCaseRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class MembersDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnTargetGroupID;
             private global::System.Data.DataColumn columnAddressOwnerID;
@@ -317,6 +319,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
             public void RemoveMembersRow(MembersRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class RoleDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCaseID;
             private global::System.Data.DataColumn columnRoleID;
@@ -385,6 +388,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
             public void RemoveRoleRow(RoleRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class UpdateMembersDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnTargetGroupID;
             private global::System.Data.DataColumn columnAddressOwnerID;
@@ -483,6 +487,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
             public void RemoveUpdateMembersRow(UpdateMembersRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class MembershipHistoryDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnTargetGroupID;
             private global::System.Data.DataColumn columnAddressOwnerID;
@@ -591,6 +596,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
             public void RemoveMembershipHistoryRow(MembershipHistoryRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class EmailAddressHistoryDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnGroupAddressID;
             private global::System.Data.DataColumn columnAddressTypeID;
@@ -699,6 +705,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
             public void RemoveEmailAddressHistoryRow(EmailAddressHistoryRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class EmailAddressDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnGroupAddressID;
             private global::System.Data.DataColumn columnAddressTypeID;

@@ -57,6 +57,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
             base.Tables.Add(this.tableTargetGroupMember);
         }
 
+        [global::System.Serializable()]
         public partial class TargetGroupMemberDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnTargetGroupID;
             private global::System.Data.DataColumn columnAddressOwnerID;

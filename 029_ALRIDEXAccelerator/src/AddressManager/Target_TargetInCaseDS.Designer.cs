@@ -57,6 +57,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
             base.Tables.Add(this.tableTargetInCase);
         }
 
+        [global::System.Serializable()]
         public partial class TargetInCaseDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnAddressOwnerID;
             private global::System.Data.DataColumn columnCaseID;

@@ -57,6 +57,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
             base.Tables.Add(this.tableTargetsAndTargetGroups);
         }
 
+        [global::System.Serializable()]
         public partial class TargetsAndTargetGroupsDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnID;
             private global::System.Data.DataColumn columnType;

@@ -327,6 +327,7 @@ namespace ALRIDEX.Accelerator.Application {
 
         internal void InitVars() { this.InitVars(true); }
 
+        [global::System.Serializable()]
         public partial class CaseDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCustID;
             private global::System.Data.DataColumn columnLegalKey;
@@ -390,6 +391,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveCaseRow(CaseRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class ApplicationVaultStoreDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnVaultStoreEntryID;
             private global::System.Data.DataColumn columnCustID;
@@ -463,6 +465,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveApplicationVaultStoreRow(ApplicationVaultStoreRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class ApplicationVaultDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnVaultStoreEntryID;
             private global::System.Data.DataColumn columnCustID;
@@ -556,6 +559,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveApplicationVaultRow(ApplicationVaultRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class CaptureExclusionsDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCustID;
             private global::System.Data.DataColumn columnCustCaptureExclusionsID;
@@ -624,6 +628,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveCaptureExclusionsRow(CaptureExclusionsRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class CaptureExclusionDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCustCaptureExclusionsID;
             private global::System.Data.DataColumn columnCustCaptureExclusionID;
@@ -712,6 +717,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveCaptureExclusionRow(CaptureExclusionRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class EmployeeDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCustID;
             private global::System.Data.DataColumn columnEmployeeID;
@@ -925,6 +931,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveEmployeeRow(EmployeeRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class EmailAddressDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnEmployeeID;
             private global::System.Data.DataColumn columnAddress;
@@ -998,6 +1005,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveEmailAddressRow(EmailAddressRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class ApplicationEmployeeRoleDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnEmployeeID;
             private global::System.Data.DataColumn columnID;
@@ -1076,6 +1084,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveApplicationEmployeeRoleRow(ApplicationEmployeeRoleRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class EmployeeGroupDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCustID;
             private global::System.Data.DataColumn columnCustGroupID;
@@ -1229,6 +1238,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveEmployeeGroupRow(EmployeeGroupRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class GroupMemberDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCustGroupID;
             private global::System.Data.DataColumn columnEmployeeID;
@@ -1297,6 +1307,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveGroupMemberRow(GroupMemberRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class ApplicationGroupRoleDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCustGroupID;
             private global::System.Data.DataColumn columnID;
@@ -1375,6 +1386,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveApplicationGroupRoleRow(ApplicationGroupRoleRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class ApplicationTargetDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCustID;
             private global::System.Data.DataColumn columnCustTargetID;
@@ -1453,6 +1465,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveApplicationTargetRow(ApplicationTargetRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class ApplicationTargetEmailAddressDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCustTargetID;
             private global::System.Data.DataColumn columnAddress;
@@ -1526,6 +1539,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveApplicationTargetEmailAddressRow(ApplicationTargetEmailAddressRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class ApplicationTargetGroupDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCustID;
             private global::System.Data.DataColumn columnCustTargetGroupID;
@@ -1604,6 +1618,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveApplicationTargetGroupRow(ApplicationTargetGroupRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class ApplicationTargetMemberDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCustTargetGroupID;
             private global::System.Data.DataColumn columnCustTargetID;
@@ -1672,6 +1687,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveApplicationTargetMemberRow(ApplicationTargetMemberRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class HotWordCategoryDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCustID;
             private global::System.Data.DataColumn columnCustHotWordCategoryID;
@@ -1755,6 +1771,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveHotWordCategoryRow(HotWordCategoryRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class HotWordDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCustHotWordCategoryID;
             private global::System.Data.DataColumn columnCustID;
@@ -1828,6 +1845,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveHotWordRow(HotWordRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class Attribute_1_DefinitionDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCustID;
             private global::System.Data.DataColumn columnCustAttributeDefinitionID;
@@ -1931,6 +1949,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveAttribute_1_DefinitionRow(Attribute_1_DefinitionRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class Attribute_1_ValueDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCustAttributeDefinitionID;
             private global::System.Data.DataColumn columnCustID;
@@ -2019,6 +2038,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveAttribute_1_ValueRow(Attribute_1_ValueRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class Attribute_2_DefinitionDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCustID;
             private global::System.Data.DataColumn columnCustAttributeDefinitionID;
@@ -2122,6 +2142,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveAttribute_2_DefinitionRow(Attribute_2_DefinitionRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class Attribute_2_ValueDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCustAttributeDefinitionID;
             private global::System.Data.DataColumn columnCustID;
@@ -2210,6 +2231,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveAttribute_2_ValueRow(Attribute_2_ValueRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class Attribute_3_DefinitionDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCustID;
             private global::System.Data.DataColumn columnCustAttributeDefinitionID;
@@ -2313,6 +2335,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveAttribute_3_DefinitionRow(Attribute_3_DefinitionRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class Attribute_3_ValueDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCustAttributeDefinitionID;
             private global::System.Data.DataColumn columnCustID;
@@ -2401,6 +2424,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveAttribute_3_ValueRow(Attribute_3_ValueRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class DepartmentGroupDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCustGroupID;
             private global::System.Data.DataColumn columnMonitored;
@@ -2534,6 +2558,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveDepartmentGroupRow(DepartmentGroupRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class DepartmentGroupRoleDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnID;
             private global::System.Data.DataColumn columnCustID;
@@ -2700,6 +2725,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveDepartmentMemberRow(DepartmentMemberRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class DepartmentEmployeeRoleDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnEmployeeID;
             private global::System.Data.DataColumn columnID;
@@ -2778,6 +2804,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveDepartmentEmployeeRoleRow(DepartmentEmployeeRoleRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class ExceptionEmployeeRoleDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnEmployeeID;
             private global::System.Data.DataColumn columnReviewerID;
@@ -2861,6 +2888,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveExceptionEmployeeRoleRow(ExceptionEmployeeRoleRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class ExceptionGroupRoleDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnEmployeeID;
             private global::System.Data.DataColumn columnReviewerGroupID;
@@ -2944,6 +2972,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveExceptionGroupRoleRow(ExceptionGroupRoleRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class DepartmentTargetDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnFirstName;
             private global::System.Data.DataColumn columnSurname;
@@ -3022,6 +3051,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveDepartmentTargetRow(DepartmentTargetRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class DepartmentTargetEmailAddressDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCustTargetID;
             private global::System.Data.DataColumn columnAddress;
@@ -3095,6 +3125,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveDepartmentTargetEmailAddressRow(DepartmentTargetEmailAddressRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class DepartmentTargetGroupDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCustTargetGroupID;
             private global::System.Data.DataColumn columnDescription;
@@ -3173,6 +3204,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveDepartmentTargetGroupRow(DepartmentTargetGroupRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class DepartmentTargetMemberDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCustTargetID;
             private global::System.Data.DataColumn columnCustTargetGroupID;
@@ -3241,6 +3273,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveDepartmentTargetMemberRow(DepartmentTargetMemberRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class DepartmentApplicationTargetMemberDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCustTargetID;
             private global::System.Data.DataColumn columnRemove;
@@ -3309,6 +3342,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveDepartmentApplicationTargetMemberRow(DepartmentApplicationTargetMemberRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class VaultStoreDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnVaultStoreEntryID;
             private global::System.Data.DataColumn columnCustID;
@@ -3377,6 +3411,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveVaultStoreRow(VaultStoreRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class VaultDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnVaultStoreEntryID;
             private global::System.Data.DataColumn columnVaultEntryID;
@@ -3450,6 +3485,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveVaultRow(VaultRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class DepartmentHotWordCategoryDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnName;
             private global::System.Data.DataColumn columnDescription;
@@ -3533,6 +3569,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveDepartmentHotWordCategoryRow(DepartmentHotWordCategoryRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class DepartmentHotWordDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCustHotWordCategoryID;
             private global::System.Data.DataColumn columnWordText;
@@ -3606,6 +3643,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveDepartmentHotWordRow(DepartmentHotWordRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class PartitionDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnRemove;
             private global::System.Data.DataColumn columnName;
@@ -3689,6 +3727,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemovePartitionRow(PartitionRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class DepartmentPartitionDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnRemove;
             private global::System.Data.DataColumn columnCustPartitionID;
@@ -3757,6 +3796,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveDepartmentPartitionRow(DepartmentPartitionRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class ProxyDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnEmployeeID;
             private global::System.Data.DataColumn columnProxyEmployeeID;
@@ -3878,6 +3918,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveAttributeValueRow(AttributeValueRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class AttributeAssignedToDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCustID;
             private global::System.Data.DataColumn columnCustAttributeID;
@@ -3946,6 +3987,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemoveAttributeAssignedToRow(AttributeAssignedToRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class StandardReviewCommentDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCustID;
             private global::System.Data.DataColumn columnCannedCommentID;

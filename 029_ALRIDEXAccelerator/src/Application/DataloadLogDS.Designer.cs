@@ -57,6 +57,7 @@ namespace ALRIDEX.Accelerator.Application {
             base.Tables.Add(this.tableDataLoadLog);
         }
 
+        [global::System.Serializable()]
         public partial class DataLoadLogDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnDataLoadLogID;
             private global::System.Data.DataColumn columnLogEntryDate;

@@ -57,6 +57,7 @@ namespace ALRIDEX.Accelerator.Application {
             base.Tables.Add(this.tableVault);
         }
 
+        [global::System.Serializable()]
         public partial class VaultDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnVaultID;
             private global::System.Data.DataColumn columnVaultStoreID;

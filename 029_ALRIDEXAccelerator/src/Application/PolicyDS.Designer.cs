@@ -66,6 +66,7 @@ namespace ALRIDEX.Accelerator.Application {
             base.Tables.Add(this.tablePolStat);
         }
 
+        [global::System.Serializable()]
         public partial class tblPolicyDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnPolicyID;
             private global::System.Data.DataColumn columnPolicyName;
@@ -168,6 +169,7 @@ namespace ALRIDEX.Accelerator.Application {
             public void RemovetblPolicyRow(tblPolicyRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class PolStatDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnf;
             private global::System.Data.DataColumn columnt;

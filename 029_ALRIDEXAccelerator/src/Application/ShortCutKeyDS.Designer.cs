@@ -57,6 +57,7 @@ namespace ALRIDEX.Accelerator.Application {
             base.Tables.Add(this.tableShortCutKey);
         }
 
+        [global::System.Serializable()]
         public partial class ShortCutKeyDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnShortCutKeyID;
             private global::System.Data.DataColumn columnAccessKey;

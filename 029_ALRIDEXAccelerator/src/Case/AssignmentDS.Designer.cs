@@ -66,6 +66,7 @@ namespace ALRIDEX.Accelerator.Case {
             base.Tables.Add(this.tableCase);
         }
 
+        [global::System.Serializable()]
         public partial class AssignmentDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnPrincipalID;
             private global::System.Data.DataColumn columnPrincipalName;
@@ -162,6 +163,7 @@ namespace ALRIDEX.Accelerator.Case {
             public void RemoveAssignmentRow(AssignmentRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class CaseDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnTotal;
             private global::System.Data.DataColumn columnMarked;

@@ -79,6 +79,7 @@ namespace ALRIDEX.Accelerator.Case {
             this.Relations.Add(this.relationAttribute_CaseAttribute);
         }
 
+        [global::System.Serializable()]
         public partial class AttributeDefinitionDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnAttributeDefinitionID;
             private global::System.Data.DataColumn columnCustAttributeDefinitionID;
@@ -166,6 +167,7 @@ namespace ALRIDEX.Accelerator.Case {
             public void RemoveAttributeDefinitionRow(AttributeDefinitionRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class AttributeDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnAttributeID;
             private global::System.Data.DataColumn columnAttributeDefinitionID;
@@ -243,6 +245,7 @@ namespace ALRIDEX.Accelerator.Case {
             public void RemoveAttributeRow(AttributeRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class CaseAttributeDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCaseID;
             private global::System.Data.DataColumn columnAttributeID;

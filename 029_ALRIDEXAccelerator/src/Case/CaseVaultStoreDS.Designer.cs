@@ -57,6 +57,7 @@ namespace ALRIDEX.Accelerator.Case {
             base.Tables.Add(this.tableVaultStore);
         }
 
+        [global::System.Serializable()]
         public partial class VaultStoreDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnVaultStoreID;
             private global::System.Data.DataColumn columnVaultID;

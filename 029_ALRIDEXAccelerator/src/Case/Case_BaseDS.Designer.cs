@@ -57,6 +57,7 @@ namespace ALRIDEX.Accelerator.Case {
             base.Tables.Add(this.tableBase);
         }
 
+        [global::System.Serializable()]
         public partial class BaseDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCaseID;
             private global::System.Data.DataColumn columnName;

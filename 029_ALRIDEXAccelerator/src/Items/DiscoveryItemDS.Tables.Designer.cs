@@ -111,22 +111,18 @@ namespace ALRIDEX.Accelerator.Items {
             this.tableEscalationHistory = new EscalationHistoryDataTable();
             base.Tables.Add(this.tableEscalationHistory);
             this.relationDiscoveryItemComment = new global::System.Data.DataRelation("DiscoveryItemComment", new global::System.Data.DataColumn[] { this.tableDiscoveryItem.DiscoveredItemIDColumn }, new global::System.Data.DataColumn[] { this.tableComment.DiscoveredItemIDColumn }, false);
-            this.relationDiscoveryItemComment.Nested = true;
             this.Relations.Add(this.relationDiscoveryItemComment);
             this.relationDiscoveryItemView_MarkHistory = new global::System.Data.DataRelation("DiscoveryItemView_MarkHistory", new global::System.Data.DataColumn[] { this.tableDiscoveryItem.DiscoveredItemIDColumn }, new global::System.Data.DataColumn[] { this.tableMarkHistory.DiscoveredItemIDColumn }, false);
-            this.relationDiscoveryItemView_MarkHistory.Nested = true;
             this.Relations.Add(this.relationDiscoveryItemView_MarkHistory);
             this.relationDiscoveryItemHistory = new global::System.Data.DataRelation("DiscoveryItemHistory", new global::System.Data.DataColumn[] { this.tableDiscoveryItem.DiscoveredItemIDColumn }, new global::System.Data.DataColumn[] { this.tableHistory.DiscoveredItemIDColumn }, false);
-            this.relationDiscoveryItemHistory.Nested = true;
             this.Relations.Add(this.relationDiscoveryItemHistory);
             this.relationDiscoveryItemAppraisalHistory = new global::System.Data.DataRelation("DiscoveryItemAppraisalHistory", new global::System.Data.DataColumn[] { this.tableDiscoveryItem.DiscoveredItemIDColumn }, new global::System.Data.DataColumn[] { this.tableAppraisalHistory.DiscoveredItemIDColumn }, false);
-            this.relationDiscoveryItemAppraisalHistory.Nested = true;
             this.Relations.Add(this.relationDiscoveryItemAppraisalHistory);
             this.relationDiscoveryItemEscalationHistory = new global::System.Data.DataRelation("DiscoveryItemEscalationHistory", new global::System.Data.DataColumn[] { this.tableDiscoveryItem.DiscoveredItemIDColumn }, new global::System.Data.DataColumn[] { this.tableEscalationHistory.DiscoveredItemIDColumn }, false);
-            this.relationDiscoveryItemEscalationHistory.Nested = true;
             this.Relations.Add(this.relationDiscoveryItemEscalationHistory);
         }
 
+        [global::System.Serializable()]
         public partial class DiscoveryItemDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnDiscoveredItemID;
             private global::System.Data.DataColumn columnCommentPrincipalName;
@@ -534,6 +530,7 @@ namespace ALRIDEX.Accelerator.Items {
             public void RemoveDiscoveryItemRow(DiscoveryItemRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class CommentDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnDiscoveredItemID;
             private global::System.Data.DataColumn columnComment;
@@ -627,6 +624,7 @@ namespace ALRIDEX.Accelerator.Items {
             public void RemoveCommentRow(CommentRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class MarkHistoryDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnMarkingHistory;
             private global::System.Data.DataColumn columnDiscoveredItemID;
@@ -760,6 +758,7 @@ namespace ALRIDEX.Accelerator.Items {
             public void RemoveMarkHistoryRow(MarkHistoryRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class HistoryDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnDiscoveredItemID;
             private global::System.Data.DataColumn columnDateTime;
@@ -863,6 +862,7 @@ namespace ALRIDEX.Accelerator.Items {
             public void RemoveHistoryRow(HistoryRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class AppraisalHistoryDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnDiscoveredItemID;
             private global::System.Data.DataColumn columnDateTime;
@@ -926,6 +926,7 @@ namespace ALRIDEX.Accelerator.Items {
             public void RemoveAppraisalHistoryRow(AppraisalHistoryRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class EscalationHistoryDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnDiscoveredItemID;
             private global::System.Data.DataColumn columnDateTime;

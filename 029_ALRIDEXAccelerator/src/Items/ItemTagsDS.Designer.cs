@@ -57,6 +57,7 @@ namespace ALRIDEX.Accelerator.Items {
             base.Tables.Add(this.tableItemTags);
         }
 
+        [global::System.Serializable()]
         public partial class ItemTagsDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnDiscoveredItemID;
             private global::System.Data.DataColumn columnMarkingID;

@@ -71,6 +71,7 @@ namespace ALRIDEX.Accelerator.Items {
             this.Relations.Add(this.relationItems_TheItem);
         }
 
+        [global::System.Serializable()]
         public partial class ItemsDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnItemsID;
             private global::System.Data.DataColumn columnOptionID;
@@ -179,6 +180,7 @@ namespace ALRIDEX.Accelerator.Items {
             public void RemoveItemsRow(ItemsRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class TheItemDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnItemsID;
             private global::System.Data.DataColumn columnID;

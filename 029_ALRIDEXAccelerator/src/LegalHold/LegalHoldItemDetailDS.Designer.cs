@@ -57,6 +57,7 @@ namespace ALRIDEX.Accelerator.LegalHold {
             base.Tables.Add(this.tableLegalHoldItemDetail);
         }
 
+        [global::System.Serializable()]
         public partial class LegalHoldItemDetailDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnALRIDEXSavesetID;
             private global::System.Data.DataColumn columnName;

@@ -57,6 +57,7 @@ namespace ALRIDEX.Accelerator.Marking {
             base.Tables.Add(this.tableCannedComments);
         }
 
+        [global::System.Serializable()]
         public partial class CannedCommentsDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCannedCommentID;
             private global::System.Data.DataColumn columnShortComment;

@@ -57,6 +57,7 @@ namespace ALRIDEX.Accelerator.Marking {
             base.Tables.Add(this.tableStatuses);
         }
 
+        [global::System.Serializable()]
         public partial class StatusesDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnEscalationID;
             private global::System.Data.DataColumn columnName;

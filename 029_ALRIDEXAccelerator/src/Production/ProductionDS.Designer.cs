@@ -57,6 +57,7 @@ namespace ALRIDEX.Accelerator.Production {
             base.Tables.Add(this.tableProduction);
         }
 
+        [global::System.Serializable()]
         public partial class ProductionDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnProductionID;
             private global::System.Data.DataColumn columnCaseID;

@@ -127,6 +127,7 @@ namespace ALRIDEX.Accelerator.Search {
             this.Relations.Add(this.relationOperators_Operator);
         }
 
+        [global::System.Serializable()]
         public partial class CustomAttributesDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCustomAttributes_Id;
 
@@ -198,6 +199,7 @@ namespace ALRIDEX.Accelerator.Search {
             public void RemoveCustomAttributesRow(CustomAttributesRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class CustomAttributeDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnName;
             private global::System.Data.DataColumn columnIndexerName;
@@ -334,6 +336,7 @@ namespace ALRIDEX.Accelerator.Search {
             public void RemoveCustomAttributeRow(CustomAttributeRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class ValuesDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnValues_Id;
             private global::System.Data.DataColumn columnIndexerName;
@@ -411,6 +414,7 @@ namespace ALRIDEX.Accelerator.Search {
             public void RemoveValuesRow(ValuesRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class ValueDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnName;
             private global::System.Data.DataColumn columnValue;
@@ -493,6 +497,7 @@ namespace ALRIDEX.Accelerator.Search {
             public void RemoveValueRow(ValueRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class OperatorsDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnOperators_Id;
             private global::System.Data.DataColumn columnIndexerName;
@@ -570,6 +575,7 @@ namespace ALRIDEX.Accelerator.Search {
             public void RemoveOperatorsRow(OperatorsRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class OperatorDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnName;
             private global::System.Data.DataColumn columnValue;

@@ -57,6 +57,7 @@ namespace ALRIDEX.Accelerator.Search {
             base.Tables.Add(this.tableRetentionCategory);
         }
 
+        [global::System.Serializable()]
         public partial class RetentionCategoryDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnID;
             private global::System.Data.DataColumn columnName;

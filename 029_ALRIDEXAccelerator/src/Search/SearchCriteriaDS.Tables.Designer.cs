@@ -208,6 +208,7 @@ namespace ALRIDEX.Accelerator.Search {
             return cln;
         }
 
+        [global::System.Serializable()]
         public partial class SearchCriteriasDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnSearchCriterias_Id;
             private global::System.Data.DataColumn columnName;
@@ -356,6 +357,7 @@ namespace ALRIDEX.Accelerator.Search {
             public void RemoveSearchCriteriasRow(SearchCriteriasRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class SearchRecipientsDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnSearchCriterias_Id;
             private global::System.Data.DataColumn columnSearchRecipients_Id;
@@ -434,6 +436,7 @@ namespace ALRIDEX.Accelerator.Search {
             public void RemoveSearchRecipientsRow(SearchRecipientsRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class SearchRecipientDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnSearchRecipients_Id;
             private global::System.Data.DataColumn columnName;
@@ -507,6 +510,7 @@ namespace ALRIDEX.Accelerator.Search {
             public void RemoveSearchRecipientRow(SearchRecipientRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class SearchSubjectsDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnSearchCriterias_Id;
             private global::System.Data.DataColumn columnSearchSubjects_Id;
@@ -580,6 +584,7 @@ namespace ALRIDEX.Accelerator.Search {
             public void RemoveSearchSubjectsRow(SearchSubjectsRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class SearchSubjectDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnSearchSubjects_Id;
             private global::System.Data.DataColumn columnText;
@@ -658,6 +663,7 @@ namespace ALRIDEX.Accelerator.Search {
             public void RemoveSearchSubjectRow(SearchSubjectRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class SearchDatesDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnSearchCriterias_Id;
             private global::System.Data.DataColumn columnSearchDates_Id;
@@ -731,6 +737,7 @@ namespace ALRIDEX.Accelerator.Search {
             public void RemoveSearchDatesRow(SearchDatesRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class SearchDateDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnSearchDates_Id;
             private global::System.Data.DataColumn columnFrom;
@@ -829,6 +836,7 @@ namespace ALRIDEX.Accelerator.Search {
             public void RemoveSearchDateRow(SearchDateRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class SearchContentsDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnSearchCriterias_Id;
             private global::System.Data.DataColumn columnSearchContents_Id;
@@ -902,6 +910,7 @@ namespace ALRIDEX.Accelerator.Search {
             public void RemoveSearchContentsRow(SearchContentsRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class SearchContentDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnSearchContents_Id;
             private global::System.Data.DataColumn columnText;
@@ -980,6 +989,7 @@ namespace ALRIDEX.Accelerator.Search {
             public void RemoveSearchContentRow(SearchContentRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class DirectionsDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnSearchCriterias_Id;
             private global::System.Data.DataColumn columnDirections_Id;
@@ -1053,6 +1063,7 @@ namespace ALRIDEX.Accelerator.Search {
             public void RemoveDirectionsRow(DirectionsRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class DirectionDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnDirections_Id;
             private global::System.Data.DataColumn columnType;
@@ -1116,6 +1127,7 @@ namespace ALRIDEX.Accelerator.Search {
             public void RemoveDirectionRow(DirectionRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class MessageTypesDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnSearchCriterias_Id;
             private global::System.Data.DataColumn columnMessageTypes_Id;
@@ -1189,6 +1201,7 @@ namespace ALRIDEX.Accelerator.Search {
             public void RemoveMessageTypesRow(MessageTypesRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class MessageTypeDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnMessageTypes_Id;
             private global::System.Data.DataColumn columnType;
@@ -1252,6 +1265,7 @@ namespace ALRIDEX.Accelerator.Search {
             public void RemoveMessageTypeRow(MessageTypeRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class RetentionCategoriesDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnSearchCriterias_Id;
             private global::System.Data.DataColumn columnRetentionCategories_Id;
@@ -1325,6 +1339,7 @@ namespace ALRIDEX.Accelerator.Search {
             public void RemoveRetentionCategoriesRow(RetentionCategoriesRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class RetentionCategoryDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnRetentionCategories_Id;
             private global::System.Data.DataColumn columnID;
@@ -1393,6 +1408,7 @@ namespace ALRIDEX.Accelerator.Search {
             public void RemoveRetentionCategoryRow(RetentionCategoryRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class AttachmentTypesDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnSearchCriterias_Id;
             private global::System.Data.DataColumn columnAttachmentTypes_Id;
@@ -1466,6 +1482,7 @@ namespace ALRIDEX.Accelerator.Search {
             public void RemoveAttachmentTypesRow(AttachmentTypesRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class AttachmentTypeDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnAttachmentTypes_Id;
             private global::System.Data.DataColumn columnName;
@@ -1529,6 +1546,7 @@ namespace ALRIDEX.Accelerator.Search {
             public void RemoveAttachmentTypeRow(AttachmentTypeRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class AttachmentNumsDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnSearchCriterias_Id;
             private global::System.Data.DataColumn columnAttachmentNums_Id;
@@ -1602,6 +1620,7 @@ namespace ALRIDEX.Accelerator.Search {
             public void RemoveAttachmentNumsRow(AttachmentNumsRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class AttachmentNumDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnAttachmentNums_Id;
             private global::System.Data.DataColumn columnFrom;
@@ -1670,6 +1689,7 @@ namespace ALRIDEX.Accelerator.Search {
             public void RemoveAttachmentNumRow(AttachmentNumRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class SizesDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnSearchCriterias_Id;
             private global::System.Data.DataColumn columnSizes_Id;
@@ -1743,6 +1763,7 @@ namespace ALRIDEX.Accelerator.Search {
             public void RemoveSizesRow(SizesRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class SizeDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnSizes_Id;
             private global::System.Data.DataColumn columnFrom;
@@ -1811,6 +1832,7 @@ namespace ALRIDEX.Accelerator.Search {
             public void RemoveSizeRow(SizeRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class SourcesDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnSearchCriterias_Id;
             private global::System.Data.DataColumn columnSources_Id;
@@ -1884,6 +1906,7 @@ namespace ALRIDEX.Accelerator.Search {
             public void RemoveSourcesRow(SourcesRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class SourceDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnSources_Id;
             private global::System.Data.DataColumn columnName;
@@ -1967,6 +1990,7 @@ namespace ALRIDEX.Accelerator.Search {
             public void RemoveSourceRow(SourceRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class TargetsDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnSearchCriterias_Id;
             private global::System.Data.DataColumn columnTargets_Id;
@@ -2040,6 +2064,7 @@ namespace ALRIDEX.Accelerator.Search {
             public void RemoveTargetsRow(TargetsRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class TargetDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnTargets_Id;
             private global::System.Data.DataColumn columnName;
@@ -2123,6 +2148,7 @@ namespace ALRIDEX.Accelerator.Search {
             public void RemoveTargetRow(TargetRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class SearchCustomAttributesDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnSearchCriterias_Id;
             private global::System.Data.DataColumn columnSearchCustomAttributes_Id;
@@ -2196,6 +2222,7 @@ namespace ALRIDEX.Accelerator.Search {
             public void RemoveSearchCustomAttributesRow(SearchCustomAttributesRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class SearchCustomAttributeDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnSearchCustomAttributes_Id;
             private global::System.Data.DataColumn columnName;
@@ -2236,6 +2263,7 @@ namespace ALRIDEX.Accelerator.Search {
             private SearchCustomAttributeRowChangeEventHandler vr;
         }
 
+        [global::System.Serializable()]
         public partial class PoliciesDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnSearchCriterias_Id;
             private global::System.Data.DataColumn columnPolicies_Id;
@@ -2309,6 +2337,7 @@ namespace ALRIDEX.Accelerator.Search {
             public void RemovePoliciesRow(PoliciesRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class PolicyDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnPolicies_Id;
             private global::System.Data.DataColumn columnPolicyName;

@@ -57,6 +57,7 @@ namespace ALRIDEX.Accelerator.Search {
             base.Tables.Add(this.tableMinimalSearchVault);
         }
 
+        [global::System.Serializable()]
         public partial class MinimalSearchVaultDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnName;
             private global::System.Data.DataColumn columnALRIDEXVaultEntryID;

@@ -57,6 +57,7 @@ namespace ALRIDEX.Accelerator.Security {
             base.Tables.Add(this.tabletblPrincipal);
         }
 
+        [global::System.Serializable()]
         public partial class tblPrincipalDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnPrincipalID;
             private global::System.Data.DataColumn columnSID;

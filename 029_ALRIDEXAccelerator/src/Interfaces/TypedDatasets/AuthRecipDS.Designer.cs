@@ -80,6 +80,7 @@ namespace ALRIDEX.Accelerator.Interfaces.TypedDatasets {
             this.Relations.Add(this.relationDepartment_Employee);
         }
 
+        [global::System.Serializable()]
         public partial class DepartmentDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCaseID;
             private global::System.Data.DataColumn columnName;
@@ -180,6 +181,7 @@ namespace ALRIDEX.Accelerator.Interfaces.TypedDatasets {
             public void RemoveDepartmentRow(DepartmentRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class EmployeeDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnAddressOwnerID;
             private global::System.Data.DataColumn columnName;
@@ -272,6 +274,7 @@ namespace ALRIDEX.Accelerator.Interfaces.TypedDatasets {
             public void RemoveEmployeeRow(EmployeeRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class ReadonlySummaryDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnAddressOwnerID;
             private global::System.Data.DataColumn columnCaseID;

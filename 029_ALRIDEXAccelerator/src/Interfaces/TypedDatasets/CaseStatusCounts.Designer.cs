@@ -57,6 +57,7 @@ namespace ALRIDEX.Accelerator.Interfaces.TypedDatasets {
             base.Tables.Add(this.tableCaseStatusCountsTable);
         }
 
+        [global::System.Serializable()]
         public partial class CaseStatusCountsTableDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCaseID;
             private global::System.Data.DataColumn columnStatusID;

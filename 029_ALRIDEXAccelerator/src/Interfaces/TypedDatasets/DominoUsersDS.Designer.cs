@@ -57,6 +57,7 @@ namespace ALRIDEX.Accelerator.Interfaces.TypedDatasets {
             base.Tables.Add(this.tabletblAddressUser);
         }
 
+        [global::System.Serializable()]
         public partial class tblAddressUserDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnAddress;
             private global::System.Data.DataColumn columnLotusUserID;

@@ -57,6 +57,7 @@ namespace ALRIDEX.Accelerator.Interfaces.TypedDatasets {
             base.Tables.Add(this.tableFacetValueCounts);
         }
 
+        [global::System.Serializable()]
         public partial class FacetValueCountsDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnID;
             private global::System.Data.DataColumn columnDisplayName;

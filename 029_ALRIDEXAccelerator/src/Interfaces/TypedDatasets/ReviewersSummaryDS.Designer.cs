@@ -57,6 +57,7 @@ namespace ALRIDEX.Accelerator.Interfaces.TypedDatasets {
             base.Tables.Add(this.tableReviewersSummaries);
         }
 
+        [global::System.Serializable()]
         public partial class ReviewersSummariesDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCaseID;
             private global::System.Data.DataColumn columnReviewerID;

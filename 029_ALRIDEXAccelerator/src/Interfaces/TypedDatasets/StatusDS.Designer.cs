@@ -57,6 +57,7 @@ namespace ALRIDEX.Accelerator.Interfaces.TypedDatasets {
             base.Tables.Add(this.tabletblStatus);
         }
 
+        [global::System.Serializable()]
         public partial class tblStatusDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnStatusID;
             private global::System.Data.DataColumn columnResourceID;

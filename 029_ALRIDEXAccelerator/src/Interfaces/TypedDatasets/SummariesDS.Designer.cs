@@ -66,6 +66,7 @@ namespace ALRIDEX.Accelerator.Interfaces.TypedDatasets {
             base.Tables.Add(this.tableAllDepartmentsSummary);
         }
 
+        [global::System.Serializable()]
         public partial class DeptReviewSummariesDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCaseID;
             private global::System.Data.DataColumn columnName;
@@ -174,6 +175,7 @@ namespace ALRIDEX.Accelerator.Interfaces.TypedDatasets {
             public void RemoveDeptReviewSummariesRow(DeptReviewSummariesRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class AllDepartmentsSummaryDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnMarkID;
             private global::System.Data.DataColumn columnNumItems;

@@ -66,6 +66,7 @@ namespace ALRIDEX.Accelerator.Interfaces.TypedDatasets {
             base.Tables.Add(this.tableTotalForUserTask);
         }
 
+        [global::System.Serializable()]
         public partial class TaskSummariesDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnCaseID;
             private global::System.Data.DataColumn columnCaseName;
@@ -169,6 +170,7 @@ namespace ALRIDEX.Accelerator.Interfaces.TypedDatasets {
             public void RemoveTaskSummariesRow(TaskSummariesRow row) { this.Rows.Remove(row); }
         }
 
+        [global::System.Serializable()]
         public partial class TotalForUserTaskDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnType;
             private global::System.Data.DataColumn columnStatusID;

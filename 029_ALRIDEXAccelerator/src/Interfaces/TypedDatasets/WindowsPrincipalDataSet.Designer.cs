@@ -57,6 +57,7 @@ namespace ALRIDEX.Accelerator.Interfaces.TypedDatasets {
             base.Tables.Add(this.tablePrincipal);
         }
 
+        [global::System.Serializable()]
         public partial class PrincipalDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnChecked;
             private global::System.Data.DataColumn columnDQUserName;
