@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using ALRIDEX.Accelerator.Case;
 using System.ServiceModel;
 using System.Xml.Serialization;
-using Microsoft.Practices.EnterpriseLibrary.Validation.PolicyInjection;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
 using Microsoft.Practices.EnterpriseLibrary.Validation.Validators;
 
