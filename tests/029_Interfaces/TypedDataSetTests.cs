@@ -3,6 +3,7 @@ using System.Data;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using Accelerator.Client.Entities;
+using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Items;
 using ALRIDEX.Accelerator.Messages;
 using Xunit;
@@ -62,6 +63,26 @@ namespace Accelerator.Tests
             // The row's own accessors: an empty mark name reads as "", a missing comment names its column.
             Assert.Equal("", row.MarkName);
             Assert.Contains("'Comment'", Assert.Throws<StrongTypingException>(() => row.Comment).Message);
+        }
+
+        [Fact]
+        public void BulkItemRowsGiveOneTagOperationPerItemAndTag()
+        {
+            MultiDiscoveredItemDS ds = new MultiDiscoveredItemDS();
+            MultiDiscoveredItemDS.ItemsRow items = ds.Items.NewItemsRow();
+            items.OptionID = 1;
+            ds.Items.AddItemsRow(items);
+            ds.TheItem.AddTheItemRow(items, 11);
+            ds.TheItem.AddTheItemRow(items, 12);
+            TagOperationCollection tagOps = new TagOperationCollection();
+            tagOps.Add(new TagOperation(5, TagOperationType.Add));
+            tagOps.Add(new TagOperation(6, TagOperationType.Remove));
+
+            ItemTagOperationCollection ops = ItemTagOperationCollection.FromTagOperationCollection(ds, tagOps);
+
+            Assert.Equal(new[] { "11:5:Add", "11:6:Remove", "12:5:Add", "12:6:Remove" },
+                ops.ConvertAll(o => o.ItemID + ":" + o.TagID + ":" + o.Operation).ToArray());
+            Assert.Equal(2, items.GetTheItemRows().Length);
         }
     }
 }
