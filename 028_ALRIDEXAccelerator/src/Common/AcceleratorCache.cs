@@ -348,7 +348,7 @@ namespace ALRIDEX.Accelerator.Common
             // Default and Desktop applications use the bare key. All others get the customer
             // prefix: CustomerRef "C12" and key "Rates" give "C12_Rates". Every read, write and
             // removal goes through here, so they must agree on the application type.
-            if (app == ApplicationType.Default || app == ApplicationType.Desktop)
+            if (app == ApplicationType.Undefined || app == ApplicationType.WPF)
             {
                 return Key;
             }
