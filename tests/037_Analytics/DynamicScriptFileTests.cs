@@ -17,7 +17,7 @@ namespace Accelerator.Tests
         public void UpgradeScriptIsWrittenPerCaseWithTheCaseIdFilledIn()
         {
             Guid customer = Guid.NewGuid();
-            string template = Path.Combine(dir, "AnalyticsDynamicSchemaUpdateV8SP1.sql");
+            string template = Path.Combine(dir, CaseUpgrader.DYN_SCHEMA_UPDATE_V8SP1);
             File.WriteAllText(template, "ALTER TABLE tblItems_<CASEID> ADD x int\nGO\nEXEC usp_Fix_<CASEID>");
             UpgradeContext context = new UpgradeContext(3, customer, "Acme", 12, 8.2f, 8.1f, "Case A", 30);
             string expected = Path.Combine(dir, "AnalyticsDynamicSchemaUpdateV8SP1_" + customer + "_12.sql");
