@@ -169,13 +169,13 @@ namespace Alvovio.Accelerator.DynamicSchemaManager
                 throw new ApplicationException(String.Format("Could not retrieve information for case (id:{0})", row.CaseId));
             }
 
-            if (row.CaseStatus == (int)ALRIDEX.Accelerator.Common.Enums.CaseStatusType.CaseInactive)
+            if (row.CaseStatus == (int)ALRIDEX.Accelerator.Case.CaseStatus.Close)
             {
                 ATrace.WriteLine(ATraceLevel.Medium, "Upgrade not needed for case '{0}' as analytics is disabled", caseDetailsRow.Name);
                 return false;
             }
 
-            if ((caseDetailsRow.AnalyticsStatusID) == (int)ALRIDEX.Accelerator.Common.Enums.AnalyticsStatusType.AnalyticsDisabled)
+            if ((caseDetailsRow.AnalyticsStatusID) == (int)ALRIDEX.Accelerator.Interfaces.JobStatus.AnalyticsDisabled)
             {
                 ATrace.WriteLine(ATraceLevel.Medium, "Upgrade not needed for case '{0}' as analytics is disabled in customer database", caseDetailsRow.Name);
                 return false;
