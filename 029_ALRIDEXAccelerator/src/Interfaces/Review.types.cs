@@ -6,7 +6,6 @@ using System.ServiceModel;
 using System.Xml.Serialization;
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Items;
-using ALRIDEX.Foundation.Common;
 
 namespace ALRIDEX.Accelerator.Interfaces
 {
@@ -188,19 +187,6 @@ namespace ALRIDEX.Accelerator.Interfaces
     #endregion
 
     #region Review Entities
-
-    /// <summary>
-    /// Definition of Search Types
-    /// </summary>
-    public enum SearchType
-    {
-        AdHoc,
-        Facet,
-        File,
-        Category,
-        RunSearch,
-        ProxyFile
-    }
 
     /// <summary>
     /// Defines quick search query parameters.
