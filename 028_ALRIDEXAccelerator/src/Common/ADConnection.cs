@@ -5,19 +5,15 @@ using System.DirectoryServices;
 using System.Collections.Specialized;
 using System.Security.Principal;
 using System.Web.Security;
-using AcceleratorCommon;
-using AcceleratorTracing;
 using System.Runtime.InteropServices;
 using System.IO;
 using System.IO.Compression;
 using System.Threading;
 using System.Collections;
 using System.Data;
-using EnterpriseVault.NSF;
 using System.Security.Cryptography;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Runtime.Serialization.Formatters.Soap;
-using ALRIDEXMessages;
 
 
 namespace ALRIDEX.Accelerator.Common

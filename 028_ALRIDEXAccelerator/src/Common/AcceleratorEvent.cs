@@ -7,7 +7,6 @@ using System.Threading;
 using System.Text;
 using System.Runtime.InteropServices;
 using Microsoft.Win32;
-using ALRIDEX.EnterpriseVault.NSFManager;
 using ALRIDEX.Accelerator.Messages;
 using ALRIDEX.Accelerator.Common;
 using MessageResources = ALRIDEX.Accelerator.Messages.Resources;
@@ -88,7 +87,7 @@ namespace ALRIDEX.Accelerator.Common
 		/// </summary>
 		public AcceleratorEvent()
 		{
-			if (TasksModuleInfo.Type == ApplicationType.ServiceManager)
+			if (TasksModuleInfo.Type == ApplicationType.ATM)
 			{
 				bShowMessage = AppConfig.EnableServiceManagerTracing;
 			}
@@ -369,6 +368,11 @@ namespace ALRIDEX.Accelerator.Common
 		}
 
 
+		public static void LogWarning(string WarningMessage, string Description, bool ThrowError, int EventID)
+		{
+			LogWarning(WarningMessage, Description, ThrowError, EventID, null);
+		}
+
 		public static void LogWarning(string WarningMessage, string Description, bool ThrowError, int EventID, Exception e)
 		{
 			LogEventType eventType = LogEventType.Warning;
@@ -463,11 +467,11 @@ namespace ALRIDEX.Accelerator.Common
         {
             switch ((TasksModuleInfo.Type))
             {
-                case ApplicationType.CustomerTasks:
-                    Message = string.Format("APP {0} - Customer ID: {1} - {2}", ApplicationType.CustomerTasks.ToString(), TasksModuleInfo.CustomerRef, Message);
+                case ApplicationType.AT:
+                    Message = string.Format("APP {0} - Customer ID: {1} - {2}", ApplicationType.AT.ToString(), TasksModuleInfo.CustomerRef, Message);
                     break;
-                case ApplicationType.CustomerManager:
-                    Message = string.Format("APP {0} - Customer ID: {1} - {2}", ApplicationType.CustomerManager.ToString(), TasksModuleInfo.CustomerRef, Message);
+                case ApplicationType.AS:
+                    Message = string.Format("APP {0} - Customer ID: {1} - {2}", ApplicationType.AS.ToString(), TasksModuleInfo.CustomerRef, Message);
                     break;
                 default:
                     Message = string.Format("APP {0} - {1}", TasksModuleInfo.Type, Message);

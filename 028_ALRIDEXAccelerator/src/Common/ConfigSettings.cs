@@ -3,7 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.ComponentModel;
 using ALRIDEX.Accelerator.Messages;
-using ALRIDEX.Accelerator.Messages.Resources;
+using EventMessageID = ALRIDEX.Accelerator.Messages.Resources.EventMessageID;
 
 namespace ALRIDEX.Accelerator.Common
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Data;
 using ALRIDEX.Accelerator.Messages;
-using ALRIDEX.EnterpriseVault.NSFManager;
 using System.Xml;
 using System.Globalization;
 using System.Data.SqlClient;
@@ -171,7 +170,7 @@ namespace ALRIDEX.Accelerator.Common
                     if (resourceID != lastResourceID)
                     {
                         sLocaleStringId = string.Format(dataResourceIDPattern, resourceID, col.ColumnName);
-                        if (Type == DatabaseType.Config)
+                        if (Type == DatabaseType.Configuration)
                         {
                             localisedString = AcceleratorConfigDatabaseStaticDataResource.ResourceManager.GetString(sLocaleStringId, Culture);
                         }

@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using ALRIDEX.EVLogger.Logger;
 
 namespace ALRIDEX.Accelerator.Common
 {
