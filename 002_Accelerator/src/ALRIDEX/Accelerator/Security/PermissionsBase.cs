@@ -262,10 +262,10 @@ namespace ALRIDEX.Accelerator.Security
 			if (CanCreateFolder(parentCaseID, ProxyID))
 				return true;
 
-			// Only sibling folders with status equal to Sealed | Closed are looked at (see
+			// Only sibling folders with status Close are looked at (see
 			// GetFolderCases), excluding the source folder.
 			DataView dataView = GetFolderCases(parentCaseID,
-				CaseStatus.Sealed | CaseStatus.Closed,
+				CaseStatus.Close,
 				CaseID,
 				false,
 				ProxyID,
@@ -1610,9 +1610,9 @@ namespace ALRIDEX.Accelerator.Security
 		public static FolderType TypeOfFolder(Int32 CaseID)
 		{
 			// Special IDs have no details row. An unknown FolderType value, or a missing case,
-			// reads as None.
-			var folderType = !IsSpecialCaseID(CaseID) ? GetDetailsColumnValue(CaseID, "FolderType", (Int32)FolderType.None) : (Int32)FolderType.None;
-			return Enum.IsDefined(typeof(FolderType), folderType) ? (FolderType)folderType : FolderType.None;
+			// reads as Undefined.
+			var folderType = !IsSpecialCaseID(CaseID) ? GetDetailsColumnValue(CaseID, "FolderType", (Int32)FolderType.Undefined) : (Int32)FolderType.Undefined;
+			return Enum.IsDefined(typeof(FolderType), folderType) ? (FolderType)folderType : FolderType.Undefined;
 		}
 
 		/// <summary>
@@ -1620,7 +1620,7 @@ namespace ALRIDEX.Accelerator.Security
 		/// </summary>
 		public static Boolean IsNonHiddenFolder(Int32 CaseID)
 		{
-			return TypeOfFolder(CaseID) == FolderType.FolderDisplayedToProxy;
+			return TypeOfFolder(CaseID) == FolderType.Folder;
 		}
 
 		/// <summary>
@@ -1628,7 +1628,7 @@ namespace ALRIDEX.Accelerator.Security
 		/// </summary>
 		public static Boolean IsHiddenFolder(Int32 CaseID)
 		{
-			return TypeOfFolder(CaseID) == FolderType.Hidden;
+			return TypeOfFolder(CaseID) == FolderType.HiddenFolder;
 		}
 
 		/// <summary>
@@ -1637,7 +1637,7 @@ namespace ALRIDEX.Accelerator.Security
 		public static Boolean IsFolder(Int32 CaseID)
 		{
 			FolderType folderType = TypeOfFolder(CaseID);
-			return folderType == FolderType.Hidden || folderType == FolderType.FolderDisplayedToProxy;
+			return folderType == FolderType.HiddenFolder || folderType == FolderType.Folder;
 		}
 
 		public static Boolean IsUnlinkedFolder(Int32 CaseID)
@@ -1951,13 +1951,13 @@ namespace ALRIDEX.Accelerator.Security
 							// themselves; with no folders, "-1" is used so the IN list is never
 							// empty.
 							var folderView = new DataView(CaseDetails, string.Format(
-								"FolderType = {0} AND ParentID IS NOT NULL", (Int32)FolderType.FolderDisplayedToProxy),
+								"FolderType = {0} AND ParentID IS NOT NULL", (Int32)FolderType.Folder),
 								"ParentID", DataViewRowState.CurrentRows);
 							filterSB.Append(string.Format(" AND CaseID IN ({0})",
 								folderView.Count > 0 ? GetCasesFilter(folderView.ToTable(true, new [] { "ParentID" })) : "-1"));
 							break;
 						case AnyNonFolderCase:
-							filterSB.Append(string.Format(" AND FolderType = {0}", (Int32)FolderType.Case));
+							filterSB.Append(string.Format(" AND FolderType = {0}", (Int32)FolderType.NotFolder));
 							break;
 					}
 				}
@@ -2137,7 +2137,7 @@ namespace ALRIDEX.Accelerator.Security
 		private static DataView FoldersView
 		{
 			get { return new DataView(CaseDetails, string.Format(
-				"FolderType = {0}", (Int32) FolderType.FolderDisplayedToProxy),
+				"FolderType = {0}", (Int32) FolderType.Folder),
 				"CaseID", DataViewRowState.CurrentRows); }
 		}
 
@@ -2148,7 +2148,7 @@ namespace ALRIDEX.Accelerator.Security
 		private static DataView AllFoldersView
 		{
 			get { return new DataView(CaseDetails, string.Format(
-				"FolderType <> {0}", (Int32) FolderType.Case),
+				"FolderType <> {0}", (Int32) FolderType.NotFolder),
 				"CaseID", DataViewRowState.CurrentRows); }
 		}
 
@@ -2159,7 +2159,7 @@ namespace ALRIDEX.Accelerator.Security
 		private static DataView NonFoldersView
 		{
 			get { return new DataView(CaseDetails, string.Format(
-				"FolderType = {0}", (Int32) FolderType.Case), 
+				"FolderType = {0}", (Int32) FolderType.NotFolder), 
 				"CaseID", DataViewRowState.CurrentRows); }
 		}
 
@@ -2223,9 +2223,9 @@ namespace ALRIDEX.Accelerator.Security
 
 			StringBuilder filterSB = new StringBuilder(1024);
 			if (IncludeHidden)
-				filterSB.AppendFormat("FolderType <> {0}", (Int32)FolderType.Case);
+				filterSB.AppendFormat("FolderType <> {0}", (Int32)FolderType.NotFolder);
 			else
-				filterSB.AppendFormat("FolderType = {0}", (Int32)FolderType.FolderDisplayedToProxy);
+				filterSB.AppendFormat("FolderType = {0}", (Int32)FolderType.Folder);
 
 			filterSB.AppendFormat(" AND CaseID IN ({0})", casesFilter);
 
@@ -2237,8 +2237,8 @@ namespace ALRIDEX.Accelerator.Security
 			if (ExcludeCaseID > 0)
 				filterSB.AppendFormat(" AND CaseID <> {0}", ExcludeCaseID);
 
-			// CaseStatus.Open means no status filter. Any other value, including the combined
-			// Sealed | Closed, is compared to StatusID by equality, not as flags.
+			// CaseStatus.Open means no status filter. Any other value is compared to StatusID by
+			// equality.
 			if (status != CaseStatus.Open)
 				filterSB.AppendFormat(" AND StatusID = {0}", (Int32) status);
 

@@ -73,22 +73,22 @@ namespace Accelerator.Client.MiddleTierAccess
         /// </summary>
         public static void EnableAnalytics(CaseEntity caseEntity)
         {
-            CaseService.SendCommandMessage(caseEntity, Job_Type.Enable);
+            CaseService.SendCommandMessage(caseEntity, Job_Type.EnableAnalytics);
         }
 
         public static void DisableAnalytics(CaseEntity caseEntity)
         {
-            CaseService.SendCommandMessage(caseEntity, Job_Type.Disable);
+            CaseService.SendCommandMessage(caseEntity, Job_Type.DisableAnalytics);
         }
 
         public static void PauseAnalytics(CaseEntity caseEntity)
         {
-            CaseService.SendCommandMessage(caseEntity, Job_Type.Pause);
+            CaseService.SendCommandMessage(caseEntity, Job_Type.PauseAnalytics);
         }
 
         public static void ResumeAnalytics(CaseEntity caseEntity)
         {
-            CaseService.SendCommandMessage(caseEntity, Job_Type.Resume);
+            CaseService.SendCommandMessage(caseEntity, Job_Type.ResumeAnalytics);
         }
 
         public static long GetIngestionErrorCount(CaseEntity caseEntity)
@@ -108,7 +108,7 @@ namespace Accelerator.Client.MiddleTierAccess
         public static void ResetAndRetryFailedItems(CaseEntity caseEntity)
         {
             ControllerRbo.ResetFailedItems(caseEntity.ID);
-            CaseService.SendOperationMessage(caseEntity, Job_Type.IA_Index,"");
+            CaseService.SendOperationMessage(caseEntity, Job_Type.AddItems,"");
         }
 
         public static AnalyticsIngestionStatusCountEntity GetIngestionStatusCounts(CaseEntity caseEntity)

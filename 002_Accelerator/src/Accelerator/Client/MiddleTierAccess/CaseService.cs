@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Collections;
 using System.Collections.Generic;
+using Accelerator.Client.Common;
 using Accelerator.Client.Entities;
 using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Security;
@@ -200,9 +201,9 @@ namespace Accelerator.Client.MiddleTierAccess
 
                 folderList = objCase.GetFolders();
 
-                // For Connect customers, a folder is left out only when its parent is an exception
-                // whose status is Assigned. Other customers get every folder.
-                if (CustomerType == CustomerType.Connect)
+                // For Compliance customers, a folder is left out only when its parent is an exception
+                // whose status is Active. Other customers get every folder.
+                if (CustomerType == CustomerType.Compliance)
                 {
                     foreach (CaseEntity caseRecord in folderList)
                     {
@@ -216,7 +217,7 @@ namespace Accelerator.Client.MiddleTierAccess
                         // A parent that cannot be found at all does not hide the folder.
                         if (parentCase == null ||
                             !parentCase.IsException ||
-                            (parentCase.IsException && parentCase.ExceptionStatusID != ExceptionStatusEnum.Assigned))
+                            (parentCase.IsException && parentCase.ExceptionStatusID != ExceptionStatusEnum.Active))
                         {
                             folders.Add(caseRecord);
                         }
@@ -298,20 +299,20 @@ namespace Accelerator.Client.MiddleTierAccess
                     bool addCase = true;
                     // If the user has reviewer rights for the case, or is a normal case (if role is end user) then check the folder input for a match
                     addCase =
-                        (role == CaseRole.Reviewer && PermissionsBase.CanReviewMessages(candidateCase.ID, proxyID)) ||
-                        (role == CaseRole.Escalation && PermissionsBase.CanReviewEscalations(candidateCase.ID, proxyID)) ||
-                        (role == CaseRole.Administrator && PermissionsBase.HasAdminRoles(candidateCase.ID, proxyID)) ||
-                        (role == CaseRole.EndUser);
+                        (role == CaseRole.Review && PermissionsBase.CanReviewMessages(candidateCase.ID, proxyID)) ||
+                        (role == CaseRole.EscalationReview && PermissionsBase.CanReviewEscalations(candidateCase.ID, proxyID)) ||
+                        (role == CaseRole.Admin && PermissionsBase.HasAdminRoles(candidateCase.ID, proxyID)) ||
+                        (role == CaseRole.Any);
 
                     if (addCase)
                     {
-                        addCase = (folderType == FolderType.All || folderType == candidateCase.FolderType);
+                        addCase = (folderType == FolderType.Undefined || folderType == candidateCase.FolderType);
                     }
 
                     // Do a special handling for Exceptions folder
-                    if(addCase && folderType == FolderType.Exceptions && CustomerType == CustomerType.Connect)
+                    if(addCase && folderType == FolderType.Folder && CustomerType == CustomerType.Compliance)
                     {
-                        // Check the status of its parent and leave it out if it is Assigned.
+                        // Check the status of its parent and leave it out if it is Active.
                         CaseEntity parentCase;
                         parentCase = GetCaseSummary(candidateCase.ParentID);
                         if (parentCase == null)
@@ -320,7 +321,7 @@ namespace Accelerator.Client.MiddleTierAccess
 
                         if (parentCase != null &&
                             parentCase.IsException &&
-                            parentCase.ExceptionStatusID == ExceptionStatusEnum.Assigned)
+                            parentCase.ExceptionStatusID == ExceptionStatusEnum.Active)
                         {
                             addCase = false;
                         }
@@ -329,23 +330,23 @@ namespace Accelerator.Client.MiddleTierAccess
                     // Closed and deleted cases are dropped unless the matching include flag is
                     // set.
                     if (addCase && !includeClosed)
-                        addCase = (candidateCase.CaseStatus != CaseStatus.Closed);
+                        addCase = (candidateCase.CaseStatus != CaseStatus.Close);
 
                     if (addCase && !includeDeleted)
                         addCase = (candidateCase.CaseStatus != CaseStatus.Deleted);
 
-                    // Exceptions keeps only exception cases, Cases keeps only non-exceptions, and
+                    // Exceptions keeps only exception cases, CaseDepartments keeps only non-exceptions, and
                     // All keeps both.
                     if (addCase)
                         addCase = typeFilter == CaseTypeFilter.All ||
                                      (typeFilter == CaseTypeFilter.Exceptions &&
                                       candidateCase.IsException) ||
-                                     (typeFilter == CaseTypeFilter.Cases &&
+                                     (typeFilter == CaseTypeFilter.CaseDepartments &&
                                       !candidateCase.IsException);
                     if (addCase)
                     {
                         // For reviewers, leave out the exceptions that are assigned to the principal.
-                        if (role == CaseRole.Reviewer || role == CaseRole.Escalation)
+                        if (role == CaseRole.Review || role == CaseRole.EscalationReview)
                         {
                             if (candidateCase.IsException)
                             {
@@ -449,9 +450,9 @@ namespace Accelerator.Client.MiddleTierAccess
 
         public static void SendCommandMessage(CaseEntity Entity, Job_Type Type)
         {
-            // This overload always uses Option.Disable and then reloads the cache. The
+            // This overload always uses Option.KeepAll and then reloads the cache. The
             // three-argument overload does not reload the cache.
-            SendCommandMessage(Entity, Type, Option.Disable);
+            SendCommandMessage(Entity, Type, Option.KeepAll);
             CaseService.UpdateCache();
         }
 
@@ -463,7 +464,7 @@ namespace Accelerator.Client.MiddleTierAccess
                 IRBO_Notifications objNotification = RBOClientInstance.GetRBO<IRBO_Notifications>("notifications");
 
                 message.CaseID = Entity.ID;
-                message.ActionType = (int)Action_Type.Command;
+                message.ActionType = (int)ActionType.Command;
                 message.JobStatusText = "";
                 message.JobType = (int)Type;
                 
@@ -471,20 +472,20 @@ namespace Accelerator.Client.MiddleTierAccess
                 // Option value is carried only when disabling analytics.
                 switch (Type)
                 {
-                    case Job_Type.AnalyticsStarted:
+                    case Job_Type.EnableAnalytics:
                         message.JobStatus = (int)JobStatus.EnablingAnalytics;
                         objNotification.SendNotification(message);
                         break;
-                    case Job_Type.AnalyticsDisabled:
+                    case Job_Type.DisableAnalytics:
                         message.JobStatus = (int)JobStatus.DisablingAnalytics;
                         message.Option = (int)Option;
                         objNotification.SendNotification(message);
                         break;
-                    case Job_Type.PauseJob:
+                    case Job_Type.PauseAnalytics:
                         message.JobStatus = (int)JobStatus.PausingAnalytics;
                         objNotification.SendNotification(message);
                         break;
-                    case Job_Type.ResumeJob:
+                    case Job_Type.ResumeAnalytics:
                         message.JobStatus = (int)JobStatus.ResumingAnalytics;
                         objNotification.SendNotification(message);
                         break;
@@ -506,7 +507,7 @@ namespace Accelerator.Client.MiddleTierAccess
             IRBO_Notifications objNotification = RBOClientInstance.GetRBO<IRBO_Notifications>("notifications");
 
             message.CaseID = Entity.ID;
-            message.ActionType = (int)Action_Type.Operation;
+            message.ActionType = (int)ActionType.Operation;
             message.JobStatusText = string.Empty;
             message.JobType = (int)Type;
             message.Message = xmlMessage;
@@ -517,14 +518,11 @@ namespace Accelerator.Client.MiddleTierAccess
             if (state != null)
                 message.JobStatus = (int)state.Status;
 
-            // Only PromoteFolder and IndexFolder are sent; other job types are dropped without a
-            // notification.
+            // Only AddItems (a folder promoted or indexed) is sent; other job types are dropped
+            // without a notification.
             switch (Type)
             {
-                case Job_Type.PromoteFolder:
-                    objNotification.SendNotification(message);
-                    break;
-                case Job_Type.IndexFolder:
+                case Job_Type.AddItems:
                     objNotification.SendNotification(message);
                     break;
             }
@@ -568,7 +566,7 @@ namespace Accelerator.Client.MiddleTierAccess
         public static CaseEntity GetCaseDetails(int caseID)
         {
             // The default lookup uses the Administrator role.
-            return GetCaseDetails(caseID, CaseRole.Administrator);
+            return GetCaseDetails(caseID, CaseRole.Admin);
         }
 
         public static AttributeDS GetAttributes()
@@ -852,8 +850,8 @@ namespace Accelerator.Client.MiddleTierAccess
             Dictionary<LegalHoldState, string> list =
                 new Dictionary<LegalHoldState, string>();
 
-            list.Add(LegalHoldState.Enabled, MyRes.Get("LegalHoldState_Enabled"));
-            list.Add(LegalHoldState.Disabled, MyRes.Get("LegalHoldState_Disabled"));
+            list.Add(LegalHoldState.Enabled, MiddleTierRes.Get("LegalHoldState_Enabled"));
+            list.Add(LegalHoldState.Disabled, MiddleTierRes.Get("LegalHoldState_Disabled"));
 
             return list;
         }
@@ -863,8 +861,8 @@ namespace Accelerator.Client.MiddleTierAccess
             Dictionary<CaseStatus, string> list =
                 new Dictionary<CaseStatus, string>();
 
-            list.Add(CaseStatus.Closed, MyRes.Get("CaseStatus_Close"));
-            list.Add(CaseStatus.Open, MyRes.Get("CaseStatus_Open"));
+            list.Add(CaseStatus.Close, MiddleTierRes.Get("CaseStatus_Close"));
+            list.Add(CaseStatus.Open, MiddleTierRes.Get("CaseStatus_Open"));
 
             return list;
         }
@@ -876,16 +874,16 @@ namespace Accelerator.Client.MiddleTierAccess
         public static Dictionary<JobStatus, string> AnalyticsStatuses()
         {
             Dictionary<JobStatus, string> list = new Dictionary<JobStatus, string>();
-            list.Add(JobStatus.None, MyRes.Get("JobStatus_None"));
-            list.Add(JobStatus.EnablingAnalytics, MyRes.Get("JobStatus_EnablingAnalytics"));
-            list.Add(JobStatus.AnalyticsEnabled, MyRes.Get("JobStatus_AnalyticsEnabled"));
-            list.Add(JobStatus.PausingAnalytics, MyRes.Get("JobStatus_PausingAnalytics"));
-            list.Add(JobStatus.AnalyticsPaused, MyRes.Get("JobStatus_AnalyticsPaused"));
-            list.Add(JobStatus.ResumingAnalytics, MyRes.Get("JobStatus_ResumingAnalytics"));
-            list.Add(JobStatus.DisablingAnalytics, MyRes.Get("JobStatus_DisablingAnalytics"));
-            list.Add(JobStatus.AnalyticsDisabled, MyRes.Get("JobStatus_AnalyticsDisabled"));
-            list.Add(JobStatus.DisableAnalyticsFailed, MyRes.Get("JobStatus_DisableAnalyticsFailed"));
-            list.Add(JobStatus.AnalyticsInitialized, MyRes.Get("JobStatus_AnalyticsIntialized"));
+            list.Add(JobStatus.None, MiddleTierRes.Get("JobStatus_None"));
+            list.Add(JobStatus.EnablingAnalytics, MiddleTierRes.Get("JobStatus_EnablingAnalytics"));
+            list.Add(JobStatus.AnalyticsEnabled, MiddleTierRes.Get("JobStatus_AnalyticsEnabled"));
+            list.Add(JobStatus.PausingAnalytics, MiddleTierRes.Get("JobStatus_PausingAnalytics"));
+            list.Add(JobStatus.AnalyticsPaused, MiddleTierRes.Get("JobStatus_AnalyticsPaused"));
+            list.Add(JobStatus.ResumingAnalytics, MiddleTierRes.Get("JobStatus_ResumingAnalytics"));
+            list.Add(JobStatus.DisablingAnalytics, MiddleTierRes.Get("JobStatus_DisablingAnalytics"));
+            list.Add(JobStatus.AnalyticsDisabled, MiddleTierRes.Get("JobStatus_AnalyticsDisabled"));
+            list.Add(JobStatus.DisableAnalyticsFailed, MiddleTierRes.Get("JobStatus_DisableAnalyticsFailed"));
+            list.Add(JobStatus.AnalyticsIntialized, MiddleTierRes.Get("JobStatus_AnalyticsIntialized"));
             return list;
         }
 
@@ -945,8 +943,8 @@ namespace Accelerator.Client.MiddleTierAccess
             // Checks open and closed non-exception cases in the cache, excluding deleted ones. A
             // case that is not cached is not counted.
             CaseCollection caseCollection = CaseService.GetCasesSummary(
-                CaseRole.EndUser, FolderType.Cases,
-                true, false, CaseTypeFilter.Cases);
+                CaseRole.Any, FolderType.NotFolder,
+                true, false, CaseTypeFilter.CaseDepartments);
 
             foreach (CaseEntity e in caseCollection)
             {
@@ -961,7 +959,7 @@ namespace Accelerator.Client.MiddleTierAccess
             // Unlike IsPrincipalCaseOwner, this uses CaseTypeFilter.All, so exception cases are
             // listed too.
             CaseCollection caseCollection = CaseService.GetCasesSummary(
-                CaseRole.EndUser, FolderType.Cases, true, false, CaseTypeFilter.All);
+                CaseRole.Any, FolderType.NotFolder, true, false, CaseTypeFilter.All);
             StringBuilder Sb = new StringBuilder();
             foreach (CaseEntity e in caseCollection)
             {

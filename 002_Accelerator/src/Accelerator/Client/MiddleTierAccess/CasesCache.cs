@@ -185,13 +185,13 @@ namespace Accelerator.Client.MiddleTierAccess
             {
                 bool checkForUSN = true;
                 bool changesOnly = true;
-                CaseCollection cases = CaseService.GetCasesFromServer(CaseRole.Owner, FolderType.Normal, checkForUSN, changesOnly, m_usnCases, out m_usnCases, m_usnDeletedCases, out m_usnDeletedCases);
+                CaseCollection cases = CaseService.GetCasesFromServer(CaseRole.Any, FolderType.NotFolder, checkForUSN, changesOnly, m_usnCases, out m_usnCases, m_usnDeletedCases, out m_usnDeletedCases);
                 // Folder queries filter by sequence number only after a first fetch; before that
                 // they ask for everything.
                 checkForUSN = m_usnFolders > -1;
-                CaseCollection folders = CaseService.GetCasesFromServer(CaseRole.Owner, FolderType.SearchFolder, checkForUSN, changesOnly, m_usnFolders, out m_usnFolders, m_usnDeletedFolders, out m_usnDeletedFolders);
+                CaseCollection folders = CaseService.GetCasesFromServer(CaseRole.Any, FolderType.Folder, checkForUSN, changesOnly, m_usnFolders, out m_usnFolders, m_usnDeletedFolders, out m_usnDeletedFolders);
                 checkForUSN = m_usnHiddenFolders > -1;
-                CaseCollection hiddenFolders = CaseService.GetCasesFromServer(CaseRole.Owner, FolderType.ObservationFolder, checkForUSN, changesOnly, m_usnHiddenFolders, out m_usnHiddenFolders, m_usnDeletedHiddenFolders, out m_usnDeletedHiddenFolders);
+                CaseCollection hiddenFolders = CaseService.GetCasesFromServer(CaseRole.Any, FolderType.HiddenFolder, checkForUSN, changesOnly, m_usnHiddenFolders, out m_usnHiddenFolders, m_usnDeletedHiddenFolders, out m_usnDeletedHiddenFolders);
                
                 // Only additions and updates are applied here; deletions reported through the
                 // deleted-sequence numbers are not removed from the cache in this method.
