@@ -2424,6 +2424,99 @@ namespace ALRIDEX.Accelerator.Security
 			return filter.ToString();
 		}
 		private static event EventHandler Refreshed;
+		#region | Checks for the user's own grants |
+
+		/// <summary>
+		/// The case checks for the user's own grants (no proxy); the checks without a case ask
+		/// whether the user has the permission in any case, through any proxy.
+		/// </summary>
+		public static bool CanAddHotwords(Int32 CaseID)
+		{
+			return CanAddHotwords(CaseID, -1);
+		}
+		public static bool CanAddMonitoredEmployees(Int32 CaseID)
+		{
+			return CanAddMonitoredEmployees(CaseID, -1);
+		}
+		public static bool CanAssignPercentageReviewRequirement(Int32 CaseID)
+		{
+			return CanAssignPercentageReviewRequirement(CaseID, -1);
+		}
+		public static bool CanAssignWork(Int32 CaseID)
+		{
+			return CanAssignWork(CaseID, -1);
+		}
+		public static bool CanEscalateMessages(Int32 CaseID)
+		{
+			return CanEscalateMessages(CaseID, -1);
+		}
+		public static bool CanExportEscalations(Int32 CaseID)
+		{
+			return CanExportEscalations(CaseID, -1);
+		}
+		public static bool CanGrantUsersAccess(Int32 CaseID)
+		{
+			return CanGrantUsersAccess(CaseID, -1);
+		}
+		public static bool CanManageAnalytics(Int32 CaseID)
+		{
+			return CanManageAnalytics(CaseID, -1);
+		}
+		public static bool CanManageAutomaticCategorization(Int32 CaseID)
+		{
+			return CanManageAutomaticCategorization(CaseID, -1);
+		}
+		public static bool CanManageException(Int32 CaseID)
+		{
+			return CanManageException(CaseID, -1);
+		}
+		public static bool CanManageMarks(Int32 CaseID)
+		{
+			return CanManageMarks(CaseID, -1);
+		}
+		public static bool CanModifyAndDeleteHotwords(Int32 CaseID)
+		{
+			return CanModifyAndDeleteHotwords(CaseID, -1);
+		}
+		public static bool CanProduceMessages(Int32 CaseID)
+		{
+			return CanProduceMessages(CaseID, -1);
+		}
+		public static bool CanReviewEscalations(Int32 CaseID)
+		{
+			return CanReviewEscalations(CaseID, -1);
+		}
+		public static bool CanReviewMessages(Int32 CaseID)
+		{
+			return CanReviewMessages(CaseID, -1);
+		}
+		public static bool CanSearchCapture(Int32 CaseID)
+		{
+			return CanSearchCapture(CaseID, -1);
+		}
+		public static bool CanShowReviewersOnHomePage(Int32 CaseID)
+		{
+			return CanShowReviewersOnHomePage(CaseID, -1);
+		}
+		public static bool CanViewReports(Int32 CaseID)
+		{
+			return CanViewReports(CaseID, -1);
+		}
+		public static bool CanAddMonitoredEmployees()
+		{
+			return CanAddMonitoredEmployees(AnyCase, AnyProxyOrMe);
+		}
+		public static bool CanAssignPercentageReviewRequirement()
+		{
+			return CanAssignPercentageReviewRequirement(AnyCase, AnyProxyOrMe);
+		}
+		public static bool CanManageException()
+		{
+			return CanManageException(AnyCase, AnyProxyOrMe);
+		}
+
+		#endregion
+
 		#region | Interface IEventSubscription<EventHandler> |
 		void IEventSubscription<EventHandler>.Subscribe(EventHandler handler)
 		{

@@ -100,10 +100,10 @@ namespace Accelerator.Client.MiddleTierAccess
             {
                 IRBO_Configuration configInterface = RBOClientInstance.GetRBO<IRBO_Configuration>("Configuration");
                 // The filter always ends up with a Type clause, so the IsNullOrEmpty check below
-                // always adds " AND ". For example, type All with filter "Name LIKE 'A%'" gives
+                // always adds " AND ". For example, type Undefined with filter "Name LIKE 'A%'" gives
                 // "Type IN (50,51) AND  (Name LIKE 'A%')".
                 string expression = "";
-                if (type != CustomerType.All)
+                if (type != CustomerType.Undefined)
                 {
                     // The enum is cast to its integer value because the Type column is compared
                     // numerically in the DataTable filter.

@@ -542,20 +542,20 @@ namespace Accelerator.Client.MiddleTierAccess
 							// Departments under the exceptions folder or the data access
 							// departments folder are not ordinary hierarchy nodes, so they can be
 							// neither a move target nor a moved item.
-							if (pointedNode.Parent.NodeType == NodeObjectType.ExceptionsFolder || pointedNode.Parent.NodeType == NodeObjectType.AcceleratorDataAccessDepartmentsFolder)
+							if (pointedNode.Parent.NodeType == NodeObjectType.ExceptionsContainer || pointedNode.Parent.NodeType == NodeObjectType.UnreviewedDeptContainer)
 							{
 								return false;
 							}
-							if (draggedNode.Parent.NodeType == NodeObjectType.ExceptionsFolder || draggedNode.Parent.NodeType == NodeObjectType.AcceleratorDataAccessDepartmentsFolder)
+							if (draggedNode.Parent.NodeType == NodeObjectType.ExceptionsContainer || draggedNode.Parent.NodeType == NodeObjectType.UnreviewedDeptContainer)
 							{
 								return false;
 							}
                             return true;
 
-                        case NodeObjectType.MonitoredEmployeesFolder:
+                        case NodeObjectType.DepartmentUser:
                         case NodeObjectType.MonitoredEmployee:
-                        case NodeObjectType.Group:
-                        case NodeObjectType.GroupMember:
+                        case NodeObjectType.MonitoredGroup:
+                        case NodeObjectType.DepartmentUserGroup:
                         case NodeObjectType.Reviewer:
                         case NodeObjectType.Supervisor:
                             // Here a department is dropped onto a person or group area. Permission
@@ -573,15 +573,15 @@ namespace Accelerator.Client.MiddleTierAccess
 
                             return true;
 
-                        case NodeObjectType.ReviewedDepartments:
-                        case NodeObjectType.SupervisedDepartments:
+                        case NodeObjectType.ReviewersContainer:
+                        case NodeObjectType.SupervisorsContainer:
                             if (!PermissionsBase.CanGrantUsersAccess(draggedNode.NodeID))
                             {
                                 return false;
                             }
 
                             // if already exists don't add
-                            if (pointedNode.FindNode(NodeObjectType.Department, draggedNode.NodeID) != null)
+                            if (pointedNode.FindNode(NodeObjectType.Department, draggedNode.NodeID, true) != null)
                             {
                                 return false;
                             }
@@ -597,15 +597,15 @@ namespace Accelerator.Client.MiddleTierAccess
                             return false;
                     }
 
-                case NodeObjectType.Exception:
-                case NodeObjectType.ExceptionMonitoredEntity:
+                case NodeObjectType.ExceptionDepartment:
+                case NodeObjectType.MonitoredException:
                     switch (pointedNode.NodeType)
                     {
                         case NodeObjectType.Department:
-                            // Only ExceptionMonitoredEntity may be dropped on a department. A
-                            // whole Exception node is rejected even though it shares this case
+                            // Only MonitoredException may be dropped on a department. A
+                            // whole ExceptionDepartment node is rejected even though it shares this case
                             // block.
-                            if (draggedNode.NodeType == NodeObjectType.Exception)
+                            if (draggedNode.NodeType == NodeObjectType.ExceptionDepartment)
                             {
                                 return false;
                             }
@@ -615,14 +615,14 @@ namespace Accelerator.Client.MiddleTierAccess
                                 return false;
                             }
 
-                            if (pointedNode.FindNode(NodeObjectType.Exception, draggedNode.ExceptionCaseID) != null)
+                            if (pointedNode.FindNode(NodeObjectType.ExceptionDepartment, draggedNode.ExceptionCaseID, true) != null)
                             {
                                 return false;
                             }
 
                             return true;
 
-                        case NodeObjectType.CaseMonitoredEmployees:
+                        case NodeObjectType.ExceptionsList:
 							// Either permission is enough: managing exceptions in the parent
 							// department, or granting access on the exception case.
 							bool hasPermissionOnEmployees = PermissionsBase.CanManageException(draggedNode.ParentCaseDeptID);
@@ -634,7 +634,7 @@ namespace Accelerator.Client.MiddleTierAccess
                             }
 
                             // if already exists don't add
-                            if (pointedNode.FindNode(NodeObjectType.Exception, draggedNode.NodeID) != null)
+                            if (pointedNode.FindNode(NodeObjectType.ExceptionDepartment, draggedNode.NodeID, true) != null)
                             {
                                 return false;
                             }
@@ -664,10 +664,10 @@ namespace Accelerator.Client.MiddleTierAccess
                         // pointedNode as the prospective reviewer. For groups membership is asked
                         // of the server; for single users the IDs are compared directly.
                         case NodeObjectType.MonitoredEmployee:
-                        case NodeObjectType.Group:
+                        case NodeObjectType.MonitoredGroup:
                         case NodeObjectType.Reviewer:
                         case NodeObjectType.Supervisor:
-                        case NodeObjectType.Proxy:
+                        case NodeObjectType.Principal:
                         case NodeObjectType.Delegate:
 							bool hasDraggedPermissionOnException = PermissionsBase.CanManageException(draggedNode.ParentCaseDeptID);
 							bool hasDraggedPermissionOnOther = PermissionsBase.CanGrantUsersAccess(draggedNode.ExceptionCaseID);
@@ -699,17 +699,17 @@ namespace Accelerator.Client.MiddleTierAccess
                     }
 
                 case NodeObjectType.MonitoredEmployee:
-                case NodeObjectType.Group:
+                case NodeObjectType.MonitoredGroup:
                 case NodeObjectType.Reviewer:
                 case NodeObjectType.Supervisor:
-                case NodeObjectType.Proxy:
+                case NodeObjectType.Principal:
                 case NodeObjectType.Delegate:
                     switch (pointedNode.NodeType)
                     {
                         // The reverse drag, a person onto an exception, so the exception roles are
                         // swapped: permissions and segregation use pointedNode's case and
                         // department, and the user under check is draggedNode.
-                        case NodeObjectType.Exception:
+                        case NodeObjectType.ExceptionDepartment:
 							bool hasPointedPermissionOnException = PermissionsBase.CanManageException(pointedNode.ParentCaseDeptID);
 							bool hasPointedPermissionOnOther = PermissionsBase.CanGrantUsersAccess(pointedNode.ExceptionCaseID);
 
@@ -722,9 +722,9 @@ namespace Accelerator.Client.MiddleTierAccess
                             // duplicate check looks only in the matching role.
                             if (draggedNode.IsGroup)
                             {
-                                // This lookup uses PrincipalID, while the ExceptionMonitoredEntity
+                                // This lookup uses PrincipalID, while the MonitoredException
                                 // branch below looks up AddressOwnerTargetGroupID.
-                                if (pointedNode.FindNode(NodeObjectType.Supervisor, draggedNode.PrincipalID) != null)
+                                if (pointedNode.FindNode(NodeObjectType.Supervisor, draggedNode.PrincipalID, true) != null)
                                 {
                                     return false;
                                 }
@@ -736,7 +736,7 @@ namespace Accelerator.Client.MiddleTierAccess
                             }
                             else
                             {
-                                if (pointedNode.FindNode(NodeObjectType.Reviewer, draggedNode.PrincipalID) != null)
+                                if (pointedNode.FindNode(NodeObjectType.Reviewer, draggedNode.PrincipalID, true) != null)
                                 {
                                     return false;
                                 }
@@ -754,7 +754,7 @@ namespace Accelerator.Client.MiddleTierAccess
 
                             return true;
 
-                        case NodeObjectType.ExceptionMonitoredEntity:
+                        case NodeObjectType.MonitoredException:
 							bool hasDraggedPermissionOnException = PermissionsBase.CanManageException(pointedNode.ParentCaseDeptID);
 							bool hasDraggedPermissionOnOther = PermissionsBase.CanGrantUsersAccess(pointedNode.ExceptionCaseID);
 
@@ -765,7 +765,7 @@ namespace Accelerator.Client.MiddleTierAccess
 
                             if (draggedNode.IsGroup)
                             {
-                                if (pointedNode.FindNode(NodeObjectType.Supervisor, draggedNode.AddressOwnerTargetGroupID) != null)
+                                if (pointedNode.FindNode(NodeObjectType.Supervisor, draggedNode.AddressOwnerTargetGroupID, true) != null)
                                 {
                                     return false;
                                 }
@@ -777,7 +777,7 @@ namespace Accelerator.Client.MiddleTierAccess
                             }
                             else
                             {
-                                if (pointedNode.FindNode(NodeObjectType.Reviewer, draggedNode.AddressOwnerTargetGroupID) != null)
+                                if (pointedNode.FindNode(NodeObjectType.Reviewer, draggedNode.AddressOwnerTargetGroupID, true) != null)
                                 {
                                     return false;
                                 }
@@ -795,7 +795,7 @@ namespace Accelerator.Client.MiddleTierAccess
                             
                             return true;
                       
-                        case NodeObjectType.Delegates:
+                        case NodeObjectType.HasTheseDelegatesList:
                             if (!PermissionsBase.CanManageDelegates())
                             {
                                 return false;
@@ -808,14 +808,14 @@ namespace Accelerator.Client.MiddleTierAccess
                                 return false;
                             }
 
-                            if (pointedNode.FindNode(NodeObjectType.DelegateReviewer, draggedNode.NodeID) != null)
+                            if (pointedNode.FindNode(NodeObjectType.Delegate, draggedNode.NodeID, true) != null)
                             {
                                 return false;
                             }
 
                             return true;
 
-                        case NodeObjectType.Proxies:
+                        case NodeObjectType.DelegateOfList:
                             if (!PermissionsBase.CanManageDelegates())
                             {
                                 return false;
@@ -826,7 +826,7 @@ namespace Accelerator.Client.MiddleTierAccess
                                 return false;
                             }
 
-                            if (pointedNode.FindNode(NodeObjectType.ProxyReviewer, draggedNode.NodeID) != null)
+                            if (pointedNode.FindNode(NodeObjectType.Principal, draggedNode.NodeID, true) != null)
                             {
                                 return false;
                             }
@@ -841,27 +841,27 @@ namespace Accelerator.Client.MiddleTierAccess
 
                             // A group already listed as either a group or a group member of the
                             // department is not added again. For single users this is checked
-                            // under MonitoredEmployee and MonitoredEmployeesFolder.
+                            // under MonitoredEmployee and DepartmentUser.
                             if (draggedNode.IsGroup)
                             {
-                                if (pointedNode.FindNode(NodeObjectType.Group, draggedNode.NodeID) != null)
+                                if (pointedNode.FindNode(NodeObjectType.MonitoredGroup, draggedNode.NodeID, true) != null)
                                 {
                                     return false;
                                 }
 
-                                if (pointedNode.FindNode(NodeObjectType.GroupMember, draggedNode.NodeID) != null)
+                                if (pointedNode.FindNode(NodeObjectType.DepartmentUserGroup, draggedNode.NodeID, true) != null)
                                 {
                                     return false;
                                 }
                             }
                             else
                             {
-                                if (pointedNode.FindNode(NodeObjectType.MonitoredEmployee, draggedNode.NodeID) != null)
+                                if (pointedNode.FindNode(NodeObjectType.MonitoredEmployee, draggedNode.NodeID, true) != null)
                                 {
                                     return false;
                                 }
 
-                                if (pointedNode.FindNode(NodeObjectType.MonitoredEmployeesFolder, draggedNode.NodeID) != null)
+                                if (pointedNode.FindNode(NodeObjectType.DepartmentUser, draggedNode.NodeID, true) != null)
                                 {
                                     return false;
                                 }
@@ -881,8 +881,8 @@ namespace Accelerator.Client.MiddleTierAccess
                 // The whole reviewers or supervisors collection of an exception can be copied to
                 // another department, but not back onto the department the exception already
                 // belongs to.
-                case NodeObjectType.Reviewers:
-                case NodeObjectType.Supervisors:
+                case NodeObjectType.ReviewersContainer:
+                case NodeObjectType.SupervisorsContainer:
                     switch (pointedNode.NodeType)
                     {
                         case NodeObjectType.Department:
@@ -907,13 +907,13 @@ namespace Accelerator.Client.MiddleTierAccess
         }
 
         /// <summary>
-        /// Returns true when the segregation rule is off: the customer type is not GOTranslate, the
+        /// Returns true when the segregation rule is off: the customer type is not Compliance, the
         /// config flag is off, or the user can manage department users. When it is on, the user or
         /// group must already be a department user of deptID.
         /// </summary>
         private static bool CheckChineseWallDUMembership(int deptID, Node userNode)
         {
-			if (AccApplication.Current.AppContext.CustomerType == CustomerType.GOTranslate && AppConfig.EnableChineseWallDeptUsers && !PermissionsBase.CanManageDepartmentUsers())
+			if (AccApplication.Current.AppContext.CustomerType == CustomerType.Compliance && AppConfig.EnableChineseWallDeptUsers && !PermissionsBase.CanManageDepartmentUsers())
             {
                 // The membership list is cached on the node after the first fetch, so later
                 // drag-over checks for the same node make no further remote call.

@@ -66,22 +66,22 @@ namespace Accelerator.Client.MiddleTierAccess
 
                 ObservableCollection<RuleEntity> filteredMarkingRules = null;
 
-                // Marking and Unlinked share one filter that keeps both kinds, so asking for
+                // MarkOnly and MarkTag share one filter that keeps both kinds, so asking for
                 // either returns rules of both types. A value not listed here returns null while
                 // isSuccessful is still true.
                 switch (ruleType)
                 {
-                    case RuleType.Marking:
-                    case RuleType.Unlinked:
+                    case RuleType.MarkOnly:
+                    case RuleType.MarkTag:
                         filteredMarkingRules = FilterMarkingRules(allRules);
                         break;
 
-                    case RuleType.Tagging:
+                    case RuleType.TagOnly:
                         filteredMarkingRules = FilterTaggingRules(allRules);
                         break;
 
-                    case RuleType.All:
-                        // Only the All case checks for null; the filters throw on a null array,
+                    case RuleType.Unspecified:
+                        // Only the Unspecified case checks for null; the filters throw on a null array,
                         // and that failure is reported through the catch.
                         if (allRules == null)
                             filteredMarkingRules = new ObservableCollection<RuleEntity>();
@@ -167,13 +167,13 @@ namespace Accelerator.Client.MiddleTierAccess
 
                     foreach (RuleAttributeEntity attribute in allRulesBuilderAttributes)
                     {
-                        attribute.DisplayName = MyRes.Get(attribute.DisplayNameResourceId);
+                        attribute.DisplayName = MiddleTierRes.Get(attribute.DisplayNameResourceId);
                         // GroupName holds a resource id on the way in and is replaced by its
                         // localized text. An empty name is left alone. A null name also passes
                         // this check and is sent to MyRes.Get.
                         if (attribute.GroupName != string.Empty)
                         {
-                            attribute.GroupName = MyRes.Get(attribute.GroupName);
+                            attribute.GroupName = MiddleTierRes.Get(attribute.GroupName);
                         }                        
                         // Each attribute gets its own new arrays of operands and stemming options,
                         // so editing one attribute's list does not change another's.
@@ -187,12 +187,12 @@ namespace Accelerator.Client.MiddleTierAccess
                             {
                                 if (!string.IsNullOrEmpty(operatorEntity.DisplayNameResourceId))
                                 {
-                                    operatorEntity.DisplayName = MyRes.Get(operatorEntity.DisplayNameResourceId);
+                                    operatorEntity.DisplayName = MiddleTierRes.Get(operatorEntity.DisplayNameResourceId);
                                 }
 
                                 if (!string.IsNullOrEmpty(operatorEntity.NoteResourceID))
                                 {
-                                    operatorEntity.Note = MyRes.Get(operatorEntity.NoteResourceID);
+                                    operatorEntity.Note = MiddleTierRes.Get(operatorEntity.NoteResourceID);
                                 }
                             }
                         }
@@ -204,7 +204,7 @@ namespace Accelerator.Client.MiddleTierAccess
                             {
                                 if (!string.IsNullOrEmpty(valueEntity.DisplayNameResourceId))
                                 {
-                                    valueEntity.DisplayName = MyRes.Get(valueEntity.DisplayNameResourceId);
+                                    valueEntity.DisplayName = MiddleTierRes.Get(valueEntity.DisplayNameResourceId);
                                 }
                             }
                         }
@@ -241,10 +241,10 @@ namespace Accelerator.Client.MiddleTierAccess
 
                     foreach (RuleAttributeEntity attribute in allRulesBuilderAttributes)
                     {
-                        attribute.DisplayName = MyRes.Get(attribute.DisplayNameResourceId);
+                        attribute.DisplayName = MiddleTierRes.Get(attribute.DisplayNameResourceId);
                         if (attribute.GroupName != string.Empty)
                         {
-                            attribute.GroupName = MyRes.Get(attribute.GroupName);
+                            attribute.GroupName = MiddleTierRes.Get(attribute.GroupName);
                         }                        
                         attribute.Operands = GetOperands();
 
@@ -256,12 +256,12 @@ namespace Accelerator.Client.MiddleTierAccess
                             {
                                 if (!string.IsNullOrEmpty(operatorEntity.DisplayNameResourceId))
                                 {
-                                    operatorEntity.DisplayName = MyRes.Get(operatorEntity.DisplayNameResourceId);
+                                    operatorEntity.DisplayName = MiddleTierRes.Get(operatorEntity.DisplayNameResourceId);
                                 }
 
                                 if (!string.IsNullOrEmpty(operatorEntity.NoteResourceID))
                                 {
-                                    operatorEntity.Note = MyRes.Get(operatorEntity.NoteResourceID);
+                                    operatorEntity.Note = MiddleTierRes.Get(operatorEntity.NoteResourceID);
                                 }
                             }
                         }
@@ -272,7 +272,7 @@ namespace Accelerator.Client.MiddleTierAccess
                             {
                                 if (!string.IsNullOrEmpty(valueEntity.DisplayNameResourceId))
                                 {
-                                    valueEntity.DisplayName = MyRes.Get(valueEntity.DisplayNameResourceId);
+                                    valueEntity.DisplayName = MiddleTierRes.Get(valueEntity.DisplayNameResourceId);
                                 }
                             }
                         }
@@ -317,7 +317,7 @@ namespace Accelerator.Client.MiddleTierAccess
             foreach (MarkingEntity entity in marks)
             {
                 // Only the first Unmarked entry is removed; the loop stops there.
-                if ((int)entity.StatusID == (int)MarkStatusType.UnMarked)
+                if ((int)entity.StatusID == (int)ALRIDEX.Accelerator.Marking.EnumMarkStatus.UnReviewed)
                 {
                     unmarkedEntity = entity;
                     break;
@@ -338,10 +338,10 @@ namespace Accelerator.Client.MiddleTierAccess
 
             //get the Marking Groups: System, AlwaysCopy and Custom groups
             ObservableCollection<MarkingBaseEntity> markGroups = MarkingService.GetMarkingGroupsWithSystemGroups(
-                caseId, MarkingTypeEnum.MultiMarkTag, false);
+                caseId, MarkingTypeEnum.MultiSelectionGroup, false);
             //get the Marking Groups: System, AlwaysCopy and Custom groups
             ObservableCollection<MarkingBaseEntity> multiMarkKeywords = MarkingService.GetMarkingGroupsWithSystemGroups(
-                caseId, MarkingTypeEnum.MultiMarkKeyword, false);
+                caseId, MarkingTypeEnum.MultiValueTag, false);
 
             MarkingGroupHelper markingGroupItem;
             List<MarkingHelperEntity> markings;
@@ -382,7 +382,7 @@ namespace Accelerator.Client.MiddleTierAccess
                     markingHelper.Group = markingGroup;
                     // Keywords outside the MultiMarkKeyword group are remembered, so the same
                     // marks can be dropped from that group below.
-                    if (markingHelper.Group.GroupType != MarkingGroupTypeEnum.MultiMarkKeyword)
+                    if (markingHelper.Group.Type != MarkingTypeEnum.MultiValueTag)
                     {
                         markKeywordsIncluded.Add(markingHelper.Mark);
                     }
@@ -394,7 +394,7 @@ namespace Accelerator.Client.MiddleTierAccess
 
                 // Only the first MultiMarkKeyword group is pruned; any later group of that type
                 // keeps all of its marks.
-                if ((markingGroup.GroupType == MarkingGroupTypeEnum.MultiMarkKeyword) && (multiMarkKeywordGroupHelper == null))
+                if ((markingGroup.Type == MarkingTypeEnum.MultiValueTag) && (multiMarkKeywordGroupHelper == null))
                 {
                     // Taken right after the Add, so the last item is the helper just built for
                     // this group.
@@ -512,7 +512,7 @@ namespace Accelerator.Client.MiddleTierAccess
             // failure.
             foreach (RuleEntity rule in allRules)
             {
-                if (rule.RuleType == RuleType.Marking || rule.RuleType == RuleType.Unlinked)
+                if (rule.RuleType == RuleType.MarkOnly || rule.RuleType == RuleType.MarkTag)
                 {
                     filteredRules.Add(rule);
                 }
@@ -531,7 +531,7 @@ namespace Accelerator.Client.MiddleTierAccess
 
             foreach (RuleEntity rule in allRules)
             {
-                if (rule.RuleType == RuleType.Tagging)
+                if (rule.RuleType == RuleType.TagOnly)
                 {
                     filteredRules.Add(rule);
                 }
@@ -675,17 +675,17 @@ namespace Accelerator.Client.MiddleTierAccess
             {
                 case INTEGER_DATATYPE:
                     column = new Column();
-                    column.Type = ColumnType.Integer;
+                    column.Type = ColumnType.Numeric;
                     break;
 
                 case STRING_DATATYPE:
                     column = new Column();
-                    column.Type = ColumnType.String;
+                    column.Type = ColumnType.SimpleString;
                     break;
                     
                 case DATE_DATATYPE:
                     column = new Column();
-                    column.Type = ColumnType.DateTime;
+                    column.Type = ColumnType.Date;
                     break;
 
                 case CUSTOM_TYPE:
@@ -700,14 +700,14 @@ namespace Accelerator.Client.MiddleTierAccess
 
                 case MARK_TYPE:
                     column = new Column();
-                    column.Type = ColumnType.Mark;
+                    column.Type = ColumnType.Marking;
                     break;
 
                 // Each inner column is built recursively, then its language-detection and stemming
                 // flags are taken from the outer attribute, overriding its own.
                 case MULTICUSTODIAN_TYPE:
                     column = new Column();
-                    column.Type = ColumnType.MultiCustodianColumn;
+                    column.Type = ColumnType.MultiCustodian;
                     List<Column> cols = new List<Column>();
                     foreach (RuleAttributeEntity innerAttribute in attribute.InnerAttributes)
                     {
@@ -722,7 +722,7 @@ namespace Accelerator.Client.MiddleTierAccess
 
                 case MULTICOLUMN_TYPE:
                     column = new Column();
-                    column.Type = ColumnType.MultiColumn;
+                    column.Type = ColumnType.Multi;
                     break;
 
                 case CUSTODIAN_TYPE:
@@ -805,11 +805,11 @@ namespace Accelerator.Client.MiddleTierAccess
             Operand and = new Operand();
             // InternalName values "And" and "Or" are what the parser sees; only the display names
             // are localized.
-            and.DisplayName = MyRes.Get("and_resid");
+            and.DisplayName = MiddleTierRes.Get("and_resid");
             and.InternalName = "And";
 
             Operand or = new Operand();
-            or.DisplayName = MyRes.Get("or_resid");
+            or.DisplayName = MiddleTierRes.Get("or_resid");
             or.InternalName = "Or";
 
             operands.Add(and);
@@ -822,8 +822,8 @@ namespace Accelerator.Client.MiddleTierAccess
         {
             List<ConditionStemmingOption> options = new List<ConditionStemmingOption>();
             // Off comes before On, so the first option means stemming is disabled.
-            ConditionStemmingOption stemmingOff = new ConditionStemmingOption(MyRes.Get("stemmingoff_resid"), false);
-            ConditionStemmingOption stemmingOn = new ConditionStemmingOption(MyRes.Get("stemmingon_resid"), true);
+            ConditionStemmingOption stemmingOff = new ConditionStemmingOption(MiddleTierRes.Get("stemmingoff_resid"), false);
+            ConditionStemmingOption stemmingOn = new ConditionStemmingOption(MiddleTierRes.Get("stemmingon_resid"), true);
 
             options.Add(stemmingOff);
             options.Add(stemmingOn);

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Data;
 
+using Accelerator.Client.Common;
 using ALRIDEX.Accelerator.Search;
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.AddressManager;
@@ -70,25 +71,25 @@ namespace Accelerator.Client.MiddleTierAccess
         {
             string statusText = statusTextFromDatabase;
 
-            // Only the PossibleError and MajorError flags of this flags enum matter here. Either
+            // Only the ArchivesCopied and ArchivesMoved flags of this flags enum matter here. Either
             // one on its own is enough.
-            bool extendedStatusWarning = (extendedStatus & SearchExtendedStatus.PossibleError) == SearchExtendedStatus.PossibleError ||
-                (extendedStatus & SearchExtendedStatus.MajorError) == SearchExtendedStatus.MajorError;
+            bool extendedStatusWarning = (extendedStatus & SearchExtendedStatus.ArchivesCopied) == SearchExtendedStatus.ArchivesCopied ||
+                (extendedStatus & SearchExtendedStatus.ArchivesMoved) == SearchExtendedStatus.ArchivesMoved;
             if (extendedStatusWarning)
             {
-                // The warning format is applied only to Finished, FinishedWithWarnings and
-                // Waiting. Any other status returns the database text unchanged, even when an
+                // The warning format is applied only to Accepted, PendingWithError and
+                // Pending. Any other status returns the database text unchanged, even when an
                 // error flag is set.
                 switch (searchStatus)
                 {
-                    case SearchStatus.Finished:
-                    case SearchStatus.FinishedWithWarnings:
+                    case SearchStatus.Accepted:
+                    case SearchStatus.PendingWithError:
 
-                    case SearchStatus.Waiting:
+                    case SearchStatus.Pending:
 
                         // The database text is inserted into a localized format string, so the
                         // resource text must contain the {0} placeholder.
-                        statusText = string.Format(MyRes.Get("Search_ExtendedStatusWarningTextFormat"), statusText);
+                        statusText = string.Format(MiddleTierRes.Get("Search_ExtendedStatusWarningTextFormat"), statusText);
                         break;
                 }
 
@@ -453,7 +454,7 @@ namespace Accelerator.Client.MiddleTierAccess
                     // Only folder type 332 triggers a refresh of the cached case data after the
                     // search is created. The refresh runs after CreateSearch returns, so a failed
                     // create skips it.
-                    if (criteria.FolderType == (FolderType)332)
+                    if (criteria.FolderType == (ALRIDEX.Accelerator.Case.FolderType)332)
                     {
                         CaseService.UpdateCache();
                     }
@@ -513,7 +514,7 @@ namespace Accelerator.Client.MiddleTierAccess
 
                     // The search templates are stored as local time; if the template holds just the
                     // default min/max dates, replace them with the SQL min/max dates.
-                    if (criteria.DateType == SearchDateType.LastModified &&
+                    if (criteria.DateType == SearchDateType.Absolute &&
                         CurrentTimeZoneConversion.IsMinDate(criteria.FromDate) &&
                         CurrentTimeZoneConversion.IsMinDate(criteria.ToDate))
                     {
@@ -819,7 +820,7 @@ namespace Accelerator.Client.MiddleTierAccess
                         // "[ALLDEPARTMENTS]". It is replaced with localized display text, so later
                         // comparisons against that literal will not match these rows.
                         if (row.Name == "[ALLDEPARTMENTS]")
-                            row.Name = MyRes.Get("AllDepartments_DisplayName");
+                            row.Name = MiddleTierRes.Get("AllDepartments_DisplayName");
                     }
                     return authRecipients;
                 }
@@ -903,7 +904,7 @@ namespace Accelerator.Client.MiddleTierAccess
 
         /// <summary>
         /// Turns the filter's relative date choice into an absolute local range, then converts both
-        /// ends to UTC before the filter goes to the server. Every filter type except HistoricData
+        /// ends to UTC before the filter goes to the server. Every filter type except NotSpecified
         /// overwrites FromDate and ToDate, so any dates the caller set are lost. Values with no
         /// case here keep the full SQL min/max range. The filter must not be null.
         /// </summary>
@@ -934,26 +935,26 @@ namespace Accelerator.Client.MiddleTierAccess
 
                 // A fixed seven days back from midnight today, plus all of today. On the 10th this
                 // covers the 3rd 00:00 to the 10th 23:59.
-                case SearchDateRelativeType.PastDays:
+                case SearchDateRelativeType.Last7Days:
                     fromDate = today.AddDays(-7);
                     toDate = midnightTonight;
                     break;
 
-                case SearchDateRelativeType.PastFortnight:
+                case SearchDateRelativeType.Last14Days:
                     fromDate = today.AddDays(-14);
                     toDate = midnightTonight;
                     break;
 
                 // A fixed 28 days rather than a calendar month, so the window is the same length
                 // in every month.
-                case SearchDateRelativeType.PastMonth:
+                case SearchDateRelativeType.Last28Days:
                     fromDate = today.AddDays(-28);
                     toDate = midnightTonight;
                     break;
 
                 // This returns before the UTC conversion below, so the filter's own FromDate and
                 // ToDate go to the server unchanged.
-                case SearchDateRelativeType.HistoricData:
+                case SearchDateRelativeType.NotSpecified:
                     return;
             }
 

@@ -133,8 +133,8 @@ namespace Accelerator.Client.MiddleTierAccess
             ObservableCollection<EscalationEntity> escalations = new ObservableCollection<EscalationEntity>();
             try
             {
-                // The role is fixed to Reviewer here, whatever the caller's own role is.
-                opds = itemRbo.GetEscalations(CaseRole.Reviewer, numDays, CaseList);
+                // The role is fixed to Review here, whatever the caller's own role is.
+                opds = itemRbo.GetEscalations(CaseRole.Review, numDays, CaseList);
                 // A null result from the server is still added, so the collection can hold one
                 // null element.
                 escalations.Add(opds);
@@ -153,7 +153,7 @@ namespace Accelerator.Client.MiddleTierAccess
         public static Principals GetDepartmentReviewers(int caseID)
         {
             //get the permission
-            int permission = ProductMapping.GetFrom(Privileges.LiafReview, false);
+            int permission = ProductMapping.GetFrom(Privileges.ReviewMessages, false);
             // Passes -1 as the second argument; unlike most methods here, this call has no
             // try/catch, so remote errors reach the caller unchanged.
             return caseRbo.GetUsersWithPermissionsInCase(caseID, -1,  permission);
@@ -173,9 +173,9 @@ namespace Accelerator.Client.MiddleTierAccess
             CustomerType CustType = MiddleTierAccessBase.CustomerType;
 
             bool exceptionFilter = false;
-            // The exception filter is only considered for BSAS customers with the home page
+            // The exception filter is only considered for Compliance customers with the home page
             // exception menu switched on; for everyone else every reviewer row is kept.
-            bool applyExceptionFilter = (CustType == CustomerType.BSAS)
+            bool applyExceptionFilter = (CustType == CustomerType.Compliance)
                 && AppConfig.ShowExceptionMenuOnHomePage;
             if (applyExceptionFilter)
             {
@@ -194,7 +194,7 @@ namespace Accelerator.Client.MiddleTierAccess
             {
                 // The true and false flags are passed as they stand; ds is used without a null
                 // check.
-                ReviewersSummaryDS ds = itemRbo.GetReviewersSummariesForCase(CaseRole.Reviewer, true, false, CaseID);
+                ReviewersSummaryDS ds = itemRbo.GetReviewersSummariesForCase(CaseRole.Review, true, false, CaseID);
                 foreach (ReviewersSummaryDS.ReviewersSummariesRow row in ds.ReviewersSummaries.Rows)
                 {
                     // Equivalent to: keep the row unless filtering is on and the row belongs to
@@ -213,7 +213,7 @@ namespace Accelerator.Client.MiddleTierAccess
                         entity.LastActivity = row.LastActivity;
                         entity.ID = Convert.ToInt32(row.CaseID);
                         entity.Name = row.Name;
-                        entity.ObjectType = ObjectType.Case;
+                        entity.ObjectType = ObjectType.Department;
                         entity.ReviewerID = Convert.ToInt32(row.ReviewerID);
                         entity.ItemsGreaterThanXDays = 0;
                         entity.CanReviewInDepartment = PermissionsBase.CanReviewMessages(entity.ID, -1);
