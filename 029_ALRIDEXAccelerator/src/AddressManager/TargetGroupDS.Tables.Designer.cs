@@ -915,6 +915,14 @@ namespace ALRIDEX.Accelerator.AddressManager {
                 if ((this.Table.ChildRelations["FK_TargetGroup_EmailAddress"] == null)) { return new EmailAddressRow[0]; }
                 return ((EmailAddressRow[])(base.GetChildRows(this.Table.ChildRelations["FK_TargetGroup_EmailAddress"])));
             }
+
+            public void SetTypeIDNull() { this[this.tableTargetGroup.TypeIDColumn] = global::System.Convert.DBNull; }
+
+            public void SetLDAP_BaseNull() { this[this.tableTargetGroup.LDAP_BaseColumn] = global::System.Convert.DBNull; }
+
+            public void SetLDAP_PathNull() { this[this.tableTargetGroup.LDAP_PathColumn] = global::System.Convert.DBNull; }
+
+            public void SetSyncErrorNull() { this[this.tableTargetGroup.SyncErrorColumn] = global::System.Convert.DBNull; }
         }
 
         public partial class TargetGroupInCaseRow : global::System.Data.DataRow {

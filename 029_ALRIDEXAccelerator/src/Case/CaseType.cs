@@ -3,7 +3,8 @@ namespace ALRIDEX.Accelerator.Case
     public enum CaseType
     {
         /// <summary>
-        /// Undefined is 0; system and user case types interleave within 100 to 106.
+        /// Undefined is 0; system and user case types interleave within 100 to 106. The address
+        /// manager's own case types follow from 107.
         /// </summary>
         Undefined = 0,
         SystemDiscoveryCase = 100,
@@ -12,6 +13,11 @@ namespace ALRIDEX.Accelerator.Case
         SystemComplianceCase = 103,
         SystemLiteDiscoveryCase = 104,
         LiteDiscovery = 105,
-        SystemCustodianManagerCase = 106
+        SystemCustodianManagerCase = 106,
+        CaseReview = 107,
+        DemoCase = 108,
+        EmailUpdates = 109,
+        TargetGroup = 110,
+        BrokerTargetGroup = 111
     }
 }

@@ -3,12 +3,17 @@ namespace ALRIDEX.Accelerator.Configuration
     public enum CustomerType
     {
         /// <summary>
-        /// Undefined is 0; the real customer types run from 50 to 53.
+        /// Undefined is 0; the real customer types run from 50 to 53. The types that only the
+        /// address manager checks for follow from 54.
         /// </summary>
         Undefined = 0,
         Compliance = 50,
         Discovery = 51,
         System = 52,
-        CustodianManager = 53
+        CustodianManager = 53,
+        Cyvotra = 54,
+        Global = 55,
+        Supervision = 56,
+        WallStreetDispute = 57
     }
 }
