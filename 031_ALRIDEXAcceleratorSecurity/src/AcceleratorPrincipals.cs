@@ -6,7 +6,7 @@ using System.DirectoryServices;
 using System.ComponentModel;
 
 using ALRIDEX.Accelerator.Common;
-using ALRIDEX.Accelerator.Messages.Resources;
+using EventMessageID = ALRIDEX.Accelerator.Messages.Resources.EventMessageID;
 
 namespace ALRIDEX.Accelerator.Security
 {

@@ -5,7 +5,7 @@ using System.DirectoryServices;
 
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Interfaces.TypedDatasets;
-using ALRIDEX.Accelerator.Messages.Resources;
+using EventMessageID = ALRIDEX.Accelerator.Messages.Resources.EventMessageID;
 
 namespace ALRIDEX.Accelerator.Security
 {
