@@ -8,7 +8,7 @@ using System.Threading;
 using ALRIDEX.Accelerator.Application;
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Interfaces;
-using ALRIDEX.Accelerator.Messages.Resources;
+using EventMessageID = ALRIDEX.Accelerator.Messages.Resources.EventMessageID;
 
 namespace ALRIDEX.Accelerator.AddressManager
 {
@@ -417,12 +417,12 @@ namespace ALRIDEX.Accelerator.AddressManager
 					cmd.Parameters.Add( new SqlParameter("@CustodianIDs", CustodianIDxml));
 					// Each option is masked to a single flag, so the procedure gets that flag's
 					// value when it is selected and zero when it is not. For example,
-					// Email|DisplayName masked with Email gives Email, and masked with DisplayName
-					// gives DisplayName.
-					cmd.Parameters.Add( new SqlParameter("@IncludeCustodianEmailAddresses", CustodianAddressOption & CustodianManagerAddressOption.Email ));
-					cmd.Parameters.Add( new SqlParameter("@IncludeCustodianDisplayames", CustodianAddressOption & CustodianManagerAddressOption.DisplayName ));
-					cmd.Parameters.Add( new SqlParameter("@IncludeCustodianDLEmailAddresses", CustodianGroupDistributionListOption & CustodianManagerAddressOption.Email ));
-					cmd.Parameters.Add( new SqlParameter("@IncludeCustodianDLDisplayames", CustodianGroupDistributionListOption & CustodianManagerAddressOption.DisplayName ));
+					// EmailAddresses|DisplayNames masked with EmailAddresses gives EmailAddresses,
+					// and masked with DisplayNames gives DisplayNames.
+					cmd.Parameters.Add( new SqlParameter("@IncludeCustodianEmailAddresses", CustodianAddressOption & CustodianManagerAddressOption.EmailAddresses ));
+					cmd.Parameters.Add( new SqlParameter("@IncludeCustodianDisplayames", CustodianAddressOption & CustodianManagerAddressOption.DisplayNames ));
+					cmd.Parameters.Add( new SqlParameter("@IncludeCustodianDLEmailAddresses", CustodianGroupDistributionListOption & CustodianManagerAddressOption.EmailAddresses ));
+					cmd.Parameters.Add( new SqlParameter("@IncludeCustodianDLDisplayames", CustodianGroupDistributionListOption & CustodianManagerAddressOption.DisplayNames ));
 					cmd.Parameters.Add( new SqlParameter("@IncludeDistributionListMembers", IncludeDistributionListMembers ));
 					// The reader is read to the end, one address per row. The reader is closed
 					// when the using block disposes the connection.

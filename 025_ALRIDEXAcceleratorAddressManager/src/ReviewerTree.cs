@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 using System.Configuration;
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Messages;
-using ALRIDEX.Accelerator.Messages.Resources;
+using EventMessageID = ALRIDEX.Accelerator.Messages.Resources.EventMessageID;
 using ALRIDEX.Accelerator.Security;
 
 namespace ALRIDEX.Accelerator.AddressManager 

@@ -8,8 +8,7 @@ using System.ComponentModel;
 using ALRIDEX.Accelerator.Case;
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Messages;
-using ALRIDEX.Accelerator.Messages.Resources;
-using ALRIDEX.Accelerator.Tracing;
+using EventMessageID = ALRIDEX.Accelerator.Messages.Resources.EventMessageID;
 using ALRIDEX.Accelerator.Configuration;
 
 
@@ -965,7 +964,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
 				if(TargetID != -1 && CaseID != -1) {
 					throw new ArgumentException("Specify either a target or a case ID");
 				}
-				if(aCaseType != CaseType.NoCaseSpecified && CaseID != -1) {
+				if(aCaseType != CaseType.Undefined && CaseID != -1) {
 					throw new ArgumentException("Specify either a case type or a case ID");
 				}
 				// Parameters left at their earlier value are not cleared. These adapters are
@@ -974,7 +973,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
 				if(TargetID != -1) {
 					aSqlDataAdapter.SelectCommand.Parameters["@AddressOwnerID"].Value = TargetID;
 				}
-				if(aCaseType != CaseType.NoCaseSpecified) {
+				if(aCaseType != CaseType.Undefined) {
 					aSqlDataAdapter.SelectCommand.Parameters["@CaseType"].Value = (int)aCaseType;
 				} 
 				else if(CaseID != -1) {
@@ -1020,7 +1019,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
 			Target_BaseDS targetBase = new Target_BaseDS();
 			try 
 			{
-				if(aCaseType != CaseType.NoCaseSpecified && CaseID != -1) 
+				if(aCaseType != CaseType.Undefined && CaseID != -1) 
 				{
 					throw new ArgumentException("Specify either a case type or a case ID");
 				}
@@ -1028,7 +1027,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
 				// -1 is sent explicitly as AddressOwnerID so the base select returns every target,
 				// filtered only by case type or case and by ActiveOnly.
 				sqlDataAdapterBaseTarget.SelectCommand.Parameters["@AddressOwnerID"].Value = -1;
-				if(aCaseType != CaseType.NoCaseSpecified) 
+				if(aCaseType != CaseType.Undefined) 
 					sqlDataAdapterBaseTarget.SelectCommand.Parameters["@CaseType"].Value = (int)aCaseType;
 				else if (CaseID != -1) 
 					sqlDataAdapterBaseTarget.SelectCommand.Parameters["@CaseID"].Value = CaseID;
@@ -1159,7 +1158,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
 		/// </summary> 
 		public TargetDS GetDS(int caseID) 
 		{
-			return GetDS(-1, CaseType.NoCaseSpecified, false, -1, caseID);
+			return GetDS(-1, CaseType.Undefined, false, -1, caseID);
 		}
 
 		/// <summary>
@@ -1175,12 +1174,12 @@ namespace ALRIDEX.Accelerator.AddressManager {
 				{
 					throw new ArgumentException("Specify either a target or a case ID");
 				}
-				if(aCaseType != CaseType.NoCaseSpecified && CaseIDForTargets != -1) 
+				if(aCaseType != CaseType.Undefined && CaseIDForTargets != -1) 
 				{
 					throw new ArgumentException("Specify either a case type or a case ID");
 				}
 				// Move saving and collection params around so they make logical sense
-				if(CaseIDForHistory != -1 || CaseIDForTargets != -1 ) aCaseType = CaseType.NoCaseSpecified;
+				if(CaseIDForHistory != -1 || CaseIDForTargets != -1 ) aCaseType = CaseType.Undefined;
 				if(TargetID != -1) 
 				{	
 					// Asking for a single target always turns on history loading, whatever the
@@ -1202,7 +1201,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
 					sqlDataAdapterGroupMembershipHistory.SelectCommand.Parameters["@AddressOwnerID"].Value = TargetID;
 				}
 
-				if(aCaseType != CaseType.NoCaseSpecified) 
+				if(aCaseType != CaseType.Undefined) 
 				{
 					sqlDataAdapterTarget.SelectCommand.Parameters["@CaseType"].Value = (int)aCaseType;
 					sqlDataAdapterEmailAddresses.SelectCommand.Parameters["@CaseType"].Value = (int)aCaseType;
@@ -1912,12 +1911,8 @@ namespace ALRIDEX.Accelerator.AddressManager {
 			string formattedAddr;
 			foreach (string addr in emailAddresses)
 			{
-				// string.Replace returns a new string, and the result is not assigned, so carriage
-				// returns and line feeds stay in the address. Only Trim below changes the value,
-				// which removes them only at the ends.
-				addr.Replace('\r', ' ');
-				addr.Replace('\n', ' ');
-				formattedAddr = addr.Trim();
+				// Carriage returns and line feeds become spaces, then the ends are trimmed.
+				formattedAddr = addr.Replace('\r', ' ').Replace('\n', ' ').Trim();
 				if (formattedAddr.Length > 0)
 				{
 					formattedColl.Add(formattedAddr);
@@ -2024,7 +2019,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
 				sqlConnection1.Open();
 				sqlEmployeeSyncCommand.Parameters["@ServerID"].Value = TasksModuleInfo.ServerID;
 				sqlEmployeeSyncCommand.Parameters["@CustomerID"].Value = TasksModuleInfo.CustomerID;
-				sqlEmployeeSyncCommand.Parameters["@JobTypeID"].Value = JobTypes.AutomaticEmployeeSync;
+				sqlEmployeeSyncCommand.Parameters["@JobTypeID"].Value = JobTypes.EmployeeSync;
 				sqlEmployeeSyncCommand.Parameters["@StatusID"].Value = statusID;
 				sqlEmployeeSyncCommand.Parameters["@ItemID"].Value = itemID;
 				sqlEmployeeSyncCommand.Parameters["@Message"].Value = message;

@@ -616,13 +616,13 @@ namespace ALRIDEX.Accelerator.AddressManager
             {
                 // -1 leaves @TargetGroupID as it already is on this instance's command. On a fresh
                 // instance the value is null, which SqlClient does not send, so the procedure's
-                // own default applies. CaseType.None at the next check works the same way for
+                // own default applies. CaseType.Undefined at the next check works the same way for
                 // @CaseType.
                 if (TargetGroupID != -1)
                 {
                     aSqlDataAdapter.SelectCommand.Parameters["@TargetGroupID"].Value = TargetGroupID;
                 }
-                if (aCaseType != CaseType.None)
+                if (aCaseType != CaseType.Undefined)
                 {
                     aSqlDataAdapter.SelectCommand.Parameters["@CaseType"].Value = (int)aCaseType;
                 }
@@ -860,7 +860,7 @@ namespace ALRIDEX.Accelerator.AddressManager
                     this.sqlDataAdapterRole.SelectCommand.Parameters["@TargetGroupID"].Value = TargetGroupID;
                 }
 
-                if (aCaseType != CaseType.None)
+                if (aCaseType != CaseType.Undefined)
                 {
                     this.sqlDataAdapterTargetGroupDetail.SelectCommand.Parameters["@CaseType"].Value = (int)aCaseType;
                     this.sqlDataAdapterTargetMembers.SelectCommand.Parameters["@CaseType"].Value = (int)aCaseType;
@@ -1035,13 +1035,13 @@ namespace ALRIDEX.Accelerator.AddressManager
                 this.sqlConnection1.Open();
                 this.sqlInsertBkgJobCommand.Parameters["@ServerID"].Value = TasksModuleInfo.ServerID;
                 this.sqlInsertBkgJobCommand.Parameters["@CustomerID"].Value = TasksModuleInfo.CustomerID;
-                this.sqlInsertBkgJobCommand.Parameters["@JobTypeID"].Value = JobTypes.BrokerSynch;
+                this.sqlInsertBkgJobCommand.Parameters["@JobTypeID"].Value = JobTypes.GroupSync;
                 this.sqlInsertBkgJobCommand.Parameters["@StatusID"].Value = statusID;
                 this.sqlInsertBkgJobCommand.Parameters["@ItemID"].Value = itemID;
                 this.sqlInsertBkgJobCommand.Parameters["@Message"].Value = message;
                 // Any failure here, including a failed Open, is dropped without logging or
                 // rethrowing, so the caller cannot tell whether the job was queued. The job type
-                // is always BrokerSynch.
+                // is always GroupSync.
                 this.sqlInsertBkgJobCommand.ExecuteNonQuery();
             }
             catch { }

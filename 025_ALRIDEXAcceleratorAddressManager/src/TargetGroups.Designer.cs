@@ -5,8 +5,7 @@ using System.ComponentModel;
 using ALRIDEX.Accelerator.Case;
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Configuration;
-using ALRIDEX.Accelerator.Exceptions;
-using ALRIDEX.Accelerator.Messages.Resources;
+using EventMessageID = ALRIDEX.Accelerator.Messages.Resources.EventMessageID;
 
 namespace ALRIDEX.Accelerator.AddressManager
 {
@@ -288,7 +287,7 @@ namespace ALRIDEX.Accelerator.AddressManager
                 sqlCmd.CommandTimeout = sqlConn.ConnectionTimeout;
                 sqlCmd.Parameters.Add(new SqlParameter("@ServerID", (object)TasksModuleInfo.ServerID));
                 sqlCmd.Parameters.Add(new SqlParameter("@CustomerID", (object)TasksModuleInfo.CustomerID));
-                sqlCmd.Parameters.Add(new SqlParameter("@JobTypeID", (object)JobTypes.TargetGroupSynchronisation));
+                sqlCmd.Parameters.Add(new SqlParameter("@JobTypeID", (object)JobTypes.AllGroupsSync));
                 sqlCmd.Parameters.Add(new SqlParameter("@StatusID", (object)290));
                 sqlCmd.Parameters.Add(new SqlParameter("@ItemID", (object)(-1)));
                 sqlCmd.ExecuteNonQuery();

@@ -4,8 +4,7 @@ using System.ComponentModel;
 using ALRIDEX.Accelerator.Case;
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Configuration;
-using ALRIDEX.Accelerator.Exceptions;
-using ALRIDEX.Accelerator.Messages.Resources;
+using EventMessageID = ALRIDEX.Accelerator.Messages.Resources.EventMessageID;
 
 namespace ALRIDEX.Accelerator.AddressManager
 {
