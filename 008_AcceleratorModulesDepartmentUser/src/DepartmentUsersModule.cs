@@ -1,5 +1,6 @@
 using Accelerator.Client.Common;
 using Accelerator.Client.Common.Application;
+using Accelerator.Client.Common.Constants;
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Security;
 using ALRIDEX.Accelerator.Messages;
@@ -28,7 +29,7 @@ namespace Accelerator.Modules.DepartmentUsersModule
         {
             switch (useCase)
             {
-                case EventAccelerateMessage.UC_Cases_DepartmentUsers:
+                case UseCaseNames.UC_Cases_DepartmentUsers:
                     return PermissionsBase.IsCompliance && AppConfig.EnableChineseWallDeptUsers && PermissionsBase.CanManageDepartmentUsers();
 
                 default:
@@ -44,8 +45,8 @@ namespace Accelerator.Modules.DepartmentUsersModule
         {
             switch (useCase)
             {
-                case EventAccelerateMessage.UC_Cases_DepartmentUsers:
-                    return (type == ActiveObjectType.Cases && objectID > 0);
+                case UseCaseNames.UC_Cases_DepartmentUsers:
+                    return (type == ActiveObjectType.DeptCase && objectID > 0);
 
                 default:
                     return base.IsUseCaseValid(useCase, type, objectID);
@@ -59,7 +60,7 @@ namespace Accelerator.Modules.DepartmentUsersModule
         {
             switch (useCase)
             {
-                case EventAccelerateMessage.UC_Cases_DepartmentUsers:
+                case UseCaseNames.UC_Cases_DepartmentUsers:
                     return true;
 
                 default:

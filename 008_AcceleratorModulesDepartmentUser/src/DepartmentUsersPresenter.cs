@@ -2,6 +2,7 @@ using System.Windows.Input;
 using System.Collections.ObjectModel;
 using Accelerator.Client.Common;
 using Accelerator.Client.Common.Application;
+using Accelerator.Client.Common.Constants;
 using Accelerator.Client.Common.Interface;
 using Accelerator.Client.MiddleTierAccess;
 using ALRIDEX.Accelerator.Interfaces;
@@ -64,8 +65,8 @@ namespace Accelerator.Modules.DepartmentUsersModule
         {
             if (IsActive)
             {
-                if ((args.Location == LocationType.ObjectExplorer) &&
-                    (args.ObjectType == ActiveObjectType.Cases))
+                if ((args.Location == LocationType.CasesDepartments) &&
+                    (args.ObjectType == ActiveObjectType.DeptCase))
                 {
                     PopulateDataModel(args.ObjectID, 0);
                 }
@@ -262,7 +263,7 @@ namespace Accelerator.Modules.DepartmentUsersModule
             }
 
             DepartmentUsersPresenter p = AccApplication.Current.AccUseCaseModuleService.StartUseCase<DepartmentUsersPresenter>(
-                                            EventAccelerateMessage.UC_Cases_DepartmentUsers);
+                                            UseCaseNames.UC_Cases_DepartmentUsers, null);
             // A null presenter means the use case could not be started, so nothing is added.
             if (p == null)
             {

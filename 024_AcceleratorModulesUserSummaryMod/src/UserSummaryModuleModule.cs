@@ -53,8 +53,8 @@ namespace Accelerator.Modules.UserSummaryModule
 				case "UC_Cases_UserSummary":
 					switch (type)
 					{
-						case ActiveObjectType.DEPT:
-						case ActiveObjectType.PERS:
+						case ActiveObjectType.DeptCase:
+						case ActiveObjectType.User:
 							return true;
 						default:
 							return false;
@@ -74,8 +74,8 @@ namespace Accelerator.Modules.UserSummaryModule
 				case "UC_Cases_UserSummary":
 					switch (type)
 					{
-						case ActiveObjectType.DEPT:
-						case ActiveObjectType.PERS:
+						case ActiveObjectType.DeptCase:
+						case ActiveObjectType.User:
 							return true;
 						default:
 							return false;

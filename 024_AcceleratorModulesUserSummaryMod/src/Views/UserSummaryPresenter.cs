@@ -11,7 +11,6 @@ using Accelerator.Client.Common;
 using Accelerator.Client.Common.Application;
 using Accelerator.Client.Common.ObjectExplorerCommon;
 
-using Accelerator.Client.Common.Security;
 using Accelerator.Client.MiddleTierAccess;
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Security;
@@ -55,7 +54,7 @@ namespace Accelerator.Modules.UserSummaryModule.Views
 					PopulateDataModel(AccApplication.Current.AppContext.UserID, false);
 					break;
 
-				case ActiveObjectType.Group:
+				case ActiveObjectType.UserGroup:
 					PopulateDataModel(AccApplication.Current.AppContext.UserID, true);
 					break;
 			}
@@ -64,13 +63,13 @@ namespace Accelerator.Modules.UserSummaryModule.Views
 		{
 			// Only selections made in the object explorer reload the summary, and only while this
 			// view is active.
-			if ( IsActive && args.Location == LocationType.ObjectExplorer )
+			if ( IsActive && args.Location == LocationType.CasesDepartments )
 			{
 				if ( args.ObjectType == ActiveObjectType.User )
 				{
 					PopulateDataModel(args.ObjectID, false);
 				}
-				else if ( args.ObjectType == ActiveObjectType.Group )
+				else if ( args.ObjectType == ActiveObjectType.UserGroup )
 				{
 					PopulateDataModel(args.ObjectID, true);
 				}
@@ -295,7 +294,7 @@ namespace Accelerator.Modules.UserSummaryModule.Views
 			// Exceptions under "reviews exceptions" fall through to the permission check in the
 			// switch below. Every Exception node is built with Parent set, so Parent is not null
 			// here.
-			if ( currentSelection.NodeType == NodeObjectType.Exception && currentSelection.Parent.NodeType == NodeObjectType.IsReviewerException )
+			if ( currentSelection.NodeType == NodeObjectType.ExceptionDepartment && currentSelection.Parent.NodeType == NodeObjectType.ReviewedExceptionsList )
 			{
 				args.CanExecute = false;
 				return;
@@ -338,7 +337,7 @@ namespace Accelerator.Modules.UserSummaryModule.Views
 					}
 					break;
 
-				case NodeObjectType.Exception:
+				case NodeObjectType.ExceptionDepartment:
 					// Either permission is enough: managing exceptions in the parent case
 					// department, or granting access on the exception case itself.
 					if ( !(PermissionsBase.CanManageException(currentSelection.ParentCaseDeptID, -1)
@@ -378,7 +377,7 @@ namespace Accelerator.Modules.UserSummaryModule.Views
 		private void CommandHandler_AssignDelegate(object sender, ExecutedRoutedEventArgs args)
 		{
 			// get the delegate node
-			Node delegateNode = UserSummaryVDM.RootNode.FindNode(NodeObjectType.ReviewDelegates);
+			Node delegateNode = UserSummaryVDM.RootNode.FindNode(NodeObjectType.HasTheseDelegatesList, -1, false);
 
 			// grab all principals and remove self and list of nodes
 			IEnumerable<DeptCasePersonEntity> targetNodes = MonitoredEmployeesService.GetBaseTargets(false);
@@ -418,7 +417,7 @@ namespace Accelerator.Modules.UserSummaryModule.Views
 			if ( selectedDelegates.Count > 0 )
 			{
 				// The true flag adds the chosen principals as delegates of the current user. The
-				// ReviewDelegates container is then rebuilt.
+				// HasTheseDelegatesList container is then rebuilt.
 				ObjectExplorerService.AddDelegates(UserSummaryVDM.CurrentUser.PrincipalID, selectedDelegates as ICollection,
 					true);
 				// Only the container that holds the delegates is rebuilt, not the whole tree.
@@ -436,7 +435,7 @@ namespace Accelerator.Modules.UserSummaryModule.Views
 		private void CommandHandler_MakeUserADelegate(object sender, ExecutedRoutedEventArgs args)
 		{
 			// get the delegate node
-			Node delegateNode = UserSummaryVDM.RootNode.FindNode(NodeObjectType.Delegates);
+			Node delegateNode = UserSummaryVDM.RootNode.FindNode(NodeObjectType.DelegateOfList, -1, false);
 
 			// grab all principals and remove self and list of nodes
 			IEnumerable<DeptCasePersonEntity> targetNodes = MonitoredEmployeesService.GetBaseTargets(false);
@@ -471,7 +470,7 @@ namespace Accelerator.Modules.UserSummaryModule.Views
 			if ( selectedDelegates.Count > 0 )
 			{
 				// The false flag records the reverse direction: the current user becomes a
-				// delegate of the chosen principals. The Delegates container is then rebuilt.
+				// delegate of the chosen principals. The DelegateOfList container is then rebuilt.
 				ObjectExplorerService.AddDelegates(UserSummaryVDM.CurrentUser.PrincipalID, selectedDelegates as ICollection,
 					false);
 				RefreshNodeCollection(delegateNode);
@@ -576,27 +575,27 @@ namespace Accelerator.Modules.UserSummaryModule.Views
 			// container empty.
 			switch ( rootNode.NodeType )
 			{
-				case NodeObjectType.ReviewDepartments:
+				case NodeObjectType.ReviewersContainer:
 					Add_ReviewsTheseDepartments(rootNode, UserSummaryVDM.CurrentUser.PrincipalID);
 					break;
 
-				case NodeObjectType.ReviewExceptions:
+				case NodeObjectType.ExceptionsList:
 					Add_ReviewsTheseExceptions(rootNode, UserSummaryVDM.CurrentUser.PrincipalID);
 					break;
 
-				case NodeObjectType.SupervisesDepartments:
+				case NodeObjectType.SupervisorsContainer:
 					Add_SupervisesTheseDepartments(rootNode, UserSummaryVDM.CurrentUser.PrincipalID);
 					break;
 
-				case NodeObjectType.Delegates:
+				case NodeObjectType.DelegateOfList:
 					Add_DelegateOf(rootNode, UserSummaryVDM.CurrentUser.PrincipalID);
 					break;
 
-				case NodeObjectType.ReviewDelegates:
+				case NodeObjectType.HasTheseDelegatesList:
 					Add_HasTheseDelegates(rootNode, UserSummaryVDM.CurrentUser.PrincipalID);
 					break;
 
-				case NodeObjectType.IsReviewerException:
+				case NodeObjectType.ReviewedExceptionsList:
 					// As in PopulateDataModel, this container is keyed by
 					// AddressOwnerTargetGroupID.
 					Add_IsReviewerException(rootNode, UserSummaryVDM.CurrentUser.AddressOwnerTargetGroupID);
@@ -606,7 +605,7 @@ namespace Accelerator.Modules.UserSummaryModule.Views
 			UserSummaryVDM.Collection.ShowReviewers = true;
 			// The rebuilt children are new objects, so the matching node is found by type and ID.
 			// If no match is found, no expansion state is restored.
-			Node equivalentNode = rootNode.FindNode(node.NodeType, node.NodeID);
+			Node equivalentNode = rootNode.FindNode(node.NodeType, node.NodeID, true);
 			if ( equivalentNode != null )
 			{
 				equivalentNode.IsExpanded = node.IsExpanded;
@@ -628,7 +627,7 @@ namespace Accelerator.Modules.UserSummaryModule.Views
 			reviewsDepartmentsNode.SortingFormat = "a,{0}";
 			reviewsDepartmentsNode.Name = MyRes.Get("Presenter_ReviewsDepartments");
 			reviewsDepartmentsNode.IconPath = "Data_NodeObject_Icon_Reviewer";
-			reviewsDepartmentsNode.NodeType = NodeObjectType.ReviewDepartments;
+			reviewsDepartmentsNode.NodeType = NodeObjectType.ReviewersContainer;
 			// NodeID -1 marks a container, which CommandEnabler_Remove refuses to remove.
 			reviewsDepartmentsNode.NodeID = -1;
 			reviewsDepartmentsNode.AddressOwnerTargetGroupID = UserSummaryVDM.CurrentUser.AddressOwnerTargetGroupID;
@@ -652,7 +651,7 @@ namespace Accelerator.Modules.UserSummaryModule.Views
 			reviewsExceptionsNode.SortingFormat = "b,{0}";		
 			reviewsExceptionsNode.Name = MyRes.Get("Presenter_ReviewsExceptions");
 			reviewsExceptionsNode.IconPath = "Data_NodeObject_Icon_RevieweeExceptionContainer";
-			reviewsExceptionsNode.NodeType = NodeObjectType.ReviewExceptions;
+			reviewsExceptionsNode.NodeType = NodeObjectType.ExceptionsList;
 			reviewsExceptionsNode.NodeID = -1;
 			reviewsExceptionsNode.AddressOwnerTargetGroupID = UserSummaryVDM.CurrentUser.AddressOwnerTargetGroupID;
 			reviewsExceptionsNode.IsGroup = UserSummaryVDM.CurrentUser.IsGroup;
@@ -675,7 +674,7 @@ namespace Accelerator.Modules.UserSummaryModule.Views
 			supervisesDepartmentsNode.SortingFormat = "d,{0}";
 			supervisesDepartmentsNode.Name = MyRes.Get("Presenter_SupervisesDepartments");
 			supervisesDepartmentsNode.IconPath = "Data_NodeObject_Icon_Supervisor";
-			supervisesDepartmentsNode.NodeType = NodeObjectType.SupervisesDepartments;
+			supervisesDepartmentsNode.NodeType = NodeObjectType.SupervisorsContainer;
 			supervisesDepartmentsNode.NodeID = -1;
 			supervisesDepartmentsNode.AddressOwnerTargetGroupID = UserSummaryVDM.CurrentUser.AddressOwnerTargetGroupID;
 			supervisesDepartmentsNode.IsGroup = UserSummaryVDM.CurrentUser.IsGroup;
@@ -698,7 +697,7 @@ namespace Accelerator.Modules.UserSummaryModule.Views
 			delegateOfNode.SortingFormat = "e,{0}";
 			delegateOfNode.Name = MyRes.Get("Presenter_DelegateOf");
 			delegateOfNode.IconPath = "Data_NodeObject_Icon_PrincipalContainer";
-			delegateOfNode.NodeType = NodeObjectType.Delegates;
+			delegateOfNode.NodeType = NodeObjectType.DelegateOfList;
 			// This container sets no AddressOwnerTargetGroupID or IsGroup, unlike the review
 			// containers.
 			delegateOfNode.NodeID = -1;
@@ -721,7 +720,7 @@ namespace Accelerator.Modules.UserSummaryModule.Views
 			hasDelegatesNode.SortingFormat = "f,{0}";
 			hasDelegatesNode.Name = MyRes.Get("Presenter_HasDelegates");
 			hasDelegatesNode.IconPath = "Data_NodeObject_Icon_DelegateContainer";
-			hasDelegatesNode.NodeType = NodeObjectType.ReviewDelegates;
+			hasDelegatesNode.NodeType = NodeObjectType.HasTheseDelegatesList;
 			hasDelegatesNode.NodeID = -1;
 
 			// add elements
@@ -742,7 +741,7 @@ namespace Accelerator.Modules.UserSummaryModule.Views
 			reviewerExceptions.SortingFormat = "c,{0}";
 			reviewerExceptions.Name = MyRes.Get("Presenter_IsReviewedException");
 			reviewerExceptions.IconPath = "Data_NodeObject_Icon_ReviewerExceptionContainer";
-			reviewerExceptions.NodeType = NodeObjectType.IsReviewerException;
+			reviewerExceptions.NodeType = NodeObjectType.ReviewedExceptionsList;
 			reviewerExceptions.NodeID = -1;
 			reviewerExceptions.AddressOwnerTargetGroupID = UserSummaryVDM.CurrentUser.AddressOwnerTargetGroupID;
 			reviewerExceptions.IsGroup = UserSummaryVDM.CurrentUser.IsGroup;
@@ -772,22 +771,22 @@ namespace Accelerator.Modules.UserSummaryModule.Views
 				node.Parent = parentNode;
 
 				// A role type not handled below leaves the node Unspecified with no icon.
-				NodeObjectType nodeType = NodeObjectType.Unspecified;
+				NodeObjectType nodeType = NodeObjectType.Undefined;
 				string iconPath = null;
 
 				switch ( roleType )
 				{
-					case RoleType.Reviewer:
+					case RoleType.DepartmentReviewer:
 						iconPath = entity.IsGroup ? "Data_NodeObject_Icon_ReviewerGroup" : "Data_NodeObject_Icon_Reviewer";
 						nodeType = entity.IsGroup ? NodeObjectType.ReviewerGroup : NodeObjectType.Reviewer;
 						break;
 
-					case RoleType.Supervisor:
+					case RoleType.ComplianceSupervisor:
 						iconPath = entity.IsGroup ? "Data_NodeObject_Icon_SupervisorGroup" : "Data_NodeObject_Icon_Supervisor";
 						nodeType = entity.IsGroup ? NodeObjectType.SupervisorGroup : NodeObjectType.Supervisor;
 						break;
 
-					case RoleType.ExceptionReviewer:
+					case RoleType.Exception:
 						iconPath = entity.IsGroup ? "Data_NodeObject_Icon_ReviewerExceptionGroup" : "Data_NodeObject_Icon_ReviewerException";
 						nodeType = entity.IsGroup ? NodeObjectType.ExceptionReviewerGroup : NodeObjectType.ExceptionReviewer;
 						break;
@@ -810,7 +809,7 @@ namespace Accelerator.Modules.UserSummaryModule.Views
 		private void Add_ReviewsTheseDepartments(Node container, int principalID)
 		{
 			// grab entities
-			ICollection<CaseEntity> userEntities = ObjectExplorerService.GetReviewedDepartments(principalID);
+			IEnumerable<CaseEntity> userEntities = ObjectExplorerService.GetReviewedDepartments(principalID);
 			foreach ( CaseEntity entity in userEntities )
 			{
 				// attach a node
@@ -819,7 +818,7 @@ namespace Accelerator.Modules.UserSummaryModule.Views
 				node.NodeType = NodeObjectType.Department;
 				// Each department carries its fellow reviewers as children, built before the
 				// department is attached.
-				AddUsers(node, RoleType.Reviewer, principalID);
+				AddUsers(node, RoleType.DepartmentReviewer, principalID);
 				container.Nodes.Add(node);
 			}
 
@@ -831,7 +830,7 @@ namespace Accelerator.Modules.UserSummaryModule.Views
 				node.Parent = container;
 				node.Name = MyRes.Get("Presenter_ReviewExistingDepartment");
 				node.IconPath = "Data_NodeObject_Icon_DropHere";
-				node.NodeType = NodeObjectType.ReviewDepartments;
+				node.NodeType = NodeObjectType.ReviewersContainer;
 				node.NodeID = -1;
 				container.Nodes.Add(node);
 			}
@@ -847,18 +846,18 @@ namespace Accelerator.Modules.UserSummaryModule.Views
 		private void Add_ReviewsTheseExceptions(Node container, int principalID)
 		{
 			// grab entities
-			ICollection<CaseEntity> userEntities = ObjectExplorerService.GetReviewedExceptions(principalID);
+			IEnumerable<CaseEntity> userEntities = ObjectExplorerService.GetReviewedExceptions(principalID);
 			foreach ( CaseEntity entity in userEntities )
 			{
 				// attach a node
 				Node node = Node.NodeFromEntity(entity, new Node());
 				node.Parent = container;
 				node.IconPath = "Data_NodeObject_Icon_RevieweeException";
-				node.NodeType = NodeObjectType.Exception;
+				node.NodeType = NodeObjectType.ExceptionDepartment;
 
 				// Fellow exception reviewers are listed under each exception, excluding the
 				// browsed principal.
-				AddUsers(node, RoleType.ExceptionReviewer, principalID);
+				AddUsers(node, RoleType.Exception, principalID);
 				container.Nodes.Add(node);
 			}
 
@@ -868,7 +867,7 @@ namespace Accelerator.Modules.UserSummaryModule.Views
 				node.Parent = container;
 				node.Name = MyRes.Get("Presenter_ReviewExistingException");
 				node.IconPath = "Data_NodeObject_Icon_DropHere";
-				node.NodeType = NodeObjectType.ReviewExceptions;
+				node.NodeType = NodeObjectType.ExceptionsList;
 				node.NodeID = -1;
 				container.Nodes.Add(node);
 			}
@@ -884,7 +883,7 @@ namespace Accelerator.Modules.UserSummaryModule.Views
 		private void Add_SupervisesTheseDepartments(Node container, int principalID)
 		{
 			// grab entities
-			ICollection<CaseEntity> userEntities = ObjectExplorerService.GetSupervisedDepartments(principalID);
+			IEnumerable<CaseEntity> userEntities = ObjectExplorerService.GetSupervisedDepartments(principalID);
 			foreach ( CaseEntity entity in userEntities )
 			{
 				// attach a node
@@ -894,7 +893,7 @@ namespace Accelerator.Modules.UserSummaryModule.Views
 
 				// Fellow supervisors are listed under each department, excluding the browsed
 				// principal.
-				AddUsers(node, RoleType.Supervisor, principalID);
+				AddUsers(node, RoleType.ComplianceSupervisor, principalID);
 
 				container.Nodes.Add(node);
 			}
@@ -905,7 +904,7 @@ namespace Accelerator.Modules.UserSummaryModule.Views
 				node.Parent = container;
 				node.Name = MyRes.Get("Presenter_SuperviseExistingDepartment");
 				node.IconPath = "Data_NodeObject_Icon_DropHere";
-				node.NodeType = NodeObjectType.SupervisesDepartments;
+				node.NodeType = NodeObjectType.SupervisorsContainer;
 				node.NodeID = -1;
 				container.Nodes.Add(node);
 			}
@@ -921,7 +920,7 @@ namespace Accelerator.Modules.UserSummaryModule.Views
 		private void Add_DelegateOf(Node container, int principalID)
 		{
 			// grab entities
-			ICollection<DeptCasePersonEntity> userEntities = ObjectExplorerService.GetProxies(principalID);
+			IEnumerable<DeptCasePersonEntity> userEntities = ObjectExplorerService.GetProxies(principalID);
 			foreach ( DeptCasePersonEntity entity in userEntities )
 			{
 				// attach a node
@@ -932,7 +931,7 @@ namespace Accelerator.Modules.UserSummaryModule.Views
 				container.Nodes.Add(node);
 			}
 
-			// The placeholder uses the container's type, Delegates, and NodeID -1, so Remove stays
+			// The placeholder uses the container's type, DelegateOfList, and NodeID -1, so Remove stays
 			// off for it.
 			if ( container.Nodes.Count == 0 )
 			{
@@ -940,7 +939,7 @@ namespace Accelerator.Modules.UserSummaryModule.Views
 				node.Parent = container;
 				node.Name = MyRes.Get("Presenter_DelegateDrop");
 				node.IconPath = "Data_NodeObject_Icon_DropHere";
-				node.NodeType = NodeObjectType.Delegates;
+				node.NodeType = NodeObjectType.DelegateOfList;
 				node.NodeID = -1;
 				container.Nodes.Add(node);
 			}
@@ -956,7 +955,7 @@ namespace Accelerator.Modules.UserSummaryModule.Views
 		private void Add_HasTheseDelegates(Node container, int principalID)
 		{
 			// grab entities
-			ICollection<DeptCasePersonEntity> userEntities = ObjectExplorerService.GetProxyReviewers(principalID);
+			IEnumerable<DeptCasePersonEntity> userEntities = ObjectExplorerService.GetProxyReviewers(principalID);
 			foreach ( DeptCasePersonEntity entity in userEntities )
 			{
 				// attach a node
@@ -967,7 +966,7 @@ namespace Accelerator.Modules.UserSummaryModule.Views
 				container.Nodes.Add(node);
 			}
 
-			// The placeholder uses the container's type, ReviewDelegates, and NodeID -1, so Remove
+			// The placeholder uses the container's type, HasTheseDelegatesList, and NodeID -1, so Remove
 			// stays off for it.
 			if ( container.Nodes.Count == 0 )
 			{
@@ -975,7 +974,7 @@ namespace Accelerator.Modules.UserSummaryModule.Views
 				node.Parent = container;
 				node.Name = MyRes.Get("Presenter_DelegateDrop");
 				node.IconPath = "Data_NodeObject_Icon_DropHere";
-				node.NodeType = NodeObjectType.ReviewDelegates;
+				node.NodeType = NodeObjectType.HasTheseDelegatesList;
 				node.NodeID = -1;
 				container.Nodes.Add(node);
 			}
@@ -991,17 +990,17 @@ namespace Accelerator.Modules.UserSummaryModule.Views
 		private void Add_IsReviewerException(Node container, int addressOwnerID)
 		{
 			// grab entities
-			ICollection<CaseEntity> productEntities = ObjectExplorerService.GetExceptionCases(addressOwnerID);
+			IEnumerable<CaseEntity> productEntities = ObjectExplorerService.GetExceptionCases(addressOwnerID);
 			foreach ( CaseEntity entity in productEntities )
 			{
 				// attach a node
 				Node node = Node.NodeFromEntity(entity, new Node());
 				node.Parent = container;
 				node.IconPath = "Data_NodeObject_Icon_RevieweeException";
-				node.NodeType = NodeObjectType.Exception;
+				node.NodeType = NodeObjectType.ExceptionDepartment;
 
 				// The exclusion here uses the address owner ID, not a principal ID.
-				AddUsers(node, RoleType.ExceptionReviewer, addressOwnerID);
+				AddUsers(node, RoleType.Exception, addressOwnerID);
 				container.Nodes.Add(node);
 			}
 		}

@@ -6,9 +6,6 @@ using System.Windows.Markup;
 using Accelerator.Client.MiddleTierAccess;
 using Accelerator.Client.Common;
 using Accelerator.Client.Common.Controls;
-using Accelerator.Client.Common.Events;
-using Accelerator.Client.Common.Data;
-using Accelerator.Modules.UserSummaryModule.Presenters;
 
 namespace Accelerator.Modules.UserSummaryModule.Views
 {
