@@ -9,6 +9,7 @@ using Xunit;
 
 namespace Accelerator.Tests
 {
+    [Collection("AlternativeBroker")]
     public class RBOClientTests
     {
         /// <summary>
