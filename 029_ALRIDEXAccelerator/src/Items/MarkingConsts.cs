@@ -4,9 +4,11 @@ namespace ALRIDEX.Accelerator.Items
 {
     /// <summary>
     /// Assign (0) means the item is not escalated. None (1) means escalated but with no owner yet.
+    /// Unset (-1) is no escalation filter.
     /// </summary>
     public enum EscalationStatus
     {
+        Unset = -1, //No escalation filter
         Assign = 0, //Not escalated
         None = 1,   //Escalated but has not been assigned to a user or group
         Open = 2,
