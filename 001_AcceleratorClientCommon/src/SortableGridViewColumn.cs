@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System.Windows.Controls;
 
 namespace Accelerator.Client.Common
@@ -22,5 +23,15 @@ namespace Accelerator.Client.Common
             get { return m_id; }
             set { m_id = value; }
         } 
+
+        /// <summary>
+        /// The column's own change notifications (Width, Header, ...) made public, so a view can
+        /// keep a column's width when the user resizes it.
+        /// </summary>
+        public event PropertyChangedEventHandler PropertyChanged
+        {
+            add { ((INotifyPropertyChanged)this).PropertyChanged += value; }
+            remove { ((INotifyPropertyChanged)this).PropertyChanged -= value; }
+        }
     }
 }

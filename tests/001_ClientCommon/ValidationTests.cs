@@ -39,6 +39,7 @@ namespace Accelerator.Tests
             Assert.True(validators.ContainsErrors);
             Assert.Equal(ValidateSeverity.Error, name.Severity);
             Assert.Equal(string.Format(AcceleratorClientCommonResource.ResourceManager.GetString("FieldNamedBlankError"), "Role name"), name.Description);
+            Assert.Contains("Role name", name.Description);
 
             form.ActiveRole.Name = "Reviewer";
             validators.Validate(true);
