@@ -1,11 +1,9 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows.Input;
-using Accelerator.Client.Common.AccConstants;
 using Accelerator.Client.Common.Controls;
 using Accelerator.Client.Common.Application;
 using ALRIDEX.Accelerator.Interfaces.TypedDatasets;
-using ALRIDEX.Accelerator.Tracing;
 
 namespace Accelerator.Modules.CommonControlsModule
 {

@@ -334,7 +334,7 @@ namespace Accelerator.Modules.CommonControlsModule
                     {
                         options.Add(nie);
                     }
-                    else if (nie.ID == TargetPickerItem.CustodiansByAttribute && myAttributeDefinitions != null && myAttributeDefinitions.AttributeDefinitions.Count > 0)
+                    else if (nie.ID == TargetPickerItem.CustodiansWithAttributes && myAttributeDefinitions != null && myAttributeDefinitions.AttributeDefinitions.Count > 0)
                     {
                         options.Add(nie);
                     }
@@ -411,7 +411,7 @@ namespace Accelerator.Modules.CommonControlsModule
                     }
                     typeFilter = "Type='CUSTODIANGROUP'";
                     break;
-                case TargetPickerItem.CustodiansByAttribute:
+                case TargetPickerItem.CustodiansWithAttributes:
                     if (loadData)
                     {
                         IsFirstLoad = true;
@@ -626,7 +626,7 @@ namespace Accelerator.Modules.CommonControlsModule
             // shows no custodians.
             HideAllCustodians();
 
-            if ((TargetPickerItem)targetTypeCombo.SelectedValue != TargetPickerItem.CustodiansByAttribute)
+            if ((TargetPickerItem)targetTypeCombo.SelectedValue != TargetPickerItem.CustodiansWithAttributes)
             {
                 return;
             }
@@ -697,7 +697,7 @@ namespace Accelerator.Modules.CommonControlsModule
             // Combo items are compared by reference. That holds only while
             // targetTypeCombo.ItemsSource keeps the array set in the constructor.
             int attributeId = -1;
-            if (currentSelectedItem.ID == TargetPickerItem.CustodiansByAttribute)
+            if (currentSelectedItem.ID == TargetPickerItem.CustodiansWithAttributes)
             {
                 attributeId = (int)attributeCombo.SelectedValue;
             }

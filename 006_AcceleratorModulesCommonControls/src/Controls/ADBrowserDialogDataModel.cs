@@ -7,8 +7,6 @@ using Accelerator.Client.Common.Controls;
 using ALRIDEX.Accelerator.Interfaces.TypedDatasets;
 using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Messages;
-using ALRIDEX.Accelerator.Tracing;
-using ALRIDEX.Accelerator.Tracing.TracingConstants;
 
 namespace Accelerator.Modules.CommonControlsModule.Controls
 {

@@ -263,7 +263,7 @@ namespace Accelerator.Modules.CommonControlsModule.Controls
                 switch (ADBrowserDialogVDM.UserFilterCriteria.Data.FilterState)
                 {
                     // Idle
-                    case FilterStateEnum.Idle:
+                    case FilterStateEnum.NoFilterApplied:
 
                         // An Idle state with empty criteria does nothing, so the state stays Idle.
                         if (ADBrowserDialogVDM.UserFilterCriteria.Data.IsEmpty == false)
@@ -271,11 +271,11 @@ namespace Accelerator.Modules.CommonControlsModule.Controls
                             FilterUserList(false);
                         }
                         break;
-                    case FilterStateEnum.Active: // User wants to stop filtering
+                    case FilterStateEnum.FilterAppliedOrCleared: // User wants to stop filtering
 
                         ResetFilterUserList();
                         break;
-                    case FilterStateEnum.ModifiedNotApplied: // User wants to refilter list
+                    case FilterStateEnum.FilteredThenModified: // User wants to refilter list
                         FilterUserList(false);
                         break;
                 }
@@ -501,7 +501,7 @@ namespace Accelerator.Modules.CommonControlsModule.Controls
 
             if (!ReapplyingFilter)
             {
-                filterCriteria.FilterState = FilterStateEnum.Active;
+                filterCriteria.FilterState = FilterStateEnum.FilterAppliedOrCleared;
             }
         }
 
@@ -591,7 +591,7 @@ namespace Accelerator.Modules.CommonControlsModule.Controls
                     ADBrowserDialogVDM.DomainMembers.Data = principalsList;
                     // A filter that is still active or modified is applied again to the new
                     // dataset without re-parsing it.
-                    if(ADBrowserDialogVDM.UserFilterCriteria.Data.FilterState != FilterStateEnum.Idle)
+                    if(ADBrowserDialogVDM.UserFilterCriteria.Data.FilterState != FilterStateEnum.NoFilterApplied)
                     {
                         FilterUserList(true);
                     }

@@ -184,7 +184,7 @@ namespace Accelerator.Modules.CommonControlsModule.Controls
 
                 // If a filter was already applied, its text is reapplied to the fresh list without
                 // re-parsing. When the state is Apply, there is no active filter to carry over.
-                if (DominoBrowserDialogVDM.UserFilterCriteria.Data.FilterState != FilterStateEnum.Apply)
+                if (DominoBrowserDialogVDM.UserFilterCriteria.Data.FilterState != FilterStateEnum.NoFilterApplied)
                 {
                     FilterUserList(true);
                 }
@@ -224,16 +224,16 @@ namespace Accelerator.Modules.CommonControlsModule.Controls
                 // LIKE '%%' filter that matches all rows with a non-null name.
                 switch(DominoBrowserDialogVDM.UserFilterCriteria.Data.FilterState)
                 {
-                    case FilterStateEnum.Apply:
+                    case FilterStateEnum.NoFilterApplied:
                         if(!DominoBrowserDialogVDM.UserFilterCriteria.Data.IsEmpty)
                         {
                             FilterUserList(false);
                         }
                         break;
-                    case FilterStateEnum.Clear:
+                    case FilterStateEnum.FilterAppliedOrCleared:
                         ResetFilterUserList();
                         break;
-                    case FilterStateEnum.Dirty:
+                    case FilterStateEnum.FilteredThenModified:
                         FilterUserList(false);
                         break;
                 }
@@ -333,7 +333,7 @@ namespace Accelerator.Modules.CommonControlsModule.Controls
             }
             if (!ReapplyingFilter)
             {
-                DominoUserssFilterCriteria.FilterState = FilterStateEnum.Clear;
+                DominoUserssFilterCriteria.FilterState = FilterStateEnum.FilterAppliedOrCleared;
             }
         }
         #endregion Private Methods

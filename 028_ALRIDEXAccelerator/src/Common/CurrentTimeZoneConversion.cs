@@ -70,6 +70,14 @@ namespace ALRIDEX.Accelerator.Common
         }
 
         /// <summary>
+        /// As ToUniversalTime(DateTime); no date stays no date.
+        /// </summary>
+        public static DateTime? ToUniversalTime(DateTime? date)
+        {
+            return date.HasValue ? ToUniversalTime(date.Value) : (DateTime?)null;
+        }
+
+        /// <summary>
         /// Compares the two dates as UTC, so a local date and a UTC one of the same instant are
         /// equal. Returns less than zero, zero or more than zero, as DateTime.Compare.
         /// </summary>
