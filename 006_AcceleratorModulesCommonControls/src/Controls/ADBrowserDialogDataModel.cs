@@ -12,7 +12,7 @@ namespace Accelerator.Modules.CommonControlsModule.Controls
 {
     /// <summary>
     /// View model for the directory browser dialog; bindable values are wrapped in AccDataField so
-    /// the XAML binds to their Value.
+    /// the XAML binds to their Data.
     /// </summary>
     public class ADBrowserDialogDataModel : AccViewDataModel
     {
