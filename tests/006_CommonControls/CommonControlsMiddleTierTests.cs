@@ -15,6 +15,7 @@ namespace Accelerator.Tests
     /// The middle-tier calls that the target picker and the directory browser make, answered by
     /// server objects handed out through the alternative broker.
     /// </summary>
+    [Collection("RBOClient")]
     public class CommonControlsMiddleTierTests
     {
         /// <summary>
