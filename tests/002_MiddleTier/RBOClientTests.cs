@@ -9,6 +9,7 @@ using Xunit;
 
 namespace Accelerator.Tests
 {
+    [Collection("RBOClient")]
     public class RBOClientTests
     {
         /// <summary>
