@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Accelerator.Tests
 {
-    [Collection("AlternativeBroker")]
+    [Collection("RBOClient")]
     public class RBOClientTests
     {
         /// <summary>

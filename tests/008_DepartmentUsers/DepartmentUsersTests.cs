@@ -42,16 +42,17 @@ namespace Accelerator.Tests
     }
 
     /// <summary>
-    /// Hands out the business objects it holds by name. Tests that set RBOClient.AlternativeBroker
-    /// share the "AlternativeBroker" collection, so they never run side by side.
+    /// Hands out the business objects it holds by name and notes each lookup. Tests that set
+    /// RBOClient.AlternativeBroker share the "RBOClient" collection, so they never run side by side.
     /// </summary>
     class NamedBroker : IRBOBroker
     {
         public readonly Dictionary<string, object> Rbos = new Dictionary<string, object>();
-        public I GetRBO<I>(string name) where I : class { return Rbos[name] as I; }
+        public readonly List<string> Asked = new List<string>();
+        public I GetRBO<I>(string name) where I : class { Asked.Add(name); return Rbos[name] as I; }
     }
 
-    [Collection("AlternativeBroker")]
+    [Collection("RBOClient")]
     public class DepartmentUsersTests
     {
         [Fact]

@@ -6,19 +6,9 @@ using Xunit;
 
 namespace Accelerator.Tests
 {
-    [Collection("AlternativeBroker")]
+    [Collection("RBOClient")]
     public class UserSummaryTests
     {
-        /// <summary>
-        /// Counts the lookups of each business object it hands out.
-        /// </summary>
-        class CountingBroker : IRBOBroker
-        {
-            public readonly Dictionary<string, object> Rbos = new Dictionary<string, object>();
-            public readonly List<string> Asked = new List<string>();
-            public I GetRBO<I>(string name) where I : class { Asked.Add(name); return Rbos[name] as I; }
-        }
-
         [Fact]
         public void TheSummaryLoadsInOneLookupAndDelegatesAreAssignedToTheUser()
         {
@@ -29,7 +19,7 @@ namespace Accelerator.Tests
                 method == "GetProxyReviewers" ? new[] { bob } :
                 method == "GetProxies" ? new DeptCasePersonEntity[0] : (object)null);
             var targets = new RecordingRbo<IRBO_MonitoredEmployees>((method, args) => new[] { ann, bob });
-            var broker = new CountingBroker();
+            var broker = new NamedBroker();
             broker.Rbos["ObjectExplorer"] = oe.Rbo;
             broker.Rbos["MonitoredEmployees"] = targets.Rbo;
             RBOClient.AlternativeBroker = broker;
