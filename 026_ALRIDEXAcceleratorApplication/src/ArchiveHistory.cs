@@ -53,10 +53,10 @@ namespace ALRIDEX.Accelerator.Application
             {
                 // Fields are read from the current record, so MoveNextRecord must run at the end
                 // of every iteration, including skipped ones.
-                var state = (EVTaskState)archiveHistoryInfo.GetLongValue("State");
+                var state = (ALRIDEX.EnterpriseVault.Interop.EVTaskState)archiveHistoryInfo.GetLongValue("State");
                 // Only completed moves, with or without warnings, count; in-progress or failed
                 // moves never become the destination.
-                if (state == EVTaskState.EVTASKSTATE_COMPLETED || state == EVTaskState.EVTASKSTATE_COMPLETEDWITHWARNINGS)
+                if (state == ALRIDEX.EnterpriseVault.Interop.EVTaskState.EVTASKSTATE_COMPLETED || state == ALRIDEX.EnterpriseVault.Interop.EVTaskState.EVTASKSTATE_COMPLETEDWITHWARNINGS)
                 {
                     // The end time is marked as UTC so comparisons and the stored value are not
                     // treated as local time.

@@ -84,10 +84,10 @@ namespace ALRIDEX.Accelerator.Application
 			string consumerName = "";
 			switch (TasksModuleInfo.CustomerType)
 			{
-				case CustomerType.CollectionCA:
+				case CustomerType.Compliance:
 					consumerName = ALRIDEX.Accelerator.Messages.Resources.EventMessageText(EventMessageID.CollectionCA_477);
 					break;
-				case CustomerType.ArchivingCA:
+				case CustomerType.Discovery:
 					consumerName = ALRIDEX.Accelerator.Messages.Resources.EventMessageText(EventMessageID.ArchivingCA_478);
 					break;
 			}

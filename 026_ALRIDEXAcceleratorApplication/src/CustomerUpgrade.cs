@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
 using ALRIDEX.Accelerator.Common;
-using ALRIDEX.Accelerator.Common.CustomerDS;
+using static ALRIDEX.Accelerator.Common.CustomerDS;
 
 namespace ALRIDEX.Accelerator.Application
 {

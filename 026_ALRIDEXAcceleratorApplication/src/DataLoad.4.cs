@@ -3,13 +3,9 @@ using System.Data;
 using System.Security;
 using diag = System.Diagnostics;
 using ALRIDEX.EnterpriseVault.Interop;
-using ALRIDEX.EnterpriseVault.Interop.DirectoryConnection;
-using ALRIDEX.EnterpriseVault.Interop.IndexClient;
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Interfaces;
-using ALRIDEX.Accelerator.Interfaces.StateObjects;
 using ALRIDEX.Accelerator.Messages;
-using ALRIDEX.Accelerator.Tracing;
 using TengjoDynamo = Alvovio.Accelerator.DynamicSchemaManager;
 
 namespace ALRIDEX.Accelerator.Application

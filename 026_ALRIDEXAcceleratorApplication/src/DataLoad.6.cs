@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using System.ComponentModel;
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Messages;
-using ALRIDEX.Accelerator.Messages.Resources;
+using EventMessageID = ALRIDEX.Accelerator.Messages.Resources.EventMessageID;
 
 namespace ALRIDEX.Accelerator.Application
 {

@@ -60,7 +60,7 @@ namespace ALRIDEX.Accelerator.Application
         // The same adapter is filled twice, with only the plug-in ID changed. The parameter must
         // be set before each fill, or the second fill would reuse the first value and load the
         // same mappings into a different table.
-        this.sqlDataAdapterAttributeMapping.SelectCommand.Parameters["@PlugInID"].Value = (int)PlugIns.PlugInType.MicrosoftADOCommon;
+        this.sqlDataAdapterAttributeMapping.SelectCommand.Parameters["@PlugInID"].Value = (int)Interfaces.PlugInIDEnum.ActiveDirectory;
         this.sqlDataAdapterAttributeMapping.Fill(workingData.ADMapping);
 
         AddLogEntry(aLogDS, Messages.AcceleratorApplicationResource.TypeCount, 1, string.Format(Messages.AcceleratorApplicationResource.LogDS_Count_ADMappings, workingData.ADMapping.Count));
@@ -70,7 +70,7 @@ namespace ALRIDEX.Accelerator.Application
         // The timeout is applied again before the second fill from this adapter, matching the
         // pattern used before every fill.
         DataAdapterHelper.SetTimeOut(ref this.sqlDataAdapterAttributeMapping);
-        this.sqlDataAdapterAttributeMapping.SelectCommand.Parameters["@PlugInID"].Value = (int)PlugIns.PlugInType.DominoLDAP;
+        this.sqlDataAdapterAttributeMapping.SelectCommand.Parameters["@PlugInID"].Value = (int)Interfaces.PlugInIDEnum.Domino;
         this.sqlDataAdapterAttributeMapping.Fill(workingData.LotusMapping);
 
         AddLogEntry(aLogDS, Messages.AcceleratorApplicationResource.TypeCount, 1, string.Format(Messages.AcceleratorApplicationResource.LogDS_Count_DominoMappings, workingData.LotusMapping.Count));

@@ -3,7 +3,6 @@ namespace ALRIDEX.Accelerator.Application {
     ///Represents a strongly typed in-memory cache of data.
     ///</summary>
     public partial class DataloadCMDS : global::System.Data.DataSet {
-        [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         public partial class CustodianGroupRow : global::System.Data.DataRow {
 
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -70,7 +70,7 @@ namespace ALRIDEX.Accelerator.Application
                     ATrace.Low(this, "Marking archive {0} as deleted", archiveId);
                     // The status update runs before the deletion time is read, so a record whose
                     // time cannot be read is still marked deleted.
-                    m_vaultsDA.ArchiveStatus_Update(archiveId, ArchiveStatus.DeletedInVault);
+                    m_vaultsDA.ArchiveStatus_Update(archiveId, ArchiveStatus.Deleted);
                     archiveDeletionTime = DateTime.SpecifyKind(deletedArchivesView.GetDatetimeValue("EndTimeUTC"), DateTimeKind.Utc);
                     ATrace.Low(this, "Archive {0} was deleted at {1} (UTC)", archiveId, archiveDeletionTime);
 

@@ -4,8 +4,7 @@ using System.Data;
 
 
 using ALRIDEX.Accelerator.Common;
-using ALRIDEX.Accelerator.DAL;
-using ALRIDEX.Accelerator.Messages.Resources;
+using EventMessageID = ALRIDEX.Accelerator.Messages.Resources.EventMessageID;
 
 namespace ALRIDEX.Accelerator.Application
 {

@@ -1,4 +1,5 @@
 using System;
+using Capture = ALRIDEX.Accelerator.Common.Capture;
 using System.Collections.Generic;
 using System.Text;
 using System.Xml;
@@ -85,11 +86,11 @@ namespace ALRIDEX.Accelerator.Application
                 // Get inclusion/exclusion/category for archive, if they exist.
                 // 
                 // Look for props with multiple values:
-                GetIndexPropPoliciesByType(policyhelper, PolicyType.ExecPolicyInclusion);
+                GetIndexPropPoliciesByType(policyhelper, PolicyType.Inclusion);
                 // Inclusions, exclusions and categories come from the evtag PROPSET, each under
                 // its own prop name.
-                GetIndexPropPoliciesByType(policyhelper, PolicyType.ExecPolicyExclusion);
-                GetIndexPropPoliciesByType(policyhelper, PolicyType.ExecPolicyCategory);
+                GetIndexPropPoliciesByType(policyhelper, PolicyType.Exclusion);
+                GetIndexPropPoliciesByType(policyhelper, PolicyType.Category);
 
                 // Get PolicyAction (applies to the policies for the archive only)
                 // <PROPSET NAME="Vault">
@@ -174,7 +175,7 @@ namespace ALRIDEX.Accelerator.Application
             // Remove any existing PolicyActions, then add the correct one for this scenario if there is one:
             Stopwatch init = Stopwatch.StartNew();
             // Ignore removes PolicyAction props but sets no value in their place.
-            if (action == PolicyAction.Ignore)
+            if (action == PolicyAction.NotSpecified)
             {
                 if (m_ARCHIVEDITEM != null)
                 {
@@ -423,9 +424,9 @@ namespace ALRIDEX.Accelerator.Application
         {
             switch (pType)
             {
-                case PolicyType.ExecPolicyInclusion:
+                case PolicyType.Inclusion:
                     return "inclusion";
-                case PolicyType.ExecPolicyExclusion:
+                case PolicyType.Exclusion:
                     return "exclusion";
                 // Every other PolicyType, not only ExecPolicyCategory, is stored as "category".
                 default:

@@ -15,7 +15,6 @@ using System.Configuration;
 using Microsoft.Win32;
 using System.Net.NetworkInformation;
 using ALRIDEX.EnterpriseVault.Interop;
-using ALRIDEX.EnterpriseVault.Interop.DirectoryConnection;
 using Alvovio.Accelerator.DynamicSchemaManager;
 using ALRIDEX.Accelerator.Configuration;
 using ALRIDEX.Accelerator.Messages;
@@ -299,12 +298,12 @@ namespace ALRIDEX.Accelerator.Application {
         if (!IsConfigurationInstall || NeedsUpgrade)
           return false;
         switch (TasksModuleInfo.Type) {
-          case ApplicationType.Service:
+          case ApplicationType.AS:
             // Service processes find their customer through CustomerRef, which must parse as an
             // int. Customer processes use CustomerID.
             int CustomerIDService = int.Parse(TasksModuleInfo.CustomerRef);
             return IsCustomerUpgradeFailedState(CustomerIDService);
-          case ApplicationType.Customer:
+          case ApplicationType.AT:
             return IsCustomerUpgradeFailedState(System.Convert.ToInt32(TasksModuleInfo.CustomerID));
           default:
             throw new System.Exception("invalid application type");
@@ -318,10 +317,10 @@ namespace ALRIDEX.Accelerator.Application {
         if (!IsConfigurationInstall || NeedsUpgrade)
           return false;
         switch (TasksModuleInfo.Type) {
-          case ApplicationType.Service:
+          case ApplicationType.AS:
             int CustomerIDService = int.Parse(TasksModuleInfo.CustomerRef);
             return IsCustomerInstalledFailedState(CustomerIDService);
-          case ApplicationType.Customer:
+          case ApplicationType.AT:
             return IsCustomerInstalledFailedState(System.Convert.ToInt32(TasksModuleInfo.CustomerID));
           default:
             throw new System.Exception("invalid application type");
@@ -335,10 +334,10 @@ namespace ALRIDEX.Accelerator.Application {
         if (!IsConfigurationInstall || NeedsUpgrade)
           return false;
         switch (TasksModuleInfo.Type) {
-          case ApplicationType.Service:
+          case ApplicationType.AS:
             int CustomerIDService = int.Parse(TasksModuleInfo.CustomerRef);
             return IsCustomerUninstallState(CustomerIDService);
-          case ApplicationType.Customer:
+          case ApplicationType.AT:
             return IsCustomerUninstallState(System.Convert.ToInt32(TasksModuleInfo.CustomerID));
           default:
             throw new System.Exception("invalid application type");
@@ -352,10 +351,10 @@ namespace ALRIDEX.Accelerator.Application {
         if (!IsConfigurationInstall || NeedsUpgrade)
           return false;
         switch (TasksModuleInfo.Type) {
-          case ApplicationType.Service:
+          case ApplicationType.AS:
             int CustomerIDService = int.Parse(TasksModuleInfo.CustomerRef);
             return IsCustomerInstallingState(CustomerIDService);
-          case ApplicationType.Customer:
+          case ApplicationType.AT:
             return IsCustomerInstallingState(System.Convert.ToInt32(TasksModuleInfo.CustomerID));
           default:
             throw new System.Exception("invalid application type");
@@ -369,10 +368,10 @@ namespace ALRIDEX.Accelerator.Application {
         if (!IsConfigurationInstall || NeedsUpgrade)
           return false;
         switch (TasksModuleInfo.Type) {
-          case ApplicationType.Service:
+          case ApplicationType.AS:
             int CustomerIDService = int.Parse(TasksModuleInfo.CustomerRef);
             return IsCustomerUpgradingState(CustomerIDService);
-          case ApplicationType.Customer:
+          case ApplicationType.AT:
             return IsCustomerUpgradingState(System.Convert.ToInt32(TasksModuleInfo.CustomerID));
           default:
             throw new System.Exception("invalid application type");
@@ -386,10 +385,10 @@ namespace ALRIDEX.Accelerator.Application {
         if (!IsConfigurationInstall || NeedsUpgrade)
           return false;
         switch (TasksModuleInfo.Type) {
-          case ApplicationType.Service:
+          case ApplicationType.AS:
             int CustomerIDService = int.Parse(TasksModuleInfo.CustomerRef);
             return IsCustomerUpgradeState(CustomerIDService);
-          case ApplicationType.Customer:
+          case ApplicationType.AT:
             return IsCustomerUpgradeState(TasksModuleInfo.CustomerID);
           default:
             throw new System.Exception("invalid application type");
@@ -406,7 +405,7 @@ namespace ALRIDEX.Accelerator.Application {
       CustomerDS dsCustomer = customer.GetCustomerDS(CustomerID);
       if (dsCustomer.Customer.Rows.Count == 1) {
         CustomerDS.CustomerRow row = (CustomerDS.CustomerRow)dsCustomer.Customer.Rows[0];
-        return (row.State == (int)CustomerState.UpgradesFailed);
+        return (row.State == (int)CustomerState.UpgradeFailed);
       }
       else {
         throw new System.Exception("Invalid customer ID");
@@ -420,7 +419,7 @@ namespace ALRIDEX.Accelerator.Application {
       CustomerDS dsCustomer = customer.GetCustomerDS(CustomerID);
       if (dsCustomer.Customer.Rows.Count == 1) {
         CustomerDS.CustomerRow row = (CustomerDS.CustomerRow)dsCustomer.Customer.Rows[0];
-        return (row.State == (int)CustomerState.InstallsFailed);
+        return (row.State == (int)CustomerState.InstallFailed);
       }
       else {
         throw new System.Exception("Invalid customer ID");
@@ -434,7 +433,7 @@ namespace ALRIDEX.Accelerator.Application {
       CustomerDS dsCustomer = customer.GetCustomerDS(CustomerID);
       if (dsCustomer.Customer.Rows.Count == 1) {
         CustomerDS.CustomerRow row = (CustomerDS.CustomerRow)dsCustomer.Customer.Rows[0];
-        return (row.State == (int)CustomerState.Uninstall);
+        return (row.State == (int)CustomerState.Uninstalled);
       }
       else {
         throw new System.Exception("Invalid customer ID");
@@ -505,10 +504,10 @@ namespace ALRIDEX.Accelerator.Application {
         if (!IsConfigurationInstallDone || NeedsUpgrade)
           return false;
         switch (TasksModuleInfo.Type) {
-          case ApplicationType.Service:
+          case ApplicationType.AS:
             int CustomerIDService = int.Parse(TasksModuleInfo.CustomerRef);
             return IsCustomerInstalled(CustomerIDService);
-          case ApplicationType.Customer:
+          case ApplicationType.AT:
             return IsCustomerInstalled(System.Convert.ToInt32(TasksModuleInfo.CustomerID));
           default:
             throw new System.Exception("invalid application type");
@@ -645,7 +644,7 @@ namespace ALRIDEX.Accelerator.Application {
           // product version and marked UpgradesFailed, with the old version kept on the row.
           if (vCur < 5.1F && row.Type == (int)CustomerType.Compliance) {
             UpdateDatabaseVersion(DSN, productVersion);
-            row.State = (int)CustomerState.UpgradesFailed;
+            row.State = (int)CustomerState.UpgradeFailed;
             row.Info = ALRIDEX.Accelerator.Messages.AcceleratorApplicationResource.Install_UpgradeFailed;
             row.Version = vCur.ToString();
             customer.UpdateCustomerDS(dsCustomer);
@@ -801,10 +800,10 @@ namespace ALRIDEX.Accelerator.Application {
         RunScript(DataFile, cmdTran, CustomerID);
         // Notification triggers are installed only for Compliance and eDiscovery customers.
         // Manager and other types have none.
-        if (CustType == CustomerType.Compliance || CustType == CustomerType.eDiscovery) {
+        if (CustType == CustomerType.Compliance || CustType == CustomerType.Discovery) {
           RunScript(NotificationTriggerFile, cmdTran, CustomerID);
         }
-        if (CustType == CustomerType.eDiscovery) {
+        if (CustType == CustomerType.Discovery) {
           ModifyNewDADatabase(myConnection, myTran);
         }
         RunScript(CMConfigurationFile, cmdTran, CustomerID);
@@ -813,7 +812,7 @@ namespace ALRIDEX.Accelerator.Application {
         if (CustType == CustomerType.Compliance) {
           RunScript(CA_SpecificIndexesFile, cmdTran, CustomerID);
         }
-        if (CustType == CustomerType.eDiscovery) {
+        if (CustType == CustomerType.Discovery) {
           RunScript(DA_SpecificIndexesFile, cmdTran, CustomerID);
         }
         // The UTC script runs without a customer ID, so no progress message is written for it.
@@ -823,7 +822,7 @@ namespace ALRIDEX.Accelerator.Application {
         RunScript(CM_HelpFile, cmdTran, CustomerID);
         // Manager databases need the Track History key in tblConfig. The insert is skipped when
         // the key already exists, so running it again is harmless.
-        if (CustType == CustomerType.Manager) {
+        if (CustType == CustomerType.CustodianManager) {
           // History tracking key dependency on tblConfig table
           SqlCommand cmdHistTrackConfig = new SqlCommand(
             "IF NOT EXISTS (SELECT * FROM tblConfig WHERE [Key] = 'Track History') BEGIN " +
@@ -989,10 +988,10 @@ namespace ALRIDEX.Accelerator.Application {
         return 1;
 
       switch (TasksModuleInfo.Type) {
-        case ApplicationType.Service:
+        case ApplicationType.AS:
           int CustomerIDService = int.Parse(TasksModuleInfo.CustomerRef);
           return GetCustomerSystemCaseID(CustomerIDService, TasksModuleInfo.CustomerType);
-        case ApplicationType.Customer:
+        case ApplicationType.AT:
           return GetCustomerSystemCaseID(System.Convert.ToInt32(TasksModuleInfo.CustomerID), TasksModuleInfo.CustomerType);
         default:
           throw new System.Exception("invalid application type");
@@ -1013,7 +1012,7 @@ namespace ALRIDEX.Accelerator.Application {
         case CustomerType.Compliance:
           aReturn = GetComplianceSystemCaseID(customerID, bIgnoreInstall);
           break;
-        case CustomerType.eDiscovery:
+        case CustomerType.Discovery:
           aReturn = GetDiscoverySystemCaseID(customerID, bIgnoreInstall);
           break;
         default:
@@ -1254,7 +1253,7 @@ namespace ALRIDEX.Accelerator.Application {
           int systemCaseID;
           // Old eDiscovery databases below 5.0 always use system case 1, so the legacy settings
           // migration has a case ID without asking the database for one.
-          if (theCustomerRow.Type == (int)CustomerType.eDiscovery &&
+          if (theCustomerRow.Type == (int)CustomerType.Discovery &&
               vCur < 5.0F) {
             // vCur could be zero if running the repage option in the
             // Manager - usually failed upgrades - so we need to account
@@ -1332,12 +1331,12 @@ namespace ALRIDEX.Accelerator.Application {
           }
           // The shared V6 DA scripts use a different cut-off for each customer type: below 6.0041
           // for eDiscovery and below 7.0 for Compliance. Other types never run them.
-          if ((vCur < 6.0041F && theCustomerRow.Type == (int)CustomerType.eDiscovery) ||
+          if ((vCur < 6.0041F && theCustomerRow.Type == (int)CustomerType.Discovery) ||
               (vCur < 7.0F && theCustomerRow.Type == (int)CustomerType.Compliance)) {
             RunScript(DatabaseFileV6_DA, cmdTran, theCustomerRow.CustomerID);
             RunScript(DataFileV6_DA, cmdTran, theCustomerRow.CustomerID);
           }
-          if (vCur < 6.11 && theCustomerRow.Type == (int)CustomerType.eDiscovery) {
+          if (vCur < 6.11 && theCustomerRow.Type == (int)CustomerType.Discovery) {
             SqlCommand cmdQueueCleanup = new SqlCommand("EXEC usp_Search_Queues_Cleanup_TmpUtil", myConnection);
             cmdQueueCleanup.CommandTimeout = cmdQueueCleanup.Connection.ConnectionTimeout;
             cmdQueueCleanup.Transaction = myTran;
@@ -1386,7 +1385,7 @@ namespace ALRIDEX.Accelerator.Application {
           if (theCustomerRow.Type == (int)CustomerType.Compliance) {
             RunScript(CA_SpecificIndexesFile, cmdTran, theCustomerRow.CustomerID);
           }
-          if (theCustomerRow.Type == (int)CustomerType.eDiscovery) {
+          if (theCustomerRow.Type == (int)CustomerType.Discovery) {
             RunScript(DA_SpecificIndexesFile, cmdTran, theCustomerRow.CustomerID);
           }
 
@@ -1425,7 +1424,7 @@ namespace ALRIDEX.Accelerator.Application {
 
           // Notification triggers = Used to notify when DiscoveredItemID has changed
           // and if one Appliance use the Grid view
-          if (theCustomerRow.Type == (int)CustomerType.Compliance || theCustomerRow.Type == (int)CustomerType.eDiscovery) {
+          if (theCustomerRow.Type == (int)CustomerType.Compliance || theCustomerRow.Type == (int)CustomerType.Discovery) {
             RunScript(NotificationTriggerFile, cmdTran, theCustomerRow.CustomerID);
             // just to notify the grids call a procedure
             ATrace.WriteLine(this, ATraceLevel.Medium, "exec usp_DiscoveredItemSummary_Recalculate");
@@ -1511,7 +1510,7 @@ namespace ALRIDEX.Accelerator.Application {
         
         // eDiscovery customers also get the dynamic schema upgrade. It is given the pre-upgrade
         // version, vCur, so it can work out what to change.
-        if (theCustomerRow.Type == (int)CustomerType.eDiscovery) {
+        if (theCustomerRow.Type == (int)CustomerType.Discovery) {
           ATrace.WriteLine(ATraceLevel.Medium, "Starting dynamic schema upgrade...");
           if (customer != null)
             customer.UpdateState(theCustomerRow.CustomerID, CustomerState.AnalyticsUpgrading, ALRIDEX.Accelerator.Messages.AcceleratorApplicationResource.AnalyticsUpgrading);
@@ -1563,7 +1562,7 @@ namespace ALRIDEX.Accelerator.Application {
 
     private void WriteLocalTimeZoneToDB(String DSNConfiguration, CustomerType custtype, int customerid) {
       int appType = 0;
-      if (custtype == CustomerType.eDiscovery) appType = 1;
+      if (custtype == CustomerType.Discovery) appType = 1;
       if (custtype == CustomerType.Compliance) appType = 2;
       if (appType != 0) {
         using (SqlConnection conn = new SqlConnection(DSNConfiguration)) {
@@ -1571,9 +1570,9 @@ namespace ALRIDEX.Accelerator.Application {
           SetConfig(conn,
                     null,
                     customerid,
-                    ConfigKeys.DefaultTimeZone,
+                    ConfigKeys.Localtimezone,
                     appType,
-                    ((EVTimeZone)EVTimeZone.CurrentTimeZone).ZoneName);
+                    CurrentTimeZoneConversion.ZoneName);
           conn.Close();
         }
       }
@@ -1921,63 +1920,62 @@ namespace ALRIDEX.Accelerator.Application {
 
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Maximum depth of department hiearchy", (int)ConfigKeys.MaximumDepthOfDepartmentHiearchy, (int)ConfigValueType.Int });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Show Compliance Supervisor tab", (int)ConfigKeys.ShowComplianceSupervisorTab, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Show Department Explorer Expand All", (int)ConfigKeys.EnableExpandAllNodesInDepartmentExplorer, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Show Department Explorer Find", (int)ConfigKeys.EnableFindInDepartmentExplorer, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Show department explorer option", (int)ConfigKeys.ShowDepartmentHierarchyExplorer, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "SilentRefresh", (int)ConfigKeys.EnableSilentRefresh, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "CriteriaFile", (int)ConfigKeys.CriteriaFile, (int)ConfigValueType.String });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Performance monitor", (int)ConfigKeys.PerformanceMonitorEnabled, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Debug Message", (int)ConfigKeys.DebugMessageEnabled, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Enforce Dataload Validation", (int)ConfigKeys.EnforceDataLoadValidation, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Save Search Criteria", (int)ConfigKeys.DebugSaveSearchCriteria, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Save Search Items To Commit", (int)ConfigKeys.DebugSaveItemsToCommit, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Save XML Search Results", (int)ConfigKeys.DebugSaveResultsInXMLFormat, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "ConversionError", (int)ConfigKeys.ConversionErrorText, (int)ConfigValueType.String });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "ConversionError_0", (int)ConfigKeys.ConversionErrorTextODLocation, (int)ConfigValueType.String });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "ConversionError_1", (int)ConfigKeys.ConversionErrorTextTIMEOUT, (int)ConfigValueType.String });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "ConversionError_10", (int)ConfigKeys.ConversionErrorTextEV7ERRFILENOTFOUND, (int)ConfigValueType.String });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "ConversionError_11", (int)ConfigKeys.ConversionErrorTextEV7ERRNUD, (int)ConfigValueType.String });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "ConversionError_12", (int)ConfigKeys.ConversionErrorTextEV7ERRFALSEHTML, (int)ConfigValueType.String });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "ConversionError_13", (int)ConfigKeys.ConversionErrorTextEV7ERRFALSEZIP, (int)ConfigValueType.String });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "ConversionError_2", (int)ConfigKeys.ConversionErrorTextODFILENOTFOUND, (int)ConfigValueType.String });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "ConversionError_3", (int)ConfigKeys.ConversionErrorTextODERREMAIL, (int)ConfigValueType.String });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "ConversionError_4", (int)ConfigKeys.ConversionErrorTextODERRFILE, (int)ConfigValueType.String });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "ConversionError_5", (int)ConfigKeys.ConversionErrorTextODERRPLACEHOLDER, (int)ConfigValueType.String });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "ConversionError_6", (int)ConfigKeys.ConversionErrorTextODERROTHER, (int)ConfigValueType.String });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "ConversionError_7", (int)ConfigKeys.ConversionErrorTextODERRV5CONTENT, (int)ConfigValueType.String });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "ConversionError_8", (int)ConfigKeys.ConversionErrorTextEV7ERRLOCATION, (int)ConfigValueType.String });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "ConversionError_9", (int)ConfigKeys.ConversionErrorTextEV7ERRUNKNOWN, (int)ConfigValueType.String });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Show Department Explorer Expand All", (int)ConfigKeys.ShowDepartmentExplorerExpandAll, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Show Department Explorer Find", (int)ConfigKeys.ShowDepartmentExplorerFind, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Show department explorer option", (int)ConfigKeys.ShowDepartmentExplorer, (int)ConfigValueType.Boolean });
+      // "SilentRefresh" has no configuration key any more, so it is not migrated.
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "CriteriaFile", (int)ConfigKeys.DumpSearchCriteriaBeforeSaveToDbFile, (int)ConfigValueType.String });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Performance monitor", (int)ConfigKeys.EnablePerformanceMonitor, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Debug Message", (int)ConfigKeys.EnableTracing, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Enforce Dataload Validation", (int)ConfigKeys.EnforceDataloadValidation, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Save Search Criteria", (int)ConfigKeys.SaveSearchCriteria, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Save Search Items To Commit", (int)ConfigKeys.SaveXmlSearchItemsToCommit, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Save XML Search Results", (int)ConfigKeys.SaveXmlSearchResults, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "ConversionError", (int)ConfigKeys.Conversionerror, (int)ConfigValueType.String });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "ConversionError_0", (int)ConfigKeys.Conversionerror_0, (int)ConfigValueType.String });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "ConversionError_1", (int)ConfigKeys.Conversionerror_1, (int)ConfigValueType.String });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "ConversionError_10", (int)ConfigKeys.Conversionerror_10, (int)ConfigValueType.String });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "ConversionError_11", (int)ConfigKeys.Conversionerror_11, (int)ConfigValueType.String });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "ConversionError_12", (int)ConfigKeys.Conversionerror_12, (int)ConfigValueType.String });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "ConversionError_13", (int)ConfigKeys.Conversionerror_13, (int)ConfigValueType.String });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "ConversionError_2", (int)ConfigKeys.Conversionerror_2, (int)ConfigValueType.String });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "ConversionError_3", (int)ConfigKeys.Conversionerror_3, (int)ConfigValueType.String });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "ConversionError_4", (int)ConfigKeys.Conversionerror_4, (int)ConfigValueType.String });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "ConversionError_5", (int)ConfigKeys.Conversionerror_5, (int)ConfigValueType.String });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "ConversionError_6", (int)ConfigKeys.Conversionerror_6, (int)ConfigValueType.String });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "ConversionError_7", (int)ConfigKeys.Conversionerror_7, (int)ConfigValueType.String });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "ConversionError_8", (int)ConfigKeys.Conversionerror_8, (int)ConfigValueType.String });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "ConversionError_9", (int)ConfigKeys.Conversionerror_9, (int)ConfigValueType.String });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "All employees are in Active Directory", (int)ConfigKeys.RestrictEmployeesToThoseInDirectory, (int)ConfigValueType.Boolean });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Number of employee synchronisation threads", (int)ConfigKeys.NumberOfEmployeeSynchronisationThreads, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Remove addresses that do not exist in a Directory", (int)ConfigKeys.RemoveAddressesThatDoNotExistInADirectory, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Remove addresses that do not exist in a Directory", (int)ConfigKeys.RemoveAddressesThatDoNotExistInActiveDirectory, (int)ConfigValueType.Boolean });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Synchronisation interval (hours)", (int)ConfigKeys.EmployeeSynchronisationIntervalHours, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Synchronise employees", (int)ConfigKeys.EmployeeSynchronise, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "When service starts wait before synchronising (minutes)", (int)ConfigKeys.WhenServiceStartsWaitBeforeSynchronisingMinutes, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Aborted production run thread checking period (sec)", (int)ConfigKeys.AbortedProductionRunThreadCheckingperiod, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Create production run thread checking period (sec)", (int)ConfigKeys.CreateProductionRunThreadCheckingperiod, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Create report production run thread checking period (sec)", (int)ConfigKeys.CreateReportProductionRunThreadCheckingPeriod, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Synchronise employees", (int)ConfigKeys.SynchroniseEmployees, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "When service starts wait before synchronising (minutes)", (int)ConfigKeys.WhenServiceStartsWaitBeforeSynchronisingEmployeesMinutes, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Aborted production run thread checking period (sec)", (int)ConfigKeys.AbortedProductionRunThreadCheckingPeriodSec, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Create production run thread checking period (sec)", (int)ConfigKeys.CreateProductionRunThreadCheckingPeriodSec, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Create report production run thread checking period (sec)", (int)ConfigKeys.CreateReportProductionRunThreadCheckingPeriodSec, (int)ConfigValueType.Int });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Custom Conversion Extension", (int)ConfigKeys.CustomConversionExtension, (int)ConfigValueType.String });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Custom Conversion file", (int)ConfigKeys.CustomConversionFile, (int)ConfigValueType.Path });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Default Production Mark ID", (int)ConfigKeys.DefaultProductionMarkId, (int)ConfigValueType.Int });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Default Production Status", (int)ConfigKeys.DefaultProductionStatus, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Production Thread", (int)ConfigKeys.EnableProduction, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "HTML Conversion file", (int)ConfigKeys.HTMLConversionFile, (int)ConfigValueType.Path });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Use Mapi Thread", (int)ConfigKeys.UseMapiThread, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Maximum Production Retry for items stored on slow devices", (int)ConfigKeys.MaximumProductionRetryForItemsOnSlowDevices, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Minimum Number of minutes between retries for items stored on slow devices (min)", (int)ConfigKeys.MinimumRetryIntervalForItemsStoredOnSlowDevices, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "New production run thread checking period (sec)", (int)ConfigKeys.NewProductionRunThreadCheckingPeriod, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Number of Production Items Thread", (int)ConfigKeys.NumberOfProductionItemsThread, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "PST Export ID column header", (int)ConfigKeys.PSTExportIDColumnHeader, (int)ConfigValueType.String });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Bate Number header text", (int)ConfigKeys.PSTExportIDColumnHeader, (int)ConfigValueType.String });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "PST Folder Name", (int)ConfigKeys.PSTFolderName, (int)ConfigValueType.String });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "TAB Conversion file", (int)ConfigKeys.TABConversionFile, (int)ConfigValueType.Path });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Log production run thread checking period", (int)ConfigKeys.LogProductionRunThreadCheckingPeriod, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Users page refresh time", (int)ConfigKeys.UserPageRefreshTime, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Job Synchronization Thread", (int)ConfigKeys.EnableJobSynchronization, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Show system explorer option", (int)ConfigKeys.ShowHomeExplorer, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Job synchronization thread checking period (sec)", (int)ConfigKeys.JobSynchronizationPeriod, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "HelpIndex", (int)ConfigKeys.HelpURL, (int)ConfigValueType.String });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "HelpInstall", (int)ConfigKeys.HelpURLConfig, (int)ConfigValueType.String });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Production Thread", (int)ConfigKeys.EnableProductionThreads, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "HTML Conversion file", (int)ConfigKeys.HtmlConversionFile, (int)ConfigValueType.Path });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Use Mapi Thread", (int)ConfigKeys.InitialiseMapiPerThreadForExportProduction, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Maximum Production Retry for items stored on slow devices", (int)ConfigKeys.MaximumProductionRetryForItemsStoredOnSlowDevices, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Minimum Number of minutes between retries for items stored on slow devices (min)", (int)ConfigKeys.MinimumNumberOfMinutesBetweenRetriesForItemsStoredOnSlowDevicesMin, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "New production run thread checking period (sec)", (int)ConfigKeys.NewProductionRunThreadCheckingPeriodSec, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Number of Production Items Thread", (int)ConfigKeys.NumberOfProductionThreads, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "PST Export ID column header", (int)ConfigKeys.PstExportidColumnName, (int)ConfigValueType.String });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Bate Number header text", (int)ConfigKeys.PstExportidColumnName, (int)ConfigValueType.String });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "PST Folder Name", (int)ConfigKeys.PstFolderName, (int)ConfigValueType.String });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "TAB Conversion file", (int)ConfigKeys.TabConversionFile, (int)ConfigValueType.Path });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Log production run thread checking period", (int)ConfigKeys.TraceTheProductionRunThreadCheckingPeriod, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Users page refresh time", (int)ConfigKeys.AddUserPageRefreshTime, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Job Synchronization Thread", (int)ConfigKeys.EnableSqlAgentJobSynchronizationThread, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Show system explorer option", (int)ConfigKeys.ShowSystemExplorer, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Job synchronization thread checking period (sec)", (int)ConfigKeys.SqlAgentSynchronizationThreadCheckingPeriodSec, (int)ConfigValueType.Int });
+      // "HelpIndex" and "HelpInstall" have no configuration keys any more, so they are not migrated.
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Delegate format", (int)ConfigKeys.DelegateFormat, (int)ConfigValueType.String });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "List Exceptions On Home Page", (int)ConfigKeys.ListExceptionsOnHomePage, (int)ConfigValueType.Boolean });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Show Exception Menu On Department Menu", (int)ConfigKeys.ShowExceptionMenuOnDepartmentMenu, (int)ConfigValueType.Boolean });
@@ -1994,125 +1992,125 @@ namespace ALRIDEX.Accelerator.Application {
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Show Extra Counts Bold", (int)ConfigKeys.ShowExtraCountsBold, (int)ConfigValueType.Boolean });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Show Extra Counts Key", (int)ConfigKeys.ShowExtraCountsKey, (int)ConfigValueType.Boolean });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Show Extra Counts Prefix", (int)ConfigKeys.ShowExtraCountsPrefix, (int)ConfigValueType.String });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Show Zero Unreviewed", (int)ConfigKeys.ShowZeroUnreivewed, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Show Zero Unreviewed", (int)ConfigKeys.ShowZeroUnreviewed, (int)ConfigValueType.Boolean });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Unreviewed Colour", (int)ConfigKeys.UnreviewedColour, (int)ConfigValueType.String });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Unreviewed Prefix", (int)ConfigKeys.UnreviewedPrefix, (int)ConfigValueType.String });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Sampling : Capture Addressees", (int)ConfigKeys.CaptureAddressees, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Transaction Thread", (int)ConfigKeys.EnableDashboardTransactions, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Sampling : Capture Addressees", (int)ConfigKeys.JCCaptureMessageStatistics, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Transaction Thread", (int)ConfigKeys.EnableTransactionResolverThread, (int)ConfigValueType.Boolean });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Sampling : Exclude Todays Mail From Resolution", (int)ConfigKeys.ExcludeTodaysMailFromResolution, (int)ConfigValueType.Boolean });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Sampling : First Department Query", (int)ConfigKeys.FirstDepartmentQuery, (int)ConfigValueType.Date });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Sampling : Max age unresolved samples (hours)", (int)ConfigKeys.MaxAgeUnresolvedSamplesHours, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Sampling : Max resolve attempts", (int)ConfigKeys.MaxResolveAttempts, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Sampling : Reviewer Notification Action", (int)ConfigKeys.ReviewerNotificationAction, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Sampling : Sampling time (local time)", (int)ConfigKeys.SamplingtimeLocaltime, (int)ConfigValueType.Date });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Sampling : Stale config timeout (mins)", (int)ConfigKeys.StaleConfigTimeout, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Sampling : SubjectFilter", (int)ConfigKeys.SubjectFilter, (int)ConfigValueType.String });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Sampling : Usage stats collation {0,h,d,w,m,y}", (int)ConfigKeys.UsageStatisticsCollationBase, (int)ConfigValueType.String });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Sampling : Max age unresolved samples (hours)", (int)ConfigKeys.MaximumAgeOfUnresolvedSamplesHours, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Sampling : Max resolve attempts", (int)ConfigKeys.MaximumResolveAttempts, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Sampling : Reviewer Notification Action", (int)ConfigKeys.JCReviewerNotificationAction, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Sampling : Sampling time (local time)", (int)ConfigKeys.JCSamplingTimeLocalTime, (int)ConfigValueType.Date });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Sampling : Stale config timeout (mins)", (int)ConfigKeys.JCStaleConfigTimeoutMins, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Sampling : SubjectFilter", (int)ConfigKeys.JCSubjectfilter, (int)ConfigValueType.String });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Sampling : Usage stats collation {0,h,d,w,m,y}", (int)ConfigKeys.JCUsageStatsCollation, (int)ConfigValueType.String });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Reports page refresh time", (int)ConfigKeys.ReportsPageRefreshTime, (int)ConfigValueType.Int });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Alternative navigation", (int)ConfigKeys.ShowClassicNavigation, (int)ConfigValueType.Boolean });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Show Attachment Navigation", (int)ConfigKeys.ShowAttachmentNavigation, (int)ConfigValueType.Int });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Default To All items", (int)ConfigKeys.DefaultToAllItems, (int)ConfigValueType.Boolean });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Display Marking List", (int)ConfigKeys.DisplayMarkingList, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Highlight Background Color", (int)ConfigKeys.HighlightBackgroundColor, (int)ConfigValueType.String });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Highlight Buffer Size (bytes)", (int)ConfigKeys.HighlightBufferSize, (int)ConfigValueType.String });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Highlight Foreground Color", (int)ConfigKeys.HighlightForegroundColor, (int)ConfigValueType.String });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Hit Highlighting Type", (int)ConfigKeys.HighlightType, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Highlight Background Color", (int)ConfigKeys.HighlightBackgroundColour, (int)ConfigValueType.String });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Highlight Buffer Size (bytes)", (int)ConfigKeys.HighlightBufferSizeBytes, (int)ConfigValueType.String });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Highlight Foreground Color", (int)ConfigKeys.HighlightForegroundColour, (int)ConfigValueType.String });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Hit Highlighting Type", (int)ConfigKeys.HitHighlightingType, (int)ConfigValueType.Int });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "LOCK_AGE", (int)ConfigKeys.LOCK_AGE, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "LOCK_DELAY", (int)ConfigKeys.LOCK_DELAY, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Unlocking Thread", (int)ConfigKeys.EnableUnlocking, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "No Title", (int)ConfigKeys.NoTitle, (int)ConfigValueType.String });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Reviewing Maximum Page Size", (int)ConfigKeys.ReviewingMaximumPageSize, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Number of retries when reviewing items", (int)ConfigKeys.NumberOfRetriesWhenReviewingItems, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Review Grid File", (int)ConfigKeys.ReviewGridConfigFile, (int)ConfigValueType.Path });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Show Appraisal UI", (int)ConfigKeys.ShowAppraisalsUI, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Can Search Captured Items", (int)ConfigKeys.CanSearchCapturedItems, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "LOCK_DELAY", (int)ConfigKeys.ItemLockDelaySec, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Unlocking Thread", (int)ConfigKeys.EnableItemUnlockingThread, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "No Title", (int)ConfigKeys.LabelForMessagesWithoutASubject, (int)ConfigValueType.String });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Reviewing Maximum Page Size", (int)ConfigKeys.MaximumPageSize, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Number of retries when reviewing items", (int)ConfigKeys.NumberOfRetriesWhenFetchingItemList, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Review Grid File", (int)ConfigKeys.ReviewGridFile, (int)ConfigValueType.Path });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Show Appraisal UI", (int)ConfigKeys.ShowAppraisalUI, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Can Search Captured Items", (int)ConfigKeys.AllowSearchAndCaptureOfExistingItems, (int)ConfigValueType.Boolean });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Buffer Since Last Run", (int)ConfigKeys.BufferSinceLastRun, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "OR subject and content fields", (int)ConfigKeys.SqlSearchORSubjectAndContent, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Database Search Results Chunk Size", (int)ConfigKeys.SqlSearchResultChunkSize, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Compliance Property Set Enable", (int)ConfigKeys.EnableProperySetSearch, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "OR subject and content fields", (int)ConfigKeys.CombineSubjectAndContentFieldsWithOr, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Database Search Results Chunk Size", (int)ConfigKeys.CommitSearchResultsChunkSize, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Compliance Property Set Enable", (int)ConfigKeys.CompliancePropertySetEnabled, (int)ConfigValueType.Boolean });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Custom Property Index Name", (int)ConfigKeys.CustomPropertyIndexName, (int)ConfigValueType.String });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Custom Property Set Name", (int)ConfigKeys.CustomPropertySetName, (int)ConfigValueType.String });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "SEARCH_RESULT_PAGE", (int)ConfigKeys.SearchResultMatchGrid, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Disable Other Departments option", (int)ConfigKeys.DisableOtherDepartments, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "SEARCH_RESULT_PAGE", (int)ConfigKeys.DefaultPageSize, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Disable Other Departments option", (int)ConfigKeys.DisableSearchAgainstOtherDepartments, (int)ConfigValueType.Boolean });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Enable Improved Chunking", (int)ConfigKeys.EnableImprovedChunking, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Search Thread", (int)ConfigKeys.EnableSearch, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Search Thread", (int)ConfigKeys.EnableSearchThreads, (int)ConfigValueType.Boolean });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Find custom properties accross all property sets", (int)ConfigKeys.FindCustomPropertiesAcrossAllPropertySets, (int)ConfigValueType.Boolean });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Force Legacy Searching", (int)ConfigKeys.ForceLegacySearching, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "HotWordCategoryTag", (int)ConfigKeys.HotWordCategoryTag, (int)ConfigValueType.String });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "HotWordTag", (int)ConfigKeys.HotWordTag, (int)ConfigValueType.String });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Index Service thread checking period (sec)", (int)ConfigKeys.IndexServiceThreadCheckingPeriod, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "HotWordCategoryTag", (int)ConfigKeys.HotwordSetTag, (int)ConfigValueType.String });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "HotWordTag", (int)ConfigKeys.HotwordTag, (int)ConfigValueType.String });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Index Service thread checking period (sec)", (int)ConfigKeys.IndexServiceThreadCheckingPeriodSec, (int)ConfigValueType.Int });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Keep all the items when search is accepted", (int)ConfigKeys.KeepAllTheItemsWhenSearchIsAccepted, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Search Maximum Number of consecutive searches on same index", (int)ConfigKeys.SearchMaximumNumberOfConsecutiveSearchesOnSameIndex, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Search Maximum Number of threads per index", (int)ConfigKeys.SearchMaximumNumberOfThreadsPerIndex, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Maximum Search Retry", (int)ConfigKeys.MaximumSearchRetry, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Number of accept search Thread", (int)ConfigKeys.NumberOfAcceptSearchThread, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Number of delete search Thread", (int)ConfigKeys.NumberOfDeleteSearchThread, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Number of sampling search Thread", (int)ConfigKeys.NumberOfSamplingSearchThread, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Number of vault search Thread", (int)ConfigKeys.NumberOfVaultSearchThread, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Override marks when accepting searches", (int)ConfigKeys.OverrideMarkWhenAcceptingSearch, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Override Marks when accepting searches only If Not Marked", (int)ConfigKeys.OverrideMarkWhenAcceptingSearchOnlyIfNotMarked, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Override Reviewers when accepting searches", (int)ConfigKeys.OverrideReviewerWhenAcceptingSearch, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Override Reviewers when accepting searches only If Not Assigned", (int)ConfigKeys.OverrideReviewerWhenAcceptingSearchOnlyIfNotAssigned, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Search Maximum Number of consecutive searches on same index", (int)ConfigKeys.MaximumNumberOfConsecutiveSearchesOnSameIndex, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Search Maximum Number of threads per index", (int)ConfigKeys.MaximumNumberOfThreadsPerIndex, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Maximum Search Retry", (int)ConfigKeys.MaximumSearchRetries, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Number of accept search Thread", (int)ConfigKeys.NumberOfAcceptanceSearchThreads, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Number of delete search Thread", (int)ConfigKeys.NumberOfDeleteSearchThreads, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Number of sampling search Thread", (int)ConfigKeys.NumberOfSamplingSearchThreads, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Number of vault search Thread", (int)ConfigKeys.NumberOfVaultSearchThreads, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Override marks when accepting searches", (int)ConfigKeys.OverrideMarksWhenAcceptingSearches, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Override Marks when accepting searches only If Not Marked", (int)ConfigKeys.OverrideMarksWhenAcceptingSearchesOnlyIfNotMarked, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Override Reviewers when accepting searches", (int)ConfigKeys.OverrideReviewersWhenAcceptingSearches, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Override Reviewers when accepting searches only If Not Assigned", (int)ConfigKeys.OverrideReviewersWhenAcceptingSearchesOnlyIfNotAssigned, (int)ConfigValueType.Boolean });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Remove Duplicate Recipient Entries", (int)ConfigKeys.RemoveDuplicateRecipientEntries, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Force search Author", (int)ConfigKeys.ForceSearchOnAuthor, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Force search Content", (int)ConfigKeys.ForceSearchOnContent, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Force search From Date", (int)ConfigKeys.ForceSearchOnFromDate, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Force search Recipients", (int)ConfigKeys.ForceSearchOnRecipients, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Force search Subject", (int)ConfigKeys.ForceSearchOnSubject, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Force search To Date", (int)ConfigKeys.ForceSearchOnToDate, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "waiting time when index service not running (min)", (int)ConfigKeys.WaitingTimeWhenIndexServiceNotRunning, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Only Top Messages", (int)ConfigKeys.OnlyTopMessages, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Search Accept thread checking period (sec)", (int)ConfigKeys.SearchAcceptThreadCheckingPeriod, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Force search Author", (int)ConfigKeys.RequireAuthorToBeSpecified, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Force search Content", (int)ConfigKeys.RequireContentToBeSpecified, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Force search From Date", (int)ConfigKeys.RequireFromDateToBeSpecified, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Force search Recipients", (int)ConfigKeys.RequireRecipientsToBeSpecified, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Force search Subject", (int)ConfigKeys.RequireSubjectToBeSpecified, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Force search To Date", (int)ConfigKeys.RequireToDateToBeSpecified, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "waiting time when index service not running (min)", (int)ConfigKeys.RetryTimeWhenIndexServiceNotRunningMin, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Only Top Messages", (int)ConfigKeys.ReturnOnlyTopMessagesInSearchResults, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Search Accept thread checking period (sec)", (int)ConfigKeys.SearchAcceptThreadCheckingPeriodSec, (int)ConfigValueType.Int });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Search Accepting Initial Queue Size", (int)ConfigKeys.SearchAcceptingInitialQueueSize, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Search Accepting Threashold Size", (int)ConfigKeys.SearchAcceptingThreasholdSize, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Search Delete thread checking period (sec)", (int)ConfigKeys.SearchDeleteThreadCheckingPeriod, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Search Accepting Threashold Size", (int)ConfigKeys.SearchAcceptingThresholdSize, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Search Delete thread checking period (sec)", (int)ConfigKeys.SearchDeleteThreadCheckingPeriodSec, (int)ConfigValueType.Int });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Search Deleting Initial Queue Size", (int)ConfigKeys.SearchDeletingInitialQueueSize, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Search Deleting Threashold Size", (int)ConfigKeys.SearchDeletingThreasholdSize, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Search Deleting Threashold Size", (int)ConfigKeys.SearchDeletingThresholdSize, (int)ConfigValueType.Int });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Search Identity Comparison", (int)ConfigKeys.SearchIdentityComparison, (int)ConfigValueType.Boolean });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Search Result Chunk Size", (int)ConfigKeys.SearchResultChunkSize, (int)ConfigValueType.Int });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Search Result Content Size", (int)ConfigKeys.SearchResultContentSize, (int)ConfigValueType.Int });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Search result page refresh time", (int)ConfigKeys.SearchResultPageRefreshTime, (int)ConfigValueType.Int });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Search Sampling Initial Queue Size", (int)ConfigKeys.SearchSamplingInitialQueueSize, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Search Sampling thread checking period (sec)", (int)ConfigKeys.SearchSamplingThreadCheckingPeriod, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Search Sampling Threashold Size", (int)ConfigKeys.SearchSamplingThreasholdSize, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Search Update thread checking period (sec)", (int)ConfigKeys.SearchUpdateThreadCheckingPeriod, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Search vault thread checking period (sec)", (int)ConfigKeys.SearchVaultThreadCheckingPeriod, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Search VaultSearching Initial Queue Size", (int)ConfigKeys.SearchVaultSearchingInitialQueueSize, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Search VaultSearching Threashold Size", (int)ConfigKeys.SearchVaultSearchingThreasholdSize, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Search Sampling thread checking period (sec)", (int)ConfigKeys.SearchSamplingThreadCheckingPeriodSec, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Search Sampling Threashold Size", (int)ConfigKeys.SearchSamplingThresholdSize, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Search Update thread checking period (sec)", (int)ConfigKeys.SearchUpdateThreadCheckingPeriodSec, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Search vault thread checking period (sec)", (int)ConfigKeys.SearchVaultThreadCheckingPeriodSec, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Search VaultSearching Initial Queue Size", (int)ConfigKeys.SearchVaultsearchingInitialQueueSize, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Search VaultSearching Threashold Size", (int)ConfigKeys.SearchVaultsearchingThresholdSize, (int)ConfigValueType.Int });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Searches page refresh time", (int)ConfigKeys.SearchesPageRefreshTime, (int)ConfigValueType.Int });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Sort Recipients", (int)ConfigKeys.SortRecipients, (int)ConfigValueType.Boolean });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "TargetGroupTag", (int)ConfigKeys.TargetGroupTag, (int)ConfigValueType.String });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "TargetTag", (int)ConfigKeys.TargetTag, (int)ConfigValueType.String });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "TargetTag", (int)ConfigKeys.Targettag, (int)ConfigValueType.String });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Use default date range", (int)ConfigKeys.UseDefaultDateRange, (int)ConfigValueType.Boolean });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Use Filtered Search", (int)ConfigKeys.UseFilteredSearch, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "When service starts wait before starting Checking for Index Services (minutes)", (int)ConfigKeys.WhenServiceStartsWaitBeforeStartingCheckingForIndexServices, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Show deny permissions for roles", (int)ConfigKeys.ShowDenyPermissions, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Enabled Background SQL Tasks Thread", (int)ConfigKeys.EnableBackgroundSQLTasks, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "When service starts wait before starting Checking for Index Services (minutes)", (int)ConfigKeys.WhenServiceStartsWaitBeforeSynchronisingIndexServicesMinutes, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Show deny permissions for roles", (int)ConfigKeys.ShowDenyPermissionsForRoles, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Enabled Background SQL Tasks Thread", (int)ConfigKeys.EnableBackgroundSqlTasksThread, (int)ConfigValueType.Boolean });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Enable Translation", (int)ConfigKeys.EnableTranslation, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Vault: Oldest Data", (int)ConfigKeys.VaultOldestData, (int)ConfigValueType.Date });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Vault: V5 Installed", (int)ConfigKeys.VaultV5Installed, (int)ConfigValueType.Date });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "STRING_EXPORT", (int)ConfigKeys.EnableExportStrings, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Cache dependency location", (int)ConfigKeys.CacheDependencyLocation, (int)ConfigValueType.String });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Cache Duration (minutes)", (int)ConfigKeys.CacheDuration, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Allows Public Folder Vault Stores", (int)ConfigKeys.AllowsPublicFolderVaultStores, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Allows SPS Vault Stores", (int)ConfigKeys.AllowsSPSVaultStores, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Vault: Oldest Data", (int)ConfigKeys.EnterpriseVaultOldestArchivedItemDate, (int)ConfigValueType.Date });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Vault: V5 Installed", (int)ConfigKeys.EnterpriseVaultV5InstallationDate, (int)ConfigValueType.Date });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "STRING_EXPORT", (int)ConfigKeys.ExportStringsForTranslation, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Cache dependency location", (int)ConfigKeys.IisApplicationCacheDependencyLocation, (int)ConfigValueType.String });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Cache Duration (minutes)", (int)ConfigKeys.IisApplicationCacheDurationMinutes, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Allows Public Folder Vault Stores", (int)ConfigKeys.IncludePublicFolderVaultStores, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Allows SPS Vault Stores", (int)ConfigKeys.IncludeSpsVaultStores, (int)ConfigValueType.Boolean });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Install/Upgrade thread checking period", (int)ConfigKeys.InstallUpgradeThreadCheckingPeriod, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Number of retry of SQL background Task", (int)ConfigKeys.NumberOfRetryOfSQLBackGroundTask, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "STRING_MISSING_FILE", (int)ConfigKeys.STRING_MISSING_FILE, (int)ConfigValueType.String });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Number of Install/Upgrade Thread", (int)ConfigKeys.InstallUpgradeThread, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "ShowVaults", (int)ConfigKeys.ShowVaults, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "SQL Background Tasks Interval (sec)", (int)ConfigKeys.SQLBackgroundTasksInterval, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "STRING_FILE", (int)ConfigKeys.STRING_FILE, (int)ConfigValueType.String });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "When service starts, wait before starting SQL background tasks (minutes)", (int)ConfigKeys.WhenServiceStartsWaitBeforeStartingSQLBackgroundTasks, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Synchronize Thread", (int)ConfigKeys.EnableSynchronize, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Number of retry of SQL background Task", (int)ConfigKeys.MaximumNumberOfSqlBackgroundTaskRetries, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "STRING_MISSING_FILE", (int)ConfigKeys.MissingStringFilename, (int)ConfigValueType.String });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Number of Install/Upgrade Thread", (int)ConfigKeys.NumberOfInstallUpgradeThread, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "ShowVaults", (int)ConfigKeys.ShowVaultManagementOption, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "SQL Background Tasks Interval (sec)", (int)ConfigKeys.SqlBackgroundTasksIntervalSec, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "STRING_FILE", (int)ConfigKeys.TranslationStringFilename, (int)ConfigValueType.String });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "When service starts, wait before starting SQL background tasks (minutes)", (int)ConfigKeys.WhenServiceStartsWaitBeforeStartingSqlBackgroundTasksMinutes, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Synchronize Thread", (int)ConfigKeys.EnableSynchronizeThread, (int)ConfigValueType.Boolean });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Synchronize Retention Categories on search", (int)ConfigKeys.SynchronizeRetentionCategoriesOnSearch, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Synchronize thread checking period (sec)", (int)ConfigKeys.SynchronizeThreadCheckingPeriod, (int)ConfigValueType.Int });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Synchronize VaultStore on Case management", (int)ConfigKeys.SynchronizeVaultStoreOnCaseManagement, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Synchronize thread checking period (sec)", (int)ConfigKeys.SynchronizeThreadCheckingPeriodSec, (int)ConfigValueType.Int });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Synchronize VaultStore on Case management", (int)ConfigKeys.SynchronizeVaultStoresWhenViewingCaseProperties, (int)ConfigValueType.Boolean });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Synchronize Vaults on search", (int)ConfigKeys.SynchronizeVaultsOnSearch, (int)ConfigValueType.Boolean });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "Upgrade Vault v5 Searches", (int)ConfigKeys.UpgradeVaultV5Searches, (int)ConfigValueType.Boolean });
       retDS.Tables["Mappings"].Rows.Add(new object[] { "StorageOnline Direct", (int)ConfigKeys.StorageOnlineDirect, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Production order Search by RunDate", (int)ConfigKeys.ProductionOrderSearchByRunDate, (int)ConfigValueType.Boolean });
-      retDS.Tables["Mappings"].Rows.Add(new object[] { "Enable Search Custom Attributes", (int)ConfigKeys.EnableSearchCustomAttributes, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Production order Search by RunDate", (int)ConfigKeys.OrderProductionSearchByRunDate, (int)ConfigValueType.Boolean });
+      retDS.Tables["Mappings"].Rows.Add(new object[] { "Enable Search Custom Attributes", (int)ConfigKeys.EnableCustomSearchAttributes, (int)ConfigValueType.Boolean });
 
       return retDS;
     }
@@ -2201,12 +2199,12 @@ namespace ALRIDEX.Accelerator.Application {
         string LanguageID = row.LanguageID;
         CultureInfo languageInformation = CultureInfo.CreateSpecificCulture(LanguageID);
         LocalisationHelper.SetLanguageID(myConnection, myTran, LanguageID);
-        LocalisationHelper.LocalizeTables(manifestPath, myConnection, myTran, languageInformation, DatabaseType.ConfigurationDatabaseMasterDB);
+        LocalisationHelper.LocalizeTables(manifestPath, myConnection, myTran, languageInformation, DatabaseType.Configuration);
         
         // In Install mode every file listed in the manifest is pushed, whatever its update flag.
         this.RunXMLFiles(XMLConfigurationFilesManifest, cmdTran, RunXMLFilesMode.Install, LanguageID, 0);
 
-        if (ALRIDEX.Accelerator.Common.TasksModuleInfo.CustomerType == CustomerType.eDiscovery) {
+        if (ALRIDEX.Accelerator.Common.TasksModuleInfo.CustomerType == CustomerType.Discovery) {
           this.RunScript(DA_SpecificConfigFile, cmdTran);
         }
 
@@ -2486,7 +2484,7 @@ namespace ALRIDEX.Accelerator.Application {
           RunScript(DataFileV7_5, cmdTran);
           // The DA-specific settings are added only when this process belongs to an eDiscovery
           // customer, and only when crossing 7.51.
-          if (ALRIDEX.Accelerator.Common.TasksModuleInfo.CustomerType == CustomerType.eDiscovery) {
+          if (ALRIDEX.Accelerator.Common.TasksModuleInfo.CustomerType == CustomerType.Discovery) {
             RunScript(DA_SpecificConfigFile, cmdTran);
           }
         }
@@ -2526,7 +2524,7 @@ namespace ALRIDEX.Accelerator.Application {
         CultureInfo languageInformation = 
           CultureInfo.CreateSpecificCulture(languageID);
         LocalisationHelper.LocalizeTables(manifestPath, myConnection, myTran, 
-                                          languageInformation, DatabaseType.ConfigurationDatabaseMasterDB);
+                                          languageInformation, DatabaseType.Configuration);
         SqlCommand cmdRefreshViews = new SqlCommand("exec Util_RefreshViews", myConnection);
         cmdRefreshViews.CommandTimeout = cmdRefreshViews.Connection.ConnectionTimeout;
         cmdRefreshViews.Transaction = myTran;
@@ -3379,10 +3377,10 @@ namespace ALRIDEX.Accelerator.Application {
         return 2;
 
       switch (TasksModuleInfo.Type) {
-        case ApplicationType.Service:
+        case ApplicationType.AS:
           int CustomerIDService = int.Parse(TasksModuleInfo.CustomerRef);
           return GetComplianceSystemCaseID(CustomerIDService);
-        case ApplicationType.Customer:
+        case ApplicationType.AT:
           return GetComplianceSystemCaseID(System.Convert.ToInt32(TasksModuleInfo.CustomerID));
         default:
           throw new System.Exception("invalid application type");
@@ -3512,10 +3510,10 @@ namespace ALRIDEX.Accelerator.Application {
         return 1;
 
       switch (TasksModuleInfo.Type) {
-        case ApplicationType.Service:
+        case ApplicationType.AS:
           int CustomerIDService = int.Parse(TasksModuleInfo.CustomerRef);
           return GetDiscoverySystemCaseID(CustomerIDService);
-        case ApplicationType.Customer:
+        case ApplicationType.AT:
           return GetDiscoverySystemCaseID(System.Convert.ToInt32(TasksModuleInfo.CustomerID));
         default:
           throw new System.Exception("invalid application type");
@@ -3582,10 +3580,10 @@ namespace ALRIDEX.Accelerator.Application {
         return 1;
 
       switch (TasksModuleInfo.Type) {
-        case ApplicationType.Service:
+        case ApplicationType.AS:
           int CustomerIDService = int.Parse(TasksModuleInfo.CustomerRef);
           return GetCustodianManagerSystemCaseID(CustomerIDService);
-        case ApplicationType.Customer:
+        case ApplicationType.AT:
           return GetCustodianManagerSystemCaseID(System.Convert.ToInt32(TasksModuleInfo.CustomerID));
         default:
           throw new System.Exception("invalid application type");

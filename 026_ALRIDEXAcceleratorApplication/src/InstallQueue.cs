@@ -4,7 +4,7 @@ using System.Threading;
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Configuration;
 using ALRIDEX.Accelerator.Messages;
-using ALRIDEX.Accelerator.Messages.Resources;
+using EventMessageID = ALRIDEX.Accelerator.Messages.Resources.EventMessageID;
 
 using Microsoft.Win32;
 using System.Xml.Serialization;
@@ -201,7 +201,7 @@ namespace ALRIDEX.Accelerator.Application
                     switch (row.State)
                     {
                         //if customer state is waiting for install put in install queue
-                        case (int)CustomerState.Install:
+                        case (int)CustomerState.Uninstalled:
                         {
                             QueueItem queuedItem = new QueueItem(row.CustomerID, InstallType.Install);
                             theQueue.Enqueue(queuedItem);
@@ -240,10 +240,10 @@ namespace ALRIDEX.Accelerator.Application
             {
                 if (row.State == (int)CustomerState.Installing ||
                     row.State == (int)CustomerState.Upgrading ||
-                     row.State == (int)CustomerState.UpdatingSchema)
+                     row.State == (int)CustomerState.Upgrading)
                 {
                     CustomerState previousState = (CustomerState)row.State;
-                    CustomerState newState = CustomerState.Error;
+                    CustomerState newState = CustomerState.InstallFailed;
 
                     // Only customers of this server are reset; in-progress rows of other servers
                     // are left as they are.
@@ -251,10 +251,10 @@ namespace ALRIDEX.Accelerator.Application
                     {
                         // A schema update goes back to UpgradeReady so it is picked up again; an
                         // interrupted install or upgrade becomes Error.
-                        if (previousState == CustomerState.UpdatingSchema ) //need to go back to the update state
-                            newState = CustomerState.UpgradeReady;
+                        if (previousState == CustomerState.Upgrading ) //need to go back to the update state
+                            newState = CustomerState.Upgrade;
                         else 
-                            newState = CustomerState.Error; //install state
+                            newState = CustomerState.InstallFailed; //install state
                         
                         row.State = (int)newState;
                         row.Info = "Status Reset";
@@ -342,7 +342,7 @@ namespace ALRIDEX.Accelerator.Application
 					{
 						if (item.Type == InstallType.Install)
 						{
-							cust.UpdateState(ItemID, CustomerState.InstallError, item.ErrorDescription);
+							cust.UpdateState(ItemID, CustomerState.InstallFailed, item.ErrorDescription);
 						}
 						else
 						{
@@ -350,7 +350,7 @@ namespace ALRIDEX.Accelerator.Application
                             // Stays UpgradeError when the customer row can't be read; only the
                             // archiving, schema-update or upgrade-ready states switch it to
                             // ArchiveError.
-                            CustomerState newState = CustomerState.UpgradeError;
+                            CustomerState newState = CustomerState.UpgradeFailed;
                             CustomerDS custtmpDS = cust.GetCustomerDS(ItemID);
                             CustomerDS.CustomerRow custrow = null;
                             if (custtmpDS != null && custtmpDS.Customer.Rows.Count > 0)
@@ -358,11 +358,11 @@ namespace ALRIDEX.Accelerator.Application
                                 custrow = custtmpDS.Customer.Rows[0] as CustomerDS.CustomerRow;
 
                                 //if archiving, updating schema or upgrade ready state -- set to archive error
-                                if (custrow.State == (int)CustomerState.Archiving ||
-                                     custrow.State == (int)CustomerState.UpdatingSchema ||
-                                     custrow.State == (int)CustomerState.UpgradeReady)
+                                if (custrow.State == (int)CustomerState.Upgrading ||
+                                     custrow.State == (int)CustomerState.Upgrading ||
+                                     custrow.State == (int)CustomerState.Upgrade)
                                 {
-                                    newState = CustomerState.ArchiveError;
+                                    newState = CustomerState.UpgradeFailed;
                                 }
                             }
 

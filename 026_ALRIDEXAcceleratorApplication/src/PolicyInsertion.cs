@@ -109,10 +109,10 @@ namespace ALRIDEX.Accelerator.Application
 					{
 						// A category policy leaves the value at Inconsistent. SetPolicyAction
 						// never lets that value overwrite an action that is already set.
-						PolicyAction policy = PolicyAction.Inconsistent;
+						PolicyAction policy = PolicyAction.NoAction;
 						switch (policytype)
 						{
-							case PolicyType.Inclusion: policy = PolicyAction.ArchiveItem;
+							case PolicyType.Inclusion: policy = PolicyAction.Include;
 								break;
 							case PolicyType.Exclusion: policy = PolicyAction.Exclude;
 								break;
@@ -211,7 +211,7 @@ namespace ALRIDEX.Accelerator.Application
 		{
 			get
 			{
-				if (this.m_PolicyAction != PolicyAction.Undefined)
+				if (this.m_PolicyAction != PolicyAction.NotSpecified)
 					return this.m_PolicyAction;
 				else
 					return this.m_DeducedAction;
@@ -230,17 +230,17 @@ namespace ALRIDEX.Accelerator.Application
 		{
 			switch (destpolicy)
 			{
-				case PolicyAction.ArchiveItem:
+				case PolicyAction.Include:
 					if (!this.m_IncPriorityOverExc && action == PolicyAction.Exclude)
 						destpolicy = action;
 					break;
 				case PolicyAction.Exclude:
-					if (this.m_IncPriorityOverExc && action == PolicyAction.ArchiveItem)
+					if (this.m_IncPriorityOverExc && action == PolicyAction.Include)
 						destpolicy = action;
 					break;
-				case PolicyAction.Undefined:
-				case PolicyAction.Inconsistent:
-					if (action != PolicyAction.Undefined)
+				case PolicyAction.NotSpecified:
+				case PolicyAction.NoAction:
+					if (action != PolicyAction.NotSpecified)
 						destpolicy = action;
 					break;
 				default:
@@ -298,8 +298,8 @@ namespace ALRIDEX.Accelerator.Application
 		{
 			this.m_PolicyIDs.Clear ();
 			this.m_summarystrlist.Clear();
-			this.m_PolicyAction = PolicyAction.Undefined;
-			this.m_DeducedAction = PolicyAction.Undefined;
+			this.m_PolicyAction = PolicyAction.NotSpecified;
+			this.m_DeducedAction = PolicyAction.NotSpecified;
 			this.m_DuplicateMsg = false;
 		}
 
@@ -312,8 +312,8 @@ namespace ALRIDEX.Accelerator.Application
 		private PolicyDS m_SessionPolicyDS = new PolicyDS();
 		private readonly bool m_DeducePolicyActions ;
 		private readonly bool m_SortWithinType ;
-		private PolicyAction m_PolicyAction = PolicyAction.Undefined;
-		private PolicyAction m_DeducedAction = PolicyAction.Undefined;
+		private PolicyAction m_PolicyAction = PolicyAction.NotSpecified;
+		private PolicyAction m_DeducedAction = PolicyAction.NotSpecified;
 		private readonly bool m_KeepUsageStats ;
 		private readonly bool m_IncPriorityOverExc ;
 		private readonly string m_CustomerDSN ;

@@ -205,7 +205,7 @@ namespace ALRIDEX.Accelerator.Application
                         param.Direction = ParameterDirection.Input;
                         // 2 for DA and 1 for any other customer type, the same mapping
                         // RegisterMessageSource uses.
-                        param.Value = (TasksModuleInfo.CustomerType == CustomerType.DA) ? 2 : 1;
+                        param.Value = (TasksModuleInfo.CustomerType == CustomerType.Discovery) ? 2 : 1;
 
                         dataAdapter.SelectCommand.CommandType = CommandType.StoredProcedure;
                         // The command timeout is set to the connection timeout, in seconds.
@@ -588,7 +588,7 @@ namespace ALRIDEX.Accelerator.Application
                         // CultureInfo throw.
                         string timeZone = string.Format("{0} ({1}: {2})",
                             runDate.ToString("d", new CultureInfo(TasksModuleInfo.CorporateLanguage)),
-                            (TasksModuleInfo.CustomerType == CustomerType.CA) ? AcceleratorApplicationResource.Reporting_CATimeZone_Text : AcceleratorApplicationResource.Reporting_DATimeZone_Text,
+                            (TasksModuleInfo.CustomerType == CustomerType.Compliance) ? AcceleratorApplicationResource.Reporting_CATimeZone_Text : AcceleratorApplicationResource.Reporting_DATimeZone_Text,
                             (EVTimeZone.CurrentTimeZone.IsDaylightSavingTime(runDate)) ? EVTimeZone.CurrentTimeZone.DaylightName : EVTimeZone.CurrentTimeZone.StandardName);
                         parameter.ValidValues[0].Value = timeZone;
                     }
@@ -618,14 +618,14 @@ namespace ALRIDEX.Accelerator.Application
 
                 // Written before the thread starts, so a listing shows the snapshot as in progress
                 // at once. The thread later rewrites this same entry.
-                RegisterSnapshotStatus(reportName, snapshotID, null, CurrentTimeZoneConversion.ToUniversalTime(runDate), ReportStatusEnum.Progress, AcceleratorApplicationResource.Reporting_ReportProgress_Text, 0);
+                RegisterSnapshotStatus(reportName, snapshotID, null, CurrentTimeZoneConversion.ToUniversalTime(runDate), ReportStatusEnum.Processing, AcceleratorApplicationResource.Reporting_ReportProgress_Text, 0);
 
                 SSRS_Reports.ReportThreadParameters reportThreadParameters;
                 reportThreadParameters.snapshotID = snapshotID;
                 reportThreadParameters.reportName = reportName;
                 // Only the thread is returned to; the caller polls the status through
                 // RefreshReportSnapshot.
-                Thread reportThread = ThreadUtils.GetNewThread(new ParameterizedThreadStart(RunReportSnapshot), "RunReportSnapshot Thread");
+                Thread reportThread = ThreadUtils.GetNewThread(new ParameterizedThreadStart(RunReportSnapshot), "RunReportSnapshot Thread", ApartmentState.Unknown, ThreadPriority.Normal);
                 reportThread.Start(reportThreadParameters);
             }
             catch (Exception ex)
@@ -646,7 +646,7 @@ namespace ALRIDEX.Accelerator.Application
             {
                 // Builds the paths itself instead of calling Init_Reporting, so no folders are
                 // created. All errors are swallowed.
-                if (TasksModuleInfo.CustomerType == CustomerType.CA || TasksModuleInfo.CustomerType == CustomerType.DA)
+                if (TasksModuleInfo.CustomerType == CustomerType.Compliance || TasksModuleInfo.CustomerType == CustomerType.Discovery)
                 {
                     _basePath = string.Format("/{0} Accelerator Reports/", TasksModuleInfo.CustomerType);
                     _userPath = TasksModuleInfo.CustomerName + "/" + this.CurrentUserLogin.Replace('\\', ' ') + "/";
@@ -762,7 +762,7 @@ namespace ALRIDEX.Accelerator.Application
                         if (history.HistoryID == historyID)
                         {
                             snapshotRendered = true;
-                            RegisterSnapshotStatus(((ReportThreadParameters)threadParams).reportName, ((ReportThreadParameters)threadParams).snapshotID, history.HistoryID, DateTime.UtcNow, ReportStatusEnum.Success, AcceleratorApplicationResource.Reporting_ReportSuccess_Text, history.Size);
+                            RegisterSnapshotStatus(((ReportThreadParameters)threadParams).reportName, ((ReportThreadParameters)threadParams).snapshotID, history.HistoryID, DateTime.UtcNow, ReportStatusEnum.Ready, AcceleratorApplicationResource.Reporting_ReportSuccess_Text, history.Size);
                             TimeSpan runningTime = DateTime.UtcNow - timer;
                             ATrace.WriteLine(this, ATraceLevel.Low, AcceleratorApplicationResource.Reporting_ReportThreadSuccess_Text, ((ReportThreadParameters)threadParams).reportName, ((ReportThreadParameters)threadParams).snapshotID, runningTime.TotalMinutes);
                             break;
@@ -809,7 +809,7 @@ namespace ALRIDEX.Accelerator.Application
         {
             try
             {
-                if (TasksModuleInfo.CustomerType == CustomerType.CA || TasksModuleInfo.CustomerType == CustomerType.DA)
+                if (TasksModuleInfo.CustomerType == CustomerType.Compliance || TasksModuleInfo.CustomerType == CustomerType.Discovery)
                 {
                     _basePath = string.Format("/{0} Accelerator Reports/", TasksModuleInfo.CustomerType);
 
@@ -1493,7 +1493,7 @@ namespace ALRIDEX.Accelerator.Application
                         {
                             try
                             {
-                                server = new Server().GetServerDS((int)customer.Rows[0]["ServerID"]).Server;
+                                server = new Configuration.Server().GetServerDS((int)customer.Rows[0]["ServerID"]).Server;
                             }
                             catch { }
                         
@@ -1515,7 +1515,7 @@ namespace ALRIDEX.Accelerator.Application
                         {
                             dbCommand.CommandType = CommandType.StoredProcedure;
                             dbCommand.Parameters.Add(new SqlParameter("@sWebServer", sWebServer));
-                            dbCommand.Parameters.Add(new SqlParameter("@iSystem", TasksModuleInfo.CustomerType == CustomerType.DA ? 2 : 1));
+                            dbCommand.Parameters.Add(new SqlParameter("@iSystem", TasksModuleInfo.CustomerType == CustomerType.Discovery ? 2 : 1));
                             dbCommand.CommandTimeout = dbCommand.Connection.ConnectionTimeout;
 
                             dbCommand.ExecuteNonQuery();

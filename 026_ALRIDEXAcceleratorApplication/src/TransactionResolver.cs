@@ -3,7 +3,7 @@ using System.Threading;
 using System.Diagnostics;
 using System.IO;
 using ALRIDEX.Accelerator.Common;
-using ALRIDEX.Accelerator.Messages.Resources;
+using EventMessageID = ALRIDEX.Accelerator.Messages.Resources.EventMessageID;
 using ALRIDEX.EnterpriseVault.Interop;
 
 namespace ALRIDEX.Accelerator.Application

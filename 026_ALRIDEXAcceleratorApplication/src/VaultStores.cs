@@ -8,7 +8,7 @@ namespace ALRIDEX.Accelerator.Application
 	using global::Accelerator.Data;
     using ALRIDEX.Accelerator.Common;
     using ALRIDEX.Accelerator.Configuration;
-    using ALRIDEX.Accelerator.Messages.Resources;
+    using EventMessageID = ALRIDEX.Accelerator.Messages.Resources.EventMessageID;
     using System.Threading;
 
     /// <summary>

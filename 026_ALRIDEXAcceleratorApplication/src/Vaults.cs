@@ -12,7 +12,7 @@ namespace ALRIDEX.Accelerator.Application
 
 	using ALRIDEX.Accelerator.Common;
 	using ALRIDEX.Accelerator.Messages;
-	using ALRIDEX.Accelerator.Messages.Resources;
+	using EventMessageID = ALRIDEX.Accelerator.Messages.Resources.EventMessageID;
 	using ALRIDEX.Accelerator.Configuration;
 	using ALRIDEX.EnterpriseVault.Interop;
 

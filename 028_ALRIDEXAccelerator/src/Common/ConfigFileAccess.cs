@@ -493,7 +493,25 @@ namespace ALRIDEX.Accelerator.Common
 			ArchiveRegistrationBatchSize,
 			ThrowErrorForSearchesResolvedToEmpty,
 			EnableNewArchivesForSearch=1120,
-			ADSync_ChunkSize=1125
+			ADSync_ChunkSize=1125,
+			/// <summary>
+			/// Settings of earlier versions that only the installer's migration of legacy keys names;
+			/// their IDs are the numbers the list above leaves out.
+			/// </summary>
+			RestrictEmployeesToThoseInDirectory=33,
+			DelegateFormat=64,
+			ShowExceptionMenuOnDepartmentMenu=66,
+			ReportsPageRefreshTime=104,
+			ShowClassicNavigation=105,
+			ShowAttachmentNavigation=106,
+			DefaultToAllItems=107,
+			LOCK_AGE=114,
+			CustomPropertySetName=129,
+			FindCustomPropertiesAcrossAllPropertySets=134,
+			KeepAllTheItemsWhenSearchIsAccepted=139,
+			SearchIdentityComparison=167,
+			SearchResultContentSize=169,
+			InstallUpgradeThreadCheckingPeriod=201
 		}
 		/// <summary>
 		/// An empty or null value reads as DateTime.MinValue, which matches what ClearDateTimeValue

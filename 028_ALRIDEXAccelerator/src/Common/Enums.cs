@@ -20,6 +20,7 @@ namespace ALRIDEX.Accelerator.Common
 		, VaultSync = 12
 		, AllGroupsSync = 13
 		, AllDirectorySync = 14
+		, LogMessage = 15
 	}
 	#endregion
 

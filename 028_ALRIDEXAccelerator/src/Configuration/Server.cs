@@ -54,6 +54,29 @@ namespace ALRIDEX.Accelerator.Configuration
             return true;
         }
 
+        /// <summary>
+        /// Whether the Compliance application's server side is installed on this machine: its
+        /// report templates, which it installs in "Compliance Reports" beside the service.
+        /// </summary>
+        public bool IsComplianceServiceInstalled()
+        {
+            return IsApplicationInstalled("Compliance Reports");
+        }
+
+        /// <summary>
+        /// Whether the Discovery application's server side is installed on this machine: its
+        /// report templates, which it installs in "Discovery Reports" beside the service.
+        /// </summary>
+        public bool IsDiscoveryServiceInstalled()
+        {
+            return IsApplicationInstalled("Discovery Reports");
+        }
+
+        private static bool IsApplicationInstalled(string reportsFolder)
+        {
+            return System.IO.Directory.Exists(System.IO.Path.Combine(AppDomain.CurrentDomain.SetupInformation.ApplicationBase, reportsFolder));
+        }
+
         public ServerDS GetServerDS()
         {
             return this.GetServerDS(-1);

@@ -7,6 +7,12 @@ namespace ALRIDEX.Accelerator.Common
         /// </summary>
         System = 510,
         Unknown = 511,
-        Accelerator = 512
+        Accelerator = 512,
+        /// <summary>
+        /// Policies named in a message's X-header or in an item's index XML, and the whole list.
+        /// </summary>
+        XHeader = 513,
+        IndexXML = 514,
+        AllApplications = 515
     }
 }

@@ -9,6 +9,13 @@ namespace ALRIDEX.Accelerator.Configuration
         Compliance = 50,
         Discovery = 51,
         System = 52,
-        CustodianManager = 53
+        CustodianManager = 53,
+        /// <summary>
+        /// Customer types that only the application server code checks for; no customer of this
+        /// product has them.
+        /// </summary>
+        Archiving = 58,
+        PST_MIGRATOR = 59,
+        Ralvoto = 60
     }
 }

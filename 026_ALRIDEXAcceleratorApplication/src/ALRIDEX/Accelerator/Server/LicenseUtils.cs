@@ -147,7 +147,7 @@ namespace ALRIDEX.Accelerator.Server
                 if (bSilent == false)
                 {
                     // Silent callers get only the returned error text; nothing is logged for them.
-                    AcceleratorEvent.LogError(Messages.AcceleratorApplicationResource.LicenceCheck_LicenceCheck, sError, false, (long)EventMessageID.LicenseUtils_1148, err);
+                    AcceleratorEvent.LogError(Messages.AcceleratorApplicationResource.LicenceCheck_LicenceCheck, sError, false, (int)EventMessageID.LicenseUtils_1148, err);
                 }
             }
 
