@@ -47,7 +47,7 @@ namespace ALRIDEX.Accelerator.Application
  
  public DataloadLogDS Load(DataloadDS aDS, bool ClearLog, bool LogToDB)
  {
- 	return Load(aDS, ClearLog, true, true);
+ 	return Load(aDS, ClearLog, LogToDB, true);
  }
  }
 }

@@ -218,13 +218,14 @@ namespace ALRIDEX.Accelerator.Application
                 }
             }
 
-            RecipOut = SB.ToString();
-		    
-		    // The trim is done at the end but could be done in the loop.
-		    if (TruncatedByIndexing)
+		    // The trim is done at the end but could be done in the loop. A list already cut
+		    // for length carries the suffix once.
+		    if (TruncatedByIndexing && !RecipientsAddedToString)
 		    {
 		        SB.Append(m_overflowsuffix);
 		    }
+
+            RecipOut = SB.ToString();
 
             return RecipientsAddedToString;
 		}
