@@ -7,14 +7,12 @@ using Accelerator.Client.Common.Controls;
 using ALRIDEX.Accelerator.Interfaces.TypedDatasets;
 using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Messages;
-using ALRIDEX.Accelerator.Tracing;
-using ALRIDEX.Accelerator.Tracing.TracingConstants;
 
 namespace Accelerator.Modules.CommonControlsModule.Controls
 {
     /// <summary>
     /// View model for the directory browser dialog; bindable values are wrapped in AccDataField so
-    /// the XAML binds to their Value.
+    /// the XAML binds to their Data.
     /// </summary>
     public class ADBrowserDialogDataModel : AccViewDataModel
     {
