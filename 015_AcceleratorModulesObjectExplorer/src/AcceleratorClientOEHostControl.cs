@@ -4,12 +4,6 @@ using System.Windows.Input;
 using System.Windows.Controls;
 using Accelerator.Client.Common.Application;
 using Accelerator.Client.Common.Controls;
-using Accelerator.Client.Common.Controls.OETeleport;
-using Accelerator.Client.Common.Controls.OETreeView;
-using Accelerator.Client.Common.Report;
-using Accelerator.Client.Common.Results;
-using Accelerator.Messages;
-using Accelerator.Client.Common.Controls.CaseFolder;
 using MessageBox=System.Windows.MessageBox;
 
 namespace Accelerator.Modules.ObjectExplorerModule

@@ -98,8 +98,8 @@ namespace Accelerator.Modules.ObjectExplorerModule
             // ignored, and forceChange has no effect here.
             switch (objectType)
             {
-                case ActiveObjectType.CA_PERSON: //click on person:open OE on person
-                case ActiveObjectType.CA_DEPT://fall through
+                case ActiveObjectType.User: //click on person:open OE on person
+                case ActiveObjectType.DeptCase://fall through
                     //this would cause the OE to change to the person object.
                     this.SelectedObjectID = objectID;
                     break;
@@ -223,8 +223,8 @@ namespace Accelerator.Modules.ObjectExplorerModule
                         {
                             case NodeObjectType.Department:
                             case NodeObjectType.Case:
-                            case NodeObjectType.DeptMember:
-                            case NodeObjectType.Person:
+                            case NodeObjectType.DepartmentUser:
+                            case NodeObjectType.Principal:
                             case NodeObjectType.PersonContact:
                             case NodeObjectType.VehicleContact:
                                 return true;
@@ -464,8 +464,8 @@ namespace Accelerator.Modules.ObjectExplorerModule
                         {
                             case NodeObjectType.Department:
                             case NodeObjectType.Case:
-                            case NodeObjectType.DeptMember:
-                            case NodeObjectType.Person:
+                            case NodeObjectType.DepartmentUser:
+                            case NodeObjectType.Principal:
                             case NodeObjectType.PersonContact:
                             case NodeObjectType.VehicleContact:
 							// Unlike the tree, the list also lets vehicles and citations be

@@ -4,6 +4,7 @@ using System.Windows.Data;
 
 using Accelerator.Client.Common;
 using Accelerator.Client.Common.Application;
+using ObjectExplorerCommon = Accelerator.Client.Common.ObjectExplorerCommon;
 
 namespace Accelerator.Modules.ObjectExplorerModule
 {

@@ -1,12 +1,5 @@
 using System.Windows.Input;
 using Accelerator.Client.Common.Application;
-using Accelerator.Client.Common.Controls.CaseFolder;
-using Accelerator.Client.Common.Controls.OETeleport;
-using Accelerator.Client.Common.Controls.OETreeView;
-using Accelerator.Client.Common.Report;
-using Accelerator.Client.Common.Results;
-using Accelerator.Messages;
-using Accelerator.Services.Interface;
 
 namespace Accelerator.Modules.ObjectExplorerModule
 {

@@ -8,6 +8,7 @@ using ALRIDEX.Accelerator.Security;
 using Accelerator.Client.Common;
 using Accelerator.Client.Common.Application;
 using Accelerator.Client.MiddleTierAccess;
+using ObjectExplorerCommon = Accelerator.Client.Common.ObjectExplorerCommon;
 
 namespace Accelerator.Modules.ObjectExplorerModule
 {
@@ -105,24 +106,24 @@ namespace Accelerator.Modules.ObjectExplorerModule
       try {
         using (TraceTimer tm = new TraceTimer("Getting OE permissions."))
         {
-          // The -1 ID is passed as the object ID for every "at all" and "in any" permission query
-          // below.
-          oeDataModel.CanSearchCaptureAtAll = PermissionsBase.CanSearchCapture((int)SecureObjectType.Case, -1);
+          // Every "at all" and "in any" permission query below asks about any case (or any
+          // exception), with -1 for the user's own grants.
+          oeDataModel.CanSearchCaptureAtAll = PermissionsBase.CanSearchCapture(PermissionsBase.AnyCase, -1);
 
           switch (oeDataModel.CurrentMode)
           {
             case ObjectExplorerMode.CA_Depts:
-              oeDataModel.CanAddMonitoredEmployeesAtAll = PermissionsBase.CanAddMonitoredEmployees((int)SecureObjectType.Case, -1);
+              oeDataModel.CanAddMonitoredEmployeesAtAll = PermissionsBase.CanAddMonitoredEmployees(PermissionsBase.AnyCase, -1);
               oeDataModel.CanManageDepartmentUsers = PermissionsBase.CanManageDepartmentUsers();
-              oeDataModel.CanGrantUserAccessInAnyException = PermissionsBase.CanGrantUsersAccess((int)SecureObjectType.CasePerson, -1);
+              oeDataModel.CanGrantUserAccessInAnyException = PermissionsBase.CanGrantUsersAccess(PermissionsBase.AnyException, -1);
               oeDataModel.CanManageDelegates = PermissionsBase.CanManageDelegates();
-              oeDataModel.CanManageExceptionsAtAll = PermissionsBase.CanManageException((int)SecureObjectType.Case, -1);
-              oeDataModel.CanGrantUserAccessInAnyCase = PermissionsBase.CanGrantUsersAccess((int)SecureObjectType.Case, -1);
+              oeDataModel.CanManageExceptionsAtAll = PermissionsBase.CanManageException(PermissionsBase.AnyCase, -1);
+              oeDataModel.CanGrantUserAccessInAnyCase = PermissionsBase.CanGrantUsersAccess(PermissionsBase.AnyCase, -1);
               oeDataModel.CanCreateDepartments = PermissionsBase.CanCreateDepartments();
               oeDataModel.AreChineseWallsEnabled = AppConfig.EnableChineseWallDeptUsers;
               break;
             case ObjectExplorerMode.DA_Cases:
-              oeDataModel.CanGrantUserAccessInAnyCase = PermissionsBase.CanGrantUsersAccess((int)SecureObjectType.Case, -1);
+              oeDataModel.CanGrantUserAccessInAnyCase = PermissionsBase.CanGrantUsersAccess(PermissionsBase.AnyCase, -1);
               oeDataModel.CanCreateDepartments = PermissionsBase.CanCreateDepartments();
               break;
           }
@@ -407,7 +408,7 @@ namespace Accelerator.Modules.ObjectExplorerModule
     /// </summary>
     public void PopulateCommonDataBuffers()
     {
-      Buffer_Folders = CaseService.GetCasesSummary(CaseRole.Monitoring, ALRIDEX.Accelerator.Case.FolderType.CaseMonitoringFolder, false, false);
+      Buffer_Folders = CaseService.GetCasesSummary(CaseRole.Any, ALRIDEX.Accelerator.Case.FolderType.Folder, false, false, CaseTypeFilter.All);
 
       using (TraceTimer tm = new TraceTimer("Getting ObjectExplorer common data, location: {0}", CurrentMode))
       {
@@ -416,9 +417,9 @@ namespace Accelerator.Modules.ObjectExplorerModule
         switch (CurrentMode)
         {
           case ObjectExplorerMode.CA_Depts:
-            ICollection<CaseEntity> casesDeptsExceptions = CaseService.GetCasesSummary(CaseRole.Monitoring,
-                                                                     ALRIDEX.Accelerator.Case.FolderType.ExceptionFolder,
-                                                                     false, false);
+            ICollection<CaseEntity> casesDeptsExceptions = CaseService.GetCasesSummary(CaseRole.Any,
+                                                                     ALRIDEX.Accelerator.Case.FolderType.NotFolder,
+                                                                     false, false, CaseTypeFilter.All);
             // In CA_Depts mode the server result is split: non-exception cases go into
             // Buffer_CasesDeptsExceptions as they are, while exceptions are kept only when
             // approved. Both buffers start empty even when the service returns null.
@@ -438,7 +439,7 @@ namespace Accelerator.Modules.ObjectExplorerModule
                 }
 
                 // only approved Exceptions are considered as active/valid, thus only they are visible in the UI
-                if (ce.ExceptionStatusID == ExceptionStatusEnum.Approved)
+                if (ce.ExceptionStatusID == ExceptionStatusEnum.Active)
                 {
                   // Exceptions are keyed by ParentExceptionID rather than ParentID, as in
                   // GetChildrenForParent.
@@ -468,9 +469,9 @@ namespace Accelerator.Modules.ObjectExplorerModule
           case ObjectExplorerMode.DA_Cases:
             // In DA_Cases mode the list is kept unfiltered, so unapproved exceptions stay in it,
             // and Buffer_Exceptions is not set.
-            Buffer_CasesDeptsExceptions = CaseService.GetCasesSummary(CaseRole.Monitoring,
-                                                                      ALRIDEX.Accelerator.Case.FolderType.ExceptionFolder,
-                                                                      false, false);
+            Buffer_CasesDeptsExceptions = CaseService.GetCasesSummary(CaseRole.Any,
+                                                                      ALRIDEX.Accelerator.Case.FolderType.NotFolder,
+                                                                      false, false, CaseTypeFilter.All);
             
             foreach (CaseEntity ce in Buffer_Folders)
             {
@@ -522,9 +523,9 @@ namespace Accelerator.Modules.ObjectExplorerModule
       //Operations in this method are specific to CA_Depts mode "Users" Tab
 
       Buffer_Persons = ObjectExplorerService.GetUsers();
-      Buffer_ReviewersIDs = ObjectExplorerService.GetUsersInRole(UsersInRoleSelectType.EmployeeReviewer);
-      Buffer_SupervisorsIDs = ObjectExplorerService.GetUsersInRole(UsersInRoleSelectType.IntakeQaReviewer);
-      Buffer_UserAdminsIDs = ObjectExplorerService.GetUsersInRole(UsersInRoleSelectType.Administrator);
+      Buffer_ReviewersIDs = ObjectExplorerService.GetUsersInRole(UsersInRoleSelectType.Reviewers);
+      Buffer_SupervisorsIDs = ObjectExplorerService.GetUsersInRole(UsersInRoleSelectType.Supervisors);
+      Buffer_UserAdminsIDs = ObjectExplorerService.GetUsersInRole(UsersInRoleSelectType.UserAdmins);
     }
 
     /// <summary>
@@ -695,14 +696,14 @@ namespace Accelerator.Modules.ObjectExplorerModule
     {
       get
       {
-        return TreeTab.DeptsFilter == ObjectExplorerCommon.DeptsFilterMode.Unsupervised;
+        return TreeTab.DeptsFilter == ObjectExplorerCommon.DeptsFilterMode.UnsupervisedUnreviewed;
       }
       set
       {
         if (value)
         {
-          TreeTab.DeptsFilter = ObjectExplorerCommon.DeptsFilterMode.Unsupervised;
-          FlatTab.DeptsFilter = ObjectExplorerCommon.DeptsFilterMode.Unsupervised;
+          TreeTab.DeptsFilter = ObjectExplorerCommon.DeptsFilterMode.UnsupervisedUnreviewed;
+          FlatTab.DeptsFilter = ObjectExplorerCommon.DeptsFilterMode.UnsupervisedUnreviewed;
         }
         
         SendPropertyChanged("IsDeptsFilterUnsupChecked");

@@ -18,6 +18,8 @@ namespace Accelerator.Modules.ObjectExplorerModule
 		public Content()
 		{
 			this.InitializeComponent();
+			_VFilterCAReview._VFilterText.ApplyFilter += FilterText_ApplyFilter;
+			_VFilterCAReview._VFilterText.ClearFilter += FilterText_ClearFilter;
 		}
 
         public ObjectExplorerPresenter Presenter
@@ -100,6 +102,22 @@ namespace Accelerator.Modules.ObjectExplorerModule
             if (Presenter != null)
             {
                 Presenter.ToggleTreeExpand();
+            }
+        }
+
+        private void FilterText_ApplyFilter(object sender, OEFilterEventArgs args)
+        {
+            if (Presenter != null)
+            {
+                Presenter.ApplyFilter(args.NewFilterString);
+            }
+        }
+
+        private void FilterText_ClearFilter(object sender, RoutedEventArgs args)
+        {
+            if (Presenter != null)
+            {
+                Presenter.ApplyFilter(String.Empty);
             }
         }
 

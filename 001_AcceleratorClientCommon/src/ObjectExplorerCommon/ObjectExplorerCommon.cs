@@ -41,7 +41,12 @@ namespace Accelerator.Client.Common.ObjectExplorerCommon
         Case = 26,
         Folder = 27,
         FoldersContainer = 28,
-        UnlinkedFoldersContainer = 29
+        UnlinkedFoldersContainer = 29,
+        // Draggable kinds the explorer's drag advisors name.
+        PersonContact = 30,
+        VehicleContact = 31,
+        Vehicle = 32,
+        Citation = 33
     }
 
     /// <summary>
