@@ -4,7 +4,7 @@ using System.Linq;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
 using System.Runtime.Serialization;
-using Accelerator.Client.MiddleTierAccess;
+using ALRIDEX.Accelerator.Common;
 using Accelerator.Modules.ObjectExplorerModule;
 using ALRIDEX.Accelerator.Interfaces;
 using Xunit;
