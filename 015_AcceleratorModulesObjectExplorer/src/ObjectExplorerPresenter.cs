@@ -778,7 +778,7 @@ namespace Accelerator.Modules.ObjectExplorerModule
     {
       Node node = (Node)args.Parameter;
       if (Ask("ContextMenu_MoveDepartmentToTopHeadline", "ContextMenu_MoveDepartmentToTopMessage",
-              "ContextMenu_MoveDepartmentToTopAffirm", null, "ContextMenu_MoveDepartmentToTopNegative", null) == AccCustomDialogResult.Affirmative)
+              "ContextMenu_MoveDepartmentToTopAffirm", null, "ContextMenu_MoveDepartmentToTopNegative", null, node.Name) == AccCustomDialogResult.Affirmative)
       {
         ObjectExplorerService.MoveDepartment(node.NodeID, _topDepartmentParentID);
         UpdateCacheAndRefreshData();
@@ -789,7 +789,7 @@ namespace Accelerator.Modules.ObjectExplorerModule
     {
       Node node = (Node)args.Parameter;
       string prefix = node.IsGroup ? "ContextMenu_ReviewerGroupRemove" : "ContextMenu_ReviewerRemove";
-      if (Ask(prefix + "Headline", prefix + "Message", "ContextMenu_ReviewerRemoveAffirm", null, "Button_Cancel_Content", null) == AccCustomDialogResult.Affirmative)
+      if (Ask(prefix + "Headline", prefix + "Message", "ContextMenu_ReviewerRemoveAffirm", null, "Button_Cancel_Content", null, node.Name) == AccCustomDialogResult.Affirmative)
       {
         ObjectExplorerService.RemoveExceptionReviewerSupervisor(node.ParentCaseDeptID, node.AddressOwnerTargetGroupID, RoleType.DepartmentReviewer, node.IsGroup);
         UpdateCacheAndRefreshData();
@@ -807,11 +807,13 @@ namespace Accelerator.Modules.ObjectExplorerModule
     }
 
     /// <summary>
-    /// Asks the user; with a negative button the dialog offers three answers, else two.
+    /// Asks the user; with a negative button the dialog offers three answers, else two. The
+    /// message gets the names it shows filled in.
     /// </summary>
-    private AccCustomDialogResult Ask(string headlineKey, string messageKey, string affirmKey, string negativeKey, string abortKey, string category)
+    private AccCustomDialogResult Ask(string headlineKey, string messageKey, string affirmKey, string negativeKey, string abortKey, string category,
+                                      params object[] names)
     {
-      return CommonDialogView.ShowDialog(MyRes.Get(headlineKey), MyRes.Get(messageKey), null, category, false,
+      return CommonDialogView.ShowDialog(MyRes.Get(headlineKey), string.Format(MyRes.Get(messageKey), names), null, category, false,
         MyRes.Get(affirmKey), negativeKey == null ? null : MyRes.Get(negativeKey), MyRes.Get(abortKey),
         negativeKey == null ? AccCustomDialogButton.AffirmAbort : AccCustomDialogButton.AffirmNegativeAbort,
         AccCustomDialogResult.Abort, AccCustomDialogIcon.Question);
@@ -837,7 +839,7 @@ namespace Accelerator.Modules.ObjectExplorerModule
         case NodeObjectType.Department:
           if (targetNode.NodeType != NodeObjectType.Department
               || Ask("DnD_MoveDepartmentHeadline", "DnD_MoveDepartmentMessage", "DnD_AffirmButtonStringMove", null, "DnD_NegativeButtonString",
-                     OEDragDropQuestionCategories.DragDropOpsDepartment) != AccCustomDialogResult.Affirmative)
+                     OEDragDropQuestionCategories.DragDropOpsDepartment, draggedNode.Name, targetNode.Name) != AccCustomDialogResult.Affirmative)
           {
             return false;
           }
@@ -850,7 +852,7 @@ namespace Accelerator.Modules.ObjectExplorerModule
           {
             // Moved with its reviewers (affirm) or without them (negative).
             answer = Ask("DnD_ExceptionHeadline", "DnD_ExceptionMessageNoMessages", "DnD_ExceptionMoveAffirmButton", "DnD_ExceptionMoveNegativeButton",
-                         "DnD_NegativeButtonString", OEDragDropQuestionCategories.DragDropOpsException);
+                         "DnD_NegativeButtonString", OEDragDropQuestionCategories.DragDropOpsException, draggedNode.Name, targetNode.Name);
             if (answer == AccCustomDialogResult.Abort)
             {
               return false;
@@ -901,7 +903,8 @@ namespace Accelerator.Modules.ObjectExplorerModule
           string question = (isDepartment ? (person.IsGroup ? "DnD_Supervisor" : "DnD_DepartmentReviewer") : "DnD_ExceptionReviewer")
                             + (person.IsGroup ? "Group" : string.Empty);
           answer = Ask(question + "Headline", question + "Message", "DnD_AffirmButtonStringAdd", "DnD_AffirmButtonStringMake", "DnD_NegativeButtonString",
-                       isDepartment ? OEDragDropQuestionCategories.DragDropOpsDepartmentReviewer : OEDragDropQuestionCategories.DragDropOpsExceptionReviewer);
+                       isDepartment ? OEDragDropQuestionCategories.DragDropOpsDepartmentReviewer : OEDragDropQuestionCategories.DragDropOpsExceptionReviewer,
+                       person.Name, target.Name);
           if (answer == AccCustomDialogResult.Abort)
           {
             return false;
@@ -913,18 +916,27 @@ namespace Accelerator.Modules.ObjectExplorerModule
 
         case NodeObjectType.HasTheseDelegatesList:
         case NodeObjectType.DelegateOfList:
-          if (Ask("DnD_DelegateHeadline", "DnD_DelegateMessage", "DnD_AffirmButtonStringAdd", null, "DnD_NegativeButtonString",
-                  OEDragDropQuestionCategories.DragDropOpsDelegate) != AccCustomDialogResult.Affirmative)
+          // A delegates list hangs below the person it belongs to.
+          bool isDelegate = target.NodeType == NodeObjectType.HasTheseDelegatesList;
+          Node owner = target.Parent;
+          if (owner == null)
           {
             return false;
           }
-          if (target.NodeType == NodeObjectType.HasTheseDelegatesList)
+          string ownerName = owner.Name;
+          if (Ask("DnD_DelegateHeadline", "DnD_DelegateMessage", "DnD_AffirmButtonStringAdd", null, "DnD_NegativeButtonString",
+                  OEDragDropQuestionCategories.DragDropOpsDelegate,
+                  isDelegate ? person.Name : ownerName, isDelegate ? ownerName : person.Name) != AccCustomDialogResult.Affirmative)
           {
-            ObjectExplorerService.AddDelegate(target.PrincipalID, person.NodeID);
+            return false;
+          }
+          if (isDelegate)
+          {
+            ObjectExplorerService.AddDelegate(owner.PrincipalID, person.PrincipalID);
           }
           else
           {
-            ObjectExplorerService.AddDelegate(person.NodeID, target.PrincipalID);
+            ObjectExplorerService.AddDelegate(person.PrincipalID, owner.PrincipalID);
           }
           return true;
 

@@ -11,6 +11,7 @@ using Xunit;
 
 namespace Accelerator.Tests
 {
+    [Collection("RBOClient")]
     public class ObjectExplorerDataModelTests
     {
         /// <summary>
