@@ -35,18 +35,18 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule
                 AnalyticsLandingPagePresenter presenter = AccApplication.Current.AppContext.ActivePresenter as AnalyticsLandingPagePresenter;
                 // The location is set only while it is still none, so reopening the page does not
                 // switch a presenter already bound to cases or research.
-                if (null != presenter && presenter.MyLocation == LocationType.none)
+                if (null != presenter && presenter.MyLocation == LocationType.Undefined)
                 {
-                    presenter.MyLocation = LocationType.cases;
+                    presenter.MyLocation = LocationType.CasesDepartments;
                 }
             }
             else if (secondaryUseCase == "UC_Research_Analytics")
             {                
                 AccApplication.Current.AccUseCaseModuleService.ShowViewInWorkspace<AnalyticsLandingPageView>();
                 AnalyticsLandingPagePresenter presenter = AccApplication.Current.AppContext.ActivePresenter as AnalyticsLandingPagePresenter;
-                if (null != presenter && presenter.MyLocation == LocationType.none)
+                if (null != presenter && presenter.MyLocation == LocationType.Undefined)
                 {
-                    presenter.MyLocation = LocationType.research;
+                    presenter.MyLocation = LocationType.Research;
                 }
             }
 
@@ -84,7 +84,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule
                     ActiveObjectType currentType1 = type;
                     switch (currentType1)
                     {
-                        case ActiveObjectType.Case:
+                        case ActiveObjectType.DeptCase:
                             // Zero and negative IDs are rejected, which keeps the negative
                             // constants used in IsUseCaseAvailable out of this path.
                             if (objectID > 0)
@@ -98,7 +98,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule
                     ActiveObjectType currentType2 = type;
                     switch (currentType2)
                     {
-                        case ActiveObjectType.ResearchFolder:
+                        case ActiveObjectType.Folder:
                             if (objectID > 0)
                             {
                                 return true;
@@ -124,7 +124,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule
                 case "UC_Cases_Analytics":
                     switch (type)
                     {
-                        case ActiveObjectType.Case:
+                        case ActiveObjectType.DeptCase:
                             if (objectID > 0)
                             {
                                 return PermissionsBase.CanManageAnalytics(objectID, -1);
@@ -135,7 +135,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule
                 case "UC_Research_Analytics":
                     switch (type)
                     {
-                        case ActiveObjectType.ResearchFolder:
+                        case ActiveObjectType.Folder:
                             if (objectID > 0)
                             {
                                 return PermissionsBase.CanManageAnalytics(objectID, -1);

@@ -9,7 +9,6 @@ using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Messages;
 
 using Accelerator.Client.Common;
-using Accelerator.Client.Common.Util;
 using Accelerator.Client.Common.Controls;
 using Accelerator.Client.Common.Interface;
 using Accelerator.Client.Common.Application;
@@ -70,7 +69,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
         public AnalyticsLandingPagePresenter()
             : base()
         {
-            MyLocation = LocationType.UNKNOWN;
+            MyLocation = LocationType.Undefined;
         }
         #endregion constructor
 
@@ -132,10 +131,10 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
             int objectID = -1;
             switch (MyLocation)
             {
-                case LocationType.OrganisationCase:
+                case LocationType.CasesDepartments:
                     objectID = AccApplication.Current.AppContext.ActiveObjectIDs[MyLocation].CaseID;
                     break;
-                case LocationType.OrganisationFolder:
+                case LocationType.Research:
                     objectID = AccApplication.Current.AppContext.ActiveObjectIDs[MyLocation].FolderID;
                     break;
             }
@@ -167,7 +166,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
             ATrace.WriteLine(this, ATraceLevel.Low, "EnableAnalyticsEnabler - Enter");
 
             // Enable is offered only after a failure or once analytics is Disabled.
-            if (this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status == JobStatus.Failed || this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status == JobStatus.Disabled)
+            if (this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status == JobStatus.DisableAnalyticsFailed || this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status == JobStatus.AnalyticsDisabled)
             {
                 e.CanExecute = true;
                 ATrace.WriteLine(this, ATraceLevel.Low, "EnableAnalyticsEnabler - CanExecute");
@@ -192,7 +191,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
 
             // Disabling needs an explicit OK. Cancel leaves the job unchanged and skips the
             // refresh.
-            if (AccCustomDialog.ShowDialog (this.GetResourceString("WarningMessageBox_Confirm_Caption"), GetResourceString("Msg_DisableAnalytics_Warning"), string.Empty, string.Empty, true, GetResourceString("Button_OK_Caption"), this.GetResourceString("Button_Cancel_Text")) == AccCustomDialogResult.OK)
+            if (AccCustomDialog.ShowDialog (this.GetResourceString("WarningMessageBox_Confirm_Caption"), GetResourceString("Msg_DisableAnalytics_Warning"), string.Empty, string.Empty, true, GetResourceString("Button_OK_Caption"), this.GetResourceString("Button_Cancel_Text")) == AccCustomDialogResult.Affirmative)
             {
                 AnalyticsService.DisableAnalytics(this.AnalyticsLandingPageVDM.ActiveCase);
                 this.RefreshDataModel(true);
@@ -206,10 +205,10 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
             ATrace.WriteLine(this, ATraceLevel.Low, "DisableAnalyticsEnabler - Enter");
 
             // Disable is also offered after a failed disable so the user can retry.
-            if(this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status == JobStatus.Enabled ||
-                this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status == JobStatus.Initialized ||
-                this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status == JobStatus.Paused ||
-                this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status == JobStatus.DisablingFailed
+            if(this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status == JobStatus.AnalyticsEnabled ||
+                this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status == JobStatus.AnalyticsIntialized ||
+                this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status == JobStatus.AnalyticsPaused ||
+                this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status == JobStatus.DisableAnalyticsFailed
                 )
             {
                 e.CanExecute = true;
@@ -246,9 +245,9 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
             ATrace.WriteLine(this, ATraceLevel.Low, "PauseAnalyticsEnabler - Enter");
 
             // Pause is not offered from Paused itself.
-            if (this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status == JobStatus.Enabled ||
-                this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status == JobStatus.Initialized ||
-                this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status == JobStatus.DisablingFailed
+            if (this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status == JobStatus.AnalyticsEnabled ||
+                this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status == JobStatus.AnalyticsIntialized ||
+                this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status == JobStatus.DisableAnalyticsFailed
                 )
             {
                 e.CanExecute = true;
@@ -285,7 +284,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
             ATrace.WriteLine(this, ATraceLevel.Low, "ResumeAnalyticsEnabler - Enter");
 
             // Resume is offered only from Paused.
-            if (this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status == JobStatus.Paused)
+            if (this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status == JobStatus.AnalyticsPaused)
             {
                 e.CanExecute = true;
                 ATrace.WriteLine(this, ATraceLevel.Low, "ResumeAnalyticsEnabler - CanExecute");
@@ -354,7 +353,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
         {
             string strReturn = string.Empty;
             string resourceKey = string.Empty;
-            if (tranStatus != TransactionStatus.Undefined) 
+            if (tranStatus != TransactionStatus.None) 
             {
                 // The resource key uses the enum's numeric value, for example "Transaction_State_"
                 // followed by that number. Undefined gives an empty string.
@@ -435,7 +434,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
 
                     // Once analytics is running, auto-refresh of statistics is switched off. It is
                     // switched back on when analytics becomes Disabled.
-                    if (this.AnalyticsLandingPageVDM.AnalyticsState.Status == JobStatus.Enabled || this.AnalyticsLandingPageVDM.AnalyticsState.Status == JobStatus.Initialized)
+                    if (this.AnalyticsLandingPageVDM.AnalyticsState.Status == JobStatus.AnalyticsEnabled || this.AnalyticsLandingPageVDM.AnalyticsState.Status == JobStatus.AnalyticsIntialized)
                     {
                         ATrace.WriteLine(this, ATraceLevel.Low, "RefreshStateOnly - Analytics is Enabled or Initialized");
                         if (this.AnalyticsLandingPageVDM.AutoRefreshStatistics)
@@ -446,7 +445,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                         }
                     }
 
-                    if (this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status == JobStatus.Disabled)
+                    if (this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status == JobStatus.AnalyticsDisabled)
                     {
                         ATrace.WriteLine(this, ATraceLevel.Low, "RefreshStateOnly - AnalyticsLandingPageVDM.AutoRefreshStatistics = true since Analytics is Disabled");
                         this.AnalyticsLandingPageVDM.AutoRefreshStatistics = true;
@@ -531,7 +530,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                         // rule engine status
                         this.AnalyticsLandingPageVDM.RuleEngineTaskStatusString = this.GetTransactionStatusString(this.AnalyticsLandingPageVDM.AnayticsStatus.RuleEngineTaskStatus.TaskStatus);
 
-                        if (this.AnalyticsLandingPageVDM.AnayticsStatus.RuleEngineTaskStatus.TaskStatus != TransactionStatus.Undefined)
+                        if (this.AnalyticsLandingPageVDM.AnayticsStatus.RuleEngineTaskStatus.TaskStatus != TransactionStatus.None)
                         {
                             if (RulesService.IsOverrideManualSet(this.AnalyticsLandingPageVDM.ActiveCase.ID))
                             {
@@ -598,7 +597,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                         // The ConversationAnalysisTaskStatusEntity is checked for null here, but
                         // the status string above reads it without that check.
                         if (this.AnalyticsLandingPageVDM.AnayticsStatus.ConversationAnalysisTaskStatusEntity != null &&
-                    this.AnalyticsLandingPageVDM.AnayticsStatus.ConversationAnalysisTaskStatusEntity.TaskStatus != TransactionStatus.Undefined)
+                    this.AnalyticsLandingPageVDM.AnayticsStatus.ConversationAnalysisTaskStatusEntity.TaskStatus != TransactionStatus.None)
                         {
                             if (CurrentTimeZoneConversion.IsMinDate(this.AnalyticsLandingPageVDM.AnayticsStatus.ConversationAnalysisTaskStatusEntity.StartedAt))
                             {
@@ -631,8 +630,8 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
 
                         // Ingestion figures are only filled in while analytics is neither Disabled
                         // nor Enabling. Otherwise the earlier values stay in place.
-                        if (this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status != JobStatus.Disabled &&
-                            this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status != JobStatus.Enabling)
+                        if (this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status != JobStatus.AnalyticsDisabled &&
+                            this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status != JobStatus.EnablingAnalytics)
                         {
                             ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataModel - Inside !Disabled && !Enabling");
 
@@ -694,9 +693,9 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                 {
                     // This section is also hidden while Disabling, which the block above does not
                     // exclude.
-                    if (this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status != JobStatus.Disabled &&
-                        this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status != JobStatus.Enabling &&
-                        this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status != JobStatus.Disabling)
+                    if (this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status != JobStatus.AnalyticsDisabled &&
+                        this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status != JobStatus.EnablingAnalytics &&
+                        this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status != JobStatus.DisablingAnalytics)
                     {
                         ATrace.WriteLine(this, ATraceLevel.Low, "RefreshDataModel - Showing ingestion section");
                         this.AnalyticsLandingPageVDM.AnalyticsSpecificUIState = Visibility.Visible;
@@ -971,22 +970,22 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
 
                 switch (currentStatus)
                 {
-                    case JobStatus.Initialized:
+                    case JobStatus.AnalyticsIntialized:
                         retMessage = this.GetResourceString("Msg_Analytics_Initalized");
                         break;
-                    case JobStatus.DisablingFailed:
+                    case JobStatus.DisableAnalyticsFailed:
                         retMessage = this.GetResourceString("Msg_FailedToDisable");
                         break;
-                    case JobStatus.Enabling:
-                    case JobStatus.Pausing:
-                    case JobStatus.Resuming:
-                    case JobStatus.Disabling:
+                    case JobStatus.EnablingAnalytics:
+                    case JobStatus.PausingAnalytics:
+                    case JobStatus.ResumingAnalytics:
+                    case JobStatus.DisablingAnalytics:
                         if (string.IsNullOrEmpty(anayticsState.StatusMessage))
                         {
                             retMessage = this.GetResourceString("Msg_Please_Wait");
                         }
                         break;
-                    case JobStatus.Paused:
+                    case JobStatus.AnalyticsPaused:
                         // A disk-full pause starts a background fetch of the details on its first
                         // pass and shows a "retrieving" text. Later passes, once DiskFullErrorInfo
                         // is set, build the detailed message. The result is also written back into
@@ -1014,26 +1013,26 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                 // current state would otherwise show.
                 switch (lastStatus)
                 {
-                    case JobStatus.Disabling:
-                        if (currentStatus != JobStatus.Disabled)
+                    case JobStatus.DisablingAnalytics:
+                        if (currentStatus != JobStatus.AnalyticsDisabled)
                         {
                             retMessage = this.GetResourceString("Msg_FailedToDisable");
                         }
                         break;
-                    case JobStatus.Enabling:
-                        if (currentStatus != JobStatus.Enabled && currentStatus != JobStatus.Initialized)
+                    case JobStatus.EnablingAnalytics:
+                        if (currentStatus != JobStatus.AnalyticsEnabled && currentStatus != JobStatus.AnalyticsIntialized)
                         {
                             retMessage = this.GetResourceString("Msg_FailedToEnable");
                         }
                         break;
-                    case JobStatus.Pausing:
-                        if (currentStatus != JobStatus.Paused)
+                    case JobStatus.PausingAnalytics:
+                        if (currentStatus != JobStatus.AnalyticsPaused)
                         {
                             retMessage = this.GetResourceString("Msg_FailedToPause");
                         }
                         break;
-                    case JobStatus.Resuming:
-                        if (currentStatus != JobStatus.Enabled)
+                    case JobStatus.ResumingAnalytics:
+                        if (currentStatus != JobStatus.AnalyticsEnabled)
                         {
                             retMessage = this.GetResourceString("Msg_FailedToResume");
                         }
@@ -1136,12 +1135,12 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
 
                     // Mark-then-tag rules are listed with the marking rules. Every type other than
                     // Marking or MarkThenTag goes to the tagging list.
-                    if (ruleHitStats.Rule_Type == Accelerator.Common.AcceleratorRules.Rule.RuleType.Marking)
+                    if (ruleHitStats.Rule_Type == RuleType.MarkOnly)
                     {
                         displayEntity.RuleActions = this.GetResourceString("MarkAs") + ruleHitStats.Marks;
                         markRuleHits.Add(displayEntity);
                     }
-                    else if (ruleHitStats.Rule_Type == Accelerator.Common.AcceleratorRules.Rule.RuleType.MarkThenTag)
+                    else if (ruleHitStats.Rule_Type == RuleType.MarkTag)
                     {
                         displayEntity.RuleActions = GetResourceString("MarkAs") + ruleHitStats.Marks + ", " + GetResourceString("TagAs") + ruleHitStats.Tags;
                         markRuleHits.Add(displayEntity);
@@ -1193,7 +1192,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
         /// </summary>
         protected override void OnActiveObjectChanged(object sender, ActiveObjectChangedEventArgs args)
         {
-            if (args.ObjectType == ActiveObjectType.OrganisationFolder || args.ObjectType == ActiveObjectType.OrganisationCase)
+            if (args.ObjectType == ActiveObjectType.Folder || args.ObjectType == ActiveObjectType.DeptCase)
             {
                 lock (this.vdmLock)
                 {
@@ -1354,10 +1353,10 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                 // here, so the counts follow the new state without waiting for the eleventh tick.
                 if (this.vdm.AnayticsStatus != null && this.vdm.AnayticsStatus.AnalyticsState != null && this.vdm.AnayticsStatus.AnalyticsState.Status != previousAnalyticsState)
                 {
-                    if (vdm.AnayticsStatus.AnalyticsState.Status == JobStatus.Paused ||
-                        vdm.AnayticsStatus.AnalyticsState.Status == JobStatus.Enabled ||
-                        vdm.AnayticsStatus.AnalyticsState.Status == JobStatus.Disabled ||
-                        vdm.AnayticsStatus.AnalyticsState.Status == JobStatus.DisablingFailed)
+                    if (vdm.AnayticsStatus.AnalyticsState.Status == JobStatus.AnalyticsPaused ||
+                        vdm.AnayticsStatus.AnalyticsState.Status == JobStatus.AnalyticsEnabled ||
+                        vdm.AnayticsStatus.AnalyticsState.Status == JobStatus.AnalyticsDisabled ||
+                        vdm.AnayticsStatus.AnalyticsState.Status == JobStatus.DisableAnalyticsFailed)
                     {
                         RefreshDataModel(false);
                     }

@@ -10,18 +10,11 @@ using ALRIDEX.Accelerator.Common;
 using Accelerator.Client.Common;
 using Accelerator.Client.Common.Controls;
 using Accelerator.Client.Common.Application;
-using Accelerator.Client.Common.Services;
-using Accelerator.Client.Common.ViewDataModels;
 using Accelerator.Client.Common.Interface;
 using Accelerator.Client.MiddleTierAccess;
 
-using AcceleratorDA;
-using AcceleratorCMAD;
-using AcceleratorCwsCD;
-using AcceleratorMessages;
 using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Configuration;
-using ALRIDEX.Accelerator.MiddleTier.Common;
 
 using Accelerator.Modules.AnalyticsLandingPageModule.Views;
 
@@ -146,44 +139,44 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                     // value and the icon is shown with a new, empty Style.
                     switch (state)
                     {
-                        case JobStatus.Disabled:
+                        case JobStatus.AnalyticsDisabled:
                             ATrace.WriteLine((object)this, ATraceLevel.Low, "SetIndicator - Disabled");
                             style = (Style)this.Resources["Analytics_Disabled"];
                             ((AnalyticsLandingPagePresenter) this.Presenter).AnalyticsLandingPageVDM.RefreshButtonEnabled = true;
                             break;
 
-                        case JobStatus.Disabling:
+                        case JobStatus.DisablingAnalytics:
                             ATrace.WriteLine((object)this, ATraceLevel.Low, "SetIndicator - Disabling");
                             style = (Style)this.Resources["Analytics_Disabling"];
                             ((AnalyticsLandingPagePresenter) this.Presenter).AnalyticsLandingPageVDM.RefreshButtonEnabled = false;
                             break;
 
-                        case JobStatus.Enabling:
+                        case JobStatus.EnablingAnalytics:
                             ATrace.WriteLine((object)this, ATraceLevel.Low, "SetIndicator - Enabling");
                             style = (Style)this.Resources["Analytics_Enabling"];
                             ((AnalyticsLandingPagePresenter) this.Presenter).AnalyticsLandingPageVDM.RefreshButtonEnabled = false;
                             break;
                         
-                        case JobStatus.Initialized:
-                        case JobStatus.Enabled:
+                        case JobStatus.AnalyticsIntialized:
+                        case JobStatus.AnalyticsEnabled:
                             ATrace.WriteLine((object)this, ATraceLevel.Low, "SetIndicator - Enabled or Intialized");
                             style = (Style)this.Resources["Analytics_Enabled"];
                             ((AnalyticsLandingPagePresenter)this.Presenter).AnalyticsLandingPageVDM.RefreshButtonEnabled = true;
                             break;
 
-                        case JobStatus.Pausing:
+                        case JobStatus.PausingAnalytics:
                             ATrace.WriteLine((object)this, ATraceLevel.Low, "SetIndicator - Pausing");
                             style = (Style)this.Resources["Analytics_Pausing"];
                             ((AnalyticsLandingPagePresenter)this.Presenter).AnalyticsLandingPageVDM.RefreshButtonEnabled = false;
                             break;
 
-                        case JobStatus.Paused:
+                        case JobStatus.AnalyticsPaused:
                             ATrace.WriteLine((object)this, ATraceLevel.Low, "SetIndicator - Paused");
                             style = (Style)this.Resources["Analytics_Paused"];
                             ((AnalyticsLandingPagePresenter)this.Presenter).AnalyticsLandingPageVDM.RefreshButtonEnabled = true;
                             break;
 
-                        case JobStatus.Resuming:
+                        case JobStatus.ResumingAnalytics:
                             ATrace.WriteLine((object)this, ATraceLevel.Low, "SetIndicator - Resuming");
                             style = (Style)this.Resources["Analytics_Resuming"];
                             ((AnalyticsLandingPagePresenter)this.Presenter).AnalyticsLandingPageVDM.RefreshButtonEnabled = false;
@@ -222,8 +215,8 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                     // here leaves all four buttons as the last update set them.
                     switch (vdm.AnayticsStatus.AnalyticsState.Status)
                     {
-                        case JobStatus.NotConfigured:
-                        case JobStatus.Disabled:
+                        case JobStatus.None:
+                        case JobStatus.AnalyticsDisabled:
                             ATrace.WriteLine((object)this, ATraceLevel.Low, "ShowHideWidgets - Disabled");
                             AllowUserInteraction(this.btnEnableAnalytics);
                             DisallowInteraction(this.btnDisableAnalytics, true);
@@ -231,8 +224,8 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                             DisallowInteraction(this.btnPauseAnalytics, true);
                             break;
 
-                        case JobStatus.Enabled:
-                        case JobStatus.Initialized:
+                        case JobStatus.AnalyticsEnabled:
+                        case JobStatus.AnalyticsIntialized:
                             ATrace.WriteLine((object)this, ATraceLevel.Low, "ShowHideWidgets - Enabled");
                             AllowUserInteraction(this.btnDisableAnalytics);
                             DisallowInteraction(this.btnEnableAnalytics, true);
@@ -240,7 +233,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                             DisallowInteraction(this.btnResumeAnalytics, true);
                             break;
 
-                        case JobStatus.Paused:
+                        case JobStatus.AnalyticsPaused:
                             ATrace.WriteLine((object)this, ATraceLevel.Low, "ShowHideWidgets - Paused");
                             AllowUserInteraction(this.btnDisableAnalytics);
                             AllowUserInteraction(this.btnResumeAnalytics);
@@ -248,7 +241,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                             DisallowInteraction(this.btnPauseAnalytics, true);
                             break;
 
-                        case JobStatus.Failed:
+                        case JobStatus.DisableAnalyticsFailed:
                             ATrace.WriteLine((object)this, ATraceLevel.Low, "ShowHideWidgets - Failed");
                             AllowUserInteraction(this.btnDisableAnalytics);
                             AllowUserInteraction(this.btnPauseAnalytics);
@@ -256,7 +249,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                             DisallowInteraction(this.btnResumeAnalytics, true);
                             break;
 
-                        case JobStatus.Disabling:
+                        case JobStatus.DisablingAnalytics:
                             ATrace.WriteLine((object)this, ATraceLevel.Low, "ShowHideWidgets - Disabling");
                             DisallowInteraction(this.btnDisableAnalytics, false);
                             DisallowInteraction(this.btnPauseAnalytics, false);
@@ -265,7 +258,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                             
                             break;
 
-                        case JobStatus.Enabling:
+                        case JobStatus.EnablingAnalytics:
                             ATrace.WriteLine((object)this, ATraceLevel.Low, "ShowHideWidgets - Enabling");
                             DisallowInteraction(this.btnEnableAnalytics, false);
                             DisallowInteraction(this.btnDisableAnalytics, true);
@@ -274,7 +267,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
 
                             break;
 
-                        case JobStatus.Pausing:
+                        case JobStatus.PausingAnalytics:
                             ATrace.WriteLine((object)this, ATraceLevel.Low, "ShowHideWidgets - Pausing");
                             DisallowInteraction(this.btnPauseAnalytics, false);
                             DisallowInteraction(this.btnDisableAnalytics, false);
@@ -283,7 +276,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                             
                             break;
 
-                        case JobStatus.Resuming:
+                        case JobStatus.ResumingAnalytics:
                             ATrace.WriteLine((object)this, ATraceLevel.Low, "ShowHideWidgets - Resuming");
                             DisallowInteraction(this.btnResumeAnalytics, false);
                             DisallowInteraction(this.btnDisableAnalytics, false);
@@ -362,7 +355,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
             }
             else
             {
-                AccCustomDialog.ShowDialog(GetResourceString("MessageBox_Information_Caption"), GetResourceString("Msg_NoIngestionErrorsToShow"), null, null, true, AccCustomDialogIcon.None);
+                AccCustomDialog.ShowDialog(GetResourceString("MessageBox_Information_Caption"), GetResourceString("Msg_NoIngestionErrorsToShow"), null, null, true, AccCustomDialogIcon.Information);
             }
 
             ATrace.WriteLine((object)this, ATraceLevel.Low, "DisplayIngestionErrors - Exit");
@@ -380,7 +373,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
             // shown with the error caption and icon.
             if (string.IsNullOrEmpty(statusMessage))
             {
-                AccCustomDialog.ShowDialog(GetResourceString("MessageBox_Information_Caption"), GetResourceString("Msg_NoAnalyticsErrorsToShow"), null, null, true, AccCustomDialogIcon.None);
+                AccCustomDialog.ShowDialog(GetResourceString("MessageBox_Information_Caption"), GetResourceString("Msg_NoAnalyticsErrorsToShow"), null, null, true, AccCustomDialogIcon.Information);
             }
             else
             {
@@ -559,7 +552,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
             // The location picks the target. In CaseAdmin, permission is checked for the active
             // case and the case-level use case starts. In Admin, the system-wide check and use
             // case apply. Any other location does nothing.
-            if (((AnalyticsLandingPagePresenter)this.Presenter).MyLocation == LocationType.CaseAdmin)
+            if (((AnalyticsLandingPagePresenter)this.Presenter).MyLocation == LocationType.CasesDepartments)
             {
                 if (ALRIDEX.Accelerator.Security.PermissionsBase.CanManageMarks(((AnalyticsLandingPagePresenter)this.Presenter).AnalyticsLandingPageVDM.ActiveCase.ID, -1))
                 {
@@ -568,10 +561,10 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                 }
                 else
                 {
-                    AccCustomDialog.ShowDialog(GetResourceString("MessageBox_Information_Caption"), GetResourceString("Msg_No_Permission_Define_MarksTags"), null, null, true, AccCustomDialogIcon.None);
+                    AccCustomDialog.ShowDialog(GetResourceString("MessageBox_Information_Caption"), GetResourceString("Msg_No_Permission_Define_MarksTags"), null, null, true, AccCustomDialogIcon.Information);
                 }
             }
-            else if (((AnalyticsLandingPagePresenter) this.Presenter).MyLocation == LocationType.Admin)
+            else if (((AnalyticsLandingPagePresenter) this.Presenter).MyLocation == LocationType.Research)
             {
                 if (ALRIDEX.Accelerator.Security.PermissionsBase.CanManageMarks())
                 {
@@ -579,7 +572,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                 }
                 else
                 {
-                    AccCustomDialog.ShowDialog(GetResourceString("MessageBox_Information_Caption"), GetResourceString("Msg_No_Permission_Define_MarksTags"), null, null, true, AccCustomDialogIcon.None);
+                    AccCustomDialog.ShowDialog(GetResourceString("MessageBox_Information_Caption"), GetResourceString("Msg_No_Permission_Define_MarksTags"), null, null, true, AccCustomDialogIcon.Information);
                 }
             }
         }
@@ -587,7 +580,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
 
         private void NavigateToTags()
         {
-            if (((AnalyticsLandingPagePresenter) this.Presenter).MyLocation == LocationType.CaseAdmin)
+            if (((AnalyticsLandingPagePresenter) this.Presenter).MyLocation == LocationType.CasesDepartments)
             {                
                 // Tags are guarded by the same CanManageMarks permission and the same refusal
                 // message as marks.
@@ -597,10 +590,10 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                 }
                 else
                 {
-                    AccCustomDialog.ShowDialog(GetResourceString("MessageBox_Information_Caption"), GetResourceString("Msg_No_Permission_Define_MarksTags"), null, null, true, AccCustomDialogIcon.None);
+                    AccCustomDialog.ShowDialog(GetResourceString("MessageBox_Information_Caption"), GetResourceString("Msg_No_Permission_Define_MarksTags"), null, null, true, AccCustomDialogIcon.Information);
                 }
             }
-            else if (((AnalyticsLandingPagePresenter) this.Presenter).MyLocation == LocationType.Admin)
+            else if (((AnalyticsLandingPagePresenter) this.Presenter).MyLocation == LocationType.Research)
             {
                if (ALRIDEX.Accelerator.Security.PermissionsBase.CanManageMarks())
                 {
@@ -608,7 +601,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                 }
                else
                {
-                   AccCustomDialog.ShowDialog(GetResourceString("MessageBox_Information_Caption"), GetResourceString("Msg_No_Permission_Define_MarksTags"), null, null, true, AccCustomDialogIcon.None);
+                   AccCustomDialog.ShowDialog(GetResourceString("MessageBox_Information_Caption"), GetResourceString("Msg_No_Permission_Define_MarksTags"), null, null, true, AccCustomDialogIcon.Information);
                }
 
             }
@@ -622,18 +615,18 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
             if (ALRIDEX.Accelerator.Security.PermissionsBase.CanManageAutomaticCategorization(((AnalyticsLandingPagePresenter)this.Presenter).AnalyticsLandingPageVDM.ActiveCase.ID, -1))
             {
 
-                if (((AnalyticsLandingPagePresenter)this.Presenter).MyLocation == Accelerator.Client.Common.Application.LocationType.CaseAdmin)
+                if (((AnalyticsLandingPagePresenter)this.Presenter).MyLocation == Accelerator.Client.Common.Application.LocationType.CasesDepartments)
                 {
                     Accelerator.Client.Common.Application.AccApplication.Current.AccUseCaseModuleService.StartUseCase("UC_Cases_RuleBuilder");
                 }
-                else if (((AnalyticsLandingPagePresenter)this.Presenter).MyLocation == Accelerator.Client.Common.Application.LocationType.Admin)
+                else if (((AnalyticsLandingPagePresenter)this.Presenter).MyLocation == Accelerator.Client.Common.Application.LocationType.Research)
                 {
                     Accelerator.Client.Common.Application.AccApplication.Current.AccUseCaseModuleService.StartUseCase("UC_Research_RuleBuilder");
                 }
             }
             else
             {
-                AccCustomDialog.ShowDialog(GetResourceString("MessageBox_Information_Caption"), GetResourceString("Msg_No_Permission_DefineRules"), null, null, true, AccCustomDialogIcon.None);
+                AccCustomDialog.ShowDialog(GetResourceString("MessageBox_Information_Caption"), GetResourceString("Msg_No_Permission_DefineRules"), null, null, true, AccCustomDialogIcon.Information);
             }
 
         }

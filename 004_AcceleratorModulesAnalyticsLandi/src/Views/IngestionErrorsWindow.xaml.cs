@@ -103,19 +103,19 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
 			activeCase = new CaseEntity();
 			// The research use case keeps its active object under the investigation location;
 			// every other use case uses the search location.
-			LocationType currentPrimaryLocation = LocationType.SearchLocation;
+			LocationType currentPrimaryLocation = LocationType.CasesDepartments;
 			if (AccApplication.Current.AccUseCaseModuleService.CurrentPrimaryUseCase == "UC_Research")
 			{
-				currentPrimaryLocation = LocationType.InvestigationLocation;
+				currentPrimaryLocation = LocationType.Research;
 			}
 			// If the active object is neither a case nor a folder, activeCase.ID keeps the
 			// CaseEntity default.
 			ActiveObjectIDGroup currentObject = AccApplication.Current.AppContext.ActiveObjectIDs[currentPrimaryLocation];
-			if (currentObject.ActiveObjectType == ActiveObjectType.CaseObject)
+			if (currentObject.ActiveObjectType == ActiveObjectType.DeptCase)
 			{
 				activeCase.ID = currentObject.CaseID;
 			}
-			else if (currentObject.ActiveObjectType == ActiveObjectType.FolderObject)
+			else if (currentObject.ActiveObjectType == ActiveObjectType.Folder)
 			{
 				activeCase.ID = currentObject.FolderID;
 			}
