@@ -1,7 +1,6 @@
 #region Includes
 using System;
 using ALRIDEX.Accelerator.Common;
-using ALRIDEX.Accelerator.AppDomains;
 using Accelerator.Client.Common;
 #endregion
 

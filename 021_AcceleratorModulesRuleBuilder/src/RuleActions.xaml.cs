@@ -7,7 +7,6 @@ using ALRIDEX.Accelerator.Interfaces;
 using Accelerator.Client.Common;
 using Accelerator.Client.Entities;
 using System.Collections.ObjectModel;
-using Accelerator.Client.Common.ViewControls;
 using System.Linq;
 
 namespace Accelerator.Modules.RuleBuilder
@@ -172,15 +171,15 @@ namespace Accelerator.Modules.RuleBuilder
  
                 // Checking the boxes here raises their Checked handlers. Those enable the editors
                 // and choose a priority.
-                if (ruleEntity.RuleType == RuleType.MarkAction)
+                if (ruleEntity.RuleType == RuleType.MarkOnly)
                 {
                     this.chkMarkItem.IsChecked = true;
                 }
-                else if (ruleEntity.RuleType == RuleType.TagAction)
+                else if (ruleEntity.RuleType == RuleType.TagOnly)
                 {
                     this.chkTagItem.IsChecked = true;
                 }
-                else if (ruleEntity.RuleType == RuleType.TagAndMarkAction)
+                else if (ruleEntity.RuleType == RuleType.MarkTag)
                 {
                     this.chkMarkItem.IsChecked = true;
                     this.chkTagItem.IsChecked = true;
@@ -465,7 +464,7 @@ namespace Accelerator.Modules.RuleBuilder
         private void ChangePriorityState(int originalPriority)
         {
             //Check rule type if it's a Tag rule then it behaves differently compared to other rules.
-            if (this.CurrentRuleType == RuleType.TagAction)
+            if (this.CurrentRuleType == RuleType.TagOnly)
             {
                 // Case 1.1 : Tag only and Mark and Tag rule. calculate priority as Max in the List/TreeView of Rules.
                 if (this.ruleEnabled && this.chkMarkItem.IsChecked == true)
@@ -1066,11 +1065,11 @@ namespace Accelerator.Modules.RuleBuilder
                 }
                 if (isMarkingAction)
                 {
-                    currentRuleType = RuleType.TagAndMarkAction;
+                    currentRuleType = RuleType.MarkTag;
                 }
                 else if (isTaggingAction)
                 {
-                    currentRuleType = RuleType.TagAction;
+                    currentRuleType = RuleType.TagOnly;
                 }
                 return currentRuleType;
             }

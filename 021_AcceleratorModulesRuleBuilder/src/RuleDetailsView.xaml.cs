@@ -203,7 +203,7 @@ namespace Accelerator.Modules.RuleBuilder
             int folderId = -1;
             if (this._initUseCase == "UC_Cases_RuleBuilder")
             {
-                folderId = AccApplication.Current.AppContext.ActiveObjectIDs[LocationType.Cases].CaseID;
+                folderId = AccApplication.Current.AppContext.ActiveObjectIDs[LocationType.CasesDepartments].CaseID;
             }
             else if (this._initUseCase == "UC_Research_RuleBuilder")
             {
@@ -281,7 +281,7 @@ namespace Accelerator.Modules.RuleBuilder
             {
                 if (!string.IsNullOrEmpty(rules[0].Name) && rules[0].Name.Length > txtRuleName.MaxLength)
                 {
-                    AccCustomDialog.ShowDialog(MyRes.Get("Error_Caption"), string.Format(MyRes.Get("NameLength_MaxLengthValidation"), rules[0].Name.Length - txtRuleName.MaxLength));
+                    AccCustomDialog.ShowDialog(MyRes.Get("Error_Caption"), string.Format(MyRes.Get("NameLength_MaxLengthValidation"), rules[0].Name.Length - txtRuleName.MaxLength), null, null, true, AccCustomDialogIcon.Error);
 
                     return;
                 }
@@ -316,7 +316,7 @@ namespace Accelerator.Modules.RuleBuilder
             }
             else
             {
-                AccCustomDialog.ShowDialog(MyRes.Get("InputValidation_Caption"), result);
+                AccCustomDialog.ShowDialog(MyRes.Get("InputValidation_Caption"), result, null, null, true, AccCustomDialogIcon.Error);
             }
         }
 
@@ -448,8 +448,8 @@ namespace Accelerator.Modules.RuleBuilder
 
                 string warningMessage = MyRes.Get("Warning_EditingRuleQuery");
                 string warningCaption = MyRes.Get("Warning_Caption");
-                AccCustomDialogResult result = AccCustomDialog.ShowDialog(warningCaption, warningMessage, null, null, true, MyRes.Get("Ok_Button_Text"), null, MyRes.Get("Command_Cancel_Text"), AccCustomDialogButton.OK_Cancel, AccCustomDialogResult.Cancel, AccCustomDialogIcon.Warning, WPFUtils.GetParentWindow(this));
-                if (result == AccCustomDialogResult.OK)
+                AccCustomDialogResult result = AccCustomDialog.ShowDialog(warningCaption, warningMessage, null, null, true, MyRes.Get("Ok_Button_Text"), null, MyRes.Get("Command_Cancel_Text"), AccCustomDialogButton.AffirmAbort, AccCustomDialogResult.Abort, AccCustomDialogIcon.Warning, WPFUtils.GetParentWindow(this));
+                if (result == AccCustomDialogResult.Affirmative)
                 {
                     RuleEntity rule = this.DataContext as RuleEntity;
                     rule.IsAdvancedRule = true;
@@ -460,7 +460,7 @@ namespace Accelerator.Modules.RuleBuilder
             }
             else
             {
-                AccCustomDialog.ShowDialog(MyRes.Get("Error_Caption"), ruleConditionerror);
+                AccCustomDialog.ShowDialog(MyRes.Get("Error_Caption"), ruleConditionerror, null, null, true, AccCustomDialogIcon.Error);
             }
         }
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Input;
 using Accelerator.Client.Common;
 using Accelerator.Client.Common.Application;
-using Accelerator.Client.Common.UI.Helpers;
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Interfaces;
 using System.Collections.ObjectModel;
@@ -312,10 +311,10 @@ namespace Accelerator.Modules.RuleBuilder
             int activeCase = -1;
             switch (MyLocation)
             {
-                case LocationType.DataSources:
+                case LocationType.CasesDepartments:
                     activeCase = AccApplication.Current.AppContext.ActiveObjectIDs[MyLocation].CaseID;
                     break;
-                case LocationType.Folder:
+                case LocationType.Research:
                     // In a folder view the folder id stands in for the case id everywhere this
                     // value is used.
                     activeCase = AccApplication.Current.AppContext.ActiveObjectIDs[MyLocation].FolderID;
@@ -428,8 +427,8 @@ namespace Accelerator.Modules.RuleBuilder
         {
             // Both rule sets must be loaded before CloneRules runs, because the unchanged copies
             // are taken from these results.
-            RuleBuilderVDM.MarkingRules = GetRules(RuleBuilderVDM.ActiveCaseId, RuleType.Marking);
-            RuleBuilderVDM.TagingRules = GetRules(RuleBuilderVDM.ActiveCaseId, RuleType.Tagging);
+            RuleBuilderVDM.MarkingRules = GetRules(RuleBuilderVDM.ActiveCaseId, RuleType.MarkOnly);
+            RuleBuilderVDM.TagingRules = GetRules(RuleBuilderVDM.ActiveCaseId, RuleType.TagOnly);
             RuleBuilderVDM.CustodianOptions = GetCustodianOptions();
 
             if (RuleBuilderVDM.OriginalMarkingRules == null)
@@ -458,17 +457,17 @@ namespace Accelerator.Modules.RuleBuilder
             List<CustodianOption> custodianOptionList = new List<CustodianOption>();
 
             CustodianOption option = new CustodianOption();
-            option.ID = Convert.ToInt32(CustodianManagerAddressOption.EmailAddress);
+            option.ID = Convert.ToInt32(CustodianManagerAddressOption.EmailAddresses);
             option.Option = GetResourceValue("email_addresses");
             custodianOptionList.Add(option);
 
             option = new CustodianOption();
-            option.ID = Convert.ToInt32(CustodianManagerAddressOption.DisplayName);
+            option.ID = Convert.ToInt32(CustodianManagerAddressOption.DisplayNames);
             option.Option = GetResourceValue("display_names");
             custodianOptionList.Add(option);
 
             option = new CustodianOption();
-            option.ID = Convert.ToInt32(CustodianManagerAddressOption.Emails_and_Displayname);
+            option.ID = Convert.ToInt32(CustodianManagerAddressOption.Both);
             option.Option = GetResourceValue("emails_and_displayname");
             custodianOptionList.Add(option);
 
@@ -501,12 +500,12 @@ namespace Accelerator.Modules.RuleBuilder
         public void RefreshMarkingRules()
         {
             
-            RuleBuilderVDM.MarkingRules = GetRules(RuleBuilderVDM.ActiveCaseId, RuleType.Marking);
+            RuleBuilderVDM.MarkingRules = GetRules(RuleBuilderVDM.ActiveCaseId, RuleType.MarkOnly);
         }
 
         public void RefreshTaggingRules()
         {
-            RuleBuilderVDM.TagingRules = GetRules(RuleBuilderVDM.ActiveCaseId, RuleType.Tagging);
+            RuleBuilderVDM.TagingRules = GetRules(RuleBuilderVDM.ActiveCaseId, RuleType.TagOnly);
         }
 
         public void RefreshAll()

@@ -1,10 +1,8 @@
 #region using directives
 
-using Accelerator.Client.Business_Logic;
 using Accelerator.Client.Common;
 using Accelerator.Client.Common.Converters;
 using Accelerator.Client.Common.Controls;
-using Accelerator.Client.Common.Framework;
 using Accelerator.Client.Common.Interface;
 using Accelerator.Client.Entities;
 using Accelerator.Client.MiddleTierAccess;
@@ -96,7 +94,7 @@ namespace Accelerator.Modules.RuleBuilder
             if (this.ucRuleDetails.Actions != null)
                 actions = this.ucRuleDetails.Actions;
 
-            presenter.RuleBuilderVDM.Marks = presenter.GetMarks(presenter.RuleBuilderVDM.ActiveCaseId, MarkingTypeEnum.Marking);
+            presenter.RuleBuilderVDM.Marks = presenter.GetMarks(presenter.RuleBuilderVDM.ActiveCaseId, MarkingTypeEnum.Mark);
             ObservableCollection<MarkingGroupHelper> groups = presenter.GetMarkGroups(presenter.RuleBuilderVDM.ActiveCaseId);
             if (actions != null)
                 MarkSelected(ref actions, ref groups);
@@ -155,7 +153,7 @@ namespace Accelerator.Modules.RuleBuilder
             this.ucRuleDetails.TagGroups = presenter.RuleBuilderVDM.TagGroups;
             // Unknown type adds one slot for a new rule, so the limit is the enabled marking count
             // + 1.
-            this.ucRuleDetails.MaxRulePriority = GetMaxRulePriority(true, RuleType.Unknown);
+            this.ucRuleDetails.MaxRulePriority = GetMaxRulePriority(true, RuleType.Unspecified);
             this.ucRuleDetails.Attributes = presenter.RuleBuilderVDM.RuleBuilderAttributes;
             this.ucRuleDetails.CustodianOptions = presenter.RuleBuilderVDM.CustodianOptions;
             RefreshRulesList();
@@ -245,17 +243,17 @@ namespace Accelerator.Modules.RuleBuilder
 
                     // we need to re calculate max rule priorty for edit rule, 
                     // to restrict users for not getting bigger priorty number than activated rules
-                    if (vdm.ActiveRule.RuleType == RuleType.TaggingRule)
+                    if (vdm.ActiveRule.RuleType == RuleType.TagOnly)
                     {
-                        this.ucRuleDetails.MaxRulePriority = GetMaxRulePriority(vdm.ActiveRule.IsEnabled, RuleType.TaggingRule);
+                        this.ucRuleDetails.MaxRulePriority = GetMaxRulePriority(vdm.ActiveRule.IsEnabled, RuleType.TagOnly);
                     }
-                    else if (vdm.ActiveRule.RuleType != RuleType.Unknown)
+                    else if (vdm.ActiveRule.RuleType != RuleType.Unspecified)
                     {
                         // Marking rules reuse the tagging-rule count (enabled marking rules plus
                         // one) and subtract one, so the edited rule is not counted twice. Example:
                         // four enabled marking rules give 5 - 1 = 4. At 1 or below the previous
                         // maximum is left unchanged.
-                        int maxPriority = GetMaxRulePriority(vdm.ActiveRule.IsEnabled, RuleType.TaggingRule);
+                        int maxPriority = GetMaxRulePriority(vdm.ActiveRule.IsEnabled, RuleType.TagOnly);
                         if (maxPriority > 1)
                             this.ucRuleDetails.MaxRulePriority = maxPriority - 1;
                     }
@@ -384,7 +382,7 @@ namespace Accelerator.Modules.RuleBuilder
                         AccCustomDialog.ShowDialog(
                         MyRes.Get("Error_Caption"),
                         VisualConditionHelper.GetParserError(parserOutput.ParserErrorsXML),
-                        null, null, true, AccCustomDialogIcon.Exclamation);
+                        null, null, true, AccCustomDialogIcon.Warning);
                     }
                     else
                     {
@@ -410,7 +408,7 @@ namespace Accelerator.Modules.RuleBuilder
                             this.ucRuleDetails.MaxRulePriority = GetMaxRulePriority(ruleListEventArgs.CurrentRule.IsEnabled, ruleListEventArgs.CurrentRule.RuleType);
                             //Set the selection to saved rule
                             int index = -1;
-                            if (ruleListEventArgs.SelectedRules[0].RuleType == RuleType.TaggingRule)
+                            if (ruleListEventArgs.SelectedRules[0].RuleType == RuleType.TagOnly)
                             {
                                 foreach (RuleEntity rule in this.ucRulesList.TagingRules)
                                 {
@@ -457,7 +455,7 @@ namespace Accelerator.Modules.RuleBuilder
                                     AccCustomDialog.ShowDialog(
                                         MyRes.Get("Error_Caption"),
                                         MyRes.Get("ERROR_usp_tblRules_Insert"),
-                                        String.Empty, String.Empty, true, AccCustomDialogIcon.Exclamation);
+                                        String.Empty, String.Empty, true, AccCustomDialogIcon.Warning);
                                     ucRuleDetails.DefaultFocus();
                                 }
                                 else
@@ -511,7 +509,7 @@ namespace Accelerator.Modules.RuleBuilder
                         AccCustomDialog.ShowDialog(
                                          MyRes.Get("Error_Caption"),
                                          errors,
-                                         String.Empty, String.Empty, true, AccCustomDialogIcon.Exclamation);
+                                         String.Empty, String.Empty, true, AccCustomDialogIcon.Warning);
                     }
                     else
                     {
@@ -527,7 +525,7 @@ namespace Accelerator.Modules.RuleBuilder
                 // After the exception is handled, a generic syntax-error message is shown as well.
                 HandleException(exception);
                 AccCustomDialog.ShowDialog(MyRes.Get("Error_Caption"), MyRes.Get("Error_RuleQuerySyntax"),
-                                           String.Empty, String.Empty, true, AccCustomDialogIcon.Exclamation);
+                                           String.Empty, String.Empty, true, AccCustomDialogIcon.Warning);
             }
         }
 
@@ -613,7 +611,7 @@ namespace Accelerator.Modules.RuleBuilder
                             AccCustomDialog.ShowDialog(
                                             MyRes.Get("Error_Caption"),
                                             errors,
-                                            String.Empty, String.Empty, true, AccCustomDialogIcon.Exclamation);
+                                            String.Empty, String.Empty, true, AccCustomDialogIcon.Warning);
 
                         }
                         else
@@ -627,7 +625,7 @@ namespace Accelerator.Modules.RuleBuilder
             {
                 HandleException(exception);
                 AccCustomDialog.ShowDialog(MyRes.Get("Error_Caption"), MyRes.Get("Error_RuleQuerySyntax"),
-                                           String.Empty, String.Empty, true, AccCustomDialogIcon.Exclamation);
+                                           String.Empty, String.Empty, true, AccCustomDialogIcon.Warning);
             }
         }
 
@@ -637,7 +635,7 @@ namespace Accelerator.Modules.RuleBuilder
             if (presenter.RuleBuilderVDM.ActiveRule != null)
             {
                 int selectedRuleIndex;
-                if (presenter.RuleBuilderVDM.ActiveRule.RuleType == RuleType.TaggingRule)
+                if (presenter.RuleBuilderVDM.ActiveRule.RuleType == RuleType.TagOnly)
                 {
                     // Restores the rules from the original copies. The active rule is then looked
                     // up by reference in the restored list.
@@ -702,7 +700,7 @@ namespace Accelerator.Modules.RuleBuilder
             rule.IsEditable = true;
             rule.IsAdvancedRule = false;
             rule.IsEnabled = true;
-            rule.RuleType = RuleType.MarkingRule;
+            rule.RuleType = RuleType.MarkOnly;
             vdm.ActiveRule = rule;
             this.ucRuleDetails.DataContext = vdm.ActiveRule;
             this.ucRuleDetails.XmlRepresentation = string.Empty;
@@ -710,12 +708,12 @@ namespace Accelerator.Modules.RuleBuilder
 
             this.ucRuleDetails.Actions = new RuleActionEntity[0];
             this.ucRuleDetails.ToggleRuleConditionsVisibility(Visibility.Visible);
-            this.ucRuleDetails.MaxRulePriority = GetMaxRulePriority(false, RuleType.Unknown);
+            this.ucRuleDetails.MaxRulePriority = GetMaxRulePriority(false, RuleType.Unspecified);
             this.ucRuleDetails.RulePriority = this.ucRuleDetails.MaxRulePriority;
             this.ucRulesList.ClearRuleSelections();
             this.ucRuleDetails.CurrentMode = Common.Mode.New;
             this.ucRuleDetails.Reset();
-            this.ucRuleDetails.RuleEnabled(true, RuleType.MarkingRule);
+            this.ucRuleDetails.RuleEnabled(true, RuleType.MarkOnly);
             ObservableCollection<MarkingGroupHelper> groups = presenter.RuleBuilderVDM.TagGroups;
             Reset(ref groups);
             this.ucRuleDetails.TagGroups = groups;
@@ -750,7 +748,7 @@ namespace Accelerator.Modules.RuleBuilder
 
             // Enabled non-tagging copies are placed last in the priority order. Other copies get 0
             // because their priority is hidden in Copy mode.
-            if (CopiedRule.RuleType != RuleType.TaggingRule && CopiedRule.IsEnabled)
+            if (CopiedRule.RuleType != RuleType.TagOnly && CopiedRule.IsEnabled)
             {
                 this.ucRuleDetails.MaxRulePriority = GetMaxRulePriority(false, CopiedRule.RuleType);
                 this.ucRuleDetails.RulePriority = this.ucRuleDetails.MaxRulePriority;
@@ -770,7 +768,7 @@ namespace Accelerator.Modules.RuleBuilder
                   null,
                   null,
                   true,
-                  MyRes.Get("Ok_Button_Text"), MyRes.Get("Cancel_Button_Text")) == AccCustomDialogResult.OK)
+                  MyRes.Get("Ok_Button_Text"), MyRes.Get("Cancel_Button_Text")) == AccCustomDialogResult.Affirmative)
             {
                 RuleEntity[] deletedRules = this.ucRulesList.SelectedRules;
                 RuleSummaryDataModel vdm = DataContext as RuleSummaryDataModel;
@@ -823,7 +821,7 @@ namespace Accelerator.Modules.RuleBuilder
                         EnableRulesList(true);
                     }
 
-                    this.ucRuleDetails.MaxRulePriority = GetMaxRulePriority(true, RuleType.Unknown);
+                    this.ucRuleDetails.MaxRulePriority = GetMaxRulePriority(true, RuleType.Unspecified);
                     ReRunAllRules(false, false);
                     presenter.RefreshAll();
                     RefreshRulesList();
@@ -837,15 +835,15 @@ namespace Accelerator.Modules.RuleBuilder
             CaseEntity caseEntity = CaseService.GetCaseSummary(vdm.ActiveCaseId);
             AnalyticsStateEntity state = AnalyticsService.GetAnalyticsState(caseEntity);
             // Run All needs analytics past Initial. ReRunAllRules itself only rejects Disabled.
-            if (state.Status == AnalyticsStatus.Disabled
-                || state.Status == AnalyticsStatus.Initial)
+            if (state.Status == JobStatus.AnalyticsDisabled
+                || state.Status == JobStatus.AnalyticsIntialized)
             {
                 AccCustomDialog.ShowDialog(MyRes.Get("Error_Caption"), 
                         MyRes.Get("Error_AnalyticsNotEnabled_Msg"), 
                          string.Empty, 
                          string.Empty, 
                          true,
-                         AccCustomDialogIcon.Exclamation);
+                         AccCustomDialogIcon.Warning);
                 return;
             }
 
@@ -934,7 +932,7 @@ namespace Accelerator.Modules.RuleBuilder
             }
 
             // Add the currentRule
-            if (currentRuleType == RuleType.TaggingRule || currentRuleType == RuleType.Unknown)
+            if (currentRuleType == RuleType.TagOnly || currentRuleType == RuleType.Unspecified)
             {
                 priority++;
             }
@@ -942,7 +940,7 @@ namespace Accelerator.Modules.RuleBuilder
             {
                 // Right now we aren't allowing diableled Marking rule , so this condition check needs to be changed in future
                 // when we are supporting/allowing disabled enabled mark rule
-                if (currentRuleType == RuleType.DisabledMarkingRule || currentRuleType == RuleType.MarkingRule)
+                if (currentRuleType == RuleType.MarkTag || currentRuleType == RuleType.MarkOnly)
                 {
                     priority++;
                 }
@@ -975,13 +973,13 @@ namespace Accelerator.Modules.RuleBuilder
             // Add the currentRule
             if (this.ucRuleDetails.CurrentMode == Common.Mode.Copy)
             {
-                if (currentRuleType != RuleType.Unknown)
+                if (currentRuleType != RuleType.Unspecified)
                 {
                     priority++;
                 }
             }
             else if ((this.ucRuleDetails.CurrentMode == Common.Mode.Edit)
-                && (currentRuleType == RuleType.TaggingRule))
+                && (currentRuleType == RuleType.TagOnly))
             {
                 priority++;
             }
@@ -1016,7 +1014,7 @@ namespace Accelerator.Modules.RuleBuilder
 
                 foreach (RuleActionEntity action in ruleActions)
                 {
-                    if (action.Action == RuleActionType.Protect)
+                    if (action.Action == RuleActionType.Mark)
                     {
                         actions.Add(action);
                     }
@@ -1058,7 +1056,7 @@ namespace Accelerator.Modules.RuleBuilder
 
             CaseEntity caseEntity = CaseService.GetCaseSummary(vdm.ActiveCaseId);
             AnalyticsStateEntity state = AnalyticsService.GetAnalyticsState(caseEntity);
-            if (state.Status != AnalyticsStatus.Disabled)
+            if (state.Status != JobStatus.AnalyticsDisabled)
             {
                 Int32 overrideManualValue = 0;
                 String parameterXML = string.Empty;
@@ -1087,7 +1085,7 @@ namespace Accelerator.Modules.RuleBuilder
                 if (RulesService.IsRuleEngineRequireRun(vdm.ActiveCaseId))
                 {
                     // Run Analytics without changing Manual setting.
-                    CaseService.SendOperationMessage(caseEntity, Job_Type.RunRules, parameterXML);
+                    CaseService.SendOperationMessage(caseEntity, Job_Type.RunRuleEngine, parameterXML);
                     return;
                 }
 
@@ -1113,13 +1111,13 @@ namespace Accelerator.Modules.RuleBuilder
             custodianOption.ID = custodianManagerOptionID;
             switch (customOptions)
             {
-                case CustodianManagerAddressOption.all_names:
+                case CustodianManagerAddressOption.DisplayNames:
                     custodianOption.Option = MyRes.Get("display_names");
                     break;
-                case CustodianManagerAddressOption.email_address:
+                case CustodianManagerAddressOption.EmailAddresses:
                     custodianOption.Option = MyRes.Get("email_addresses");
                     break;
-                case CustodianManagerAddressOption.email_address_and_meeting_invitee_names:
+                case CustodianManagerAddressOption.Both:
                     custodianOption.Option = MyRes.Get("emails_and_displayname");
                     break;
             }
@@ -1210,7 +1208,7 @@ namespace Accelerator.Modules.RuleBuilder
 
                         this.IsEnabled = false;
                         AccCustomDialog.ShowDialog(MyRes.Get("Error_Caption"), MyRes.Get("FailedToLoad_Message"),
-                                               string.Empty, string.Empty, true, AccCustomDialogIcon.Exclamation);
+                                               string.Empty, string.Empty, true, AccCustomDialogIcon.Warning);
                     }
                     else
                     {

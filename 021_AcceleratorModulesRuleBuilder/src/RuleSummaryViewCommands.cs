@@ -6,6 +6,21 @@ using System.Windows.Input;
 namespace Accelerator.Modules.RuleBuilder
 {
     /// <summary>
+    /// Names of the rule overview commands, as registered by RuleSummaryPresenter.
+    /// </summary>
+    public enum RuleSummaryViewCommandNames
+    {
+        RuleSummaryView_NewRule,
+        RuleSummaryView_CopyRule,
+        RuleSummaryView_EditRule,
+        RuleSummaryView_SaveRule,
+        RuleSummaryView_CancelEditRule,
+        RuleSummaryView_DeleteRule,
+        RuleSummaryView_RunAllRules,
+        RuleSummaryView_CheckRuleSyntax
+    }
+
+    /// <summary>
     /// Exposes the rule overview commands as properties; each getter looks up its command by the
     /// name of a RuleSummaryViewCommandNames member, so the enum names must match the names held in
     /// the command definitions.

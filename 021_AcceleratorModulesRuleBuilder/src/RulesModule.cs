@@ -41,13 +41,13 @@ namespace Accelerator.Modules.RuleBuilder
                     var presenterCases = AccApplication.Current.AppContext.ActivePresenter as RuleSummaryPresenter;
                     // The location is only set while still None, so a presenter that already has a
                     // location keeps it when the view is reopened.
-                    if (presenterCases != null && presenterCases.MyLocation == LocationType.None)
-                        presenterCases.MyLocation = LocationType.Case;
+                    if (presenterCases != null && presenterCases.MyLocation == LocationType.Undefined)
+                        presenterCases.MyLocation = LocationType.CasesDepartments;
                     break;
                 case "UC_Research_RuleBuilder":
                     AccApplication.Current.AccUseCaseModuleService.ShowViewInWorkspace<RuleSummaryView>();
                     var presenterResearch = AccApplication.Current.AppContext.ActivePresenter as RuleSummaryPresenter;
-                    if (presenterResearch != null && presenterResearch.MyLocation == LocationType.None)
+                    if (presenterResearch != null && presenterResearch.MyLocation == LocationType.Undefined)
                         presenterResearch.MyLocation = LocationType.Research;
                     break;
             }
@@ -69,17 +69,17 @@ namespace Accelerator.Modules.RuleBuilder
             {
                 // RUle Builder Usecase for cases
                 case "UC_Cases_RuleBuilder":
-                    return PermissionsBase.CanManageAutomaticCategorization((int)ActiveObjectConstant.CASE_TEMP_OBJECT_ID, (int)ActiveObjectConstant.UNASSIGNED_OBJECTID);
+                    return PermissionsBase.CanManageAutomaticCategorization(PermissionsBase.AnyNonFolderCase, -1);
                 // RUle Builder Usecase for research
                 case "UC_Research_RuleBuilder":
-                    return PermissionsBase.CanManageAutomaticCategorization((int)ActiveObjectConstant.RESEARCH_TEMP_OBJECT_ID, (int)ActiveObjectConstant.UNASSIGNED_OBJECTID);
+                    return PermissionsBase.CanManageAutomaticCategorization(PermissionsBase.AnyFolder, -1);
             }
             // if no specific usecaae is valid, do the rest of usecase rules
             return base.IsUseCaseAvailable(useCase);
         }
 
         /// <summary>
-        /// Cases are valid only for a SYSTEM object and research only for a RESEARCH_RECORD, each
+        /// Cases are valid only for a DeptCase object and research only for a Folder, each
         /// with a positive ID; every other type gives false.
         /// </summary>
         public override bool IsUseCaseValid(string useCase, ActiveObjectType type, int objectID)
@@ -90,17 +90,12 @@ namespace Accelerator.Modules.RuleBuilder
                 case "UC_Cases_RuleBuilder":
                     switch (type)
                     {
-                        case ActiveObjectType.SYSTEM:
+                        case ActiveObjectType.DeptCase:
                             // Zero or negative IDs are rejected, matching the enabled check below.
                             if (objectID > 0)
                                 return true;
                             else
                                 return false;
-                        case ActiveObjectType.CASE_TAB:
-                            return false;
-                        // Case Record is defn not applicable
-                        case ActiveObjectType.CASE_RECORD:
-                            return false;
                         default:
                             return false;
                     }
@@ -108,7 +103,7 @@ namespace Accelerator.Modules.RuleBuilder
                 case "UC_Research_RuleBuilder":
                     switch (type)
                     {
-                        case ActiveObjectType.RESEARCH_RECORD:
+                        case ActiveObjectType.Folder:
                             if (objectID > 0)
                                 return true;
                             else
@@ -140,18 +135,13 @@ namespace Accelerator.Modules.RuleBuilder
                 case "UC_Cases_RuleBuilder":
                     switch (type)
                     {
-                        case ActiveObjectType.SYSTEM:
+                        case ActiveObjectType.DeptCase:
                             // Permission is asked for the actual object ID, unlike the
                             // availability check, which uses the temporary ID.
                             if (objectID > 0)
-                                return PermissionsBase.CanManageAutomaticCategorization(objectID, (int)ActiveObjectConstant.UNASSIGNED_OBJECTID);
+                                return PermissionsBase.CanManageAutomaticCategorization(objectID, -1);
                             else
                                 return false;
-                        case ActiveObjectType.CASE_TAB:
-                            return false;
-                        case ActiveObjectType.CASE_RECORD:
-                            return false;
-
                         default:
                             return false;
                     }
@@ -159,9 +149,9 @@ namespace Accelerator.Modules.RuleBuilder
                 case "UC_Research_RuleBuilder":
                     switch (type)
                     {
-                        case ActiveObjectType.RESEARCH_RECORD:
+                        case ActiveObjectType.Folder:
                             if (objectID > 0)
-                                return PermissionsBase.CanManageAutomaticCategorization(objectID, (int)ActiveObjectConstant.UNASSIGNED_OBJECTID);
+                                return PermissionsBase.CanManageAutomaticCategorization(objectID, -1);
                             else
                                 return false;
                         default:

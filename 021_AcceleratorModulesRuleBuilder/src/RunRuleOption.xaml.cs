@@ -3,21 +3,11 @@ using System.Windows.Controls;
 using System.Xml.XPath;
 
 using Accelerator.Client.Common;
-using Accelerator.Client.Common.Services;
 using Accelerator.Client.Common.Controls;
-using Accelerator.Client.Common.Controls.Docking;
-using Accelerator.Client.Common.Mvvm;
 using Accelerator.Client.MiddleTierAccess;
-using AcceleratorMessages = Accelerator.Client.MiddleTierAccess.Messages;
-using AcceleratorMessageUtilities = Accelerator.Client.MiddleTierAccess.Messages.MessageUtilities;
-using AcceleratorErrorTypes = Accelerator.Client.MiddleTierAccess.Messages.GenApErrorType;
-using AcceleratorTracing = AcceleratorTracing;
-using AccessUtilities = Accelerator.Client.MiddleTierAccess.Utilities;
-using AcceleratorConstants = Accelerator.Client.MiddleTierAccess.Constants;
 using Accelerator.Modules.CommonControlsModule;
 using System.Xml.Schema;
 
-using Accelerator.Modules.CommonControlsModule.Services;
 
 
 

@@ -37,6 +37,8 @@ namespace Accelerator.Modules.RuleBuilder
         private RuleEntity[] selectedRules;
         private ObservableCollection<RuleEntity> markingRules;
         private ObservableCollection<RuleEntity> tagingRules;
+        // The tagging list is the content of the group bar, whose own name scope keeps it from being named in XAML.
+        private ListView tagingRuleList { get { return (ListView)taggingRulesList.Content; } }
 
         private CurrentlyActiveList activeList;
 
@@ -86,7 +88,7 @@ namespace Accelerator.Modules.RuleBuilder
                         ((RuleEntity)lv.SelectedItems[lv.SelectedItems.Count - 1]).IsMaxPriority = true;
                     }
 
-                    if (rules[0].RuleType == AccRuleType.Tag)
+                    if (rules[0].RuleType == RuleType.TagOnly)
                     {
                         //TFS # 3489 & 3490
                         activeList = CurrentlyActiveList.TagingRulesList;
