@@ -518,11 +518,12 @@ namespace Accelerator.Client.MiddleTierAccess
             if (state != null)
                 message.JobStatus = (int)state.Status;
 
-            // Only AddItems (a folder promoted or indexed) is sent; other job types are dropped
-            // without a notification.
+            // Only AddItems (a folder promoted or indexed) and RunRuleEngine (the case's rules run
+            // again) are sent; other job types are dropped without a notification.
             switch (Type)
             {
                 case Job_Type.AddItems:
+                case Job_Type.RunRuleEngine:
                     objNotification.SendNotification(message);
                     break;
             }
