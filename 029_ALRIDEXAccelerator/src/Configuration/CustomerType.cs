@@ -14,6 +14,13 @@ namespace ALRIDEX.Accelerator.Configuration
         Cyvotra = 54,
         Global = 55,
         Supervision = 56,
-        WallStreetDispute = 57
+        WallStreetDispute = 57,
+        /// <summary>
+        /// Customer types that only the application server code checks for; no customer of this
+        /// product has them.
+        /// </summary>
+        Archiving = 58,
+        PST_MIGRATOR = 59,
+        Ralvoto = 60
     }
 }
