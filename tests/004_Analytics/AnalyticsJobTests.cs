@@ -8,7 +8,7 @@ namespace Accelerator.Tests
     /// The middle-tier calls of the analytics landing page: enabling analytics for a case, its
     /// ingestion counts and the retry of its failed items.
     /// </summary>
-    [Collection("Server")]
+    [Collection("RBOClient")]
     public class AnalyticsJobTests
     {
         [Fact]

@@ -12,7 +12,7 @@ namespace Accelerator.Tests
     /// Stands for the application server: set as the alternative broker, it hands out an object for
     /// every remote interface asked, records each call and answers from Answers (by method name),
     /// else with the return type's default. The broker is shared by the whole process, so the tests
-    /// that use it are in the collection "Server", which runs one test at a time.
+    /// that use it are in the collection "RBOClient", which runs one test at a time.
     /// </summary>
     class ServerFake : IRBOBroker, IDisposable
     {

@@ -9,7 +9,7 @@ namespace Accelerator.Tests
     /// The middle-tier calls of the rule builder: the attributes rules are built from, the marking
     /// and tagging rule lists, and running the rules of a case.
     /// </summary>
-    [Collection("Server")]
+    [Collection("RBOClient")]
     public class RuleJobTests
     {
         [Fact]
