@@ -37,8 +37,6 @@ namespace Accelerator.Modules.RuleBuilder
         private RuleEntity[] selectedRules;
         private ObservableCollection<RuleEntity> markingRules;
         private ObservableCollection<RuleEntity> tagingRules;
-        // The tagging list is the content of the group bar, whose own name scope keeps it from being named in XAML.
-        private ListView tagingRuleList { get { return (ListView)taggingRulesList.Content; } }
 
         private CurrentlyActiveList activeList;
 
