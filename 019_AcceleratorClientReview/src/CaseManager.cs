@@ -4,11 +4,9 @@ using System.Windows;
 
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Security;
-using CCA_Module;
 using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Interfaces.TypedDatasets;
 using ALRIDEX.Accelerator.Case;
-using ALRIDEX.Accelerator.Client.Common;
 using ALRIDEX.Accelerator.Items;
 using ALRIDEX.Accelerator.Interfaces.Review;
 

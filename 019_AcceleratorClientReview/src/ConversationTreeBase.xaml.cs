@@ -9,27 +9,19 @@ using System.Windows.Input;
 using System.Windows.Media;
 using ALRIDEX.Accelerator.Interfaces.Review;
 using Accelerator.Client.Review;
-using Accelerator.Client.ReviewView;
 using ALRIDEX.Accelerator.Items;
 using System.Windows.Threading;
 using System.Collections.ObjectModel;
 using ALRIDEX.Accelerator.Interfaces;
 using Accelerator.Client.Entities;
 using ALRIDEX.Accelerator.Client;
-using ALRIDEX.Accelerator.Client.Classes;
 using Accelerator.Client.Common.Controls;
 using System.Windows.Xps.Packaging;
-using ALRIDEX.Accelerator.Interfaces.CaseEntities;
-using ALRIDEX.Accelerator.CommonTypes;
-using ALRIDEX.Accelerator.Exceptions;
 using System.Windows.Xps;
 using Accelerator.Client.Common;
 using ContextMenu=System.Windows.Controls.ContextMenu;
 using MenuItem=System.Windows.Controls.MenuItem;
 using System.Windows.Resources;
-using ALRIDEX.Web.AcceleratorReview.BrowserControl;
-using Accelerator.Client.Common.PieChartView;
-using Accelerator.Client.Common.MiddleTierAccess;
 
 namespace Accelerator.Client.Review
 {

@@ -11,12 +11,10 @@ using Accelerator.Client.Common;
 using Accelerator.Client.Common.Application;
 using Accelerator.Client.Common.Controls;
 using Accelerator.Client.Common.Interface;
-using Accelerator.Client.Common.Services;
 using Accelerator.Client.MiddleTierAccess;
 using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Interfaces.Review;
-using ALRIDEX.Accelerator.Items.DiscoveryItemDS;
-using Category=ALRIDEX.Accelerator.Code.Category;
+using static ALRIDEX.Accelerator.Items.DiscoveryItemDS;
 
 #endregion
 

@@ -5,7 +5,6 @@ using ALRIDEX.Accelerator.Items;
 
 namespace Accelerator.Client.Review
 {
-    using ALRIDEX.Accelerator.KwixDataSources;
 using System.Collections.Generic;
     using System.Windows.Data;
 

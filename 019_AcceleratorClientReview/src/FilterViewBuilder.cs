@@ -5,7 +5,6 @@ using Accelerator.Client.Entities;
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Interfaces.Review;
 
-using RRes = Accelerator.client.review.Properties.Resources;
 
 namespace Accelerator.Client.Review
 {

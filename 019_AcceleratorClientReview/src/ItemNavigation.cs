@@ -4,7 +4,6 @@ using System.Windows.Data;
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Interfaces.Review;
 using ALRIDEX.Accelerator.Items;
-using ALRIDEX.Accelerator.KFS;
 using Accelerator.Client.Entities;
 
 namespace Accelerator.Client.Review

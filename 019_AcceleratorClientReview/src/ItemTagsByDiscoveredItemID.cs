@@ -1,6 +1,5 @@
 namespace Accelerator.Client.Review
 {
-    using FastDBConverter;
     using ALRIDEX.Accelerator.Items;
 
     using System.Collections.Generic;

@@ -3,7 +3,6 @@ namespace Accelerator.Client.Review
     using ALRIDEX.Accelerator.Interfaces;
     using ALRIDEX.Accelerator.Interfaces.Review;
     using ALRIDEX.Accelerator.Items;
-    using ALRIDEX.Accelerator.KwixDataSources;
 
     /// <summary>
     /// Holds a tag dataset and a lookup index over it that is built on first use and dropped

@@ -8,7 +8,6 @@ namespace Accelerator.Client.Review
 	using ALRIDEX.Accelerator.Common;
 	using ALRIDEX.Accelerator.Items;
 	using ALRIDEX.Accelerator.Interfaces;
-	using RRes = ALRIDEX.Accelerator.Client.MiddleTierAccess.Res;
 
 	/// <summary>
 	/// Sends review changes for discovery items. A single selected item is updated synchronously

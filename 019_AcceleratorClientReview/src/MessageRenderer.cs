@@ -3,7 +3,6 @@ namespace Accelerator.Client.Review
     using ALRIDEX.Accelerator.Common;
     using ALRIDEX.Accelerator.Interfaces.Review;
     using ALRIDEX.Accelerator.Items;
-    using ALRIDEX.Accelerator.Resource;
     using Sgml;
     using System.Collections.Generic;
     using System;

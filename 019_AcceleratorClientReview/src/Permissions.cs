@@ -1,6 +1,5 @@
 using System;
 using ALRIDEX.Accelerator.Interfaces;
-using Accelerator.SecurityModel;
 
 namespace Accelerator.Client.Review
 {

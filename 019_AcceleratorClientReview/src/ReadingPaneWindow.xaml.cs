@@ -4,7 +4,6 @@ using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Items;
 using ALRIDEX.Accelerator.Interfaces;
 using Accelerator.Client.Review;
-using AcceleratorMessages;
 using ALRIDEX;
 
 namespace Accelerator.Client.Review

@@ -1,4 +1,3 @@
-using Accelerator.Common;
 using Accelerator.Client.Common;
 using System.Windows;
 using System.Windows.Controls;

@@ -9,10 +9,8 @@ using Accelerator.Client.Common;
 using Accelerator.Client.Common.Controls;
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Interfaces;
-using ALRIDEX.Accelerator.Interfaces.Client;
 using ALRIDEX.Accelerator.Interfaces.Review;
 using ALRIDEX.Accelerator.Items;
-using Accelerator.Client.Review.Reporting;
 
 namespace Accelerator.Client.Review
 {

@@ -18,7 +18,6 @@ namespace Accelerator.Client.Review
 
     using ALRIDEX.Accelerator.Interfaces;
     using ALRIDEX.Accelerator.Items;
-    using ALRIDEX.Accelerator.Interfaces.MiddleTierAccess;
     using ALRIDEX.Accelerator.Interfaces.Review;
 
     public partial class ReviewItemList : ReviewUserControlBase

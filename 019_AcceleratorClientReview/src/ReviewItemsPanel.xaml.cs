@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Data;
 using System.Diagnostics;
-using AcceleratorTracing;
 
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Interfaces;

@@ -4,18 +4,15 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Data;
-using System.Windows.Effects;
 using System.Windows.Media;
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Items;
 using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Interfaces.Review;
 using ALRIDEX.Accelerator.Marking;
-using ALRIDEX.Accelerator.ReviewModelEntities;
 using Accelerator.Client.Common;
 using System.Windows.Threading;
 using Microsoft.Windows.Themes;
-using ALRIDEX.Accelerator.CommonUIControls.TreeForm;
 using System.Collections;
 using System.ComponentModel;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using Accelerator.Client.Common;
 using Accelerator.Client.Entities;
-using Accelerator.Client.Reporting;
 using Accelerator.Client.MiddleTierAccess;
 using ALRIDEX.Accelerator.Security;
 using ALRIDEX.Accelerator.Case;

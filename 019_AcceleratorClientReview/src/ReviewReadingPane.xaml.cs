@@ -8,9 +8,6 @@ using System.Text;
 using Accelerator.Client.Common;
 using ALRIDEX.Accelerator.Items;
 using ALRIDEX.Accelerator.Interfaces;
-using ALRIDEX.Accelerator.Messages.Discovery;
-using ALRIDEX.Accelerator.Tracing.Client.ReviewModule;
-using ALRIDEX.Accelerator.Enums;
 using ALRIDEX.Accelerator.Interfaces.Review;
 
 namespace Accelerator.Client.Review

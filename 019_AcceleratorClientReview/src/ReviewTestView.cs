@@ -205,6 +205,11 @@ namespace Accelerator.Client.Review
             ViewDisplay("Display facet value picker");
         }
 
+        public void UpdateConversationView()
+        {
+            ViewDisplay("Update conversation view");
+        }
+
         public FacetValueRange<DateTime> GetDateRangeFromUser()
         {
             ViewDisplay("GetDateRangeFromUser");

@@ -5,22 +5,13 @@ using System.Printing;
 using System.Windows.Documents;
 using System.Windows.Xps;
 using Accelerator.Client.Review;
-using Accelerator.Client.ReviewView;
-using Accelerator.Client.ReviewView.DataGrid;
-using Accelerator.Client.ReviewView.ConversationView;
 using System.Windows.Data;
 using Accelerator.Client.Common.Controls;
-using Accelerator.Controls;
 using System.Windows.Threading;
 using Accelerator.Client.Common;
-using ALRIDEX.Accelerator.Exceptions;
-using Accelerator.BrowserAutomation;
 using System.IO;
-using Accelerator.Controls.LinkedDocuments;
 using Accelerator.Client.Entities;
 using ALRIDEX.Accelerator.Interfaces;
-using Accelerator.Client.Common.PieChartView;
-using Accelerator.Client.Common.MiddleTierAccess;
 using Accelerator.Client.Common.Application;
 
 namespace Accelerator.Client.Review

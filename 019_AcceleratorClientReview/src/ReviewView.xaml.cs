@@ -3,7 +3,6 @@ using System.Windows.Input;
 using System.Windows.Controls;
 
 using Accelerator.Client.Common;
-using Accelerator.Client.Common.WindowControls;
 using Accelerator.Client.Common.Controls;
 using Accelerator.Client.Common.Application;
 

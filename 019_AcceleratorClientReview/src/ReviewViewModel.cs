@@ -6,14 +6,14 @@ using System.Windows.Media;
 using Accelerator.Client.Common;
 using Accelerator.Client.Common.Application;
 using ALRIDEX.Accelerator.Interfaces;
+using ALRIDEX.Accelerator.Client;
 using ALRIDEX.Accelerator.Interfaces.Review;
 using ALRIDEX.Accelerator.Security;
-using ALRIDEX.Accelerator.Security.Principals;
+using static ALRIDEX.Accelerator.Security.Principals;
 using ALRIDEX.Accelerator.Case;
 using ALRIDEX.Accelerator.Marking;
 using Accelerator.Client.Entities;
 using ALRIDEX.Accelerator.Items;
-using Accelerator.Client.MiddleTierAccess.ItemAnalyticsService;
 
 namespace Accelerator.Client.Review
 {

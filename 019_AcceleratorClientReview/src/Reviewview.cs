@@ -5,7 +5,6 @@ using Accelerator.Client.Common.Controls;
 using Accelerator.Client.Common.Interface;
 using ALRIDEX.Accelerator.Case;
 using ALRIDEX.Accelerator.Interfaces;
-using Accelerator.Client.Common.Services;
 
 namespace Accelerator.Client.Review
 {

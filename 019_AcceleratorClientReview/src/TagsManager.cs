@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Accelerator.Client.MiddleTierAccess;
 using ALRIDEX.Accelerator.Common;
-using ALRIDEX.Accelerator.ExceptionReporting;
 using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Items;
 

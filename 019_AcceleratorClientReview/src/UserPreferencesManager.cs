@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Accelerator.Client.Common.Application;
 using ALRIDEX.Accelerator.Common;
-using ALRIDEX.Accelerator.ExceptionReporting;
 using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Interfaces.Review;
 

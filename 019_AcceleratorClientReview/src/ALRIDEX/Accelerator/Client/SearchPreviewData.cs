@@ -1,4 +1,3 @@
-using ALRIDEX.Accelerator.CommonTypes;
 using ALRIDEX.Accelerator.Interfaces;
 
 namespace ALRIDEX.Accelerator.Client

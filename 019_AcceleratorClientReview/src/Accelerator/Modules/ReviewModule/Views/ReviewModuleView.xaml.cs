@@ -2,13 +2,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 using Accelerator.Client.Common.Controls;
-using Accelerator.Client.Common.Utilities;
 using Accelerator.Client.MiddleTierAccess;
-using Accelerator.Common;
-using AcceleratorInterfaces;
-using AcceleratorMessages;
 using Accelerator.Client.Review;
-using AcceleratorTracing.Tracing;
 
 namespace Accelerator.Modules.ReviewModule.Views
 {
