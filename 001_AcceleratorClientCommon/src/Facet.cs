@@ -13,10 +13,10 @@ namespace Accelerator.Client.Common
         public const int DefaultMaxValuesToDisplay = 10;
 
         private readonly string m_id;
-        private readonly string m_displayName;
+        private string m_displayName;
         private readonly FacetValueType m_valueType;
         private readonly FacetPopulation m_population;
-        private readonly FacetValueCollection m_facetValues = new FacetValueCollection();
+        private FacetValueCollection m_facetValues = new FacetValueCollection();
         private List<FacetValue> m_savedSelectedValues = new List<FacetValue>();
 
         public Facet(string id, string displayName)
@@ -41,14 +41,14 @@ namespace Accelerator.Client.Common
         /// The facet's name, as the filter XML and the server know it.
         /// </summary>
         public string ID { get { return m_id; } }
-        public string DisplayName { get { return m_displayName; } }
+        public string DisplayName { get { return m_displayName; } set { m_displayName = value; } }
         public FacetValueType ValueType { get { return m_valueType; } }
         public FacetPopulation Population { get { return m_population; } }
 
         /// <summary>
         /// The top level values; a value can hold child values.
         /// </summary>
-        public FacetValueCollection FacetValues { get { return m_facetValues; } }
+        public FacetValueCollection FacetValues { get { return m_facetValues; } set { m_facetValues = value; } }
 
         /// <summary>
         /// Every value, parents before their children.

@@ -110,7 +110,7 @@ namespace Accelerator.Client.Review
             // has cases. Escalation cases are fetched only in compliance mode.
             List<CaseEntity> reviewerCases = GetCasesToDisplay(
                 m_viewModel.OnBehalfOfID,
-                ReviewEscalationMode.Review,
+                ReviewEscalationMode.StandardReview,
                 out csCounts,
                 out caseCountsReviewerCases);
 
@@ -122,7 +122,7 @@ namespace Accelerator.Client.Review
             {
                 escCases = GetCasesToDisplay(
                     m_viewModel.OnBehalfOfID,
-                    ReviewEscalationMode.Escalation,
+                    ReviewEscalationMode.EscalationReview,
                     out csCountsEsc,
                     out caseCountsEscCases);
             }
@@ -130,28 +130,28 @@ namespace Accelerator.Client.Review
             //and figure out if we are switching modes
             ReviewEscalationMode? switchEscalationMode = null;
             //there are no cases for the current reviewer mode, but the other mode has cases
-            if (m_viewModel.EscalationMode == ReviewEscalationMode.Review && reviewerCases.Count == 0 &&
+            if (m_viewModel.EscalationMode == ReviewEscalationMode.StandardReview && reviewerCases.Count == 0 &&
                 escCases.Count > 0)
             {
-                switchEscalationMode = ReviewEscalationMode.Escalation;
+                switchEscalationMode = ReviewEscalationMode.EscalationReview;
             }
             //in escalation mode, the user has no escalation review cases, but does have normal review cases
-            else if (m_viewModel.EscalationMode == ReviewEscalationMode.Escalation && escCases.Count == 0 &&
+            else if (m_viewModel.EscalationMode == ReviewEscalationMode.EscalationReview && escCases.Count == 0 &&
                 reviewerCases.Count > 0)
             {
-                switchEscalationMode = ReviewEscalationMode.Review;
+                switchEscalationMode = ReviewEscalationMode.StandardReview;
             }
 
             //default to non-escalation
-            ReviewEscalationMode escMode = ReviewEscalationMode.Review;
+            ReviewEscalationMode escMode = ReviewEscalationMode.StandardReview;
 
             List<CaseEntity> cases = reviewerCases;
             CaseStatusCounts caseStatusCounts = csCounts;
             Dictionary<int, int> caseCounts = caseCountsReviewerCases;
             //and check whether we should be in escalation mode anyway
-            if (switchEscalationMode == ReviewEscalationMode.Escalation || (switchEscalationMode == null && m_viewModel.EscalationMode == ReviewEscalationMode.Escalation))
+            if (switchEscalationMode == ReviewEscalationMode.EscalationReview || (switchEscalationMode == null && m_viewModel.EscalationMode == ReviewEscalationMode.EscalationReview))
             {
-                escMode = ReviewEscalationMode.Escalation;
+                escMode = ReviewEscalationMode.EscalationReview;
                 cases = escCases;
                 caseStatusCounts = csCountsEsc;
                 caseCounts = caseCountsEscCases;
@@ -173,7 +173,7 @@ namespace Accelerator.Client.Review
                 {
                     // Status ID 1 counts review items and 2 counts escalated items. This must
                     // match statusIDToCount in GetCasesToDisplay.
-                    int reviewStatusID = (escMode == ReviewEscalationMode.Review ? 1 : 2);
+                    int reviewStatusID = (escMode == ReviewEscalationMode.StandardReview ? 1 : 2);
                     foreach (CaseEntity c in cases)
                     {
                         // Only real cases add to the total, and folders are skipped. The entry
@@ -242,7 +242,7 @@ namespace Accelerator.Client.Review
 
             //If selected item is a folder or a case folder then get its parent, else use the selected item.
             if (parentCase.FolderType == FolderType.Folder ||
-                parentCase.FolderType == FolderType.CaseFolder)
+                parentCase.FolderType == ALRIDEX.Accelerator.Case.FolderType.HiddenFolder)
             {
                 parentCase = m_model.GetCaseSummary(parentCase.ParentID);
             }
@@ -335,7 +335,7 @@ namespace Accelerator.Client.Review
             principals.tblPrincipal.Rows.InsertAt(defaultRow, 0);
 
             //if we are requeueing a single item, we may have to remove the current owner from the list
-            if (escalationStatus == EscalationStatus.Requeued && items.Count == 1)
+            if (escalationStatus == EscalationStatus.None && items.Count == 1)
             {
                 DiscoveryItemDS.DiscoveryItemRow itemRow = items[0];
 
@@ -488,7 +488,7 @@ namespace Accelerator.Client.Review
             List<CaseEntity> cases = new List<CaseEntity>();
             IList<CaseEntity> caseEntities = null;
 
-            CaseRole role = escalationMode == ReviewEscalationMode.Escalation ? CaseRole.EscalationReviewer : CaseRole.Reviewer;
+            CaseRole role = escalationMode == ReviewEscalationMode.EscalationReview ? CaseRole.EscalationReviewer : CaseRole.Reviewer;
 
             // A proxy ID of -1 means the current user. Any other value fetches cases the caller
             // handles as that principal's delegate.
@@ -498,7 +498,7 @@ namespace Accelerator.Client.Review
                 {
                     caseEntities = m_model.GetCasesSummary(
                         role,
-                        FolderType.Case,
+                        ALRIDEX.Accelerator.Case.FolderType.NotFolder,
                         false,
                         false,
                         CaseTypeFilter.None);
@@ -508,7 +508,7 @@ namespace Accelerator.Client.Review
             {
                 using (new TraceTimer("PopulateCaseList (on behalf of {0}): get cases", proxyID))
                 {
-                    caseEntities = m_model.GetCasesWhereCallerIsDelegateOf(proxyID, escalationMode, FolderType.Case);
+                    caseEntities = m_model.GetCasesWhereCallerIsDelegateOf(proxyID, escalationMode, ALRIDEX.Accelerator.Case.FolderType.NotFolder);
                 }
             }
 
@@ -542,7 +542,7 @@ namespace Accelerator.Client.Review
                 cases.AddRange(folderEntities);
             }
 
-            int statusIDToCount = (escalationMode == ReviewEscalationMode.Review ? 1 : 2);
+            int statusIDToCount = (escalationMode == ReviewEscalationMode.StandardReview ? 1 : 2);
 
 
             //extract the full status counts with some timing information
@@ -561,7 +561,7 @@ namespace Accelerator.Client.Review
                     // Each counts query is bounded to 5 seconds. A timeout or other failure lands
                     // in the catch, and the case list is then returned unfiltered.
                     TimeSpan timeout = TimeSpan.FromSeconds(5);
-                    if (escalationMode == ReviewEscalationMode.Review)
+                    if (escalationMode == ReviewEscalationMode.StandardReview)
                     {
                         csc = m_model.GetMarkStatusCounts(caseIDs, timeout);
                     }

@@ -30,10 +30,10 @@ namespace Accelerator.Client.Review
             int parentID = copyCase.ID;
             // A discovery or private folder is compared by its parent case, so sibling folders
             // under the same case qualify.
-            if ((int)copyCase.FolderType == (int)ALRIDEX.Accelerator.Case.FolderType.DiscoveryFolder || (int)copyCase.FolderType == (int)ALRIDEX.Accelerator.Case.FolderType.PrivateFolder)
+            if ((int)copyCase.FolderType == (int)ALRIDEX.Accelerator.Case.FolderType.Folder || (int)copyCase.FolderType == (int)ALRIDEX.Accelerator.Case.FolderType.Folder)
                 parentID = copyCase.ParentID;
 
-            foreach (CaseEntity i in CaseService.GetCasesSummary(CaseRole.IsAssociated, ALRIDEX.Accelerator.Case.FolderType.DiscoveryFolder, false, false, CaseTypeFilter.None))
+            foreach (CaseEntity i in CaseService.GetCasesSummary(CaseRole.IsAssociated, ALRIDEX.Accelerator.Case.FolderType.Folder, false, false, CaseTypeFilter.None))
             {
                 if (i.ID == copyCase.ID) //Can't copy folder to itself
                     continue;
@@ -70,7 +70,7 @@ namespace Accelerator.Client.Review
             int parentID = parent.ID;
             // Folder creation permission for a discovery or private folder is checked against its
             // parent case.
-            if ((int)parent.FolderType == (int)ALRIDEX.Accelerator.Case.FolderType.DiscoveryFolder || (int)parent.FolderType == (int)ALRIDEX.Accelerator.Case.FolderType.PrivateFolder)
+            if ((int)parent.FolderType == (int)ALRIDEX.Accelerator.Case.FolderType.Folder || (int)parent.FolderType == (int)ALRIDEX.Accelerator.Case.FolderType.Folder)
                 parentID = parent.ParentID;
 
             return PermissionsBase.CanCreateFolder(parentID, proxyID);

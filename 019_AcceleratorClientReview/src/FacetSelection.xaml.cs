@@ -131,7 +131,7 @@ namespace Accelerator.Client.Review
                     {
                         if (fvNode.IsChecked != true)
                         {
-                            if (facet.Population != FacetPopulation.User)
+                            if (facet.Population != FacetPopulation.VariableDynamic)
                                 fvNode.DisplayCountLoading();
                             else
                                 fvNode.DisplayLoading();
@@ -527,7 +527,7 @@ namespace Accelerator.Client.Review
             // If the facet node has already been populated, we need to be careful to preserve the
             // order of the facet values we have already presented, and not change the values of the facet values.
 
-            if (facetNode.Facet.Population == FacetPopulation.User || !facetNode.IsPopulated)
+            if (facetNode.Facet.Population == FacetPopulation.VariableDynamic || !facetNode.IsPopulated)
             {
                 // Populate the child nodes for this facet
                 facetNode.Items.Clear();
@@ -544,7 +544,7 @@ namespace Accelerator.Client.Review
 
                 // For a user facet, reaching MaxValuesToDisplay means more values may exist, so a
                 // "more" node is added. A failed load also gets one so the user can retry.
-                if ((facetNode.Facet.Population == FacetPopulation.User && facetValues.Count >= facetNode.Facet.MaxValuesToDisplay) || ViewModel.DebugOptions.AlwaysShowMoreButtonOnFacets || facetNode.Facet.FailedToGetValues)
+                if ((facetNode.Facet.Population == FacetPopulation.VariableDynamic && facetValues.Count >= facetNode.Facet.MaxValuesToDisplay) || ViewModel.DebugOptions.AlwaysShowMoreButtonOnFacets || facetNode.Facet.FailedToGetValues)
                 {
                     //NOTE: facetValues.Count >= facetNode.Facet.MaxValuesToDisplay - means that we already have reached
                     // the maximum facet value so it should be wise to request one more. There is no need to request the
@@ -599,7 +599,7 @@ namespace Accelerator.Client.Review
 
             // A date facet always gets exactly one date range node. The check stops it being added
             // again on later refreshes.
-            if (facetNode.Facet.ValueType == FacetValueType.Date)
+            if (facetNode.Facet.ValueType == FacetValueType.DateRange)
             {
                 bool bFound = false;
                 foreach (AccTreeNode fvn in facetNode.Items)

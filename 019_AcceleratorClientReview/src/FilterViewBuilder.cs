@@ -33,7 +33,7 @@ namespace Accelerator.Client.Review
                 List<FacetValueID> todayUnreviewedFacetValues = new List<FacetValueID>();
                 todayUnreviewedFacetValues.Add(todayFacetValueID);
                 todayUnreviewedFacetValues.Add(unreviewedFacetValueID);
-                FilterView todayView = new FilterView(FilterViewType.Standard, "todayUnreviewed", RRes.Get("Review_TodaysUnreviewed"), todayUnreviewedFacetValues);
+                FilterView todayView = new FilterView(FilterViewType.Predefined, "todayUnreviewed", RRes.Get("Review_TodaysUnreviewed"), todayUnreviewedFacetValues);
                 filterViews.Add(todayView);
 
                 AddFilterView(filterViews, "allUnreviewedExchange", RRes.Get("Review_AllUnreviewedExchange"), true, MessageType.Exchange, bDiscovery);
@@ -72,7 +72,7 @@ namespace Accelerator.Client.Review
                 FacetValueID facetValueID = new FacetValueID("type", ((int)type).ToString(), null);
                 facetValues.Add(facetValueID);
             }
-            FilterView filterView = new FilterView(FilterViewType.Standard, id, displayName, facetValues);
+            FilterView filterView = new FilterView(FilterViewType.Predefined, id, displayName, facetValues);
             filterViews.Add(filterView);
         }
     }

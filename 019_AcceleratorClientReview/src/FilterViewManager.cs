@@ -68,7 +68,7 @@ namespace Accelerator.Client.Review
             // unchanged.
             foreach (FilterView filterView in m_viewModel.FilterViews)
             {
-                if (filterView.Type == FilterViewType.Custom)
+                if (filterView.Type == FilterViewType.Implicit)
                 {
                     if (bClear)
                     {
@@ -101,7 +101,7 @@ namespace Accelerator.Client.Review
                 FilterView existingFilterView = m_viewModel.FilterViews.GetFilterView(newFilterViewName);
                 // Only a User preset can be overwritten by name. Predefined and Custom presets
                 // keep their names.
-                if (existingFilterView.Type != FilterViewType.User)
+                if (existingFilterView.Type != FilterViewType.UserDefined)
                 {
                     throw new Exception("Cannot use name of predefined preset");
                 }
@@ -115,7 +115,7 @@ namespace Accelerator.Client.Review
 
             // The name is used as both the ID and the display text, so later lookups by name find
             // this preset.
-            FilterView newFilterView = new FilterView(FilterViewType.User, newFilterViewName, newFilterViewName);
+            FilterView newFilterView = new FilterView(FilterViewType.UserDefined, newFilterViewName, newFilterViewName);
             // The preset records the facet selections that are current at the moment it is saved.
             FilterViewHelpers.PopulateFilterViewFromFacets(newFilterView, m_viewModel.Facets);
 
@@ -167,7 +167,7 @@ namespace Accelerator.Client.Review
             //'custom' is not allowed as a user defined filter
             if (!userDefinedFilters.Contains("custom"))
             {
-                FilterView customFilterView = new FilterView(FilterViewType.Custom, "custom", RRes.Get("Review_Custom"));
+                FilterView customFilterView = new FilterView(FilterViewType.Implicit, "custom", RRes.Get("Review_Custom"));
                 // Inserting here also changes the preference list itself, so the Custom entry is
                 // saved with the user's presets and is not added a second time.
                 userDefinedFilters.Insert(0, customFilterView);

@@ -41,7 +41,7 @@ namespace Accelerator.Client.Review
             // index equals Count, so the new view is added at the end.
             foreach (FilterView foundFilterView in this.Items)
             {
-                if (foundFilterView.Type == FilterViewType.User)
+                if (foundFilterView.Type == FilterViewType.UserDefined)
                 {
                     break;
                 }

@@ -519,7 +519,7 @@ namespace Accelerator.Client.Review
             {
                 // On the last page, offers to reapply the filter only when no assignment model is
                 // active.
-                if (m_viewModel.AssignmentOptions.AssignmentModel == ReviewAssignmentModel.None)
+                if (m_viewModel.AssignmentOptions.AssignmentModel == ReviewAssignmentModel.Undefined)
                 {
                     // ask if they want to let Accelerator reassign based on new filter
                     bool? bResponse = m_view.AskUserQuestion(RRes.Get("Review_ReapplyFilterTitle"), RRes.Get("Review_ReapplyFilterQuestion"));

@@ -157,7 +157,7 @@ namespace Accelerator.Client.Review
 
 				// Produced items cannot be marked or commented. The exception is thrown before
 				// anything is sent.
-				if( originalMarkStatus == (int)ItemSetStatusID.producedspreadsheet )
+				if( originalMarkStatus == (int)ALRIDEX.Accelerator.Marking.EnumMarkStatus.Produced )
 				{
 					throw new Exception( "Cannot mark a produced item" );
 				}
@@ -260,7 +260,7 @@ namespace Accelerator.Client.Review
 				DiscoveryItemDS.DiscoveryItemRow originalRow = m_viewModel.SelectedDiscoveryItem;
 
 				// Produced items cannot be tagged.
-				if( originalRow.MarkStatusID == (int)ItemSetStatusID.producedspreadsheet )
+				if( originalRow.MarkStatusID == (int)ALRIDEX.Accelerator.Marking.EnumMarkStatus.Produced )
 				{
 					throw new Exception( "Cannot tag a produced item" );
 				}
@@ -391,7 +391,7 @@ namespace Accelerator.Client.Review
 
 			string label = RRes.Get( "Review_EscalatingItems" );
 
-			if( escalationStatus == EscalationStatus.Close )
+			if( escalationStatus == EscalationStatus.Closed )
 			{
 				label = RRes.Get( "Review_ClosingItems" );
 			}

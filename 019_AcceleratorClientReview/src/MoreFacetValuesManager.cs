@@ -224,7 +224,7 @@ namespace Accelerator.Client.Review
 			// The filtered set is run only for batch assignments, and never for a facet that
 			// failed to get values.
 			bool runFilteredSet = canEvenGetValues && m_viewModel.AssignmentOptions != null &&
-				m_viewModel.AssignmentOptions.AssignmentModel == ReviewAssignmentModel.Batch;
+				m_viewModel.AssignmentOptions.AssignmentModel == ReviewAssignmentModel.SelfAssignment;
 
 			data = 
 				m_model.RBOItems.GetFacetValues(

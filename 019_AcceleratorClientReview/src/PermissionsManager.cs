@@ -87,15 +87,15 @@ namespace Accelerator.Client.Review
                         }
                         if (!retItemActions.CanAssign)
                         {
-                            retItemActions.CanAssign = casePerms.CanAssign && (item.EscalationID == (int)EscalationStatus.Escalated);
+                            retItemActions.CanAssign = casePerms.CanAssign && (item.EscalationID == (int)EscalationStatus.Open);
                         }
                         if (!retItemActions.CanClose)
                         {
-                            retItemActions.CanClose = casePerms.CanClose && (item.EscalationID == (int)EscalationStatus.Escalated);
+                            retItemActions.CanClose = casePerms.CanClose && (item.EscalationID == (int)EscalationStatus.Open);
                         }
                         if (!retItemActions.CanEscalate)
                         {
-                            retItemActions.CanEscalate = casePerms.CanEscalate && (item.EscalationID != (int)EscalationStatus.Escalated);
+                            retItemActions.CanEscalate = casePerms.CanEscalate && (item.EscalationID != (int)EscalationStatus.Open);
                         }
                         if (!retItemActions.CanMark)
                         {
@@ -287,17 +287,17 @@ namespace Accelerator.Client.Review
                     }
                     if (!perms.CanAssign)
                     {
-                        perms.CanAssign = (mode == ReviewEscalationMode.Escalation)
+                        perms.CanAssign = (mode == ReviewEscalationMode.EscalationReview)
                             && m_perms.CanChangeEscalationStatus(caseID, proxyID);
                     }
                     if (!perms.CanClose)
                     {
-                        perms.CanClose = (mode == ReviewEscalationMode.Escalation)
+                        perms.CanClose = (mode == ReviewEscalationMode.EscalationReview)
                             && m_perms.CanChangeEscalationStatus(caseID, proxyID);
                     }
                     if (!perms.CanAddFreeformComment)
                     {
-                        if (mode == ReviewEscalationMode.Escalation)
+                        if (mode == ReviewEscalationMode.EscalationReview)
                         {
                             perms.CanAddFreeformComment = m_perms.CanApplyEscalationReviewComments(caseID, proxyID);
                         }
@@ -308,7 +308,7 @@ namespace Accelerator.Client.Review
                     }
                     if (!perms.CanAddCannedComment)
                     {
-                        if (mode == ReviewEscalationMode.Escalation)
+                        if (mode == ReviewEscalationMode.EscalationReview)
                         {
                             perms.CanAddCannedComment = m_perms.CanApplyEscalationReviewComments(caseID, proxyID);
                         }
@@ -319,7 +319,7 @@ namespace Accelerator.Client.Review
                     }
                     if (!perms.CanComment)
                     {
-                        if (mode == ReviewEscalationMode.Escalation)
+                        if (mode == ReviewEscalationMode.EscalationReview)
                         {
                             perms.CanComment = m_perms.CanApplyEscalationReviewComments(caseID, proxyID);
                         }
@@ -346,7 +346,7 @@ namespace Accelerator.Client.Review
                     }
                     if (!perms.CanDelete)
                     {
-                        perms.CanDelete = (caseSummary != null) && (caseSummary.FolderType == FolderType.ByState || caseSummary.FolderType == FolderType.ByCustodian);
+                        perms.CanDelete = (caseSummary != null) && (caseSummary.FolderType == ALRIDEX.Accelerator.Case.FolderType.Folder || caseSummary.FolderType == ALRIDEX.Accelerator.Case.FolderType.HiddenFolder);
                     }
                     if (!perms.CanCopy)
                     {
@@ -360,7 +360,7 @@ namespace Accelerator.Client.Review
                     if (!perms.CanCreateFolder)
                     {
                         int tCaseID = caseID;
-                        if (caseSummary.FolderType == FolderType.ByState || caseSummary.FolderType == FolderType.ByCustodian)
+                        if (caseSummary.FolderType == ALRIDEX.Accelerator.Case.FolderType.Folder || caseSummary.FolderType == ALRIDEX.Accelerator.Case.FolderType.HiddenFolder)
                         {
                             tCaseID = caseSummary.ParentID;
                         }
@@ -380,7 +380,7 @@ namespace Accelerator.Client.Review
                     }
                     if (!perms.CanMark)
                     {
-                        if (mode == ReviewEscalationMode.Escalation)
+                        if (mode == ReviewEscalationMode.EscalationReview)
                         {
                             perms.CanMark = m_perms.CanApplyEscalationReviewAction(caseID, proxyID);
                         }
@@ -395,7 +395,7 @@ namespace Accelerator.Client.Review
                     }
                     if (!perms.CanApplyBulkReviewActions)
                     {
-                        if (mode == ReviewEscalationMode.Escalation)
+                        if (mode == ReviewEscalationMode.EscalationReview)
                         {
                             perms.CanApplyBulkReviewActions = m_perms.CanApplyEscalationBulkReviewAction(caseID, proxyID);
                         }
@@ -432,10 +432,10 @@ namespace Accelerator.Client.Review
             var itemActions = ItemActionType.None;
             switch (bulkOps.EscalationAction)
             {
-                case EscalationStatus.Escalated:
+                case EscalationStatus.Open:
                     itemActions |= ItemActionType.Escalate;
                     break;
-                case EscalationStatus.NotEscalated:
+                case EscalationStatus.None:
                     itemActions |= ItemActionType.Assign;
                     break;
                 case EscalationStatus.Closed:
@@ -554,7 +554,7 @@ namespace Accelerator.Client.Review
             {
                 hashCode += caseID;
             }
-            hashCode += Mode == ReviewEscalationMode.Default ? 0 : 100000;
+            hashCode += Mode == ReviewEscalationMode.StandardReview ? 0 : 100000;
             return hashCode;
         }
 

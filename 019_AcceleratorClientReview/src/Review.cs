@@ -191,7 +191,7 @@ namespace Accelerator.Client.Review
 				//if we are escalating then get a review owner
 				if (operation == FolderOperation.EscalateFromFolder)
 				{
-					options.EscalationOwnerID = m_presenter.GetReviewerToEscalateTo(EscalationStatus.EscalatedFromFolder, caseID);
+					options.EscalationOwnerID = m_presenter.GetReviewerToEscalateTo(EscalationStatus.Open, caseID);
 
 					if (options.EscalationOwnerID == -1)
 						continue;
@@ -331,7 +331,7 @@ namespace Accelerator.Client.Review
 
 			TimeSpan timeout = TimeSpan.FromSeconds(5);
 
-			if (m_viewModel.EscalationMode == ALRIDEX.Accelerator.Interfaces.Review.ReviewEscalationMode.Message)
+			if (m_viewModel.EscalationMode == ALRIDEX.Accelerator.Interfaces.Review.ReviewEscalationMode.StandardReview)
 			{
 				
 				//if a caseID is given then get the results for that case or all relevant cases for the user
@@ -342,7 +342,7 @@ namespace Accelerator.Client.Review
 					{
 						Interfaces.TypedDatasets.CaseStatusCounts msc = m_model.GetMarkStatusCounts(new int[] { caseID }, timeout);
 						Interfaces.TypedDatasets.CaseStatusCounts.CaseStatusCountsTableRow row = msc.CaseStatusCountsTable.
-							FindByCaseIDStatusID(caseID, (int)ReviewStatus.Unreviewed);
+							FindByCaseIDStatusID(caseID, (int)ALRIDEX.Accelerator.Marking.EnumMarkStatus.UnReviewed);
 
 						homePageData.UnreviewedCount = (row != null) ? row.Count : -1;
 					}
@@ -352,14 +352,14 @@ namespace Accelerator.Client.Review
 
 						foreach (Interfaces.CaseEntity ce in m_viewModel.Cases)
 						{
-							if (ce.FolderType == Interfaces.FolderType.Case)
+							if (ce.FolderType == ALRIDEX.Accelerator.Case.FolderType.NotFolder)
 								cases.Add(ce);
 						}
 
 						Interfaces.TypedDatasets.CaseStatusCounts msc = m_model.GetMarkStatusCounts(cases.ConvertAll<int>(delegate(Interfaces.CaseEntity ce) { return ce.ID; }), timeout);
 
 						homePageData.UnreviewedCount = 0;
-						foreach (DataRow dr in msc.CaseStatusCountsTable.Select("StatusID = " + (int)ReviewStatus.Unreviewed))
+						foreach (DataRow dr in msc.CaseStatusCountsTable.Select("StatusID = " + (int)ALRIDEX.Accelerator.Marking.EnumMarkStatus.UnReviewed))
 						{
 							Interfaces.TypedDatasets.CaseStatusCounts.CaseStatusCountsTableRow row =
 								(Interfaces.TypedDatasets.CaseStatusCounts.CaseStatusCountsTableRow)dr;
@@ -372,7 +372,7 @@ namespace Accelerator.Client.Review
 					Diag.LogEx(this, ex, "Failed to get unreviewed count for case {0}", caseID);
 				}
 			}
-			if (m_viewModel.EscalationMode == ALRIDEX.Accelerator.Interfaces.Review.ReviewEscalationMode.Folder)
+			if (m_viewModel.EscalationMode == ALRIDEX.Accelerator.Interfaces.Review.ReviewEscalationMode.EscalationReview)
 			{
 				try
 				{
@@ -380,7 +380,7 @@ namespace Accelerator.Client.Review
 					{
 						Interfaces.TypedDatasets.CaseStatusCounts msc = m_model.GetEscalationStatusCounts(new int[] { caseID }, timeout);
 						Interfaces.TypedDatasets.CaseStatusCounts.CaseStatusCountsTableRow row = msc.CaseStatusCountsTable.
-							FindByCaseIDStatusID(caseID, (int)EscalationStatus.EscalatedFromFolder);
+							FindByCaseIDStatusID(caseID, (int)EscalationStatus.Open);
 
 						homePageData.EscalatedCount = (row != null) ? row.Count : -1;
 					}
@@ -390,7 +390,7 @@ namespace Accelerator.Client.Review
 
 						foreach (Interfaces.CaseEntity ce in m_viewModel.Cases)
 						{
-							if (ce.FolderType == Interfaces.FolderType.Case &&
+							if (ce.FolderType == ALRIDEX.Accelerator.Case.FolderType.NotFolder &&
 								m_context.Model.Permissions.CanReviewEscalations(ce.ID, m_viewModel.OnBehalfOfID ))
 							{
 									cases.Add(ce);
@@ -400,7 +400,7 @@ namespace Accelerator.Client.Review
 						Interfaces.TypedDatasets.CaseStatusCounts msc = m_model.GetEscalationStatusCounts(cases.ConvertAll<int>(delegate(Interfaces.CaseEntity ce) { return ce.ID; }), timeout);
 
 						homePageData.EscalatedCount = 0;
-						foreach (DataRow dr in msc.CaseStatusCountsTable.Select("StatusID = " + (int)EscalationStatus.EscalatedFromFolder))
+						foreach (DataRow dr in msc.CaseStatusCountsTable.Select("StatusID = " + (int)EscalationStatus.Open))
 						{
 							Interfaces.TypedDatasets.CaseStatusCounts.CaseStatusCountsTableRow row =
 								(Interfaces.TypedDatasets.CaseStatusCounts.CaseStatusCountsTableRow)dr;

@@ -66,12 +66,12 @@ namespace Accelerator.Client.Review
 
 				if (isDiscovery)
 				{
-					markingFacet = new Facet("markingid", RRes.Get("Review_Mark"), FacetValueType.Int, FacetPopulation.SearchPreviewOnly);
+					markingFacet = new Facet("markingid", RRes.Get("Review_Mark"), FacetValueType.Integer, FacetPopulation.VariableDynamic);
 
 				}
 				else
 				{
-					markingFacet = new Facet("markingid", RRes.Get("Review_Mark"), FacetValueType.Int, FacetPopulation.AllPopulationsOnly);
+					markingFacet = new Facet("markingid", RRes.Get("Review_Mark"), FacetValueType.Integer, FacetPopulation.VariableStatic);
 					
 					// MaxValuesToDisplay property added to Facets by request Bug 8793
 					markingFacet.MaxValuesToDisplay = int.MaxValue;
@@ -91,7 +91,7 @@ namespace Accelerator.Client.Review
 
 				}
 
-				markingFacet.InitiallyExpanded = !isDiscovery && escalationMode == ReviewEscalationMode.RegularReview;
+				markingFacet.InitiallyExpanded = !isDiscovery && escalationMode == ReviewEscalationMode.StandardReview;
 				// The facets should obviously be renamed Marks and Statuses to avoid confusing people using Discovery mode
 				// and regular review modes. This would require that we update the resource strings:
 				// 3) REVIEW_MARK to "Mark"
@@ -104,7 +104,7 @@ namespace Accelerator.Client.Review
 			}
 
 
-			Facet markStatusFacet = new Facet("markstatusid", RRes.Get("Review_Status"), FacetValueType.Int, FacetPopulation.SearchAndSessionOnly);
+			Facet markStatusFacet = new Facet("markstatusid", RRes.Get("Review_Status"), FacetValueType.Integer, FacetPopulation.FixedStatic);
 			FacetValueCollection markStatusValues = new FacetValueCollection();
 			markStatusValues.Add(new FacetValue(markStatusFacet, "1", RRes.Get("Review_Unreviewed"), 1));
 			markStatusValues.Add(new FacetValue(markStatusFacet, "2", RRes.Get("Review_Pending"), 2));
@@ -118,11 +118,11 @@ namespace Accelerator.Client.Review
 
 
 
-			Facet searchFacet = new Facet("searchid", RRes.Get("Review_Search"), FacetValueType.Int, FacetPopulation.SearchPreviewOnly);
-			Facet scheduledSearchFacet = new Facet("scheduledsearchid", RRes.Get("Review_ScheduledSearch"), FacetValueType.Int, FacetPopulation.SearchPreviewOnly);
+			Facet searchFacet = new Facet("searchid", RRes.Get("Review_Search"), FacetValueType.Integer, FacetPopulation.VariableDynamic);
+			Facet scheduledSearchFacet = new Facet("scheduledsearchid", RRes.Get("Review_ScheduledSearch"), FacetValueType.Integer, FacetPopulation.VariableDynamic);
 
 			
-			Facet dateFacet = new Facet("maildate", RRes.Get("Review_Date"), FacetValueType.DateTime, FacetPopulation.AllPopulationsOnly);
+			Facet dateFacet = new Facet("maildate", RRes.Get("Review_Date"), FacetValueType.DateRange, FacetPopulation.VariableStatic);
 			{
 				// MaxValuesToDisplay property added to Facets by request Bug 8793
 				dateFacet.MaxValuesToDisplay = int.MaxValue;
@@ -188,7 +188,7 @@ namespace Accelerator.Client.Review
 				dateFacet.FacetValues = vals;
 			}
 
-			Facet captureDateFacet = new Facet("capturedate", RRes.Get("Review_CaptureDate"), FacetValueType.DateTime, FacetPopulation.SearchAndSessionOnly);
+			Facet captureDateFacet = new Facet("capturedate", RRes.Get("Review_CaptureDate"), FacetValueType.DateRange, FacetPopulation.FixedStatic);
 			captureDateFacet.MaxValuesToDisplay = int.MaxValue;
 			FacetValueCollection captureVals = new FacetValueCollection();
 			DateTime endOfDayToday = EndOfDay(DateTime.Today.Date);
@@ -205,8 +205,8 @@ namespace Accelerator.Client.Review
 			captureDateFacet.FacetValues = captureVals;
 
 
-			Facet authorFacet = new Facet("author", RRes.Get("Review_Author"), FacetValueType.String, FacetPopulation.SearchPreviewOnly);
-			Facet typeFacet = new Facet("type", RRes.Get("Review_Type"), FacetValueType.Int, FacetPopulation.SearchAndSessionOnly);
+			Facet authorFacet = new Facet("author", RRes.Get("Review_Author"), FacetValueType.String, FacetPopulation.VariableDynamic);
+			Facet typeFacet = new Facet("type", RRes.Get("Review_Type"), FacetValueType.Integer, FacetPopulation.FixedStatic);
 			FacetValueCollection filterMessageType = new FacetValueCollection();
 			foreach (MessageType t in Enum.GetValues(typeof(MessageType)))
 			{
@@ -215,7 +215,7 @@ namespace Accelerator.Client.Review
 			typeFacet.FacetValues = filterMessageType;
 			typeFacet.IsRarelyUsed = true;
 			
-			Facet directionFacet = new Facet("direction", RRes.Get("Review_Direction"), FacetValueType.Int, FacetPopulation.SearchAndSessionOnly);
+			Facet directionFacet = new Facet("direction", RRes.Get("Review_Direction"), FacetValueType.Integer, FacetPopulation.FixedStatic);
 			FacetValueCollection filterDirection = new FacetValueCollection();
 			foreach (MessageDirection t in Enum.GetValues(typeof(MessageDirection)))
 			{
@@ -224,7 +224,7 @@ namespace Accelerator.Client.Review
 			directionFacet.FacetValues = filterDirection;
 			directionFacet.IsRarelyUsed = true;
 			
-			Facet policyActionFacet = new Facet("policyaction", RRes.Get("Review_PolicyAction"), FacetValueType.Int, FacetPopulation.SearchAndSessionOnly);
+			Facet policyActionFacet = new Facet("policyaction", RRes.Get("Review_PolicyAction"), FacetValueType.Integer, FacetPopulation.FixedStatic);
 			FacetValueCollection filterPolicyAction = new FacetValueCollection();
 			foreach (PolicyAction t in Enum.GetValues(typeof(PolicyAction)))
 			{
@@ -233,13 +233,13 @@ namespace Accelerator.Client.Review
 			policyActionFacet.FacetValues = filterPolicyAction;
 			policyActionFacet.IsRarelyUsed = true;
 			
-			Facet policyFacet = new Facet("policyid", RRes.Get("Review_Policy"), FacetValueType.Int, FacetPopulation.SearchPreviewOnly);
+			Facet policyFacet = new Facet("policyid", RRes.Get("Review_Policy"), FacetValueType.Integer, FacetPopulation.VariableDynamic);
 			policyFacet.IsRarelyUsed = true;
 			
-			Facet reviewerFacet = new Facet("reviewerid", RRes.Get("Review_LastMarkedBy"), FacetValueType.Int, FacetPopulation.SearchPreviewOnly) { DisplayNameColumn = "PrincipalName" };
+			Facet reviewerFacet = new Facet("reviewerid", RRes.Get("Review_LastMarkedBy"), FacetValueType.Integer, FacetPopulation.VariableDynamic) { DisplayNameColumn = "PrincipalName" };
 			reviewerFacet.IsRarelyUsed = true;
 			
-			Facet commentFacet = new Facet("commentid", RRes.Get("Review_Comment"), FacetValueType.DateTimeDependent, FacetPopulation.SearchAndSessionOnly);
+			Facet commentFacet = new Facet("commentid", RRes.Get("Review_Comment"), FacetValueType.IntegerRange, FacetPopulation.FixedStatic);
 			FacetValueCollection filterComments = new FacetValueCollection();
 			// -1 matches only items with no comment; 0..int.MaxValue matches any commented item.
 			filterComments.Add(new FacetValue(commentFacet, "-1", RRes.Get("Review_NoComment"), new FacetValueRange<int>(-1, -1, -1)));
@@ -247,7 +247,7 @@ namespace Accelerator.Client.Review
 			commentFacet.FacetValues = filterComments;
 			commentFacet.IsRarelyUsed = true;
 			
-			Facet legalHoldFacet = new Facet("legalstatus", RRes.Get("Review_LegalHoldStatus"), FacetValueType.Int, FacetPopulation.SearchAndSessionOnly);
+			Facet legalHoldFacet = new Facet("legalstatus", RRes.Get("Review_LegalHoldStatus"), FacetValueType.Integer, FacetPopulation.FixedStatic);
 			FacetValueCollection filterlegal = new FacetValueCollection();			
 			filterlegal.Add(new FacetValue(legalHoldFacet, "420", RRes.Get("Review_LegalHoldItemStatus_NoHold"), 420));
 			filterlegal.Add(new FacetValue(legalHoldFacet, "426", RRes.Get("Review_LegalHoldItemStatus_Hold"), 426));
@@ -260,7 +260,7 @@ namespace Accelerator.Client.Review
 			legalHoldFacet.FacetValues = filterlegal;
 			legalHoldFacet.IsRarelyUsed = true;
 			
-			Facet sizeFacet = new Facet("size", RRes.Get("Review_SizeKBytes"), FacetValueType.DateTimeDependent, FacetPopulation.SearchAndSessionOnly);
+			Facet sizeFacet = new Facet("size", RRes.Get("Review_SizeKBytes"), FacetValueType.IntegerRange, FacetPopulation.FixedStatic);
 			FacetValueCollection filterSize = new FacetValueCollection();
 			// Size buckets are in kilobytes and contiguous with no gaps from 0 through
 			// int.MaxValue.
@@ -272,7 +272,7 @@ namespace Accelerator.Client.Review
 			sizeFacet.FacetValues = filterSize;
 			sizeFacet.IsRarelyUsed = true;
 
-			Facet attachmentsFacet = new Facet("numattachments", RRes.Get("Review_NumberOfAttachments"), FacetValueType.DateTimeDependent, FacetPopulation.SearchAndSessionOnly);
+			Facet attachmentsFacet = new Facet("numattachments", RRes.Get("Review_NumberOfAttachments"), FacetValueType.IntegerRange, FacetPopulation.FixedStatic);
 			FacetValueCollection attachmentCounts = new FacetValueCollection();
 			// The first four buckets are exact counts 0 to 3; the last one is open-ended from 4.
 			attachmentCounts.Add(new FacetValue(attachmentsFacet, "1", "0", new FacetValueRange<int>(1, 0, 0)));
@@ -283,7 +283,7 @@ namespace Accelerator.Client.Review
 			attachmentsFacet.FacetValues = attachmentCounts;
 			attachmentsFacet.IsRarelyUsed = true;
 			
-			Facet captureTypeFacet = new Facet("capturetype", RRes.Get("Review_CaptureMethod"), FacetValueType.Int, FacetPopulation.SearchAndSessionOnly);
+			Facet captureTypeFacet = new Facet("capturetype", RRes.Get("Review_CaptureMethod"), FacetValueType.Integer, FacetPopulation.FixedStatic);
 			FacetValueCollection captureTypes = new FacetValueCollection();
 			foreach (CaptureType t in Enum.GetValues(typeof(CaptureType)))
 			{
@@ -296,7 +296,7 @@ namespace Accelerator.Client.Review
 			captureTypeFacet.IsRarelyUsed = true;
 			
 
-			Facet escalationFacet = new Facet("escalationid", RRes.Get("Review_EscalationStatus"), FacetValueType.Int, FacetPopulation.SearchAndSessionOnly);
+			Facet escalationFacet = new Facet("escalationid", RRes.Get("Review_EscalationStatus"), FacetValueType.Integer, FacetPopulation.FixedStatic);
 			FacetValueCollection escalationValues = new FacetValueCollection();
 			// Escalation and appraisal values come from the model's status tables, so an empty
 			// table yields a facet with no values.
@@ -305,16 +305,16 @@ namespace Accelerator.Client.Review
 				escalationValues.Add(new FacetValue(escalationFacet, statusRow.EscalationID.ToString(), statusRow.Name, statusRow.EscalationID));
 			}
 			escalationFacet.FacetValues = escalationValues;
-			escalationFacet.InitiallyExpanded = escalationMode == ReviewEscalationMode.Escalation;
+			escalationFacet.InitiallyExpanded = escalationMode == ReviewEscalationMode.EscalationReview;
 
-			Facet escalationOwnerFacet = new Facet("escalationownerid", RRes.Get("Review_EscalationOwner"), FacetValueType.Int, FacetPopulation.SearchPreviewOnly) { DisplayNameColumn = "PrincipalName" };
+			Facet escalationOwnerFacet = new Facet("escalationownerid", RRes.Get("Review_EscalationOwner"), FacetValueType.Integer, FacetPopulation.VariableDynamic) { DisplayNameColumn = "PrincipalName" };
 			escalationOwnerFacet.IsRarelyUsed = true;
 
-			Facet escalatedByFacet = new Facet("escalatedbyid", RRes.Get("Review_EscalatedBy"), FacetValueType.Int, FacetPopulation.SearchPreviewOnly) { DisplayNameColumn = "PrincipalName" };
+			Facet escalatedByFacet = new Facet("escalatedbyid", RRes.Get("Review_EscalatedBy"), FacetValueType.Integer, FacetPopulation.VariableDynamic) { DisplayNameColumn = "PrincipalName" };
 			escalatedByFacet.IsRarelyUsed = true;
 
 
-			Facet appraisalFacet = new Facet("appraisalid", RRes.Get("Review_AppraisalStatus"), FacetValueType.Int, FacetPopulation.SearchAndSessionOnly);
+			Facet appraisalFacet = new Facet("appraisalid", RRes.Get("Review_AppraisalStatus"), FacetValueType.Integer, FacetPopulation.FixedStatic);
 			FacetValueCollection appraiseValues = new FacetValueCollection();
 			foreach (ALRIDEX.Accelerator.Marking.AppraisalStatusDS.StatusesRow statusRow in model.AppraisalStatusDS.Statuses)
 			{
@@ -322,10 +322,10 @@ namespace Accelerator.Client.Review
 			}
 			appraisalFacet.FacetValues = appraiseValues;
 
-			Facet appraiserFacet = new Facet("appraiserid", RRes.Get("Review_AppraisalStatusAuthor"), FacetValueType.Int, FacetPopulation.SearchPreviewOnly) { DisplayNameColumn = "PrincipalName" };
+			Facet appraiserFacet = new Facet("appraiserid", RRes.Get("Review_AppraisalStatusAuthor"), FacetValueType.Integer, FacetPopulation.VariableDynamic) { DisplayNameColumn = "PrincipalName" };
 			appraiserFacet.IsRarelyUsed = true;
 
-			Facet ingestionStatusFacet = new Facet("ingestionstatus", RRes.Get("Review_IngestionStatus"), FacetValueType.Int, FacetPopulation.SearchAndSessionOnly);
+			Facet ingestionStatusFacet = new Facet("ingestionstatus", RRes.Get("Review_IngestionStatus"), FacetValueType.Integer, FacetPopulation.FixedStatic);
 			FacetValueCollection ingestionStatusValues = new FacetValueCollection();
 			ingestionStatusValues.Add(new FacetValue(ingestionStatusFacet, 1002.ToString(), RRes.Get("Review_IngestionStatus_ItemProcessedSuccessfully"), 1002));			
 			ingestionStatusValues.Add(new FacetValue(ingestionStatusFacet, 1001.ToString(), RRes.Get("Review_IngestionStatus_ItemPickedUpForProcessing"), 1001));						
@@ -336,7 +336,7 @@ namespace Accelerator.Client.Review
 			ingestionStatusFacet.FacetValues = ingestionStatusValues;
 			ingestionStatusFacet.IsRarelyUsed = true;
 			
-			Facet importanceFacet = new Facet("importance", RRes.Get("Review_Importance"), FacetValueType.Int, FacetPopulation.SearchAndSessionOnly);
+			Facet importanceFacet = new Facet("importance", RRes.Get("Review_Importance"), FacetValueType.Integer, FacetPopulation.FixedStatic);
 			FacetValueCollection importanceValues = new FacetValueCollection();
 			importanceValues.Add(new FacetValue(importanceFacet, "-1", RRes.Get("Review_Unknown"), -1));
 			importanceValues.Add(new FacetValue(importanceFacet, "0", RRes.Get("Review_LowImportance"), 0));
@@ -345,19 +345,19 @@ namespace Accelerator.Client.Review
 			importanceFacet.FacetValues = importanceValues;
 			importanceFacet.IsRarelyUsed = true;
 			
-			Facet extensionFacet = new Facet("extension", RRes.Get("Review_AttachmentType"), FacetValueType.String, FacetPopulation.SearchPreviewOnly);
-			Facet toFacet = new Facet("recipientname", RRes.Get("Review_Name"), FacetValueType.String, FacetPopulation.SearchPreviewOnly);
-			Facet toAddressFacet = new Facet("recipientaddress", RRes.Get("Review_Address"), FacetValueType.String, FacetPopulation.SearchPreviewOnly);
-			Facet fromFacet = new Facet("authorname", RRes.Get("Review_Name"), FacetValueType.String, FacetPopulation.SearchPreviewOnly);
-			Facet fromAddressFacet = new Facet("authoraddress", RRes.Get("Review_Address"), FacetValueType.String, FacetPopulation.SearchPreviewOnly);
-			Facet toDomainFacet = new Facet("recipientdomain", RRes.Get("Review_Domain"), FacetValueType.String, FacetPopulation.SearchPreviewOnly);
-			Facet fromDomainFacet = new Facet("authordomain", RRes.Get("Review_Domain"), FacetValueType.String, FacetPopulation.SearchPreviewOnly);
+			Facet extensionFacet = new Facet("extension", RRes.Get("Review_AttachmentType"), FacetValueType.String, FacetPopulation.VariableDynamic);
+			Facet toFacet = new Facet("recipientname", RRes.Get("Review_Name"), FacetValueType.String, FacetPopulation.VariableDynamic);
+			Facet toAddressFacet = new Facet("recipientaddress", RRes.Get("Review_Address"), FacetValueType.String, FacetPopulation.VariableDynamic);
+			Facet fromFacet = new Facet("authorname", RRes.Get("Review_Name"), FacetValueType.String, FacetPopulation.VariableDynamic);
+			Facet fromAddressFacet = new Facet("authoraddress", RRes.Get("Review_Address"), FacetValueType.String, FacetPopulation.VariableDynamic);
+			Facet toDomainFacet = new Facet("recipientdomain", RRes.Get("Review_Domain"), FacetValueType.String, FacetPopulation.VariableDynamic);
+			Facet fromDomainFacet = new Facet("authordomain", RRes.Get("Review_Domain"), FacetValueType.String, FacetPopulation.VariableDynamic);
 			
-			Facet ruleFacet = new Facet("ruleid", RRes.Get("Review_MarkedByRule"), FacetValueType.Int, FacetPopulation.SearchPreviewOnly) { DisplayNameColumn = "rulename" };
+			Facet ruleFacet = new Facet("ruleid", RRes.Get("Review_MarkedByRule"), FacetValueType.Integer, FacetPopulation.VariableDynamic) { DisplayNameColumn = "rulename" };
 			ruleFacet.IsRarelyUsed = true;
-			Facet tagruleFacet = new Facet("tagruleid", RRes.Get("Review_TaggedByRule"), FacetValueType.Int, FacetPopulation.SearchPreviewOnly);
+			Facet tagruleFacet = new Facet("tagruleid", RRes.Get("Review_TaggedByRule"), FacetValueType.Integer, FacetPopulation.VariableDynamic);
 			tagruleFacet.IsRarelyUsed = true;
-			Facet tagFacet = new Facet("tagid", RRes.Get("Review_Tag"), FacetValueType.Int, FacetPopulation.SearchPreviewOnly);
+			Facet tagFacet = new Facet("tagid", RRes.Get("Review_Tag"), FacetValueType.Integer, FacetPopulation.VariableDynamic);
 
 
 

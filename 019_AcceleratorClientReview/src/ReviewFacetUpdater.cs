@@ -137,7 +137,7 @@ namespace Accelerator.Client.Review
         private void PopulateFacetValues(Facet facet)
         {
             // Only for self-assignment is the reviewer tag applied during population.
-            bool assignReviewerTag = m_viewModel.AssignmentOptions != null && m_viewModel.AssignmentOptions.AssignmentModel == ReviewAssignmentModel.Self;
+            bool assignReviewerTag = m_viewModel.AssignmentOptions != null && m_viewModel.AssignmentOptions.AssignmentModel == ReviewAssignmentModel.SelfAssignment;
 
             // Without an item set, values come from the search criteria; otherwise they are taken
             // from the existing item set.

@@ -39,7 +39,7 @@ namespace Accelerator.Client.Review
             
             Facet facet = facetValues[0].Facet;
 
-            if (facet.Population != FacetPopulation.Dynamic)
+            if (facet.Population != FacetPopulation.VariableDynamic)
             {
                 // Initialize all values to -1, so can later be set to 0 if not found in query results
                 foreach (FacetValue fv in facetValues)
@@ -85,7 +85,7 @@ namespace Accelerator.Client.Review
             // UpdateCountsFromItemSet.
             Facet facet = facetValues[0].Facet;
 
-            if (facet.Population != FacetPopulation.Dynamic)
+            if (facet.Population != FacetPopulation.VariableDynamic)
             {
                 // Initialize all values to -1, so can later be set to 0 if not found in query results
                 foreach (FacetValue fv in facetValues)
@@ -127,7 +127,7 @@ namespace Accelerator.Client.Review
             // Skipping the outside query is deliberate. If the item set query failed, or a dynamic
             // facet already holds MaxValuesToDisplay values from inside the set, the outside
             // counts are not fetched.
-            bool bFetchPartOfItemSetCounts = facetToPopulate.FailedToGetValues || (facetToPopulate.Population == FacetPopulation.Dynamic && fvCountsCol.Count >= facetToPopulate.MaxValuesToDisplay);
+            bool bFetchPartOfItemSetCounts = facetToPopulate.FailedToGetValues || (facetToPopulate.Population == FacetPopulation.VariableDynamic && fvCountsCol.Count >= facetToPopulate.MaxValuesToDisplay);
             if (!bFetchPartOfItemSetCounts)
             {
                 FacetValueCountsDS.FacetValueCountsDataTable dtOut = GetFacetValueCountsOutsideItemSet(proxyID, caseIDs, escalationMode, searchID, rboItems, allFacets, facetToPopulate, 
@@ -142,7 +142,7 @@ namespace Accelerator.Client.Review
             
             // The collection is reset only after both queries have run, because the range queries
             // build their range XML from the existing values in facetValueCol.
-            if (facetToPopulate.Population == FacetPopulation.Dynamic)
+            if (facetToPopulate.Population == FacetPopulation.VariableDynamic)
                 FacetValue.RemoveDynamicValues(facetValueCol);
             else
             {
@@ -185,7 +185,7 @@ namespace Accelerator.Client.Review
             FacetValueCollection facetValues = facetToPopulate.FacetValues;
 
             // Initialize all values to -1, so can later be set to 0 if not found in query results
-            if (facetToPopulate.Population == FacetPopulation.Dynamic)
+            if (facetToPopulate.Population == FacetPopulation.VariableDynamic)
                 FacetValue.RemoveDynamicValues(facetValues);
             else
             {
@@ -309,7 +309,7 @@ namespace Accelerator.Client.Review
 
             switch (facet.ValueType)
             {
-                case FacetValueType.Ranges:
+                case FacetValueType.IntegerRange:
                     {
                         FacetValueRanges<int> valueRanges = FacetValueRanges<int>.FromFacetValues(facetValues);
                         try
@@ -338,7 +338,7 @@ namespace Accelerator.Client.Review
                     }
                     break;
 
-                case FacetValueType.DateRanges:
+                case FacetValueType.DateRange:
                     {
                         FacetValueRanges<DateTime> valueRanges = FacetValueRanges<DateTime>.FromFacetValues(facetValues);
                         try
@@ -378,7 +378,7 @@ namespace Accelerator.Client.Review
                     {
                         Diag.LogEx(this, ex, "Failed to get facet values for facet {0}", facet.ID);
 
-                        if (facet.FacetValues != null && facet.Population == FacetPopulation.Guaranteed)
+                        if (facet.FacetValues != null && facet.Population == FacetPopulation.FixedStatic)
                         {
                             rval = new FacetValueCountsDS.FacetValueCountsDataTable();
                             foreach (FacetValue facetValue in facet.FacetValues)
@@ -414,7 +414,7 @@ namespace Accelerator.Client.Review
 
             switch (facet.ValueType)
             {
-                case FacetValueType.Ranges:
+                case FacetValueType.IntegerRange:
                     {
                         FacetValueRanges<int> valueRanges = FacetValueRanges<int>.FromFacetValues(facetValues);
                         try
@@ -441,7 +441,7 @@ namespace Accelerator.Client.Review
                     }
                     break;
 
-                case FacetValueType.DateRanges:
+                case FacetValueType.DateRange:
                     {
                         FacetValueRanges<DateTime> valueRanges = FacetValueRanges<DateTime>.FromFacetValues(facetValues);
                         try
@@ -480,7 +480,7 @@ namespace Accelerator.Client.Review
                     {
                         Diag.LogEx(this, ex, "Failed to get facet values for facet {0}", facet.ID);
 
-                        if (facet.FacetValues != null && facet.Population == FacetPopulation.Guaranteed)
+                        if (facet.FacetValues != null && facet.Population == FacetPopulation.FixedStatic)
                         {
                             rval = new FacetValueCountsDS.FacetValueCountsDataTable();
                             foreach (FacetValue facetValue in facet.FacetValues)
@@ -502,8 +502,8 @@ namespace Accelerator.Client.Review
 
             switch (facet.Population)
             {
-                case FacetPopulation.Guaranteed:
-                case FacetPopulation.Policy:
+                case FacetPopulation.FixedStatic:
+                case FacetPopulation.VariableStatic:
                     rval = TimeSpan.FromSeconds(30);
                     break;
 
@@ -526,7 +526,7 @@ namespace Accelerator.Client.Review
 
             Facet facet = facetValues[0].Facet;
 
-            if (facet.Population != FacetPopulation.Dynamic)
+            if (facet.Population != FacetPopulation.VariableDynamic)
             {
                 foreach (FacetValue fv in facetValues)
                 {

@@ -133,7 +133,7 @@ namespace Accelerator.Client.Review
 		{
 			// Changing the selection changes the filter view to 'custom', since the filter criteria
 			// no longer represents a pre-set filter view(unless the new selection happens to be a pre-set filter view).
-			if (this.ViewModel.Mode == ReviewMode.Review && this.ViewModel.SelectedFilterView.Type != FilterViewType.SystemSearch)
+			if (this.ViewModel.Mode == ReviewMode.Review && this.ViewModel.SelectedFilterView.Type != FilterViewType.Implicit)
 			{
 				// Guarded so the switch to the 'custom' view is not reported as a user change of
 				// filter view.
@@ -304,7 +304,7 @@ namespace Accelerator.Client.Review
 				if (this.ViewModel.IsDiscovery == true && this.ViewModel.HasAssignedItems == true)
 				{
 					ComboBoxItem comboBoxItem = new ComboBoxItem();
-					comboBoxItem.Tag = new AssignmentOptions(ReviewAssignmentModel.Principal);
+					comboBoxItem.Tag = new AssignmentOptions(ReviewAssignmentModel.AssignedToPrincipal);
 					comboBoxItem.Content = RRes.Get("Review_MyItems");
 					comboBoxItem.ToolTip = RRes.Get("Review_PrincipalAssignmentTooltip");
 					comboBoxItems.Add(comboBoxItem);
@@ -329,7 +329,7 @@ namespace Accelerator.Client.Review
 				foreach (int itemCount in itemCounts)
 				{
 					ComboBoxItem comboBoxItem = new ComboBoxItem();
-					comboBoxItem.Tag = new AssignmentOptions(ReviewAssignmentModel.Self, itemCount);
+					comboBoxItem.Tag = new AssignmentOptions(ReviewAssignmentModel.SelfAssignment, itemCount);
 					comboBoxItem.Content = this.GetSelfAssignmentText(itemCount);
 					comboBoxItem.ToolTip = RRes.Get("Review_SelfAssignmentTooltip");
 
@@ -344,7 +344,7 @@ namespace Accelerator.Client.Review
 
 				// "All items": show all of the items that the current operator is authorized to view with the option to bypass assignment.
 				ComboBoxItem allItemsBypassAssignmentComboBoxItem = new ComboBoxItem();
-				allItemsBypassAssignmentComboBoxItem.Tag = new AssignmentOptions(ReviewAssignmentModel.All);
+				allItemsBypassAssignmentComboBoxItem.Tag = new AssignmentOptions(ReviewAssignmentModel.Bypass);
 				allItemsBypassAssignmentComboBoxItem.Content = RRes.Get("Review_AllItemsIgnoreAssignment");
 				allItemsBypassAssignmentComboBoxItem.ToolTip = new WrappingToolTip(RRes.Get("Review_AssignmentBypassToolTip"));
 				comboBoxItems.Add(allItemsBypassAssignmentComboBoxItem);

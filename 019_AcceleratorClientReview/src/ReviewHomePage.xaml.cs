@@ -48,7 +48,7 @@ namespace Accelerator.Client.Review
 
             this.LockedItemsLabel.Visibility = Visibility.Hidden;
 
-            if (ViewModel.EscalationMode == ALRIDEX.Accelerator.Interfaces.Review.ReviewEscalationMode.None)
+            if (ViewModel.EscalationMode == ALRIDEX.Accelerator.Interfaces.Review.ReviewEscalationMode.StandardReview)
             {
                 int iUnreviewedItems = homePageData.UnreviewedCount;
                 // A count of -1 means there is no result. In that case the "no unreviewed items"
@@ -73,7 +73,7 @@ namespace Accelerator.Client.Review
                 }
             }
 
-            if (ViewModel.EscalationMode == ALRIDEX.Accelerator.Interfaces.Review.ReviewEscalationMode.Reviewer)
+            if (ViewModel.EscalationMode == ALRIDEX.Accelerator.Interfaces.Review.ReviewEscalationMode.EscalationReview)
             {
                 // The same -1 sentinel as the unreviewed count.
                 if (homePageData.EscalatedCount != -1)
@@ -121,7 +121,7 @@ namespace Accelerator.Client.Review
         private void UnreviewedItems_Click(object sender, RoutedEventArgs e)
         {
             // Clicking on the total unreviewed items should switch to standard unreviewed filter
-            ViewModel.ReviewPreferences.EscalationMode = ALRIDEX.Accelerator.Interfaces.Review.ReviewEscalationMode.None;
+            ViewModel.ReviewPreferences.EscalationMode = ALRIDEX.Accelerator.Interfaces.Review.ReviewEscalationMode.StandardReview;
             ViewModel.SelectedFilterView = ViewModel.FilterViews.GetFilterView("allUnreviewed");
             RaiseReviewEvent(ReviewEvent.ApplyFilter);
         }
@@ -133,12 +133,12 @@ namespace Accelerator.Client.Review
 
         private void SwitchToEscalationReview_Click(object sender, RoutedEventArgs e)
         {
-            ViewModel.ReviewPreferences.EscalationMode = ALRIDEX.Accelerator.Interfaces.Review.ReviewEscalationMode.Reviewer;
+            ViewModel.ReviewPreferences.EscalationMode = ALRIDEX.Accelerator.Interfaces.Review.ReviewEscalationMode.EscalationReview;
         }
 
         private void SwitchToStandardReview_Click(object sender, RoutedEventArgs e)
         {
-            ViewModel.ReviewPreferences.EscalationMode = ALRIDEX.Accelerator.Interfaces.Review.ReviewEscalationMode.None;
+            ViewModel.ReviewPreferences.EscalationMode = ALRIDEX.Accelerator.Interfaces.Review.ReviewEscalationMode.StandardReview;
         }
         private void ReviewHelpButton_Click(object sender, RoutedEventArgs e)
         {

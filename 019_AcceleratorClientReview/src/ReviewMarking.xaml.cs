@@ -189,7 +189,7 @@ namespace Accelerator.Client.Review
 			{
 				// Without a matching status row the button keeps the resource text and an empty
 				// tooltip.
-				var statusRow = ViewModel.EscalationStatuses.Statuses.FindByEscalationID((int) EscalationStatus.Escalated);
+				var statusRow = ViewModel.EscalationStatuses.Statuses.FindByEscalationID((int) EscalationStatus.Open);
 				string escalateTextToolTip = "";
 				string escalateText = RRes.Get("Review_EscalateButtonText");
 				if (statusRow != null)
@@ -231,13 +231,13 @@ namespace Accelerator.Client.Review
 
 			// Assign, Close
 
-			if (ViewModel.EscalationMode == ReviewEscalationMode.Escalation)
+			if (ViewModel.EscalationMode == ReviewEscalationMode.EscalationReview)
 			{
 				if (ViewModel.CasePermissions.CanAssign)
 				{
 					string text = RRes.Get("Review_AssignButtonText");
 					string toolTip = "";
-					var statusRow = ViewModel.EscalationStatuses.Statuses.FindByEscalationID((int) EscalationStatus.Assigned);
+					var statusRow = ViewModel.EscalationStatuses.Statuses.FindByEscalationID((int) EscalationStatus.None);
 					if (statusRow != null)
 					{
 						toolTip = MakeButtonTooltip(statusRow.Name, statusRow.Description, statusRow.AccessKey);
@@ -532,7 +532,7 @@ namespace Accelerator.Client.Review
 
 		void btnEscalate_Click(object sender, RoutedEventArgs e)
 		{
-			RaiseReviewEvent("EscalateSelectedItems", EscalationStatus.Escalated);
+			RaiseReviewEvent("EscalateSelectedItems", EscalationStatus.Open);
 		}
 
 		void btnAppraise_Click(object sender, RoutedEventArgs e)

@@ -90,7 +90,7 @@ namespace Accelerator.Client.Review
             // return the reviewers of the parent case for such an escalation case.
             CaseEntity theCase = GetCaseSummary(caseID);
             // A null summary leaves caseID unchanged, so an unknown case is looked up as given.
-            if ((theCase != null) && (theCase.FolderType == FolderType.Escalation))
+            if ((theCase != null) && (theCase.FolderType == ALRIDEX.Accelerator.Case.FolderType.HiddenFolder))
             {
                 // Swap before the cache lookup so the escalation case and its parent resolve to
                 // the same cache key.

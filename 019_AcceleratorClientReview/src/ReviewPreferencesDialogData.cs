@@ -335,7 +335,7 @@ namespace Accelerator.Client.Review
             foreach (FilterView flt in viewModel.FilterViews)
             {
                 // Only add presets that are not navigation views.
-                if (flt.Type != FilterViewType.Navigation)
+                if (flt.Type != FilterViewType.Implicit)
                 {
                     filterPresets.Add(flt);
 

@@ -569,7 +569,7 @@ namespace Accelerator.Client.Review
 				// selection. Re-running SwitchToFilterView is only needed when "custom" was
 				// already showing, since otherwise the view-change command does that rebuild.
 				bool wasCustom = m_viewModel.SelectedFilterView != null && 
-					(m_viewModel.SelectedFilterView.Type == FilterViewType.Custom);
+					(m_viewModel.SelectedFilterView.Type == FilterViewType.Implicit);
 
 				// Make sure the host's filter data doesn't get overwritten if the user switches
 				// between filter presets (i.e. don't let the user change what will get saved
@@ -724,7 +724,7 @@ namespace Accelerator.Client.Review
 
 				FacetCollection facets = m_facetBuilder.GetFacets(ReviewMode.Review, m_viewModel.EscalationMode, m_viewModel.CaseID, m_viewModel.IsAnalyticsEnabledForCase, m_model);
 				Facet facet = 
-					new Facet("DiscoveredItemID", "<not displayed>", FacetValueType.Number, FacetPopulation.Expanded);
+					new Facet("DiscoveredItemID", "<not displayed>", FacetValueType.Integer, FacetPopulation.FixedStatic);
 				facet.DisplayInFilterPanel = false;
 				FacetValue facetValue =
 					new FacetValue(facet, itemID.ToString(), "<not displayed>", itemID);
@@ -812,7 +812,7 @@ namespace Accelerator.Client.Review
 			{
 				BeginIgnoreViewCommands();
 					ATrace.Low(this, "OnFacetValuePickerValuesSelected: switching view to 'custom'");
-					if (m_viewModel.SelectedFilterView.Type != FilterViewType.Custom)
+					if (m_viewModel.SelectedFilterView.Type != FilterViewType.Implicit)
 						m_viewModel.SelectedFilterView = m_viewModel.FilterViews.GetFilterView(FilterViewList.CustomSearchName);
 				EndIgnoreViewCommands();
 			}
@@ -833,7 +833,7 @@ namespace Accelerator.Client.Review
 			CaseEntity selectedItemCaseEntity = m_model.GetCaseSummary(m_viewModel.SelectedDiscoveryItem.CaseID);
 			initData.CaseID = selectedItemCaseEntity.ID;
 			initData.IsException = selectedItemCaseEntity.IsException;
-			initData.IsFolder = (selectedItemCaseEntity.FolderType == FolderType.ResearchFolder || selectedItemCaseEntity.FolderType == FolderType.DepartmentalFolder);
+			initData.IsFolder = (selectedItemCaseEntity.FolderType == ALRIDEX.Accelerator.Case.FolderType.Folder || selectedItemCaseEntity.FolderType == ALRIDEX.Accelerator.Case.FolderType.HiddenFolder);
 			string subject = m_viewModel.SelectedDiscoveryItem.Subject;
 			// The subject is wrapped in double quotes so the new search treats it as a phrase.
 			initData.Subject = '"' + subject + '"';
@@ -993,10 +993,10 @@ namespace Accelerator.Client.Review
 				AssignmentOptions options = m_viewModel.AssignmentOptions;
 
 				if(options != null	&&
-					(	options.AssignmentModel == ReviewAssignmentModel.AssignToUser ||
-						( m_viewModel.IsDiscovery && options.AssignmentModel == ReviewAssignmentModel.AssignToPool )))
+					(	options.AssignmentModel == ReviewAssignmentModel.AssignedToPrincipal ||
+						( m_viewModel.IsDiscovery && options.AssignmentModel == ReviewAssignmentModel.Bypass )))
 				{
-					if (options.AssignmentModel == ReviewAssignmentModel.AssignToPool)
+					if (options.AssignmentModel == ReviewAssignmentModel.Bypass)
 					{
 						// Convention for assign to pool :-)
 						principalIDToAssignTo = DiscoveryItemDS.DiscPool_PrincipalID;
@@ -1037,7 +1037,7 @@ namespace Accelerator.Client.Review
 			// If newer view is "custom", don't touch custom view, because user just came back to "custom" 
 			// view - they might want to change the filter a bit then re-apply.
 			if(	m_viewModel.Facets != null								&&
-				filterView.Type != FilterViewType.Custom 				&&
+				filterView.Type != FilterViewType.Implicit 				&&
 				!String.IsNullOrEmpty(previousFilterViewID)				&&
 				previousFilterViewID == FilterViewList.CustomSearchName)
 			{
@@ -1065,7 +1065,7 @@ namespace Accelerator.Client.Review
 					FacetValue selValue = null;
 					// Values of self-populated facets may not be loaded yet. The saved ID and
 					// display name are inserted directly, so the selection is not lost.
-					if(facet.Population == FacetPopulation.SelfPopulatedSearchAndSelect)
+					if(facet.Population == FacetPopulation.VariableDynamic)
 					{
 						// Self-populated facet values may not yet be loaded, so need to make sure
 						// they are inserted into the fv collection.
@@ -1421,7 +1421,7 @@ namespace Accelerator.Client.Review
 			}
 			else
 			{
-				SetEscalationStatusOnSelectedItems(EscalationStatus.Escalated);
+				SetEscalationStatusOnSelectedItems(EscalationStatus.Open);
 			}
 		}
 
@@ -1432,7 +1432,7 @@ namespace Accelerator.Client.Review
 
 		private void OnAssignSelectedItems()
 		{
-			SetEscalationStatusOnSelectedItems(EscalationStatus.Assigned);
+			SetEscalationStatusOnSelectedItems(EscalationStatus.None);
 		}
 		
 		private void SetEscalationStatusOnSelectedItems(EscalationStatus escalationStatus)
@@ -1442,7 +1442,7 @@ namespace Accelerator.Client.Review
 			if (items.Count == 1)
 			{
 				int escalateTo = -1;
-				if (escalationStatus == EscalationStatus.Escalated || escalationStatus == EscalationStatus.Assigned)
+				if (escalationStatus == EscalationStatus.Open || escalationStatus == EscalationStatus.None)
 				{
 					// We need to find this for the case that the item belongs to
 					escalateTo = GetReviewerToEscalateTo(escalationStatus, items[0].CaseID);
@@ -1470,7 +1470,7 @@ namespace Accelerator.Client.Review
 
 				bool escalationReviewersRequired = 
 					escalationStatus == 
-					EscalationStatus.Escalated || escalationStatus == EscalationStatus.Assigned;
+					EscalationStatus.Open || escalationStatus == EscalationStatus.None;
 
 				DiscoveryItemCollection allowedItems = null;
 				BulkOperations opsRequested = new BulkOperations();
@@ -1544,7 +1544,7 @@ namespace Accelerator.Client.Review
 			IList<int> selectedPrincipalIDs =
 				m_view.PromptUserToSelectValues<int>(
 				String.Format(RRes.Get("Review_SelectAnEscalationReviewer"), caseDisplayName), reviewers.tblPrincipal, 
-				PrincipalsDS.tblPrincipalRow.PrincipalNameField, PrincipalsDS.tblPrincipalRow.PrincipalIDField, m_lastEscalationOwnerID, false);
+				reviewers.tblPrincipal.PrincipalNameColumn.ColumnName, reviewers.tblPrincipal.PrincipalIDColumn.ColumnName, m_lastEscalationOwnerID, false);
 
 			// -1 tells callers the user cancelled or chose no one. Callers then skip the operation
 			// for that case.
@@ -2136,7 +2136,7 @@ namespace Accelerator.Client.Review
 		{
 			if (m_viewModel.Mode == ReviewMode.Review)
 			{
-				if (m_viewModel.AssignmentOptions.AssignmentModel != ReviewAssignmentModel.AssignToPool &&
+				if (m_viewModel.AssignmentOptions.AssignmentModel != ReviewAssignmentModel.Bypass &&
 					m_viewModel.ItemSetCount == m_viewModel.ReviewPreferences.ItemSetCap)
 				{				
 					// Alert user to fact the set is capped
@@ -2369,7 +2369,7 @@ namespace Accelerator.Client.Review
 				if (!e.Handled && allowedActions.CanEscalate)
 				{
 					EscalationStatusDS.StatusesRow escalateRow =
-						m_model.EscalationStatusDS.Statuses.FindByEscalationID((int)EscalationStatus.Escalated);
+						m_model.EscalationStatusDS.Statuses.FindByEscalationID((int)EscalationStatus.Open);
 
 					if (escalateRow != null && 
 						keyAndModifiers.Equals(KeyParser.Parse(escalateRow.AccessKey, shortcutModifier)))
@@ -2395,7 +2395,7 @@ namespace Accelerator.Client.Review
 				if (!e.Handled && allowedActions.CanAssign)
 				{
 					EscalationStatusDS.StatusesRow assignRow =
-						m_model.EscalationStatusDS.Statuses.FindByEscalationID((int)EscalationStatus.Assigned);
+						m_model.EscalationStatusDS.Statuses.FindByEscalationID((int)EscalationStatus.None);
 
 					if (assignRow != null &&
 						keyAndModifiers.Equals(KeyParser.Parse(assignRow.AccessKey, shortcutModifier)))
@@ -2487,7 +2487,7 @@ namespace Accelerator.Client.Review
 			if (perms.CanEscalate)
 			{
 				EscalationStatusDS.StatusesRow row
-					= m_model.EscalationStatusDS.Statuses.FindByEscalationID((int)EscalationStatus.Escalated);
+					= m_model.EscalationStatusDS.Statuses.FindByEscalationID((int)EscalationStatus.Open);
 				if (row != null && !String.IsNullOrEmpty(row.AccessKey))
 					itemActionShortCutKeys.Add(
 						KeyParser.Parse(row.AccessKey, shortcutModifier));
@@ -2503,7 +2503,7 @@ namespace Accelerator.Client.Review
 			if (perms.CanAssign)
 			{
 				EscalationStatusDS.StatusesRow row
-					= m_model.EscalationStatusDS.Statuses.FindByEscalationID((int)EscalationStatus.Assigned);
+					= m_model.EscalationStatusDS.Statuses.FindByEscalationID((int)EscalationStatus.None);
 				if (row != null && !String.IsNullOrEmpty(row.AccessKey))
 					itemActionShortCutKeys.Add(
 						KeyParser.Parse(row.AccessKey, shortcutModifier));
@@ -2555,7 +2555,7 @@ namespace Accelerator.Client.Review
 
 			FacetValue fv = e.Argument as FacetValue;
 
-			bool assigningToOtherParty = m_viewModel.AssignmentOptions != null && m_viewModel.AssignmentOptions.AssignmentModel == ReviewAssignmentModel.AssignToPool;
+			bool assigningToOtherParty = m_viewModel.AssignmentOptions != null && m_viewModel.AssignmentOptions.AssignmentModel == ReviewAssignmentModel.Bypass;
 
 			// With no item set loaded, counts come from the full case, filtered by the current
 			// criteria. Otherwise they come from the loaded set. The two calls take the escalation
@@ -2623,7 +2623,7 @@ namespace Accelerator.Client.Review
 				// filter' can be shown when there are no cases in the Case dropdown.
 				bool wasFolder = false;
 				if (m_viewModel.Case != null)
-					if (m_viewModel.Case.FolderType == FolderType.ResearchFolder || m_viewModel.Case.FolderType == FolderType.DepartmentalFolder)
+					if (m_viewModel.Case.FolderType == ALRIDEX.Accelerator.Case.FolderType.Folder || m_viewModel.Case.FolderType == ALRIDEX.Accelerator.Case.FolderType.HiddenFolder)
 						wasFolder = true;
 				m_viewModel.WasFolderWhenLoaded = wasFolder;
 				m_viewModel.CasePermissions = m_permissionsManager.GetCasePermissions(m_viewModel.EscalationMode, m_viewModel.CaseIDs, m_viewModel.OnBehalfOfID);
@@ -2690,7 +2690,7 @@ namespace Accelerator.Client.Review
 		private void InitCaseForSearchPreview()
 		{
 			// Preview always uses the user's own items, with -1 meaning no on-behalf-of user.
-			m_viewModel.CasePermissions = m_permissionsManager.GetCasePermissions(ReviewEscalationMode.Self, m_viewModel.CaseIDs, -1);
+			m_viewModel.CasePermissions = m_permissionsManager.GetCasePermissions(ReviewEscalationMode.StandardReview, m_viewModel.CaseIDs, -1);
 		}
 
 		/// <summary>
@@ -2909,7 +2909,7 @@ namespace Accelerator.Client.Review
 
 			// When reviewing other users' escalations, the Unset escalation value is removed as a
 			// filter choice.
-			if (m_viewModel.EscalationMode == ReviewEscalationMode.OtherUsers)
+			if (m_viewModel.EscalationMode == ReviewEscalationMode.EscalationReview)
 			{
 				Facet esc = facets[FacetNames.EscalationID];
 				if (esc != null)
@@ -3102,7 +3102,7 @@ namespace Accelerator.Client.Review
 				// Is the folder gone?
 				int caseID = m_viewModel.CaseID;
 				CaseEntity ce = m_model.GetCaseSummary(caseID);
-				if (ce != null && ce.FolderType == FolderType.Case)
+				if (ce != null && ce.FolderType == ALRIDEX.Accelerator.Case.FolderType.NotFolder)
 				{
 					// Yep, it's been promoted.  Update data in view model.
 					promoted = true;
@@ -3159,7 +3159,7 @@ namespace Accelerator.Client.Review
 		{
 			// Chained from Alert fired off when user applies filter that matches no items.
 			// Switch to a case where a filter like this might yield results
-			m_viewModel.ReviewPreferences.EscalationMode = ReviewEscalationMode.OtherUsers;
+			m_viewModel.ReviewPreferences.EscalationMode = ReviewEscalationMode.EscalationReview;
 			m_filterViewManager.SetFilterViewToCustom(true);
 
 			// Make sure that escalated items are what will get matched when the filter is
@@ -3169,7 +3169,7 @@ namespace Accelerator.Client.Review
 			// alone.
 			if (facet != null)
 			{
-				facet.SelectValue(((int)EscalationStatus.Escalated).ToString());
+				facet.SelectValue(((int)EscalationStatus.Open).ToString());
 				ApplyFilterAsync();
 			}
 		}

@@ -23,7 +23,7 @@ namespace Accelerator.Client.Review
         /// </summary>
         public BulkOperations() 
         {
-            this.EscalationAction = EscalationStatus.Unescalated;
+            this.EscalationAction = EscalationStatus.Unset;
         }
 
         #endregion

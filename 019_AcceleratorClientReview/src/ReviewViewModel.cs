@@ -303,7 +303,7 @@ namespace Accelerator.Client.Review
                 {
                     // Make sure excludes My Items folder and case 
                     // is not a folder.
-                    if ( c.ID != -1 && c.FolderType == FolderType.Case  )
+                    if ( c.ID != -1 && c.FolderType == ALRIDEX.Accelerator.Case.FolderType.NotFolder  )
                         ids.Add( c.ID );
                 }
 
@@ -726,7 +726,7 @@ namespace Accelerator.Client.Review
                     // This asks the model for every case on each read of the property, so callers
                     // should read it once and keep the result.
                     CaseCollection allCases = m_model.GetCasesSummary(
-                        CaseRole.NotSet, FolderType.Case, false, false, CaseTypeFilter.All );
+                        CaseRole.NotSet, ALRIDEX.Accelerator.Case.FolderType.NotFolder, false, false, CaseTypeFilter.All );
 
                     // User must have the search capture permission in the case
                     foreach ( CaseEntity c in allCases )
@@ -793,8 +793,8 @@ namespace Accelerator.Client.Review
                 // Only private and department folder types count. A null case counts as not a
                 // folder.
                 return c != null && (
-                    c.FolderType == FolderType.PrivateFolder ||
-                    c.FolderType == FolderType.DepartmentFolder);
+                    c.FolderType == ALRIDEX.Accelerator.Case.FolderType.Folder ||
+                    c.FolderType == ALRIDEX.Accelerator.Case.FolderType.HiddenFolder);
             }
         }
 

@@ -148,13 +148,13 @@ namespace Accelerator.Client.Review
                     // and from HITS only when the application setting allows it.
                     switch (clientCaseSummary.FolderType)
                     {
-                        case ALRIDEX.Accelerator.Case.FolderType.Standard:
+                        case ALRIDEX.Accelerator.Case.FolderType.NotFolder:
                             d.CanDelete = false;
                             break;
-                        case ALRIDEX.Accelerator.Case.FolderType.HITS:
+                        case ALRIDEX.Accelerator.Case.FolderType.HiddenFolder:
                             d.CanDelete = ALRIDEX.Accelerator.Common.AppConfig.AllowHitsToBeDeletedFromAdhocSearchResult;
                             break;
-                        case ALRIDEX.Accelerator.Case.FolderType.Committed:
+                        case ALRIDEX.Accelerator.Case.FolderType.Folder:
                             d.CanDelete = true;
                             break;
                     }

@@ -219,7 +219,7 @@ namespace Accelerator.Client.Review
                 // look for any tags that are not in the default tag group
                 foreach (DisplayTag tag in DisplayTags)
                 {
-                    if (tag.TagWithGroup.Group.GroupType != MarkConstants.TagGroupType.Default)
+                    if (tag.TagWithGroup.Group.GroupType != ALRIDEX.Accelerator.Marking.TagGroupType.System)
                     {
                         groupDescriptionsNeeded = true;
                         break;
@@ -283,7 +283,7 @@ namespace Accelerator.Client.Review
                 {
                     switch (displayTag.TagWithGroup.Group.GroupBehaviour)
                     {
-                        case MarkConstants.TagGroupBehaviour.SingleChoice:
+                        case ALRIDEX.Accelerator.Marking.TagGroupBehavior.SingleSelection:
 
                             // Only checked tags count; an indeterminate tag counts as unchecked.
                             // Every checked tag is counted, not only changed ones, so a tag that

@@ -159,7 +159,7 @@ namespace Accelerator.Client.Review
             // tagGroups must not be null. A group with no markings adds nothing.
             foreach (MarkingGroupEntity tagGroup in tagGroups)
             {
-                if (tagGroup.GroupType == MarkingGroupType.System)
+                if (tagGroup.GroupType == ALRIDEX.Accelerator.Marking.TagGroupType.System)
                 {
                     // This renames the passed-in entity itself, so the caller's system group
                     // object also gets the localized name.
@@ -180,7 +180,7 @@ namespace Accelerator.Client.Review
             // First pass: collect every tag that belongs to at least one non-system group.
             foreach (TagWithGroup groupedTag in tagsWithGroups)
             {
-                if (groupedTag.Group.GroupType != MarkingGroupType.System)
+                if (groupedTag.Group.GroupType != ALRIDEX.Accelerator.Marking.TagGroupType.System)
                 {
                     tagsToRemove.Add(groupedTag.Tag);
                 }
@@ -194,7 +194,7 @@ namespace Accelerator.Client.Review
             // MarkingEntity's Equals.
             foreach (TagWithGroup groupedTag in tagsWithGroups)
             {
-                if (groupedTag.Group.GroupType == MarkingGroupType.System &&
+                if (groupedTag.Group.GroupType == ALRIDEX.Accelerator.Marking.TagGroupType.System &&
                     tagsToRemove.Contains(groupedTag.Tag))
                 {
                     ATrace.Low(this, "Removing tag {0} from system group, because it's in another group.", groupedTag.Tag.Name);

@@ -67,7 +67,7 @@ namespace Accelerator.Client.Review
                 if (m_viewModel.ReviewPreferences.AssignmentOptions == null)
                 {
                     // Missing assignment options default to UserProcessor with 100.
-                    m_viewModel.ReviewPreferences.AssignmentOptions = new AssignmentOptions(ReviewAssignmentModel.UserProcessor, 100);
+                    m_viewModel.ReviewPreferences.AssignmentOptions = new AssignmentOptions(ReviewAssignmentModel.SelfAssignment, 100);
                 }
 
                 if (m_viewModel.ReviewPreferences.SavedQuickSearches == null)
@@ -191,7 +191,7 @@ namespace Accelerator.Client.Review
                     }
                     
                     //--- Look for CVAF filter text
-                    if (m_viewModel.SelectedFilterView.Type == FilterViewType.CommonView)
+                    if (m_viewModel.SelectedFilterView.Type == FilterViewType.Implicit)
                     {
                         // A CommonView filter view is filled from the current facets before
                         // saving.

@@ -102,7 +102,7 @@ namespace Accelerator.Client.Review
 			// it is collapsed.
 			if (this.ViewModel.Mode == ReviewMode.Review
 				&& this.ViewModel.AssignmentOptions != null
-				&& this.ViewModel.AssignmentOptions.AssignmentModel == ALRIDEX.Accelerator.Interfaces.Review.ReviewAssignmentModel.Iterative
+				&& this.ViewModel.AssignmentOptions.AssignmentModel == ALRIDEX.Accelerator.Interfaces.Review.ReviewAssignmentModel.SelfAssignment
 				&& this.ViewModel.PageNumber == this.ViewModel.PageCount)
 			{
 				//if we are in review mode and our assignment mode is iterative then we want to show this button when we have
@@ -124,7 +124,7 @@ namespace Accelerator.Client.Review
 			// the button in that case anyway.
 			if (this.ViewModel == null
 				|| this.ViewModel.AssignmentOptions == null
-				|| this.ViewModel.AssignmentOptions.AssignmentModel != ALRIDEX.Accelerator.Interfaces.Review.ReviewAssignmentModel.Iterative)
+				|| this.ViewModel.AssignmentOptions.AssignmentModel != ALRIDEX.Accelerator.Interfaces.Review.ReviewAssignmentModel.SelfAssignment)
 				return;
 
 			// SelfAssignmentCount fills the placeholder in the resource's format string.
