@@ -32,6 +32,8 @@ namespace Accelerator.Client.Review
         /// </summary>
         Dictionary<int, Principals> m_escalationReviewers = new Dictionary<int, Principals>();
 
+        Permissions m_permissions = new Permissions();
+
 		#region Overrides
 
         /// <summary>
@@ -224,6 +226,83 @@ namespace Accelerator.Client.Review
         public virtual CaseCollection GetCasesWhereCallerIsDelegateOf(int principalID, ReviewEscalationMode escalationMode, FolderType folderType)
         {
             return CaseService.GetCasesWhereCallerIsDelegateOf(principalID, escalationMode, folderType);
+        }
+
+        public virtual CaseEntity GetCaseSummary(int caseID)
+        {
+            return CaseService.GetCaseSummary(caseID);
+        }
+
+        public virtual CaseCollection GetCasesSummary(CaseRole role, FolderType folderType, bool includeClosed, bool includeDeleted, CaseTypeFilter typeFilter)
+        {
+            return CaseService.GetCasesSummary(role, folderType, includeClosed, includeDeleted, typeFilter);
+        }
+
+        public virtual int GetSystemCase()
+        {
+            return CaseService.GetSystemCase();
+        }
+
+        public virtual int CreateFolder(CaseEntity folder)
+        {
+            return CaseService.CreateFolder(folder);
+        }
+
+        public virtual void UpdateCasesCache()
+        {
+            CaseService.UpdateCache();
+        }
+
+        /// <summary>
+        /// Gets the "Temp" rbo from the current controller or pool.
+        /// </summary>
+        public virtual IRBO_Temp RBOTemp
+        { get { return RBOClient.GetRBO<IRBO_Temp>("temp"); } }
+
+        public virtual Permissions Permissions
+        {
+            get { return m_permissions; }
+        }
+
+        /// <summary>
+        /// Raised when the user's permissions have been read again from the server.
+        /// </summary>
+        public virtual event EventHandler PermissionsRefreshed
+        {
+            add { ((IEventSubscription<EventHandler>)new PermissionsEvents()).Subscribe(value); }
+            remove { ((IEventSubscription<EventHandler>)new PermissionsEvents()).Unsubscribe(value); }
+        }
+
+        /// <summary>
+        /// The signed-in user.
+        /// </summary>
+        public virtual int PrincipalID
+        {
+            get { return m_permissions.PrincipalID; }
+        }
+
+        /// <summary>
+        /// Whether the product runs as the discovery edition.
+        /// </summary>
+        public virtual bool IsDiscovery
+        {
+            get
+            {
+                Accelerator.Client.Common.Application.IAccApplication current = Accelerator.Client.Common.Application.AccApplication.Current;
+                return current != null && current.AppContext.CustomerType == ALRIDEX.Accelerator.Configuration.CustomerType.Discovery;
+            }
+        }
+
+        /// <summary>
+        /// Reaches the permissions' refresh subscription, which only an instance offers.
+        /// </summary>
+        class PermissionsEvents : PermissionsBase
+        {
+        }
+
+        public virtual void ProcessStart(System.Diagnostics.ProcessStartInfo startInfo)
+        {
+            System.Diagnostics.Process.Start(startInfo);
         }
 
         /// <summary>
