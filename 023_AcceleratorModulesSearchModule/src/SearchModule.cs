@@ -68,8 +68,8 @@ namespace Accelerator.Modules.SearchModule
                 case "UC_Cases_Search":
                     switch (type)
                     {
-                        case ActiveObjectType.ActiveCase:
-                        case ActiveObjectType.Department:
+                        case ActiveObjectType.DeptCase:
+                        case ActiveObjectType.DeptException:
                             // Only a real, positive case or department ID counts as a valid
                             // target.
                             if (objectID > 0)
@@ -83,7 +83,7 @@ namespace Accelerator.Modules.SearchModule
                 case "UC_Research_Search":
                     switch (type)
                     {
-                        case ActiveObjectType.ResearchRoot:
+                        case ActiveObjectType.FoldersContainer:
                             return true;
                         default:
                             return false;
@@ -117,8 +117,8 @@ namespace Accelerator.Modules.SearchModule
                 case "UC_Cases_Search":
                     switch (type)
                     {
-                        case ActiveObjectType.ActiveCase:
-                        case ActiveObjectType.Department:
+                        case ActiveObjectType.DeptCase:
+                        case ActiveObjectType.DeptException:
                             // The check now uses the actual object ID, not the general -506 check
                             // used for availability.
                             if (objectID > 0)
@@ -132,7 +132,7 @@ namespace Accelerator.Modules.SearchModule
                 case "UC_Research_Search":
                     switch (type)
                     {
-                        case ActiveObjectType.ResearchRoot:
+                        case ActiveObjectType.FoldersContainer:
                             // A positive ID means a particular folder; -1 means the research root,
                             // which uses the same rule as availability; any other value is
                             // disabled.
@@ -202,7 +202,7 @@ namespace Accelerator.Modules.SearchModule
                             ALRIDEX.Accelerator.Interfaces.SearchTransportEntity newSearch = Client.MiddleTierAccess.SearchService.GetSearchTemplate(initData.CaseID, Constants.SpecialValues.NoTemplate, ((SearchBrowseViewDataModel)searchBrowseView.DataContext).IsDiscovery);
                             newSearch.Name = initData.Name;
 
-                            ALRIDEX.Accelerator.Interfaces.SearchPart searchPart = new ALRIDEX.Accelerator.Interfaces.SearchPart(ALRIDEX.Accelerator.Interfaces.FieldsToSearch.Everything);
+                            ALRIDEX.Accelerator.Interfaces.SearchPart searchPart = new ALRIDEX.Accelerator.Interfaces.SearchPart(ALRIDEX.Accelerator.Interfaces.FieldsToSearch.All);
                             searchPart.DisplayTerms = initData.Subject;
                             newSearch.SearchParts.Add(searchPart);
 

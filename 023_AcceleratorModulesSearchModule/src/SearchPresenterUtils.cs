@@ -40,8 +40,8 @@ namespace Accelerator.Modules.SearchModule
                 caseEnt.Name = folderName;
                 caseEnt.ExportDirectory = exportDirectory;
                 caseEnt.CaseStatus = CaseStatus.Open;
-                caseEnt.HoldState = LegalHoldState.None;
-                caseEnt.FolderType = normalHidden ? ALRIDEX.Accelerator.Case.FolderType.NormalHidden : ALRIDEX.Accelerator.Case.FolderType.Normal;
+                caseEnt.HoldState = LegalHoldState.Undefined;
+                caseEnt.FolderType = normalHidden ? ALRIDEX.Accelerator.Case.FolderType.HiddenFolder : ALRIDEX.Accelerator.Case.FolderType.Folder;
 
                 try
                 {
@@ -150,7 +150,7 @@ namespace Accelerator.Modules.SearchModule
                     // ID 0 marks the "new folder" entry rather than an existing folder.
                     ent.Add(new NameIDEntity<int>(0, showName));
                 }
-                var caseList = myModel.GetCasesSummary(CaseRole.None, ALRIDEX.Accelerator.Case.FolderType.Normal, false, false, CaseTypeFilter.ResearchFolders);
+                var caseList = myModel.GetCasesSummary(CaseRole.None, ALRIDEX.Accelerator.Case.FolderType.Folder, false, false, CaseTypeFilter.All);
                 bool isUnlinked = myModel.Permissions.IsUnlinkedFolder(caseID);
                 foreach (var c in caseList)
                 {

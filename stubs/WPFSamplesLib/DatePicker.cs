@@ -1,5 +1,5 @@
 // Stand-in for the WPFSamplesLib date picker that the project's XAML uses: WPF's own date picker,
-// with the sample library's Value, MinDate and MaxDate and its InvalidEntry and DropDownClosed events.
+// with the sample library's Value, MinDate and MaxDate and its InvalidEntry, DropDownClosed and ValueChanged events.
 using System;
 using System.Windows;
 using System.Windows.Controls;
@@ -33,6 +33,9 @@ namespace Microsoft.Samples.KMoore.WPFSamples.DateControls
 
         public static readonly RoutedEvent DropDownClosedEvent = EventManager.RegisterRoutedEvent(
             "DropDownClosed", RoutingStrategy.Bubble, typeof(RoutedEventHandler), typeof(DatePicker));
+
+        public static readonly RoutedEvent ValueChangedEvent = EventManager.RegisterRoutedEvent(
+            "ValueChanged", RoutingStrategy.Bubble, typeof(RoutedPropertyChangedEventHandler<DateTime?>), typeof(DatePicker));
 
         public DatePicker()
         {
@@ -79,6 +82,12 @@ namespace Microsoft.Samples.KMoore.WPFSamples.DateControls
             remove { RemoveHandler(DropDownClosedEvent, value); }
         }
 
+        public event RoutedPropertyChangedEventHandler<DateTime?> ValueChanged
+        {
+            add { AddHandler(ValueChangedEvent, value); }
+            remove { RemoveHandler(ValueChangedEvent, value); }
+        }
+
         protected override void OnSelectedDateChanged(SelectionChangedEventArgs e)
         {
             base.OnSelectedDateChanged(e);
@@ -89,6 +98,8 @@ namespace Microsoft.Samples.KMoore.WPFSamples.DateControls
         {
             DatePicker picker = (DatePicker)d;
             picker.SelectedDate = (DateTime?)e.NewValue;
+            picker.RaiseEvent(new RoutedPropertyChangedEventArgs<DateTime?>(
+                (DateTime?)e.OldValue, (DateTime?)e.NewValue, ValueChangedEvent));
         }
     }
 }

@@ -10,6 +10,7 @@ using ALRIDEX.Accelerator.Application;
 using ALRIDEX.Accelerator.Case;
 
 using Accelerator.Client.MiddleTierAccess;
+using TypedDatasets = ALRIDEX.Accelerator.Interfaces.TypedDatasets;
 
 namespace Accelerator.Modules.SearchModule.Model
 {
@@ -384,6 +385,31 @@ namespace Accelerator.Modules.SearchModule.Model
         public virtual void UpdateCache()
         {
             CaseService.UpdateCache();
+        }
+
+        public virtual int GetSystemCase()
+        {
+            return CaseService.GetSystemCase();
+        }
+
+        public virtual string GetCaseName(int caseID)
+        {
+            return CaseService.GetCaseName(caseID);
+        }
+
+        public virtual CaseEntity GetCaseDetails(int caseID)
+        {
+            return CaseService.GetCaseDetails(caseID);
+        }
+
+        public virtual Accelerator.Client.Entities.CaseCollection GetCasesSummary(CaseRole role, FolderType folderType, bool includeClosed, bool includeDeleted, CaseTypeFilter typeFilter)
+        {
+            return CaseService.GetCasesSummary(role, folderType, includeClosed, includeDeleted, typeFilter);
+        }
+
+        public virtual int CreateFolder(CaseEntity caseToCreate)
+        {
+            return CaseService.CreateFolder(caseToCreate);
         }
 
         public virtual CaseVaultStoreDS GetCaseVaultStores(int caseID, bool newCase)

@@ -5,6 +5,7 @@ using System.Windows.Controls;
 using System.Data;
 using ALRIDEX.Accelerator.Search;
 using ALRIDEX.Accelerator.Common;
+using ALRIDEX.Accelerator.Interfaces;
 using CustomAttributeRow = ALRIDEX.Accelerator.Search.CustomAttributeDS.CustomAttributeRow;
 
 namespace Accelerator.Modules.SearchModule.UserControls
@@ -51,33 +52,33 @@ namespace Accelerator.Modules.SearchModule.UserControls
                     // A date attribute is stored with SingleLineTextBox appearance, so DateRange,
                     // NumberRange and SingleLineTextBox are told apart only by DataType.
                     case "DateRange":
-                        visible = customSearchAttributesRow.Type == (int)CustomAttributeConstants.Appearance.SingleLineTextBox &&
-                            customSearchAttributesRow.DataType == (int)CustomAttributeConstants.DataType.Date;
+                        visible = customSearchAttributesRow.Type == (int)SearchCustomAttributeType.SingleLineText &&
+                            customSearchAttributesRow.DataType == (int)SearchCustomAttributeDataType.Date;
                         break;
                     case "NumberRange":
-                        visible = customSearchAttributesRow.Type == (int)CustomAttributeConstants.Appearance.SingleLineTextBox &&
-                            customSearchAttributesRow.DataType == (int)CustomAttributeConstants.DataType.Number;
+                        visible = customSearchAttributesRow.Type == (int)SearchCustomAttributeType.SingleLineText &&
+                            customSearchAttributesRow.DataType == (int)SearchCustomAttributeDataType.Number;
                         break;
                     case "SingleLineTextBox":
-                        visible = customSearchAttributesRow.Type == (int)CustomAttributeConstants.Appearance.SingleLineTextBox &&
-                            customSearchAttributesRow.DataType == (int)CustomAttributeConstants.DataType.String;
+                        visible = customSearchAttributesRow.Type == (int)SearchCustomAttributeType.SingleLineText &&
+                            customSearchAttributesRow.DataType == (int)SearchCustomAttributeDataType.String;
                         break;
                     // Multi-line, check box, radio button, list and drop-down cases test only
                     // Type, whatever the DataType.
                     case "MultiLineTextBox":
-                        visible = customSearchAttributesRow.Type == (int)CustomAttributeConstants.Appearance.MultiLineTextBox;
+                        visible = customSearchAttributesRow.Type == (int)SearchCustomAttributeType.MultiLineText;
                         break;
                     case "CheckBoxes":
-                        visible = customSearchAttributesRow.Type == (int)CustomAttributeConstants.Appearance.CheckBox;
+                        visible = customSearchAttributesRow.Type == (int)SearchCustomAttributeType.Checkbox;
                         break;
                     case "RadioButtons":
-                        visible = customSearchAttributesRow.Type == (int)CustomAttributeConstants.Appearance.RadioButton;
+                        visible = customSearchAttributesRow.Type == (int)SearchCustomAttributeType.RadioButton;
                         break;
                     case "ListBox":
-                        visible = customSearchAttributesRow.Type == (int)CustomAttributeConstants.Appearance.ListBox;
+                        visible = customSearchAttributesRow.Type == (int)SearchCustomAttributeType.ListBox;
                         break;
                     case "DropDownListBox":
-                        visible = customSearchAttributesRow.Type == (int)CustomAttributeConstants.Appearance.DropDownListBox;
+                        visible = customSearchAttributesRow.Type == (int)SearchCustomAttributeType.DropDownListBox;
                         break;
                     default:
                         // An unknown parameter name leaves visible false, so its control stays
@@ -148,7 +149,7 @@ namespace Accelerator.Modules.SearchModule.UserControls
             // give a value.
             if (m_attr == null || witch == null ||
                 targetType != typeof(Nullable<DateTime>) || 
-                m_attr.DataType != (int)CustomAttributeConstants.DataType.Date)
+                m_attr.DataType != (int)SearchCustomAttributeDataType.Date)
             {
                 return null;
             }
@@ -158,8 +159,8 @@ namespace Accelerator.Modules.SearchModule.UserControls
             object defaultMax = null;
             // The default value holds both ends of the range; defaultNull is the lower bound and
             // defaultMax the upper.
-            CustomAttributeValidator.ParseAttributeValue(CustomAttributeConstants.DataType.Date, m_attr.DefaultValue, 
-                                                              out repeatable, out defaultNull, out defaultMax);
+            CustomAttributeValidator.ParseAttributeValue((int)SearchCustomAttributeDataType.Date, m_attr.DefaultValue, 
+                                                              ref repeatable, ref defaultNull, ref defaultMax);
 
             switch (witch)
             {
@@ -189,7 +190,7 @@ namespace Accelerator.Modules.SearchModule.UserControls
             // Uses the row cached by the last Convert, which may belong to another attribute when
             // several date rows share this converter.
             if (!(value is Nullable<DateTime>) || 
-                m_attr == null || m_attr.DataType != (int)CustomAttributeConstants.DataType.Date)
+                m_attr == null || m_attr.DataType != (int)SearchCustomAttributeDataType.Date)
             {
                 return null;
             }
@@ -203,8 +204,8 @@ namespace Accelerator.Modules.SearchModule.UserControls
             bool repeatable = false;
             object defaultNull = null;
             object defaultMax = null;
-            CustomAttributeValidator.ParseAttributeValue(CustomAttributeConstants.DataType.Date, m_attr.DefaultValue, 
-                                                         out repeatable, out defaultNull, out defaultMax);
+            CustomAttributeValidator.ParseAttributeValue((int)SearchCustomAttributeDataType.Date, m_attr.DefaultValue, 
+                                                         ref repeatable, ref defaultNull, ref defaultMax);
 
             // Both bounds start from the stored default; only the edited end is replaced below.
             DateTime lowerBound = defaultNull == null ? CurrentTimeZoneConversion.SQLMinDate : (DateTime)defaultNull;

@@ -53,7 +53,7 @@ namespace Accelerator.Modules.SearchModule.UserControls
 
             foreach (NameIDEntity<SearchTermMemberCombineOperator> t in ResourceEnumConverter.GetValues<SearchTermMemberCombineOperator>())
             {
-                if (t.ID == SearchTermMemberCombineOperator.AND || t.ID == SearchTermMemberCombineOperator.OR)
+                if (t.ID == SearchTermMemberCombineOperator.All || t.ID == SearchTermMemberCombineOperator.Any)
                 {
                     terms.Add(t);
                 }

@@ -93,7 +93,7 @@ namespace Accelerator.Modules.SearchModule.UserControls
                 string dateRange = (string)e.NewValue;
 
                 if (!String.IsNullOrEmpty(dateRange) && !CustomAttributeValidator.IsEmptyInQuotes(dateRange))
-                    CustomAttributeValidator.ParseAttributeValue(CustomAttributeTypes.Date, dateRange, ref recordFound, ref dateFromObj, ref dateToObj);
+                    CustomAttributeValidator.ParseAttributeValue((int)ALRIDEX.Accelerator.Interfaces.SearchCustomAttributeDataType.Date, dateRange, ref recordFound, ref dateFromObj, ref dateToObj);
                 
                 // Empty text, text that is only empty quotes, and text that yields no dates all
                 // clear both pickers.

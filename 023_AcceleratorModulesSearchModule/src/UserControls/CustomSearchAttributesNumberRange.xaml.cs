@@ -2,20 +2,14 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Automation;
-using Accelerator.Controller.API;
 
 using ALRIDEX.Accelerator;
-using ALRIDEX.Accelerator.Configuration.Api;
-using ALRIDEX.Accelerator.DBACCESAPI;
 using ALRIDEX.Accelerator.Common;
-using ALRIDEX.Accelerator.ActionProcessingEngine;
 
-using ALRIDEX.Accelerator.MTAProtocol;
 using System.Windows.Controls.Primitives;
 using System.Windows.Automation.Peers;
 using System.Windows.Automation.Provider;
 using Accelerator.Client.Common.Controls;
-using ALRIDEX.Accelerator.Common.MVVMDesigner.Controls;
 using Accelerator.Client.Common;
 
 namespace Accelerator.Modules.SearchModule.UserControls
@@ -112,10 +106,10 @@ namespace Accelerator.Modules.SearchModule.UserControls
                 // rebuild the string that is being parsed.
                 obj.BeginIgnorePropertyChanges();
 
-                bool Inverted;
-                object Min, Max;
+                bool Inverted = false;
+                object Min = null, Max = null;
 
-                CustomAttributeValidator.ParseAttributeValue(AttributeInfo.CustomAttributeType.Number, (string)e.NewValue, out Inverted, out Min, out Max);
+                CustomAttributeValidator.ParseAttributeValue((int)ALRIDEX.Accelerator.Interfaces.SearchCustomAttributeDataType.Number, (string)e.NewValue, ref Inverted, ref Min, ref Max);
 
                 // Nothing was parsed, so all inputs are cleared and single-value mode is shown.
                 if ((Min == null) && (Max == null))

@@ -1,19 +1,13 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Automation;
-using Accelerator.Controller.API;
 using ALRIDEX.Accelerator;
-using ALRIDEX.Accelerator.Configuration.Api;
-using ALRIDEX.Accelerator.DBACCESAPI;
 using ALRIDEX.Accelerator.Common;
-using ALRIDEX.Accelerator.ActionProcessingEngine;
 
-using ALRIDEX.Accelerator.MTAProtocol;
 using System.Windows.Controls.Primitives;
 using System.Windows.Automation.Peers;
 using System.Windows.Automation.Provider;
 using Accelerator.Client.Common.Controls;
-using ALRIDEX.Accelerator.Common.MVVMDesigner.Controls;
 using Accelerator.Client.Common;
 
 

@@ -7,7 +7,6 @@ using Accelerator.Client.MiddleTierAccess;
 using Accelerator.Modules.SearchModule.Views;
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Interfaces;
-using ALRIDEX.Accelerator.MiddleTierAccess;
 using ALRIDEX.Accelerator.Messages;
 
 namespace Accelerator.Modules.SearchModule.UserControls
@@ -82,7 +81,7 @@ namespace Accelerator.Modules.SearchModule.UserControls
                         FirstFreeFormAttribute.Value = "\"" + 0 + "\"";
                         break;
 
-                    case SearchCustomAttributeDataType.Text:
+                    case SearchCustomAttributeDataType.String:
                     // Text and any unlisted data type fall back to an empty quoted string, so the
                     // value is never left holding data of the previous type.
                     default:
@@ -111,7 +110,7 @@ namespace Accelerator.Modules.SearchModule.UserControls
                         SecondFreeFormAttribute.Value = "\"" + 0 + "\"";
                         break;
 
-                    case SearchCustomAttributeDataType.Text:
+                    case SearchCustomAttributeDataType.String:
                     default:
                         SecondFreeFormAttribute.Value = "\"" + "" + "\"";
                         break;

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using Accelerator.Client.Common.Controls;
-using Accelerator.Client.Common.Controls.TreeView;
 using Accelerator.Client.Entities;
 using ALRIDEX.Accelerator.Common;
 

@@ -37,7 +37,7 @@ namespace Accelerator.Modules.SearchModule.UserControls {
 			List<NameIDEntity<SearchTermMemberCombineOperator>> list = new List<NameIDEntity<SearchTermMemberCombineOperator>>();
 			// Only the and/or entries are kept, in the order the converter returns them.
 			foreach ( NameIDEntity<SearchTermMemberCombineOperator> item in ResourceEnumConverter.GetValues<SearchTermMemberCombineOperator>() )
-				if ( item.ID == SearchTermMemberCombineOperator.and | item.ID == SearchTermMemberCombineOperator.or )
+				if ( item.ID == SearchTermMemberCombineOperator.All | item.ID == SearchTermMemberCombineOperator.Any )
 					list.Add( item );
 			return list.ToArray();
 		}
@@ -48,7 +48,7 @@ namespace Accelerator.Modules.SearchModule.UserControls {
 				// For this field the combiner is forced to and and locked. For any other field it
 				// is editable only when the part holds more than one term.
 				if ( field == FieldsToSearch.doc_condensed_no_handwriting ) {
-					this.TermCombinationValueCombo.SelectedValue = SearchTermMemberCombineOperator.and;
+					this.TermCombinationValueCombo.SelectedValue = SearchTermMemberCombineOperator.All;
 					this.TermCombinationValueCombo.IsEnabled = false;
 				} else
 					this.TermCombinationValueCombo.IsEnabled = ( ( SearchPart )base.DataContext ).Terms.Count > 1 ? true : false;

@@ -9,7 +9,6 @@ using ALRIDEX.Accelerator.Common;
 using Accelerator.Modules.SearchModule.Views;
 using Accelerator.Client.Common.Controls;
 using Accelerator.Client.Common;
-using Accelerator.Modules.SearchModule.Common;
 using Accelerator.Client.MiddleTierAccess;
 using ALRIDEX.Accelerator.Messages;
 using WPF = System.Windows.Controls;

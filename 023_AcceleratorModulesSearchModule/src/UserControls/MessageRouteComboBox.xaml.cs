@@ -3,7 +3,6 @@ using Accelerator.Client.Common.Controls;
 using Accelerator.Client.Entities;
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Interfaces;
-using WPFSamples.ExplorerBar;
 
 namespace Accelerator.Modules.SearchModule.UserControls {
 	/// <summary>

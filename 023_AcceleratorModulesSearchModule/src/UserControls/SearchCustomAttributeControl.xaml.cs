@@ -7,10 +7,8 @@ namespace Accelerator.Modules.SearchModule.UserControls
 
     using ALRIDEX.Accelerator.Interfaces;
     using Accelerator.Modules.SearchModule.Views;
-    using Accelerator.Client.MiddleTierAccess.Services;
     using Accelerator.Client.Common.Controls;
 
-    using Accelerator.Modules.SearchModule.Common;
     using ALRIDEX.Accelerator.Common;
     using ALRIDEX.Accelerator.Messages;
 
@@ -72,7 +70,7 @@ namespace Accelerator.Modules.SearchModule.UserControls
         /// </summary>
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            string strCAType = ((int)SearchTermMemberCombineOperator.And).ToString();
+            string strCAType = ((int)SearchTermMemberCombineOperator.All).ToString();
 
             if (value != null)
             {
@@ -87,7 +85,7 @@ namespace Accelerator.Modules.SearchModule.UserControls
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
             string strCAType = value as string;
-            SearchTermMemberCombineOperator customAttriType = SearchTermMemberCombineOperator.And;
+            SearchTermMemberCombineOperator customAttriType = SearchTermMemberCombineOperator.All;
 
             try
             {
@@ -95,7 +93,7 @@ namespace Accelerator.Modules.SearchModule.UserControls
             }
             catch
             {
-                customAttriType = SearchTermMemberCombineOperator.And;
+                customAttriType = SearchTermMemberCombineOperator.All;
             }
             return customAttriType;
         }

@@ -7,7 +7,6 @@ namespace Accelerator.Modules.SearchModule.UserControls
 
     using ALRIDEX.Accelerator.Common;
 
-    using Accelerator.Modules.SearchModule.Common;
 
     using Accelerator.Client.Common.Controls;
 

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using Accelerator.Client.Common.Controls;
 using Accelerator.Modules.SearchModule.Views;
 using System.Linq;
-using ALRIDEX.Accelerator.MiddleTierAccess;
 using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Common;
 

@@ -105,7 +105,7 @@ namespace Accelerator.Modules.SearchModule.Views
                 case ViewMode.isCaseSearch:
                     // Only a folder of type Case starts browsing case searches; other folder types
                     // get NoCaseContext.
-                    if (currentCase != null && currentCase.FolderType == ALRIDEX.Accelerator.Case.FolderType.Case)
+                    if (currentCase != null && currentCase.FolderType == ALRIDEX.Accelerator.Case.FolderType.NotFolder)
                     {
                         SendActivityChanged(SearchActivity.BrowseCaseSearches);
                     }
@@ -159,7 +159,7 @@ namespace Accelerator.Modules.SearchModule.Views
                 case ViewMode.isCaseSearch:
                     switch (oeType)
                     {
-                        case Accelerator.Client.Common.Application.ActiveObjectType.UNINITIALISED:
+                        case Accelerator.Client.Common.Application.ActiveObjectType.DeptCase:
                             // An objectID of -1 means no case is selected.
                             if (objectID == -1)
                             {
@@ -169,54 +169,54 @@ namespace Accelerator.Modules.SearchModule.Views
                             {
                                 return MaybeSendActivityChanged(SearchActivity.BrowseCaseSearches);
                             }
-                        case Accelerator.Client.Common.Application.ActiveObjectType.SETTINGS:
+                        case Accelerator.Client.Common.Application.ActiveObjectType.User:
                             return MaybeSendActivityChanged(SearchActivity.NoCaseContext);
-                        case Accelerator.Client.Common.Application.ActiveObjectType.ADMINISTRATION:
+                        case Accelerator.Client.Common.Application.ActiveObjectType.UserGroup:
                             return MaybeSendActivityChanged(SearchActivity.NoCaseContext);
-                        case Accelerator.Client.Common.Application.ActiveObjectType.MONITOR:
+                        case Accelerator.Client.Common.Application.ActiveObjectType.Folder:
                             return MaybeSendActivityChanged(SearchActivity.NoCaseContext);
-                        case Accelerator.Client.Common.Application.ActiveObjectType.SEARCH:
+                        case Accelerator.Client.Common.Application.ActiveObjectType.DeptException:
                             return MaybeSendActivityChanged(SearchActivity.BrowseCaseSearches);
-                        case Accelerator.Client.Common.Application.ActiveObjectType.REVIEW:
+                        case Accelerator.Client.Common.Application.ActiveObjectType.ReviewersContainer:
                             return MaybeSendActivityChanged(SearchActivity.NoCaseContext);
-                        case Accelerator.Client.Common.Application.ActiveObjectType.ANALYZE:
+                        case Accelerator.Client.Common.Application.ActiveObjectType.UnreviewedDeptsContainer:
                             return MaybeSendActivityChanged(SearchActivity.NoCaseContext);
-                        case Accelerator.Client.Common.Application.ActiveObjectType.OPEN_ME:
+                        case Accelerator.Client.Common.Application.ActiveObjectType.UnsupervisedDeptsContainer:
                             return MaybeSendActivityChanged(SearchActivity.NoCaseContext);
-                        case Accelerator.Client.Common.Application.ActiveObjectType.PRODUCTION:
+                        case Accelerator.Client.Common.Application.ActiveObjectType.ExceptionsContainer:
                             return MaybeSendActivityChanged(SearchActivity.NoCaseContext);
-                        case Accelerator.Client.Common.Application.ActiveObjectType.REPORTING:
+                        case Accelerator.Client.Common.Application.ActiveObjectType.FoldersContainer:
                             return MaybeSendActivityChanged(SearchActivity.NoCaseContext);
-                        case Accelerator.Client.Common.Application.ActiveObjectType.LEGAL_HOLD:
+                        case Accelerator.Client.Common.Application.ActiveObjectType.UnlinkedFoldersContainer:
                             return MaybeSendActivityChanged(SearchActivity.NoCaseContext);
                     }
                     break;
                 case ViewMode.isResearch:
                     switch (oeType)
                     {
-                        case Accelerator.Client.Common.Application.ActiveObjectType.UNINITIALISED:
+                        case Accelerator.Client.Common.Application.ActiveObjectType.DeptCase:
                             return MaybeSendActivityChanged(SearchActivity.NoCaseContext);
-                        case Accelerator.Client.Common.Application.ActiveObjectType.SETTINGS:
+                        case Accelerator.Client.Common.Application.ActiveObjectType.User:
                             return MaybeSendActivityChanged(SearchActivity.NoCaseContext);
-                        case Accelerator.Client.Common.Application.ActiveObjectType.ADMINISTRATION:
+                        case Accelerator.Client.Common.Application.ActiveObjectType.UserGroup:
                             return MaybeSendActivityChanged(SearchActivity.NoCaseContext);
-                        case Accelerator.Client.Common.Application.ActiveObjectType.MONITOR:
+                        case Accelerator.Client.Common.Application.ActiveObjectType.Folder:
                             // In research mode only MONITOR leads to browsing research searches;
                             // SEARCH and every other type give no context.
                             return MaybeSendActivityChanged(SearchActivity.BrowseResearchSearches);
-                        case Accelerator.Client.Common.Application.ActiveObjectType.SEARCH:
+                        case Accelerator.Client.Common.Application.ActiveObjectType.DeptException:
                             return MaybeSendActivityChanged(SearchActivity.NoCaseContext);
-                        case Accelerator.Client.Common.Application.ActiveObjectType.REVIEW:
+                        case Accelerator.Client.Common.Application.ActiveObjectType.ReviewersContainer:
                             return MaybeSendActivityChanged(SearchActivity.NoCaseContext);
-                        case Accelerator.Client.Common.Application.ActiveObjectType.ANALYZE:
+                        case Accelerator.Client.Common.Application.ActiveObjectType.UnreviewedDeptsContainer:
                             return MaybeSendActivityChanged(SearchActivity.NoCaseContext);
-                        case Accelerator.Client.Common.Application.ActiveObjectType.OPEN_ME:
+                        case Accelerator.Client.Common.Application.ActiveObjectType.UnsupervisedDeptsContainer:
                             return MaybeSendActivityChanged(SearchActivity.NoCaseContext);
-                        case Accelerator.Client.Common.Application.ActiveObjectType.PRODUCTION:
+                        case Accelerator.Client.Common.Application.ActiveObjectType.ExceptionsContainer:
                             return MaybeSendActivityChanged(SearchActivity.NoCaseContext);
-                        case Accelerator.Client.Common.Application.ActiveObjectType.REPORTING:
+                        case Accelerator.Client.Common.Application.ActiveObjectType.FoldersContainer:
                             return MaybeSendActivityChanged(SearchActivity.NoCaseContext);
-                        case Accelerator.Client.Common.Application.ActiveObjectType.LEGAL_HOLD:
+                        case Accelerator.Client.Common.Application.ActiveObjectType.UnlinkedFoldersContainer:
                             return MaybeSendActivityChanged(SearchActivity.NoCaseContext);
                     }
                     break;

@@ -1,12 +1,7 @@
 using System.Windows;
 using Accelerator.Client.Common;
 using Accelerator.Client.Entities;
-using Accelerator.Modules.CommonControlsModule.Views;
 using ALRIDEX.Accelerator.Common;
-using ALRIDEX.Accelerator.Common.Utils;
-using ALRIDEX.Accelerator.Entities;
-using ALRIDEX.Accelerator.Entities.Data;
-using ALRIDEX.Accelerator.Entities.TransportEntities;
 using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Messages;
 using ALRIDEX.Accelerator.Search;

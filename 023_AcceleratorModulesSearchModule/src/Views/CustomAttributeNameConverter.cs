@@ -4,8 +4,6 @@ using System.Windows;
 using System.Windows.Data;
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Interfaces;
-using ALRIDEX.Accelerator.Entities.Data;
-using ALRIDEX.Accelerator.Entities.TransportEntities;
 using ALRIDEX.Accelerator.Search;
 
 namespace Accelerator.Modules.SearchModule.Views
@@ -24,8 +22,8 @@ namespace Accelerator.Modules.SearchModule.Views
 
             // Case-sensitive match against the enum member names. Both free-form attributes map to
             // the same localized label, and every other name passes through unchanged.
-            if (name != FreeFormAttributeEnum.Free_Form_Attribute_1.ToString() &&
-                name != FreeFormAttributeEnum.Free_Form_Attribute_2.ToString())
+            if (name != FreeFormAttributeEnum.FirstFreeFormAttribute.ToString() &&
+                name != FreeFormAttributeEnum.SecondFreeFormAttribute.ToString())
                 return value;
             return MyRes.Get("FreeFormAttribute_Text");
         }

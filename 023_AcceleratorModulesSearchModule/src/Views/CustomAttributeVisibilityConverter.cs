@@ -5,8 +5,6 @@ using System.Windows;
 using System.Windows.Data;
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Interfaces;
-using ALRIDEX.Accelerator.Entities.Data;
-using ALRIDEX.Accelerator.Entities.TransportEntities;
 using ALRIDEX.Accelerator.Search;
 
 namespace Accelerator.Modules.SearchModule.Views
@@ -34,7 +32,7 @@ namespace Accelerator.Modules.SearchModule.Views
             SearchCustomAttributeType type = (SearchCustomAttributeType)row.Type;
             // Only Option and NumericRange attributes can be hidden; every other type is always
             // shown.
-            if (type != SearchCustomAttributeType.NumericRange && type != SearchCustomAttributeType.Option)
+            if (type != SearchCustomAttributeType.SingleLineText && type != SearchCustomAttributeType.RadioButton)
                 return Visibility.Visible;
 
             // Uses the same emptiness test as TextValueDisplayConverter, so a collapsed field is

@@ -1,15 +1,9 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Workflow.Activities;
 using Accelerator.Client.Common;
-using Accelerator.Client.Common.Search;
 using Accelerator.Client.Entities;
 using ALRIDEX.Accelerator.Common;
-using ALRIDEX.Accelerator.Common.Constants;
-using ALRIDEX.Accelerator.Common.Utils;
-using ALRIDEX.Accelerator.Entities;
-using ALRIDEX.Accelerator.Entities.TransportEntities;
 using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Messages;
 using ALRIDEX.Accelerator.Search;

@@ -4,13 +4,8 @@ using System.Windows;
 using Accelerator.Client.Common;
 using Accelerator.Client.Common.Application;
 using ALRIDEX.Accelerator.Common;
-using ALRIDEX.Accelerator.Common.Utils;
-using ALRIDEX.Accelerator.Entities;
-using ALRIDEX.Accelerator.Entities.Data;
-using ALRIDEX.Accelerator.Entities.TransportEntities;
 using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Messages;
-using ALRIDEX.Accelerator.ServiceAccess.MiddleTierAccess.Messages;
 using ALRIDEX.Accelerator.Search;
 
 namespace Accelerator.Modules.SearchModule.Views
@@ -40,7 +35,7 @@ namespace Accelerator.Modules.SearchModule.Views
         {
             // A missing new-folder name is a critical validation error; it is registered in
             // Targetvalidators so it is checked with the other target rules.
-            Valid_DestinationFolder = new AccStringValidation(this, "DestinationFolder", "DestinationFolder", MyRes.Get("NewFolder_Text"), ValidateSeverity.Critical, MyRes.Get("PleaseSupplyANewFolderName"));
+            Valid_DestinationFolder = new AccStringValidation(this, "DestinationFolder", "DestinationFolder", MyRes.Get("NewFolder_Text"), ValidateSeverity.Error, MyRes.Get("PleaseSupplyANewFolderName"));
             Targetvalidators.Add(Valid_DestinationFolder);
         }
 

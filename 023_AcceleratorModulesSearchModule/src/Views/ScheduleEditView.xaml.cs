@@ -2,7 +2,6 @@ using System.Windows.Controls;
 
 using Accelerator.Client.Common.Commands;
 using Accelerator.Client.Common.Controls;
-using Accelerator.Domain.Commands;
 using Accelerator.Client.Common.Constants;
 using Accelerator.Modules.SearchModule.Constants;
 

@@ -228,7 +228,7 @@ namespace Accelerator.Modules.SearchModule.Views
         1,
         1,
         ScheduleRelativeInterval.First,
-        ScheduleFreqSubDayType.AtTheSpecifiedTimeOfDay,
+        ScheduleFreqSubDayType.Time,
         1,
         false);
 
@@ -370,7 +370,7 @@ namespace Accelerator.Modules.SearchModule.Views
 
       // Schedules are deleted only on an explicit Positive answer, and closing the dialog any
       // other way deletes nothing.
-      if (this.CommonDialogView.ShowDialog(MyScheduleRes.Get("Presenter_ConfirmationDelete_Headline"), scheduleDescription, string.Empty, "AccCustomDialog_SearchSchedule_Delete", false, MyScheduleRes.Get("Presenter_ConfirmationDelete_Affirm"), MyScheduleRes.Get("Button_Cancel_Content")) != AccCustomDialogResult.Positive)
+      if (this.CommonDialogView.ShowDialog(MyScheduleRes.Get("Presenter_ConfirmationDelete_Headline"), scheduleDescription, string.Empty, "AccCustomDialog_SearchSchedule_Delete", false, MyScheduleRes.Get("Presenter_ConfirmationDelete_Affirm"), MyScheduleRes.Get("Button_Cancel_Content")) != AccCustomDialogResult.Affirmative)
       {
         return;
       }
@@ -436,7 +436,7 @@ namespace Accelerator.Modules.SearchModule.Views
       ScheduleVDM.Reset();
       ScheduleVDM.Validators.Validate(false);
 
-      List<ScheduleEntity> schedules = ScheduleService.GetScheduleEntities();
+      IEnumerable<ScheduleEntity> schedules = ScheduleService.GetScheduleEntities();
       foreach (ScheduleEntity schedule in schedules)
       {
         ScheduleVDM.Schedules.Data.Add(schedule);

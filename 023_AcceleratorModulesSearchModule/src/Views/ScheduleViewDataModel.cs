@@ -290,7 +290,7 @@ namespace Accelerator.Modules.SearchModule.Views
 				{
 					if (value)
 					{
-						CurrentSchedule.Data.FreqType = ScheduleFreqType.OneTime;
+						CurrentSchedule.Data.FreqType = ScheduleFreqType.Once;
 						CurrentSchedule.Data.StartDate = DateTime.Now;
 						// DateTime.MinValue has a time of 00:00.
 						StartTime = DateTime.MinValue;
@@ -401,7 +401,7 @@ namespace Accelerator.Modules.SearchModule.Views
 				{
 					if (value)
 					{
-						CurrentSchedule.Data.FreqType = ScheduleFreqType.FreqTypeMonthlyRelative;
+						CurrentSchedule.Data.FreqType = ScheduleFreqType.MonthlyRelativeToFreqInterval;
 						// The defaults for a relative monthly schedule are first Sunday.
 						IsFreqRelativeIntervalFirst = true;
 						IsFreqRelativeMonthlySunday = true;
@@ -446,7 +446,7 @@ namespace Accelerator.Modules.SearchModule.Views
 				{
 					if (value)
 					{
-						CurrentSchedule.Data.FreqType = ScheduleFreqType.FreqTypeIdle;
+						CurrentSchedule.Data.FreqType = ScheduleFreqType.RunWhenTheComputerIsIdle;
 					}
 				}
 			}
@@ -464,7 +464,7 @@ namespace Accelerator.Modules.SearchModule.Views
 				{
 					if (value)
 					{
-						CurrentSchedule.Data.FreqType = ScheduleFreqType.FreqTypeAutoStart;
+						CurrentSchedule.Data.FreqType = ScheduleFreqType.RunWhenSQLServerAgentServiceStarts;
 					} 
 				}
 			}
@@ -908,7 +908,7 @@ namespace Accelerator.Modules.SearchModule.Views
 				{
 					if (value)
 					{
-						CurrentSchedule.Data.FreqSubDayType = ScheduleFreqSubDayType.Once;
+						CurrentSchedule.Data.FreqSubDayType = ScheduleFreqSubDayType.Time;
 						// The default one-time start is 01:00. The date part is ignored.
 						StartTime = new System.DateTime(1, 1, 1, 1, 0, 0, DateTimeKind.Local);
 					}
@@ -953,7 +953,7 @@ namespace Accelerator.Modules.SearchModule.Views
 				{
 					if (value)
 					{
-						CurrentSchedule.Data.FreqSubDayType = ScheduleFreqSubDayType.Hour;
+						CurrentSchedule.Data.FreqSubDayType = ScheduleFreqSubDayType.Hours;
 					}
 				}
 			}
@@ -971,7 +971,7 @@ namespace Accelerator.Modules.SearchModule.Views
 				{
 					if (value)
 					{
-						CurrentSchedule.Data.FreqSubDayType = ScheduleFreqSubDayType.Minute;
+						CurrentSchedule.Data.FreqSubDayType = ScheduleFreqSubDayType.Minutes;
 					}
 				}
 			}
@@ -1103,18 +1103,18 @@ namespace Accelerator.Modules.SearchModule.Views
 				{
 					switch (CurrentSchedule.Data.FreqSubDayType)
 					{
-						case ScheduleFreqSubDayType.Once:
+						case ScheduleFreqSubDayType.Time:
 							// Format arguments: {0} is every X days (Interval), {1} is the start
 							// time. StartTime is shown as HH:mm, 24-hour clock.
 							recurringContent = String.Format(MyScheduleRes.Get("FormatSchedule1"),
 								CurrentSchedule.Data.Interval, StartTime.ToString("HH:mm"));
 							break;
-						case ScheduleFreqSubDayType.Minute:
+						case ScheduleFreqSubDayType.Minutes:
 							recurringContent = String.Format(MyScheduleRes.Get("FormatSchedule3"),
 								CurrentSchedule.Data.Interval, CurrentSchedule.Data.SubDayInterval, 
 								StartTime.ToString("HH:mm"), EndTime.ToString("HH:mm"));
 							break;
-						case ScheduleFreqSubDayType.Hour:
+						case ScheduleFreqSubDayType.Hours:
 							recurringContent = String.Format(MyScheduleRes.Get("FormatSchedule2"),
 								CurrentSchedule.Data.Interval, CurrentSchedule.Data.SubDayInterval,
 								StartTime.ToString("HH:mm"), EndTime.ToString("HH:mm"));
@@ -1157,16 +1157,16 @@ namespace Accelerator.Modules.SearchModule.Views
 
 					switch (CurrentSchedule.Data.FreqSubDayType)
 					{
-						case ScheduleFreqSubDayType.Once:
+						case ScheduleFreqSubDayType.Time:
 							recurringContent = String.Format(MyScheduleRes.Get("FormatSchedule4"),
 								CurrentSchedule.Data.RecurrenceFactor, selectedDays, StartTime.ToString("HH:mm"));
 							break;
-						case ScheduleFreqSubDayType.Minute:
+						case ScheduleFreqSubDayType.Minutes:
 							recurringContent = String.Format(MyScheduleRes.Get("FormatSchedule6"),
 								CurrentSchedule.Data.RecurrenceFactor, selectedDays, CurrentSchedule.Data.SubDayInterval,
 								StartTime.ToString("HH:mm"), EndTime.ToString("HH:mm"));
 							break;
-						case ScheduleFreqSubDayType.Hour:
+						case ScheduleFreqSubDayType.Hours:
 							recurringContent = String.Format(MyScheduleRes.Get("FormatSchedule5"),
 								CurrentSchedule.Data.RecurrenceFactor, selectedDays, CurrentSchedule.Data.SubDayInterval,
 								StartTime.ToString("HH:mm"), EndTime.ToString("HH:mm"));
@@ -1178,20 +1178,20 @@ namespace Accelerator.Modules.SearchModule.Views
 				{
 					switch (CurrentSchedule.Data.FreqSubDayType)
 					{
-						case ScheduleFreqSubDayType.Once:
+						case ScheduleFreqSubDayType.Time:
 							// Format arguments: {0} is every X months, {1} is the day of the month
 							// (Interval), {2} is the start time.
 							recurringContent = String.Format(MyScheduleRes.Get("FormatSchedule7"),
 								CurrentSchedule.Data.RecurrenceFactor, CurrentSchedule.Data.Interval,
 								StartTime.ToString("HH:mm"));
 							break;
-						case ScheduleFreqSubDayType.Minute:
+						case ScheduleFreqSubDayType.Minutes:
 							recurringContent = String.Format(MyScheduleRes.Get("FormatSchedule9"),
 								CurrentSchedule.Data.RecurrenceFactor, CurrentSchedule.Data.Interval, 
 								CurrentSchedule.Data.SubDayInterval, StartTime.ToString("HH:mm"), 
 								EndTime.ToString("HH:mm"));
 							break;
-						case ScheduleFreqSubDayType.Hour:
+						case ScheduleFreqSubDayType.Hours:
 							recurringContent = String.Format(MyScheduleRes.Get("FormatSchedule8"),
 								CurrentSchedule.Data.RecurrenceFactor, CurrentSchedule.Data.Interval,
 								CurrentSchedule.Data.SubDayInterval, StartTime.ToString("HH:mm"),
@@ -1200,7 +1200,7 @@ namespace Accelerator.Modules.SearchModule.Views
 					}
 				}
 
-				if (CurrentSchedule.Data.FreqType == ScheduleFreqType.FreqTypeMonthlyRelative)
+				if (CurrentSchedule.Data.FreqType == ScheduleFreqType.MonthlyRelativeToFreqInterval)
 				{
 					// Each ordinal carries a trailing space so that the day name can be appended
 					// directly, for example "First " + "Sunday".
@@ -1261,20 +1261,20 @@ namespace Accelerator.Modules.SearchModule.Views
 
 					switch (CurrentSchedule.Data.FreqSubDayType)
 					{
-						case ScheduleFreqSubDayType.Once:
+						case ScheduleFreqSubDayType.Time:
 							// This reuses the monthly format strings 7, 8 and 9, with the relative
 							// phrase placed in slot {1} where the day number usually goes.
 							recurringContent = String.Format(MyScheduleRes.Get("FormatSchedule7"),
 								CurrentSchedule.Data.RecurrenceFactor, relativeMonthly,
 								StartTime.ToString("HH:mm"));
 							break;
-						case ScheduleFreqSubDayType.Minute:
+						case ScheduleFreqSubDayType.Minutes:
 							recurringContent = String.Format(MyScheduleRes.Get("FormatSchedule9"),
 								CurrentSchedule.Data.RecurrenceFactor, relativeMonthly,
 								CurrentSchedule.Data.SubDayInterval, StartTime.ToString("HH:mm"),
 								EndTime.ToString("HH:mm"));
 							break;
-						case ScheduleFreqSubDayType.Hour:
+						case ScheduleFreqSubDayType.Hours:
 							recurringContent = String.Format(MyScheduleRes.Get("FormatSchedule8"),
 								CurrentSchedule.Data.RecurrenceFactor, relativeMonthly,
 								CurrentSchedule.Data.SubDayInterval, StartTime.ToString("HH:mm"),
@@ -1321,13 +1321,13 @@ namespace Accelerator.Modules.SearchModule.Views
 		{
 			switch (currentSchedule.FreqType)
 			{
-				case ScheduleFreqType.OneTime:
+				case ScheduleFreqType.Once:
 					IsFreqTypeOnce = true;
 					break;
-				case ScheduleFreqType.FreqTypeAutoStart:
+				case ScheduleFreqType.RunWhenSQLServerAgentServiceStarts:
 					IsFreqTypeAgent = true;
 					break;
-				case ScheduleFreqType.FreqTypeIdle:
+				case ScheduleFreqType.RunWhenTheComputerIsIdle:
 					IsFreqTypeCPU = true;
 					break;
 				case ScheduleFreqType.Daily:
@@ -1349,7 +1349,7 @@ namespace Accelerator.Modules.SearchModule.Views
 					IsFreqTypeMonthlyInGeneral = true;
 					IsFreqTypeMonthly = true;
 					break;
-				case ScheduleFreqType.FreqTypeMonthlyRelative:
+				case ScheduleFreqType.MonthlyRelativeToFreqInterval:
 					IsFreqTypeRecurring = true;
 					IsFreqTypeMonthlyInGeneral = true;
 					// MonthlyInGeneral first switches FreqType to Monthly. Setting MonthlyRelative
@@ -1414,16 +1414,16 @@ namespace Accelerator.Modules.SearchModule.Views
 
 			switch (currentSchedule.FreqSubDayType)
 			{
-				case ScheduleFreqSubDayType.Once:
+				case ScheduleFreqSubDayType.Time:
 					IsFreqSubDayOnce = true;
 					break;
-				case ScheduleFreqSubDayType.Minute:
+				case ScheduleFreqSubDayType.Minutes:
 					// Recurring forces Hours on, so for a minute schedule Minutes has to be set
 					// after it to leave FreqSubDayType as Minute.
 					IsFreqSubDayRecurring = true;
 					IsFreqSubDayMinutes = true;
 					break;
-				case ScheduleFreqSubDayType.Hour:
+				case ScheduleFreqSubDayType.Hours:
 					IsFreqSubDayRecurring = true;
 					IsFreqSubDayHours = true;
 					break;

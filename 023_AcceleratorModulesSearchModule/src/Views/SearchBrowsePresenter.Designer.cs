@@ -4,17 +4,11 @@ namespace Accelerator.Modules.SearchModule.Views
     using Accelerator.Client.Common.Application;
     using Accelerator.Client.Common.Commands;
     using Accelerator.Client.Common.Controls;
-    using Accelerator.Client.Common.Dialogs;
     using Accelerator.Client.Common.Interface;
     using Accelerator.Client.Entities;
-    using Accelerator.Client.Utils.MiddleTierAccess;
-    using Accelerator.Modules.CommonControlsModule.Helpers;
-    using Accelerator.Modules.CommonControlsModule.Views;
     using Accelerator.Modules.SearchModule.Constants;
-    using Accelerator.Modules.SearchModule.Dialogs;
     using Accelerator.Modules.SearchModule.Model;
     using Accelerator.Modules.SearchModule.UserControls;
-    using ALRIDEX.Accelerator.Actor;
     using ALRIDEX.Accelerator.Common;
     using ALRIDEX.Accelerator.Interfaces;
     using ALRIDEX.Accelerator.Search;
@@ -95,7 +89,7 @@ namespace Accelerator.Modules.SearchModule.Views
 
             this.InitialiseSampleCapItems();
 
-            this.myBrowseViewdata.VaultSearchFilterIndex = SearchArchivesListFilter.NoSkips;
+            this.myBrowseViewdata.VaultSearchFilterIndex = SearchArchivesListFilter.ErrorArchives;
         }
 
 
@@ -171,7 +165,7 @@ namespace Accelerator.Modules.SearchModule.Views
                 myBrowseViewdata.ServerFilterCriteria.IncludeNoHits = false;
                 myBrowseViewdata.ServerFilterCriteria.IncludeInReview = false;
                 myBrowseViewdata.ServerFilterCriteria.IncludePending = false;
-                myBrowseViewdata.ServerFilterCriteria.FilterDateRelativeType = SearchDateRelativeType.PastAcceleratorDay;
+                myBrowseViewdata.ServerFilterCriteria.FilterDateRelativeType = SearchDateRelativeType.Today;
                 myBrowseViewdata.ServerFilterCriteria.IsFilterActive = true;
                 myBrowseViewdata.CaseDeptFolderHeading = this.myBrowseViewdata.IsCompliance
                                                              ? MyRes.Get("CaseDeptText_CA")
@@ -249,17 +243,17 @@ namespace Accelerator.Modules.SearchModule.Views
             }
 
 
-            LocationType oeLocation = LocationType.Primary;
+            LocationType oeLocation = LocationType.CasesDepartments;
             if (AccApplication.Current.AccUseCaseModuleService.CurrentUseCase.Equals("UC_Research_Search"))
             {
-                oeLocation = LocationType.Secondary;
+                oeLocation = LocationType.Research;
             }
 
             ActiveObjectIDGroup activeObject = AccApplication.Current.AppContext.ActiveObjectIDs[oeLocation];
 
             switch (activeObject.ActiveObjectType)
             {
-                case ActiveObjectType.Case:
+                case ActiveObjectType.DeptCase:
                     myBrowseViewdata.CurrentCase = myModel.GetCaseDetails(activeObject.CaseID);
                     myBrowseViewdata.Search_Context = SearchContext.NotResearch;
                     break;
@@ -306,7 +300,7 @@ namespace Accelerator.Modules.SearchModule.Views
                     }
                     break;
 
-                case ActiveObjectType.Exception:
+                case ActiveObjectType.DeptException:
                     myBrowseViewdata.Search_Context = SearchContext.Exception;
                     myBrowseViewdata.CurrentCase = this.myModel.GetCaseDetails(activeObject.DeptExceptionID);
                     break;
@@ -628,9 +622,9 @@ namespace Accelerator.Modules.SearchModule.Views
 
             // Only pull back vaults for the search types that are run against archives
             if (this.myBrowseViewdata.SelectedSearch != null  &&
-               (this.myBrowseViewdata.SelectedSearch.SearchType == ALRIDEX.Accelerator.Interfaces.SearchType.Custom ||
-                this.myBrowseViewdata.SelectedSearch.SearchType == ALRIDEX.Accelerator.Interfaces.SearchType.AppVaultStats ||
-                this.myBrowseViewdata.SelectedSearch.SearchType == ALRIDEX.Accelerator.Interfaces.SearchType.LegacyCustom))
+               (this.myBrowseViewdata.SelectedSearch.SearchType == ALRIDEX.Accelerator.Interfaces.SearchType.AdHoc ||
+                this.myBrowseViewdata.SelectedSearch.SearchType == ALRIDEX.Accelerator.Interfaces.SearchType.ScheduleRun ||
+                this.myBrowseViewdata.SelectedSearch.SearchType == ALRIDEX.Accelerator.Interfaces.SearchType.GuaranteedSampleRun))
             {
                 if (!this.myBrowseViewdata.IsAppSearch && this.myBrowseViewdata.SelectedSearch != null)
                 {
@@ -733,9 +727,9 @@ namespace Accelerator.Modules.SearchModule.Views
         {
             if (this.myBrowseViewdata.SelectedSearch != null)
             {
-                if (this.myBrowseViewdata.SelectedSearch.SearchType == ALRIDEX.Accelerator.Interfaces.SearchType.Custom ||
-                    this.myBrowseViewdata.SelectedSearch.SearchType == ALRIDEX.Accelerator.Interfaces.SearchType.AppVaultStats ||
-                    this.myBrowseViewdata.SelectedSearch.SearchType == ALRIDEX.Accelerator.Interfaces.SearchType.LegacyCustom)
+                if (this.myBrowseViewdata.SelectedSearch.SearchType == ALRIDEX.Accelerator.Interfaces.SearchType.AdHoc ||
+                    this.myBrowseViewdata.SelectedSearch.SearchType == ALRIDEX.Accelerator.Interfaces.SearchType.ScheduleRun ||
+                    this.myBrowseViewdata.SelectedSearch.SearchType == ALRIDEX.Accelerator.Interfaces.SearchType.GuaranteedSampleRun)
                 {
                     if (!this.myBrowseViewdata.IsAppSearch)
                     {
@@ -757,9 +751,9 @@ namespace Accelerator.Modules.SearchModule.Views
         {
             if (this.myBrowseViewdata.SelectedSearch != null)
             {
-                if (this.myBrowseViewdata.SelectedSearch.SearchType == ALRIDEX.Accelerator.Interfaces.SearchType.Custom ||
-                    this.myBrowseViewdata.SelectedSearch.SearchType == ALRIDEX.Accelerator.Interfaces.SearchType.AppVaultStats ||
-                    this.myBrowseViewdata.SelectedSearch.SearchType == ALRIDEX.Accelerator.Interfaces.SearchType.LegacyCustom)
+                if (this.myBrowseViewdata.SelectedSearch.SearchType == ALRIDEX.Accelerator.Interfaces.SearchType.AdHoc ||
+                    this.myBrowseViewdata.SelectedSearch.SearchType == ALRIDEX.Accelerator.Interfaces.SearchType.ScheduleRun ||
+                    this.myBrowseViewdata.SelectedSearch.SearchType == ALRIDEX.Accelerator.Interfaces.SearchType.GuaranteedSampleRun)
                 {
                     if (!this.myBrowseViewdata.IsAppSearch)
                     {
@@ -783,9 +777,9 @@ namespace Accelerator.Modules.SearchModule.Views
 
             if (this.myBrowseViewdata.SelectedSearch != null)
             {
-                if (this.myBrowseViewdata.SelectedSearch.SearchType == ALRIDEX.Accelerator.Interfaces.SearchType.Custom ||
-                    this.myBrowseViewdata.SelectedSearch.SearchType == ALRIDEX.Accelerator.Interfaces.SearchType.AppVaultStats ||
-                    this.myBrowseViewdata.SelectedSearch.SearchType == ALRIDEX.Accelerator.Interfaces.SearchType.LegacyCustom)
+                if (this.myBrowseViewdata.SelectedSearch.SearchType == ALRIDEX.Accelerator.Interfaces.SearchType.AdHoc ||
+                    this.myBrowseViewdata.SelectedSearch.SearchType == ALRIDEX.Accelerator.Interfaces.SearchType.ScheduleRun ||
+                    this.myBrowseViewdata.SelectedSearch.SearchType == ALRIDEX.Accelerator.Interfaces.SearchType.GuaranteedSampleRun)
                 {
                     if (!this.myBrowseViewdata.IsAppSearch)
                     {
@@ -816,38 +810,38 @@ namespace Accelerator.Modules.SearchModule.Views
 
             switch (this.myBrowseViewdata.VaultSearchFilterIndex)
             {
-                case SearchArchivesListFilter.EvaluatedArchives:
+                case SearchArchivesListFilter.TopArchivesByHits:
                     filter = "StatusID IN (12,13,14,16,18,19,525)";
                     orderBy = "NumHits DESC";
                     break;
 
-                case SearchArchivesListFilter.EvaluatedArchivesLowestHitFirst:
+                case SearchArchivesListFilter.BottomArchivesByHits:
                     filter = "StatusID IN (12,13,14,16,18,19,525)";
                     orderBy = "NumHits ASC";
                     break;
 
-                case SearchArchivesListFilter.NoSkips:
+                case SearchArchivesListFilter.ErrorArchives:
                     // CA Case 24971 - remove 12 (Unsearched) from this filter to prevent archives from showing as Hitless
                     filter = "StatusID = 14";
                     break;
 
-                case SearchArchivesListFilter.NoSkipsButSampled:
+                case SearchArchivesListFilter.FinishedArchives:
                     filter = "StatusID = 13";
                     break;
 
-                case SearchArchivesListFilter.NoAccess:
+                case SearchArchivesListFilter.NotStartedArchives:
                     filter = "StatusID = 11";
                     break;
-                case SearchArchivesListFilter.AbandonedOrFailed:
+                case SearchArchivesListFilter.QueuedArchives:
                     filter = "StatusID IN (15,17)";
                     break; 
 
-                case SearchArchivesListFilter.SuspendedSkips:
+                case SearchArchivesListFilter.RetryingArchives:
                     filter = "StatusID = 16";
                     break;
                
 
-                case SearchArchivesListFilter.Scope:
+                case SearchArchivesListFilter.AbandonedArchives:
                     filter = "StatusID = 19";
                     break;
               
@@ -930,7 +924,7 @@ namespace Accelerator.Modules.SearchModule.Views
             {
                 bool isCompleted = false;
                 isCompleted = this.myBrowseViewdata.SelectedSearch.SearchStatus == SearchStatus.Pending ||
-                              this.myBrowseViewdata.SelectedSearch.SearchStatus == SearchStatus.PartiallyComplete ||
+                              this.myBrowseViewdata.SelectedSearch.SearchStatus == SearchStatus.Sampled ||
                               this.myBrowseViewdata.SelectedSearch.SearchStatus == SearchStatus.InMaintenance;
 
                 if (isCompleted)
@@ -1116,7 +1110,7 @@ namespace Accelerator.Modules.SearchModule.Views
                 {
                     switch (this.myBrowseViewdata.SelectedSearch.SearchStatus)
                     {
-                        case SearchStatus.CompletedUnreviewed:
+                        case SearchStatus.NoHits:
                             break;
 
                         case SearchStatus.Pending:
@@ -1125,19 +1119,19 @@ namespace Accelerator.Modules.SearchModule.Views
                             isRejectButtonEnabled = true;
                             break;
                             
-                        case SearchStatus.UserAbandoned:
+                        case SearchStatus.Abandon:
                             isResubmitButtonEnabled = true;
                             isRejectButtonEnabled = true;
                             break;
 
-                        case SearchStatus.UserAbandonedAdmin:
+                        case SearchStatus.Paused:
                             isResubmitButtonEnabled = true;
                             isStopButtonEnabled = true;
                             isRejectButtonEnabled = true;
                             break;
 
-                        case SearchStatus.IndexBuildFailed:
-                        case SearchStatus.NoALRIDEXServers:
+                        case SearchStatus.Failed:
+                        case SearchStatus.PendingWithError:
                             isStopButtonEnabled = true;
                             break;
 
@@ -1147,8 +1141,8 @@ namespace Accelerator.Modules.SearchModule.Views
                             isRejectButtonEnabled = true;
                             break;
 
-                        case SearchStatus.PartiallyComplete:
-                        case SearchStatus.Complete:
+                        case SearchStatus.Sampled:
+                        case SearchStatus.Accepted:
                             isAcceptButtonEnabled = isSingleItemSelected;
                             isRejectButtonEnabled = true;
                             break;
@@ -1217,7 +1211,7 @@ namespace Accelerator.Modules.SearchModule.Views
                 if (!this.myModel.AreSearchableArchivesAvailable(this.myBrowseViewdata.CurrentCaseOrFolder.ID, true))
                 {
                     // No searchable archives, display error message and return
-                    this.CommonDialogView.ShowDialog(MyRes.Get("BrowsingSearches_Text"), MyRes.Get("SearchCreate_NoArchives"), null);
+                    this.CommonDialogView.ShowDialog(MyRes.Get("BrowsingSearches_Text"), MyRes.Get("SearchCreate_NoArchives"), null, string.Empty, true, AccCustomDialogIcon.Warning);
                     return;
                 }
 
@@ -1236,7 +1230,7 @@ namespace Accelerator.Modules.SearchModule.Views
                     if (!hasMonitoredEmpl)
                     {
                         // No monitored employees, display error message and return
-                        this.CommonDialogView.ShowDialog(MyRes.Get("BrowsingSearches_Text"), MyRes.Get("SearchCreate_NoMonitoredEmployees"), null);
+                        this.CommonDialogView.ShowDialog(MyRes.Get("BrowsingSearches_Text"), MyRes.Get("SearchCreate_NoMonitoredEmployees"), null, string.Empty, true, AccCustomDialogIcon.Warning);
                         return;
                     }
                 }
@@ -1306,16 +1300,16 @@ namespace Accelerator.Modules.SearchModule.Views
             {
                 if (this.myPermissions.CanCreateResearchFolders())
                 {
-                    researchEntity.CaseStatus = ALRIDEX.Accelerator.Case.CaseStatus.Normal;
+                    researchEntity.CaseStatus = ALRIDEX.Accelerator.Case.CaseStatus.Open;
                     researchEntity.Name = MyRes.Get("AllResearch");
                     researchEntity.ParentID = -1;
-                    researchEntity.FolderType = ALRIDEX.Accelerator.Case.FolderType.Research;
+                    researchEntity.FolderType = ALRIDEX.Accelerator.Case.FolderType.Folder;
                     researchEntity.ID = this.systemCaseID;
                     contexts.Add(researchEntity);
                 }
             }
 
-            CaseCollection cases = this.myModel.GetCasesSummary(CaseRole.None, ALRIDEX.Accelerator.Case.FolderType.Normal, false, false, CaseTypeFilter.Normal);
+            CaseCollection cases = this.myModel.GetCasesSummary(CaseRole.None, ALRIDEX.Accelerator.Case.FolderType.Folder, false, false, CaseTypeFilter.CaseDepartments);
             foreach (CaseEntity currCase in cases)
             {
                 if (this.myPermissions.CanResearch(currCase.ID, -1))
@@ -1411,9 +1405,9 @@ namespace Accelerator.Modules.SearchModule.Views
                 List<int> searchesToResubmit = new List<int>();
                 foreach (BrowseableSearchEntity search in this.myBrowseViewdata.SelectedSearches)
                 {
-                    if (search.SearchStatus == SearchStatus.UserAbandoned ||
+                    if (search.SearchStatus == SearchStatus.Abandon ||
                         search.SearchStatus == SearchStatus.InMaintenance ||
-                        search.SearchStatus == SearchStatus.UserAbandonedAdmin)
+                        search.SearchStatus == SearchStatus.Paused)
                     {
                         searchesToResubmit.Add(((NameIDEntity<int>)search).ID);
                     }
@@ -1501,18 +1495,18 @@ namespace Accelerator.Modules.SearchModule.Views
 
             this.myModel.Accept(searchID, -1, string.Empty, false, caseID);
 
-            bse.SearchStatus = ALRIDEX.Accelerator.Interfaces.SearchStatus.ReviewCompleted;
+            bse.SearchStatus = ALRIDEX.Accelerator.Interfaces.SearchStatus.InCase;
             bse.StatusName = ALRIDEX.Accelerator.Interfaces.ResourceEnumConverter.GetValue(bse.SearchStatus).Name;
         }
 
         private AccCustomDialog CreateCommonAcceptDialog()
         {
-            AccCustomDialog dialog = new AccCustomDialog(AccApplication.Current.ShellWindow);
+            AccCustomDialog dialog = new AccCustomDialog(AccApplication.Current.ShellWindow as Window);
             string dialogTitle = MyRes.Get("BrowsingSearches_Text");
             string affirmText = MyRes.Get("YesAccept");
             string canceltext = MyRes.Get("DontAccept");
 
-            dialog.Buttons = AccCustomDialogButton.OK | AccCustomDialogButton.Cancel;
+            dialog.Buttons = AccCustomDialogButton.AffirmAbort;
             dialog.Headline = MyRes.Get("saveResultsHeadline");
             dialog.SupressMsgCategory = string.Empty;
             dialog.AlwaysShowMessage = true;
@@ -1528,7 +1522,7 @@ namespace Accelerator.Modules.SearchModule.Views
 
             markControl.DataContext = this.myBrowseViewdata;
             this.myBrowseViewdata.MarkingList = new AccDataField<ObservableCollection<MarkingBaseEntity>>();
-            this.myBrowseViewdata.MarkingList.Data = this.myModel.GetMarkings(searchCaseID, MarkingTypeEnum.Review);
+            this.myBrowseViewdata.MarkingList.Data = this.myModel.GetMarkings(searchCaseID, MarkingTypeEnum.Mark);
 
             MarkingEntity noMarking = new MarkingEntity();
             noMarking.ID = -1;
@@ -1558,7 +1552,7 @@ namespace Accelerator.Modules.SearchModule.Views
                     }
                 }
                 this.myModel.Accept(((NameIDEntity<int>)bse).ID, myBrowseViewdata.MarkingID, assignee, myBrowseViewdata.IsAcceptGlobalMarks, searchCaseID);
-                bse.SearchStatus = ALRIDEX.Accelerator.Interfaces.SearchStatus.ReviewCompleted;
+                bse.SearchStatus = ALRIDEX.Accelerator.Interfaces.SearchStatus.InCase;
                 bse.StatusName = ALRIDEX.Accelerator.Interfaces.ResourceEnumConverter.GetValue(bse.SearchStatus).Name;
             }
         }
@@ -1619,15 +1613,15 @@ namespace Accelerator.Modules.SearchModule.Views
 
                 this.myModel.Accept(searchID, -1, string.Empty, false, searchCaseID);
                 
-                bse.SearchStatus = ALRIDEX.Accelerator.Interfaces.SearchStatus.ReviewCompleted;
+                bse.SearchStatus = ALRIDEX.Accelerator.Interfaces.SearchStatus.InCase;
                 bse.StatusName = ALRIDEX.Accelerator.Interfaces.ResourceEnumConverter.GetValue(bse.SearchStatus).Name;
 
-                if (AccApplication.Current.AppContext.CanChangeActiveObject(this, ActiveObjectType.Folder, searchCaseID, LocationType.Secondary))
+                if (AccApplication.Current.AppContext.CanChangeActiveObject(this, ActiveObjectType.Folder, searchCaseID, LocationType.Research))
                 {
-                    AccApplication.Current.AppContext.ChangeActiveObject(this, ActiveObjectType.Folder, searchCaseID, LocationType.Secondary, true);
+                    AccApplication.Current.AppContext.ChangeActiveObject(this, ActiveObjectType.Folder, searchCaseID, LocationType.Research, true);
 
                     if (dataModel.IsNewFolderChecked)
-                        AccApplication.Current.AppContext.RequestOERefresh(this, LocationType.Secondary);
+                        AccApplication.Current.AppContext.RequestOERefresh(this, LocationType.Research);
                 }
             }
             this.RestartRefreshTimer(); 
@@ -1664,12 +1658,12 @@ namespace Accelerator.Modules.SearchModule.Views
                 {
                     // This is needed for the discovery scenario so that the searches in a state of "Review" will 
                     // be rejected
-                    if (search.SearchStatus == SearchStatus.UserAbandonedAdmin ||
-                        search.SearchStatus == SearchStatus.Complete ||
-                        search.SearchStatus == SearchStatus.PartiallyComplete ||
+                    if (search.SearchStatus == SearchStatus.Paused ||
+                        search.SearchStatus == SearchStatus.Accepted ||
+                        search.SearchStatus == SearchStatus.Sampled ||
                         search.SearchStatus == SearchStatus.InMaintenance ||
                         search.SearchStatus == SearchStatus.Pending ||
-                        search.SearchStatus == SearchStatus.UserAbandoned)
+                        search.SearchStatus == SearchStatus.Abandon)
                     {
                         searchesToReject.Add(((NameIDEntity<int>)search).ID);
 
@@ -1730,14 +1724,14 @@ namespace Accelerator.Modules.SearchModule.Views
                             if (this.myBrowseViewdata.Search_Context == SearchContext.AllResearch && searchTemplate.DestCaseID != -1)
                             {
                                 // Is the reject folder a non-visible folder?
-                                if (AccApplication.Current.AppContext.CanChangeActiveObject(this, ActiveObjectType.Folder, searchTemplate.DestCaseID, LocationType.Secondary))
+                                if (AccApplication.Current.AppContext.CanChangeActiveObject(this, ActiveObjectType.Folder, searchTemplate.DestCaseID, LocationType.Research))
                                 {
-                                    AccApplication.Current.AppContext.ChangeActiveObject(this, ActiveObjectType.Folder, searchTemplate.DestCaseID, LocationType.Secondary, true);
+                                    AccApplication.Current.AppContext.ChangeActiveObject(this, ActiveObjectType.Folder, searchTemplate.DestCaseID, LocationType.Research, true);
                                 }
                             }
                             // Now force create search if applicable
                             this.myBrowseViewdata.CreateData.SearchName = searchTemplate.Name;
-                            if (searchTemplate.Search_Type == SearchType.Custom)
+                            if (searchTemplate.Search_Type == SearchType.AdHoc)
                             {
                                 this.DisplayNewSearchView(searchTemplate);
                             }

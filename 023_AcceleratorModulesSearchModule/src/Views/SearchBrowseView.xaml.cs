@@ -262,7 +262,7 @@ namespace Accelerator.Modules.SearchModule.Views
         public virtual int GetSearchContext(CaseCollection cases)
         {
             var dlg = new AccCustomDialog(AccApplication.Current.MainWindow);
-            dlg.Buttons = AccCustomDialogButton.AffirmativeAbortButtons;
+            dlg.Buttons = AccCustomDialogButton.AffirmAbort;
             dlg.Headline = MyRes.Get(MyStr.PleaseSelectDepartment);
             dlg.SupressMsgCategory = string.Empty;
             dlg.AlwaysShowMessage = true;

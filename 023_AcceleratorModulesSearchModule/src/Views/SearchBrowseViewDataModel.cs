@@ -6,7 +6,7 @@ using Accelerator.Client.Common.Application;
 using Accelerator.Client.Entities;
 using Accelerator.Modules.SearchModule.Model;
 using ALRIDEX.Accelerator.Interfaces;
-using ALRIDEX.Accelerator.Search.VaultSearchDS;
+using static ALRIDEX.Accelerator.Search.VaultSearchDS;
 using ALRIDEX.Accelerator.Security;
 
 namespace Accelerator.Modules.SearchModule.Views

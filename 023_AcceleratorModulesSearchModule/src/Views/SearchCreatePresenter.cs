@@ -11,27 +11,20 @@ using System.Text.RegularExpressions;
 
 using ALRIDEX.Accelerator.AddressManager;
 using ALRIDEX.Accelerator.Application;
-using ALRIDEX.Accelerator.Cabinet;
 using ALRIDEX.Accelerator.Case;
 using ALRIDEX.Accelerator.Common;
-using ALRIDEX.Accelerator.Domino;
 using ALRIDEX.Accelerator.Interfaces;
-using ALRIDEX.Accelerator.Interfaces.Services.Config;
 using ALRIDEX.Accelerator.Interfaces.TypedDatasets;
 using ALRIDEX.Accelerator.Search;
 
 using Accelerator.Client.Common;
 using Accelerator.Client.Common.Application;
 using Accelerator.Client.Common.Commands;
-using Accelerator.Client.Common.Dialogs;
 using Accelerator.Client.Common.Interface;
-using Accelerator.Client.Common.UseCase;
-using Accelerator.Client.Common.Utilities.Exceptions;
 
 using Accelerator.Client.MiddleTierAccess;
 
 using Accelerator.Modules.SearchModule.Constants;
-using Accelerator.Modules.SearchModule.Dialogs;
 using Accelerator.Modules.SearchModule.Model;
 
 
@@ -244,8 +237,8 @@ namespace Accelerator.Modules.SearchModule.Views
 
             }
 
-            myCreateViewdata.FirstFreeFormAttribute = InitialiseFreeFormSearchAttribute(FreeFormAttributeEnum.First);
-            myCreateViewdata.SecondFreeFormAttribute = InitialiseFreeFormSearchAttribute(FreeFormAttributeEnum.Second);
+            myCreateViewdata.FirstFreeFormAttribute = InitialiseFreeFormSearchAttribute(FreeFormAttributeEnum.FirstFreeFormAttribute);
+            myCreateViewdata.SecondFreeFormAttribute = InitialiseFreeFormSearchAttribute(FreeFormAttributeEnum.SecondFreeFormAttribute);
             SetCustomAttributesVisibility();
             // Building the form raises change events, so the edited flag is cleared at the end to
             // keep Save disabled until the user changes something.
@@ -292,7 +285,7 @@ namespace Accelerator.Modules.SearchModule.Views
                 //between
 
                 string headingBetween = string.Format(MyRes.Get("BetweenHeading"), caseName);
-                string fillerText = GetDirectionFillResourceName(SourceTargetDirectionType.BothWays);
+                string fillerText = GetDirectionFillResourceName(SourceTargetDirectionType.Both);
 
                 // The list order is between, to, from. SetupMessageRoutingData falls back to the
                 // first visible route in this order.
@@ -303,7 +296,7 @@ namespace Accelerator.Modules.SearchModule.Views
 
                 //to
                 string headingTo = string.Format(MyRes.Get("ToHeading"), caseName);
-                fillerText = GetDirectionFillResourceName(SourceTargetDirectionType.Inbound);
+                fillerText = GetDirectionFillResourceName(SourceTargetDirectionType.To);
                 optionsList.Add(GetRoutingSubstituted(headingTo, MessageRouting.Routing1, caseName, fillerText));
                 optionsList.Add(GetRoutingSubstituted(headingTo, MessageRouting.Routing4, caseName, fillerText));
                 optionsList.Add(GetRoutingSubstituted(headingTo, MessageRouting.Routing6, caseName, fillerText));
@@ -311,7 +304,7 @@ namespace Accelerator.Modules.SearchModule.Views
 
                 //from
                 string headingFrom = string.Format(MyRes.Get("FromHeading"), caseName);
-                fillerText = GetDirectionFillResourceName(SourceTargetDirectionType.Outbound);
+                fillerText = GetDirectionFillResourceName(SourceTargetDirectionType.From);
                 optionsList.Add(GetRoutingSubstituted(headingFrom, MessageRouting.Routing0, caseName, fillerText));
                 optionsList.Add(GetRoutingSubstituted(headingFrom, MessageRouting.Routing3, caseName, fillerText));
                 optionsList.Add(GetRoutingSubstituted(headingFrom, MessageRouting.Routing7, caseName, fillerText));
@@ -611,13 +604,13 @@ namespace Accelerator.Modules.SearchModule.Views
         private void InitialiseSearchTypes()
         {
             List<NameIDEntity<SearchType>> searchTypes = new List<NameIDEntity<SearchType>>();
-            searchTypes.Add(new NameIDEntity<SearchType>(SearchType.Adhoc, MyRes.Get("SearchTypeImmediate")));
-            searchTypes.Add(new NameIDEntity<SearchType>(SearchType.Scheduled, MyRes.Get("SearchTypeSchedule")));
+            searchTypes.Add(new NameIDEntity<SearchType>(SearchType.AdHoc, MyRes.Get("SearchTypeImmediate")));
+            searchTypes.Add(new NameIDEntity<SearchType>(SearchType.Schedule, MyRes.Get("SearchTypeSchedule")));
             //Bug 40013
             if (myCreateViewdata.IsCompliance && !AccApplication.Current.AccUseCaseModuleService.CurrentUseCase.Equals(UnlinkedSearchesUseCase))
             {
                 if(myModel.AppConfig.ShowGuaranteedSearchesForNewSearches)
-                    searchTypes.Add(new NameIDEntity<SearchType>(SearchType.GuaranteedSampleScheduled, MyRes.Get("SearchTypeSample")));
+                    searchTypes.Add(new NameIDEntity<SearchType>(SearchType.GuaranteedSample, MyRes.Get("SearchTypeSample")));
             }
 
             myCreateViewdata.ApplicableSearchTypes = searchTypes;
@@ -651,11 +644,11 @@ namespace Accelerator.Modules.SearchModule.Views
         {
             List<NameIDEntity<SearchIndexCombineOperator>> combineTerms = new List<NameIDEntity<SearchIndexCombineOperator>>();
             NameIDEntity<SearchIndexCombineOperator> anyOf = new NameIDEntity<SearchIndexCombineOperator>();
-            anyOf.ID = SearchIndexCombineOperator.Any;
+            anyOf.ID = SearchIndexCombineOperator.Or;
             anyOf.Name = MyRes.Get("Index_AnyOf");
             combineTerms.Add(anyOf);
             NameIDEntity<SearchIndexCombineOperator> allOf = new NameIDEntity<SearchIndexCombineOperator>();
-            allOf.ID = SearchIndexCombineOperator.All;
+            allOf.ID = SearchIndexCombineOperator.And;
             allOf.Name = MyRes.Get("Index_AllOf");
             combineTerms.Add(allOf);
             myCreateViewdata.IndexCombinerTerms = combineTerms.ToArray();
@@ -834,7 +827,7 @@ namespace Accelerator.Modules.SearchModule.Views
             {
                 // Historical information applies only to absolute date ranges, and only when the
                 // custodian manager is available.
-                myCreateViewdata.IsUseHistoricalInfoOptionVisible = myCreateViewdata.IsDiscovery && this.Criteria.DateRelativeType == SearchDateRelativeType.None && myCreateViewdata.IsCustodianManagerAvailable;
+                myCreateViewdata.IsUseHistoricalInfoOptionVisible = myCreateViewdata.IsDiscovery && this.Criteria.DateRelativeType == SearchDateRelativeType.NotSpecified && myCreateViewdata.IsCustodianManagerAvailable;
                 myCreateViewdata.IsCustodianExpansionOptionsVisible = myCreateViewdata.IsDiscovery && myCreateViewdata.IsCustodianManagerAvailable && myCreateViewdata.ClientSearchParts != null && myCreateViewdata.ClientSearchParts.Count > 0;
             }
         }
@@ -865,7 +858,7 @@ namespace Accelerator.Modules.SearchModule.Views
                         {
                             search.AddRange(myModel.GetCaseSearches(Criteria.CaseID, filter));
                         }
-                        else if (this.myPermissions.CanSearchCapture(Criteria.CaseID))
+                        else if (this.myPermissions.CanSearchCapture(Criteria.CaseID, -1))
                         {
                             search.AddRange(myModel.GetCaseSearches(Criteria.CaseID, filter));
                         }
@@ -915,7 +908,7 @@ namespace Accelerator.Modules.SearchModule.Views
             
             int parentCaseID = myPermissions.ParentCaseID(folderID);
          
-            if (myPermissions.CanSearchCapture(parentCaseID))
+            if (myPermissions.CanSearchCapture(parentCaseID, -1))
             {
                 ATrace.WriteLine(this, ATraceLevel.Low, "Adding searches from parent case {0}", parentCaseID);
                 //add searches from parent case if possible ie user has search permission in parent
@@ -924,7 +917,7 @@ namespace Accelerator.Modules.SearchModule.Views
                 {
                     // Parent-case searches are added only when they belong to the parent itself,
                     // and never guaranteed sample searches.
-                    if (entity.CaseID == parentCaseID && entity.SearchType != SearchType.GuaranteedSampleScheduled)
+                    if (entity.CaseID == parentCaseID && entity.SearchType != SearchType.GuaranteedSample)
                     {
                         search.Add(entity);
                     }
@@ -956,7 +949,7 @@ namespace Accelerator.Modules.SearchModule.Views
             if (AccApplication.Current.AccUseCaseModuleService.CurrentUseCase.Equals(UnlinkedSearchesUseCase))
             {
                 //  Populate the Create Folder checkbox and the Folders combo
-                myCreateViewdata.IsUserAbleToCreateFolder =  myPermissions.CanCreateFolder(myCreateViewdata.Criteria.CaseID) ||
+                myCreateViewdata.IsUserAbleToCreateFolder =  myPermissions.CanCreateFolder(myCreateViewdata.Criteria.CaseID, -1) ||
                     myPermissions.CanCreateResearchFolders();
 
                 bool useParentFolderAsDefault = myBrowseData.Search_Context == SearchContext.AllResearch;
@@ -978,24 +971,24 @@ namespace Accelerator.Modules.SearchModule.Views
             // When leaving a guaranteed sample search, the policy type is reset to Exclusions.
             // This is done before the flags below change, so the test still sees the previous
             // type.
-            if (myCreateViewdata.IsGuaranteedSampleSearch && searchType != SearchType.GuaranteedSampleScheduled)
+            if (myCreateViewdata.IsGuaranteedSampleSearch && searchType != SearchType.GuaranteedSample)
             {
-                Criteria.SearchPolicyTypeValue = SearchPolicyType.Exclusions;
+                Criteria.SearchPolicyTypeValue = SearchPolicyType.IgnoreExclusions;
             }
             
-            myCreateViewdata.IsAdhocSearch     = searchType == SearchType.Adhoc;
-            myCreateViewdata.IsScheduledSearch = searchType == SearchType.Scheduled;
-            myCreateViewdata.IsGuaranteedSampleSearch = searchType == SearchType.GuaranteedSampleScheduled;
+            myCreateViewdata.IsAdhocSearch     = searchType == SearchType.AdHoc;
+            myCreateViewdata.IsScheduledSearch = searchType == SearchType.Schedule;
+            myCreateViewdata.IsGuaranteedSampleSearch = searchType == SearchType.GuaranteedSample;
             switch (searchType)
             {
-                case SearchType.Adhoc:
+                case SearchType.AdHoc:
                     myCreateViewdata.IsSinceLastRunVisible = false;
                     // SinceLastRun has no meaning for an immediate search, so it is cleared and
                     // the schedule is reset to -1 ("no schedule").
                     if (Criteria.DateRelativeType == SearchDateRelativeType.SinceLastRun)
                     { 
                         //Defect 16763
-                        Criteria.DateRelativeType = SearchDateRelativeType.None;
+                        Criteria.DateRelativeType = SearchDateRelativeType.NotSpecified;
                     }
 
                     Criteria.ScheduleID = -1;
@@ -1012,13 +1005,13 @@ namespace Accelerator.Modules.SearchModule.Views
                         myCreateViewdata.SaveButtonVisibility = Visibility.Visible;
                     }
                     break;
-                case SearchType.Scheduled:
+                case SearchType.Schedule:
                     myCreateViewdata.IsSinceLastRunVisible = true;
                     myCreateViewdata.IsDatePickerVisible = true;
                     myCreateViewdata.Schedules = GetSchedules(true, true);
                     myCreateViewdata.SaveButtonVisibility = Visibility.Visible;
                     break;
-                case SearchType.GuaranteedSampleScheduled:
+                case SearchType.GuaranteedSample:
                     myCreateViewdata.IsDatePickerVisible = false;
                     // An existing guaranteed sample search is enabled only while its ScheduleEnd
                     // is in the future. A new one starts enabled.
@@ -1062,7 +1055,7 @@ namespace Accelerator.Modules.SearchModule.Views
         {
             switch (myCreateViewdata.Criteria.Search_Type)
             {
-                case SearchType.Adhoc:
+                case SearchType.AdHoc:
                     if (myCreateViewdata.DestinationData.ResultsDestination != null && myCreateViewdata.DestinationData.ResultsDestination.ID == -1)
                     {
                         //Defect 16763
@@ -1082,7 +1075,7 @@ namespace Accelerator.Modules.SearchModule.Views
                         myCreateViewdata.AutoAcceptVisibility = Visibility.Visible;
                     }
                     break;
-                case SearchType.Scheduled:
+                case SearchType.Schedule:
                     if (myModel.AppConfig.AllowSearchAndCaptureOfExistingItems)
                     {
                         myCreateViewdata.AutoIncludeReviewedVisibility = Visibility.Visible;
@@ -1093,7 +1086,7 @@ namespace Accelerator.Modules.SearchModule.Views
                     }
                     myCreateViewdata.AutoAcceptVisibility = Visibility.Visible;
                     break;
-                case SearchType.GuaranteedSampleScheduled:
+                case SearchType.GuaranteedSample:
                     myCreateViewdata.AutoIncludeReviewedVisibility = Visibility.Collapsed;
                     myCreateViewdata.AutoAcceptVisibility = Visibility.Collapsed;
                     break;
@@ -1141,35 +1134,35 @@ namespace Accelerator.Modules.SearchModule.Views
             policyTypeValue = Criteria.SearchPolicyTypeValue;
             switch(policyTypeValue)
             {
-                case SearchPolicyType.Unspecified:
+                case SearchPolicyType.All:
                     myCreateViewdata.PolicyIgnoreExclusionsCheck = false;
                     myCreateViewdata.PolicyIgnoreInclusionsCheck = false;
                     break;
                 case SearchPolicyType.Both:
                     break;
-                case SearchPolicyType.Exclusions:
+                case SearchPolicyType.IgnoreExclusions:
                     // The filter strings are DataView row filters over tblPolicy. The ignore
                     // checkboxes are also updated here, with change handling suppressed, so that
                     // HandlePolicyGSSCheckChanged does not map them straight back.
                     filterStr = string.Format(" PolicyType <> {0}", (int)PolicyType.Exclusion);
                     myCreateViewdata.PolicyIgnoreExclusionsCheck = true;
                     break;
-                case SearchPolicyType.Inclusions:
+                case SearchPolicyType.InclusionsOnly:
                     filterStr = string.Format(" PolicyType = {0} OR PolicyType =-1", (int)PolicyType.Inclusion);
                     myCreateViewdata.PolicyIgnoreInclusionsCheck = false;
                     break;
-                case SearchPolicyType.InclOnly:
+                case SearchPolicyType.ExclusionsOnly:
                     filterStr = string.Format(" PolicyType = {0}  OR PolicyType =-1", (int)PolicyType.Exclusion);
                     myCreateViewdata.PolicyIgnoreExclusionsCheck = false;
                     break;
-                case SearchPolicyType.ExclOnly:
-                    filterStr = string.Format(" PolicyType = {0}  OR PolicyType =-1", (int)PolicyType.RetentionPeriod);
+                case SearchPolicyType.CategoriesOnly:
+                    filterStr = string.Format(" PolicyType = {0}  OR PolicyType =-1", (int)PolicyType.Category);
                     break;
-                case SearchPolicyType.InclOrRetOnly:
+                case SearchPolicyType.IgnoreInclusions:
                     filterStr = string.Format(" PolicyType <> {0}", (int)PolicyType.Inclusion);
                     myCreateViewdata.PolicyIgnoreInclusionsCheck = true;
                     break;
-                case SearchPolicyType.InclOrExclOnly:
+                case SearchPolicyType.IgnoreInclusionsAndExclusions:
                     filterStr = string.Format(" PolicyType <> {0} AND PolicyType <> {1}", (int)PolicyType.Inclusion, (int)PolicyType.Exclusion);
                     myCreateViewdata.PolicyIgnoreExclusionsCheck = true;
                     myCreateViewdata.PolicyIgnoreInclusionsCheck = true;
@@ -1190,19 +1183,19 @@ namespace Accelerator.Modules.SearchModule.Views
             // InclOrExclOnly.
             if (myCreateViewdata.PolicyIgnoreInclusionsCheck == false && myCreateViewdata.PolicyIgnoreExclusionsCheck == false)
             {
-                myCreateViewdata.Criteria.SearchPolicyTypeValue = SearchPolicyType.Unspecified;
+                myCreateViewdata.Criteria.SearchPolicyTypeValue = SearchPolicyType.All;
             }
             else if (myCreateViewdata.PolicyIgnoreInclusionsCheck == true && myCreateViewdata.PolicyIgnoreExclusionsCheck == false)
             {
-                myCreateViewdata.Criteria.SearchPolicyTypeValue = SearchPolicyType.InclOrRetOnly;
+                myCreateViewdata.Criteria.SearchPolicyTypeValue = SearchPolicyType.IgnoreInclusions;
             }
             else if (myCreateViewdata.PolicyIgnoreInclusionsCheck == false && myCreateViewdata.PolicyIgnoreExclusionsCheck == true)
             {
-                myCreateViewdata.Criteria.SearchPolicyTypeValue = SearchPolicyType.Exclusions;
+                myCreateViewdata.Criteria.SearchPolicyTypeValue = SearchPolicyType.IgnoreExclusions;
             }
             else
             {
-                myCreateViewdata.Criteria.SearchPolicyTypeValue = SearchPolicyType.InclOrExclOnly;
+                myCreateViewdata.Criteria.SearchPolicyTypeValue = SearchPolicyType.IgnoreInclusionsAndExclusions;
             }
         }
 
@@ -1281,11 +1274,11 @@ namespace Accelerator.Modules.SearchModule.Views
         {
             switch (myCreateViewdata.AttachmentRange)
             {
-                case NumberRange.None:
+                case NumberRange.Undefined:
                     myCreateViewdata.IsAttachNumMinVisible = false;
                     myCreateViewdata.IsAttachNumMaxVisible = false;
                     break;
-                case NumberRange.EqualTo:
+                case NumberRange.Equals:
                     myCreateViewdata.IsAttachNumMinVisible = false;
                     myCreateViewdata.IsAttachNumMaxVisible = true;
                     break;
@@ -1308,12 +1301,12 @@ namespace Accelerator.Modules.SearchModule.Views
         {
             switch (myCreateViewdata.MessageSizeRange)
             {
-                case NumberRange.None:
+                case NumberRange.Undefined:
                     myCreateViewdata.IsSizeMaxVisible = false;
                     myCreateViewdata.IsSizeMinVisible = false;
                     myCreateViewdata.IsSizeKBVisible = false;
                     break;
-                case NumberRange.EqualTo:
+                case NumberRange.Equals:
                     myCreateViewdata.IsSizeMaxVisible = true;
                     myCreateViewdata.IsSizeMinVisible = false;
                     myCreateViewdata.IsSizeKBVisible = true;
@@ -1367,7 +1360,7 @@ namespace Accelerator.Modules.SearchModule.Views
                     return false;
                 }
             }
-            else if (Criteria.DateRelativeType == SearchDateRelativeType.None)
+            else if (Criteria.DateRelativeType == SearchDateRelativeType.NotSpecified)
             {
                 //22211
                 //Bug 9069: Based on the configuraion setting we are setting 
@@ -1428,7 +1421,7 @@ namespace Accelerator.Modules.SearchModule.Views
                 case NumberRange.LessThan:
                     valid = (!String.IsNullOrEmpty(Criteria.AttachmentNumMax) && !(int.Parse(myCreateViewdata.Criteria.AttachmentNumMax) < 1));
                     break;
-                case NumberRange.EqualTo:
+                case NumberRange.Equals:
                     valid = !String.IsNullOrEmpty(Criteria.AttachmentNumMax);
                     break;
                 case NumberRange.GreaterThan:
@@ -1454,11 +1447,11 @@ namespace Accelerator.Modules.SearchModule.Views
         {
             switch (myCreateViewdata.AttachmentRange)
             {
-                case NumberRange.None:
+                case NumberRange.Undefined:
                     Criteria.AttachmentNumMin = "";
                     Criteria.AttachmentNumMax = "";
                     break;
-                case NumberRange.EqualTo:
+                case NumberRange.Equals:
                     // Copying max into min makes min equal max. DetermineRangeValue then reads the
                     // pair back as EqualTo when the search is reopened.
                     Criteria.AttachmentNumMin = Criteria.AttachmentNumMax;
@@ -1488,7 +1481,7 @@ namespace Accelerator.Modules.SearchModule.Views
 
             switch (myCreateViewdata.MessageSizeRange)
             {
-                case NumberRange.EqualTo:
+                case NumberRange.Equals:
                     myCreateViewdata.Valid_MessageSizeRange.Severity = ValidateSeverity.Warning;
                     myCreateViewdata.Valid_MessageSizeRange.Description = MyRes.Get("AreYouSureMessageSize");
                     break;
@@ -1536,8 +1529,8 @@ namespace Accelerator.Modules.SearchModule.Views
                     {
                         // Only the free-form equality types are checked for a missing value. A
                         // value of empty quotes counts as missing.
-                        if (attrType == SearchCustomAttributeType.FreeformEqualityMandatory ||
-                            attrType == SearchCustomAttributeType.FreeformEqualityOptional)
+                        if (attrType == SearchCustomAttributeType.SingleLineText ||
+                            attrType == SearchCustomAttributeType.MultiLineText)
                         {
                             if (string.IsNullOrEmpty(row.DefaultValue) ||
                                 CustomAttributeValidator.IsEmptyInQuotes(row.DefaultValue))
@@ -1551,7 +1544,7 @@ namespace Accelerator.Modules.SearchModule.Views
                     }
 
                     //Check integer ranges
-                    if (attrDataType == SearchCustomAttributeDataType.Integer && attrType == SearchCustomAttributeType.FreeformEqualityMandatory)
+                    if (attrDataType == SearchCustomAttributeDataType.Number && attrType == SearchCustomAttributeType.SingleLineText)
                     {
                         bool isRange = false;
                         object lowerLimit = null;
@@ -1595,7 +1588,7 @@ namespace Accelerator.Modules.SearchModule.Views
                     }
 
                     //Check datetime ranges
-                    if (attrDataType == SearchCustomAttributeDataType.TimeStamp && attrType == SearchCustomAttributeType.FreeformEqualityMandatory)
+                    if (attrDataType == SearchCustomAttributeDataType.Date && attrType == SearchCustomAttributeType.SingleLineText)
                     {
                         bool isRange = false;
                         object lowerLimit = null;
@@ -1629,8 +1622,8 @@ namespace Accelerator.Modules.SearchModule.Views
                     //Check string syntax
                     if (attrDataType == SearchCustomAttributeDataType.String)
                     {
-                        if (attrType == SearchCustomAttributeType.FreeformEqualityMandatory ||
-                            attrType == SearchCustomAttributeType.FreeformEqualityOptional)
+                        if (attrType == SearchCustomAttributeType.SingleLineText ||
+                            attrType == SearchCustomAttributeType.MultiLineText)
                         {
                             string value = row.DefaultValue;
 
@@ -1666,7 +1659,7 @@ namespace Accelerator.Modules.SearchModule.Views
         {
             switch (myCreateViewdata.MessageSizeRange)
             {
-                case NumberRange.None:
+                case NumberRange.Undefined:
                     Criteria.SizeMin = "";
                     Criteria.SizeMax = "";
                     break;
@@ -1685,7 +1678,7 @@ namespace Accelerator.Modules.SearchModule.Views
                     int tmp = int.Parse(Criteria.SizeMax);
                     Criteria.SizeMax = (tmp - 1).ToString();
                     break;
-                case NumberRange.EqualTo:
+                case NumberRange.Equals:
                     Criteria.SizeMin = Criteria.SizeMax;
                     break;
             }
@@ -1733,7 +1726,7 @@ namespace Accelerator.Modules.SearchModule.Views
                 myCreateViewdata.IsScheduleOptionVisible = false;
                 // This assignment fires Search_Type on the criteria, which re-enters
                 // HandleSearchTypeChanged unless change handling is suppressed.
-                myCreateViewdata.Criteria.Search_Type = SearchType.Adhoc;
+                myCreateViewdata.Criteria.Search_Type = SearchType.AdHoc;
             }
         }
 
@@ -1776,9 +1769,9 @@ namespace Accelerator.Modules.SearchModule.Views
 
         private void HandleDateRelativeTypeChanged()
         {
-            if (Criteria.DateRelativeType == SearchDateRelativeType.None)
+            if (Criteria.DateRelativeType == SearchDateRelativeType.NotSpecified)
             {
-                Criteria.DateType = SearchDateType.Range;
+                Criteria.DateType = SearchDateType.Absolute;
                 myCreateViewdata.FromToDateVisibility = Visibility.Visible;
             }
             else
@@ -1825,7 +1818,7 @@ namespace Accelerator.Modules.SearchModule.Views
             {
                 isVisible = false;
             }
-            else if (Criteria.Search_Type.Equals(SearchType.GuaranteedSampleScheduled))
+            else if (Criteria.Search_Type.Equals(SearchType.GuaranteedSample))
             {
                 isVisible = false;
             }
@@ -1952,10 +1945,10 @@ namespace Accelerator.Modules.SearchModule.Views
             switch (AccApplication.Current.AccUseCaseModuleService.CurrentUseCase)
             {
                 case UnlinkedSearchesUseCase:     
-                    newCriteria.FolderType = FolderType.UnlinkedRetention;
+                    newCriteria.FolderType = FolderType.HiddenFolder;
                     break;
                 default:
-                    newCriteria.FolderType = FolderType.None;
+                    newCriteria.FolderType = FolderType.Undefined;
                     break;
             }
 
@@ -1970,7 +1963,7 @@ namespace Accelerator.Modules.SearchModule.Views
             myCreateViewdata.IsInPartition = this.IsDepartmentInPartition(Criteria.CaseID);
             myCreateViewdata.Targetvalidators.Validate(false);
 
-            myCreateViewdata.IsSearchReadonly = myCreateViewdata.Criteria.Search_Type == SearchType.Adhoc ||
+            myCreateViewdata.IsSearchReadonly = myCreateViewdata.Criteria.Search_Type == SearchType.AdHoc ||
                                                 myCreateViewdata.Criteria.Search_Type == SearchType.StubbySimpleCondPolicy ||
                                                 myCreateViewdata.Criteria.Search_Type == SearchType.GuaranteedSampleRun;
 
@@ -1990,7 +1983,7 @@ namespace Accelerator.Modules.SearchModule.Views
             {
                 if (myCreateViewdata.IsAppSearchView)
                 {
-                    Criteria.ApplicationSearchType = ApplicationSearchType.SelectedDepartments;
+                    Criteria.ApplicationSearchType = ApplicationSearchType.Standard;
                 }
                 else
                 {
@@ -2043,11 +2036,11 @@ namespace Accelerator.Modules.SearchModule.Views
             {
                 // Compliance searches always need a user-names part, a subject part and a content
                 // part. Missing ones are added empty so the bound fields exist.
-                SearchPart clientSearchPart = this.GetClientSearchPart(FieldsToSearch.UserNames);
+                SearchPart clientSearchPart = this.GetClientSearchPart(FieldsToSearch.ToOrFrom);
 
                 if (clientSearchPart == null)
                 {
-                    myCreateViewdata.ClientSearchParts.Add(new SearchPart(FieldsToSearch.UserNames));
+                    myCreateViewdata.ClientSearchParts.Add(new SearchPart(FieldsToSearch.ToOrFrom));
                     myCreateViewdata.FreeformRecipients = "";
                 }
                 else
@@ -2076,8 +2069,8 @@ namespace Accelerator.Modules.SearchModule.Views
                 myCreateViewdata.Content = clientSearchPart;
                 this.DetermineSearchPartJoinVisiblity();
 
-                myCreateViewdata.IsAppSearchInherit = (Criteria.ApplicationSearchType == ApplicationSearchType.SelectedDepartmentsAndChildDepartments);
-                if (Criteria.Search_Type == SearchType.GuaranteedSampleScheduled)
+                myCreateViewdata.IsAppSearchInherit = (Criteria.ApplicationSearchType == ApplicationSearchType.Inherited);
+                if (Criteria.Search_Type == SearchType.GuaranteedSample)
                 {
                     myCreateViewdata.IsSampleEnabled = this.DetermineGSSSampleEnabled();
                 }
@@ -2087,8 +2080,8 @@ namespace Accelerator.Modules.SearchModule.Views
             else if (myCreateViewdata.IsDiscovery && myCreateViewdata.ClientSearchParts.Count == 0)
             {
                 //see defect 6048
-                myCreateViewdata.ClientSearchParts.Add(new SearchPart(FieldsToSearch.SubjectAndContent));
-                myCreateViewdata.ClientSearchParts.Add(new SearchPart(FieldsToSearch.GeneralIndices));
+                myCreateViewdata.ClientSearchParts.Add(new SearchPart(FieldsToSearch.SubjectOrContent));
+                myCreateViewdata.ClientSearchParts.Add(new SearchPart(FieldsToSearch.All));
             }
 
             this.HandleCustodianCheckboxEnablement();
@@ -2143,14 +2136,14 @@ namespace Accelerator.Modules.SearchModule.Views
         {
             switch (direction)
             {
-                case SourceTargetDirectionType.Outbound:
+                case SourceTargetDirectionType.From:
                     return "MessageDirection_Outbound";
                    
-                case SourceTargetDirectionType.Inbound:
+                case SourceTargetDirectionType.To:
                     return "MessageDirection_Inbound";
 
              
-                case SourceTargetDirectionType.BothWays:
+                case SourceTargetDirectionType.Both:
                     return "MessageDirection_BothWays";
 
                 default:
@@ -2340,8 +2333,8 @@ namespace Accelerator.Modules.SearchModule.Views
                     SearchCriteriaDS searchCriteriaFromDB;
                     // Scheduled and guaranteed sample searches load their stored criteria with the
                     // flag set to true. All other types load with it false.
-                    if (Criteria.Search_Type == SearchType.Scheduled ||
-                        Criteria.Search_Type == SearchType.GuaranteedSampleScheduled)
+                    if (Criteria.Search_Type == SearchType.Schedule ||
+                        Criteria.Search_Type == SearchType.GuaranteedSample)
                     {
                         searchCriteriaFromDB = myModel.GetOriginalSearchCriteria(Criteria.ID, true);
                     }
@@ -2543,7 +2536,7 @@ namespace Accelerator.Modules.SearchModule.Views
                 // When the system department is saved with inheritance, it is shown as "all
                 // departments". Rows without a department name are skipped.
                 if (applicationSearchDept.ID.Equals(systemCaseID) &&
-                    Criteria.ApplicationSearchType == ApplicationSearchType.SelectedDepartmentsAndChildDepartments)
+                    Criteria.ApplicationSearchType == ApplicationSearchType.Inherited)
                 {
                     readonlySummaryRow.DepartmentName = MyRes.Get("AllDepartments");
                 }
@@ -2715,7 +2708,7 @@ namespace Accelerator.Modules.SearchModule.Views
             {
                 if (myCreateViewdata.IsAppSearchInherit)
                 {
-                    Criteria.ApplicationSearchType =  ApplicationSearchType.SelectedDepartmentsAndChildDepartments ;
+                    Criteria.ApplicationSearchType =  ApplicationSearchType.Inherited ;
                     string filterString = string.Format("ParentID IS NULL");
                     foreach (DataRow dataRow in myCreateViewdata.AuthorData.Department.Select(filterString))
                     {
@@ -2729,7 +2722,7 @@ namespace Accelerator.Modules.SearchModule.Views
                 }
                 else
                 {
-                    Criteria.ApplicationSearchType = ApplicationSearchType.SelectedDepartments;
+                    Criteria.ApplicationSearchType = ApplicationSearchType.Standard;
                 }
             }
             else
@@ -2753,8 +2746,8 @@ namespace Accelerator.Modules.SearchModule.Views
                 // save path, so both send them.
                 myCreateViewdata.ErrorOnValidation = false;
 
-                SaveFreeFormSearchAttribute(myCreateViewdata.FirstFreeFormAttribute, FreeFormAttributeEnum.First);
-                SaveFreeFormSearchAttribute(myCreateViewdata.SecondFreeFormAttribute, FreeFormAttributeEnum.Second);
+                SaveFreeFormSearchAttribute(myCreateViewdata.FirstFreeFormAttribute, FreeFormAttributeEnum.FirstFreeFormAttribute);
+                SaveFreeFormSearchAttribute(myCreateViewdata.SecondFreeFormAttribute, FreeFormAttributeEnum.SecondFreeFormAttribute);
                 
                 // ID 0 means the search has not been saved yet. Any other ID is updated in place.
                 if (Criteria.ID == 0)
@@ -2790,9 +2783,9 @@ namespace Accelerator.Modules.SearchModule.Views
             if (myCreateViewdata.IsAppSearchView)
             {
                 // AllDepartments is not kept on update and is stored as SelectedDepartments.
-                if (Criteria.ApplicationSearchType == ApplicationSearchType.AllDepartments)
+                if (Criteria.ApplicationSearchType == ApplicationSearchType.StandardV5)
                 {
-                    Criteria.ApplicationSearchType = ApplicationSearchType.SelectedDepartments;
+                    Criteria.ApplicationSearchType = ApplicationSearchType.Standard;
                 }
 
                 if (!myCreateViewdata.IsMinPerEmployeeChecked)
@@ -2807,7 +2800,7 @@ namespace Accelerator.Modules.SearchModule.Views
                 }
             }
 
-            if (Criteria.Search_Type == SearchType.GuaranteedSampleScheduled)
+            if (Criteria.Search_Type == SearchType.GuaranteedSample)
             {
                 if (myCreateViewdata.IsSampleEnabled)
                 {
@@ -2983,9 +2976,9 @@ namespace Accelerator.Modules.SearchModule.Views
 
         private void ProcessItemDateCriteria()
         {
-            if (Criteria.Search_Type == SearchType.GuaranteedSampleScheduled)
+            if (Criteria.Search_Type == SearchType.GuaranteedSample)
             {
-                Criteria.DateIndexAttribute = DateAttributeType.Capture;
+                Criteria.DateIndexAttribute = DateAttributeType.ArchivedDate;
                 Criteria.DateType = SearchDateType.Relative;
                 // A guaranteed sample search always uses capture date with SinceLastRun over the
                 // full date span. Its start is two days back as a fallback for the first run.
@@ -3007,7 +3000,7 @@ namespace Accelerator.Modules.SearchModule.Views
             }
             else
             {
-                Criteria.DateIndexAttribute = DateAttributeType.Message;//Bug 5322
+                Criteria.DateIndexAttribute = DateAttributeType.ItemDate;//Bug 5322
                 if (Criteria.DateType == SearchDateType.Relative)
                 {
                     if (Criteria.DateRelativeType == SearchDateRelativeType.SinceLastRun)
@@ -3045,7 +3038,7 @@ namespace Accelerator.Modules.SearchModule.Views
                 Criteria.SampleCap = -1;
             }
 
-            if (Criteria.Search_Type == SearchType.GuaranteedSampleScheduled)
+            if (Criteria.Search_Type == SearchType.GuaranteedSample)
             {
                 if (myCreateViewdata.IsSampleEnabled)
                 {
@@ -3199,6 +3192,40 @@ namespace Accelerator.Modules.SearchModule.Views
                 myCreateViewdata.ErrorText = ex.Message;
             }
         }
+        /// <summary>
+        /// A search made from all research: a new folder the user names is created as an unlinked
+        /// folder, and "decide later" (-1) keeps the results in a hidden folder named after the
+        /// search until they are accepted. Either folder is then also the search's case.
+        /// </summary>
+        private void ProcessAllResearchDestination()
+        {
+            ResultsDestinationData destination = myCreateViewdata.DestinationData;
+            if (destination.IsNewFolderChecked)
+            {
+                Criteria.DestCaseID = myUtils.CreateUnlinkedFolder(destination.DestinationFolder, destination.ExportDirectory).ID;
+                Criteria.CaseID = Criteria.DestCaseID;
+            }
+            else if (Criteria.DestCaseID == -1)
+            {
+                Criteria.DestCaseID = myUtils.CreateHiddenFolderWithArchives(Criteria.Name).ID;
+                Criteria.CaseID = Criteria.DestCaseID;
+            }
+        }
+
+        /// <summary>
+        /// A search made from an unlinked folder: a new folder the user names is created as an
+        /// unlinked folder and is also the search's case.
+        /// </summary>
+        private void ProcessUnlinkedFolderDestination()
+        {
+            ResultsDestinationData destination = myCreateViewdata.DestinationData;
+            if (destination.IsNewFolderChecked)
+            {
+                Criteria.DestCaseID = myUtils.CreateUnlinkedFolder(destination.DestinationFolder, destination.ExportDirectory).ID;
+                Criteria.CaseID = Criteria.DestCaseID;
+            }
+        }
+
         private void ProcessAppSearchHeirarchy()
         {
             ATrace.WriteLine(this, ATraceLevel.Low, "");
@@ -3210,7 +3237,7 @@ namespace Accelerator.Modules.SearchModule.Views
                 Criteria.ApplicationSearchCases.Add(new NameIDEntity<int>(systemCaseID, MyRes.Get("AppSearch_All_Departments_Text")));
 
                 //No need to go and traverse down the tree as all masters are selected already.
-                if (Criteria.ApplicationSearchType == ApplicationSearchType.SelectedDepartments)
+                if (Criteria.ApplicationSearchType == ApplicationSearchType.Standard)
                 {
                     foreach (DataRow dataRow in myCreateViewdata.AuthorData.Department.Select(string.Format("CaseID <> {0}", systemCaseID)))
                     {
@@ -3285,7 +3312,7 @@ namespace Accelerator.Modules.SearchModule.Views
                 string option1 = MyRes.Get("ReturnToBrowsingSearches");
                 string option2 = MyRes.Get("ContinueCreate");
                 AccCustomDialogResult result = CommonDialogView.ShowDialog(headerText, warning, question, "suppressCategory", true, option1, option2);
-                if (result == AccCustomDialogResult.Option1)
+                if (result == AccCustomDialogResult.Affirmative)
                 {
                     CancelEdit();
                 }
@@ -3409,7 +3436,7 @@ namespace Accelerator.Modules.SearchModule.Views
 
         public void OnAddClause(object sender, ExecutedRoutedEventArgs e)
         {
-            SearchPart newSearchPart = new SearchPart(FieldsToSearch.GeneralIndices);
+            SearchPart newSearchPart = new SearchPart(FieldsToSearch.All);
             myCreateViewdata.ClientSearchParts.Add(newSearchPart);
         }
 
@@ -3591,7 +3618,7 @@ namespace Accelerator.Modules.SearchModule.Views
             // that day.
             DateTime firstTagDateUTC = CurrentTimeZoneConversion.ToUniversalTime(myCreateViewdata.FirstMessageTypeDirectionTagging.Date);
             // Schedules and guaranteed searches will show for all criteria, it is only Discovery that does not.
-            if (Criteria.Search_Type == SearchType.GuaranteedSampleScheduled)
+            if (Criteria.Search_Type == SearchType.GuaranteedSample)
             {
                 myCreateViewdata.ShowMessageTypeAndDirection = true;
             }
@@ -3656,7 +3683,7 @@ namespace Accelerator.Modules.SearchModule.Views
         {
             if(String.IsNullOrEmpty(lower) && String.IsNullOrEmpty(upper))
             {
-                return  NumberRange.None;
+                return  NumberRange.Undefined;
             }
             else if (!String.IsNullOrEmpty(lower) && String.IsNullOrEmpty(upper))
             {
@@ -3668,7 +3695,7 @@ namespace Accelerator.Modules.SearchModule.Views
             }
             else if(lower.Equals(upper))
             {
-                return NumberRange.EqualTo ;
+                return NumberRange.Equals ;
             }
             return  NumberRange.Between  ;
         }

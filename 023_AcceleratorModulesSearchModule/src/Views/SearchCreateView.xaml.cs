@@ -9,13 +9,8 @@ using Accelerator.Client.Common.Controls;
 using Accelerator.Modules.CommonControlsModule;
 using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Interfaces.TypedDatasets;
-using ALRIDEX.Accelerator.Interfaces.DocumentedAttributes;
-using ALRIDEX.Accelerator.Interfaces.DocumentedAttributes.Base;
-using SuspendedEvents = Accelerator.Client.Common.EventBases<Accelerator.Client.Common.IAccView>.SuspendedEvents;
-using ALRIDEX.Accelerator.Interfaces.Policies;
 using ALRIDEX.Accelerator.Common;
 using Accelerator.Modules.SearchModule.UserControls;
-using Accelerator.Controls.Interfaces;
 
 
 namespace Accelerator.Modules.SearchModule.Views
@@ -122,7 +117,7 @@ namespace Accelerator.Modules.SearchModule.Views
 			// Only select dates when we have a custom date selected
 			if (viewData.IsDiscovery &&
 				viewData.IsCustodianManagerAvailable &&
-				viewData.Criteria.DateRelativeType == SearchDateRelativeType.Custom &&
+				viewData.Criteria.DateRelativeType == SearchDateRelativeType.NotSpecified &&
 				viewData.Criteria.UseHistoricalDatesForCM)
 			{
 				defaultFrom = CurrentTimeZoneConversion.ToValidSQLDate(CurrentTimeZoneConversion.ToLocalTime(viewData.Criteria.FromDate));

@@ -6,7 +6,6 @@ using System.Linq;
 using Accelerator.Client.Common;
 using Accelerator.Client.Common.Application;
 using Accelerator.Modules.SearchModule.Model;
-using Accelerator.Modules.SearchModule.Facade;
 
 using Interfaces = ALRIDEX.Accelerator.Interfaces;
 using Common = ALRIDEX.Accelerator.Common;
@@ -651,7 +650,7 @@ namespace Accelerator.Modules.SearchModule.Views
             // Returns null when there is no recipients part or no part list at all.
             get
             {
-                SearchPart part = this.GetSearchPart(FieldsToSearch.Recipients);
+                SearchPart part = this.GetSearchPart(FieldsToSearch.ToOrFrom);
                 if (part == null) return null;
 
                 return part.DisplayTerms;
@@ -659,13 +658,13 @@ namespace Accelerator.Modules.SearchModule.Views
 
             set
             {
-                SearchPart part = this.GetSearchPart(FieldsToSearch.Recipients);
+                SearchPart part = this.GetSearchPart(FieldsToSearch.ToOrFrom);
 
                 // Creates the recipients part on first write. If ClientSearchParts is null, the
                 // new part is not stored anywhere and the value is lost after this call.
                 if (part == null)
                 {
-                    part = new SearchPart(FieldsToSearch.Recipients);
+                    part = new SearchPart(FieldsToSearch.ToOrFrom);
                     if (ClientSearchParts != null)
                         ClientSearchParts.Add(part);
                 }

@@ -1,7 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using ALRIDEX.Accelerator.Entities;
-using ALRIDEX.Accelerator.Entities.TransportEntities;
 using ALRIDEX.Accelerator.Interfaces;
 
 namespace Accelerator.Modules.SearchModule.Views

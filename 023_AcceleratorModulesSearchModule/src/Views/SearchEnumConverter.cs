@@ -1,7 +1,5 @@
 using System;
 using ALRIDEX.Accelerator.Common;
-using ALRIDEX.Accelerator.Common.Utils;
-using ALRIDEX.Accelerator.Entities.Data;
 using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Messages;
 

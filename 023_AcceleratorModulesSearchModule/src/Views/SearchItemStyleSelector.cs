@@ -15,24 +15,24 @@ namespace Accelerator.Modules.SearchModule.Views
             string styleKey = "";
             switch (entity.SearchType)
             {
-                case SearchType.Immediate:
+                case SearchType.AdHoc:
                     styleKey = "SearchImmediateStyle";
                     break;
 
-                case SearchType.ScheduleParent:
+                case SearchType.Schedule:
                     styleKey = "SearchScheduleParentStyle";
                     break;
 
-                case SearchType.ScheduleChild:
+                case SearchType.ScheduleRun:
                     styleKey = "SearchScheduleChildStyle";
                     break;
 
                 // Monitor parents and monitor runs reuse the schedule parent and child styles.
-                case SearchType.MonitorParent:
+                case SearchType.GuaranteedSample:
                     styleKey = "SearchScheduleParentStyle";
                     break;
 
-                case SearchType.MonitorRun:
+                case SearchType.GuaranteedSampleRun:
                     styleKey = "SearchScheduleChildStyle";
                     break;
             }

@@ -4,26 +4,13 @@ using System.Windows;
 using System.Windows.Controls;
 using Accelerator.Client.Common;
 using Accelerator.Client.Common.Application;
-using Accelerator.Client.Common.Controls.Dialogs;
-using Accelerator.Client.Common.Resources.Dialogs;
-using Accelerator.Client.Common.Search;
+using Accelerator.Client.Common.Controls;
 using Accelerator.Client.Entities;
-using Accelerator.Client.Entities.Data;
 using ALRIDEX.Accelerator.Common;
-using ALRIDEX.Accelerator.Entities;
 using ALRIDEX.Accelerator.Interfaces;
-using ALRIDEX.Accelerator.Entities.Data;
-using ALRIDEX.Accelerator.Interfaces.Client;
 using ALRIDEX.Accelerator.Messages;
-using ALRIDEX.Accelerator.Entities.TransportEntities;
-using ALRIDEX.Accelerator.Common.Constants;
-using ALRIDEX.Accelerator.Common.Utils;
-using ALRIDEX.Accelerator.ServiceAccess.MiddleTierAccess.Entities.Data;
 using ALRIDEX.Accelerator.Search;
-using Accelerator.Client.Common.Support;
-using KindOfMagic;
 using Microsoft.Samples.KMoore.WPFSamples.DateControls;
-using Microsoft.Windows.Controls;
 
 namespace Accelerator.Modules.SearchModule.Views
 {

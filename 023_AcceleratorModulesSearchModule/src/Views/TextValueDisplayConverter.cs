@@ -5,8 +5,6 @@ using System.Windows;
 using System.Windows.Data;
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Interfaces;
-using ALRIDEX.Accelerator.Entities.Data;
-using ALRIDEX.Accelerator.Entities.TransportEntities;
 using ALRIDEX.Accelerator.Search;
 
 namespace Accelerator.Modules.SearchModule.Views
@@ -29,17 +27,17 @@ namespace Accelerator.Modules.SearchModule.Views
             // The row must be a CustomAttributeRow, otherwise the cast throws.
             CustomAttributeDS.CustomAttributeRow row = (CustomAttributeDS.CustomAttributeRow) rowView.Row;
             SearchCustomAttributeType type = (SearchCustomAttributeType) row.Type;
-            if (type != SearchCustomAttributeType.Option && type != SearchCustomAttributeType.NumericRange)
+            if (type != SearchCustomAttributeType.RadioButton && type != SearchCustomAttributeType.SingleLineText)
                 return null;
 
-            bool negativeRange;
+            bool negativeRange = false;
             Object minValue = null;
             Object maxValue = null;
             // A default that is null, empty or an empty quoted string shows nothing.
             if (!String.IsNullOrEmpty(row.DefaultValue) && !CustomAttributeValidator.IsEmptyInQuotes(row.DefaultValue))
             {
                 int result = CustomAttributeValidator.ParseAttributeValue(row.DataType, row.DefaultValue,
-                    out negativeRange, out minValue, out maxValue);
+                    ref negativeRange, ref minValue, ref maxValue);
                 // Result 1 is a single value and 2 is a range; any other result shows nothing. The
                 // minus sign goes only before the minimum. For example, negative with min 5 gives
                 // "-5", and with max 10 it gives "-5 - 10".

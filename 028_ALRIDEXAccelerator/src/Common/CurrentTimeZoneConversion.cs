@@ -79,6 +79,14 @@ namespace ALRIDEX.Accelerator.Common
         }
 
         /// <summary>
+        /// As Compare above; a missing second date compares equal to any date.
+        /// </summary>
+        public static int Compare(DateTime first, DateTime? second)
+        {
+            return second.HasValue ? Compare(first, second.Value) : 0;
+        }
+
+        /// <summary>
         /// A date before SQLMinDate becomes SQLMinDate and one after SQLMaxDate becomes SQLMaxDate.
         /// </summary>
         public static DateTime ToValidSQLDate(DateTime date)

@@ -5,6 +5,7 @@ namespace ALRIDEX.Accelerator.Common
             /// <summary>
             /// Powers of two but not marked Flags, so ToString prints combinations as numbers.
             /// </summary>
+            None = 0,
             Once = 1,
             Daily = 4,
             Weekly = 8,

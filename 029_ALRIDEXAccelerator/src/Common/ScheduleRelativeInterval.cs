@@ -5,6 +5,7 @@ namespace ALRIDEX.Accelerator.Common
         /// <summary>
         /// Bit-sized values 1 to 16 without Flags; a default of 0 matches none.
         /// </summary>
+        None = 0,
         First = 1,
         Second = 2,
         Third = 4,

@@ -14,6 +14,7 @@ namespace ALRIDEX.Accelerator.Interfaces
         Subject,
         Content,
         SubjectOrContent,
-        All
+        All,
+        doc_condensed_no_handwriting
     }
 }

@@ -52,7 +52,8 @@ namespace ALRIDEX.Accelerator.Interfaces
 		Schedule = 112,
 		ScheduleRun = 113,
 		GuaranteedSample = 600,
-		GuaranteedSampleRun = 601
+		GuaranteedSampleRun = 601,
+		StubbySimpleCondPolicy
 	}
 
 	/// <summary>
@@ -199,9 +200,10 @@ namespace ALRIDEX.Accelerator.Interfaces
 		IgnoreInclusions			= 5, //this is a work around to avoid any changes to the search algorithm- this asumes that
 		                                 //pushing the term set that would have come from the inclusions into the resolved list of search terms
 		                                 //will yield the same results. if not we need to change te search algorithm.
-		IgnoreInclusionsAndExclusions = 6 //this is a work around to avoid any changes to the search algorithm- this asumes that
+		IgnoreInclusionsAndExclusions = 6, //this is a work around to avoid any changes to the search algorithm- this asumes that
 		                                //pushing the term set that would have come from the inclusions into the resolved list of search terms
 		                                //will yield the same results. if not we need to change te search algorithm.
+		Both = 7
 	}
 
     //PRECONDITION: All of these must their index in the DataType Array.. else
@@ -268,7 +270,8 @@ namespace ALRIDEX.Accelerator.Interfaces
         Pausing             =177,
         ToBeResubmitted     =178,
         Resubmitting        =179,
-        Deleted             =858
+        Deleted             =858,
+        InMaintenance
     }
 
     /// <summary>

@@ -15,6 +15,7 @@ namespace ALRIDEX.Accelerator.Interfaces
     {
         [DataMember] private FieldsToSearch myFields;
         [DataMember] private List<string> myTerms = new List<string>();
+        private string mySearchPartJoinText;
 
         public SearchPart()
         {
@@ -46,6 +47,23 @@ namespace ALRIDEX.Accelerator.Interfaces
                 SendPropertyChanged("Terms");
                 SendPropertyChanged("DisplayTerms");
             }
+        }
+
+        /// <summary>
+        /// True when the part holds no terms.
+        /// </summary>
+        public bool Empty
+        {
+            get { return myTerms.Count == 0; }
+        }
+
+        /// <summary>
+        /// The word shown between this part and the next one, such as "And"; for display only.
+        /// </summary>
+        public string SearchPartJoinText
+        {
+            get { return mySearchPartJoinText; }
+            set { mySearchPartJoinText = value; SendPropertyChanged("SearchPartJoinText"); }
         }
 
         [field: NonSerialized]

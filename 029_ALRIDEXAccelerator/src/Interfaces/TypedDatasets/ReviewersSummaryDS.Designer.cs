@@ -66,6 +66,7 @@ namespace ALRIDEX.Accelerator.Interfaces.TypedDatasets {
             private global::System.Data.DataColumn columnQuestioned;
             private global::System.Data.DataColumn columnNumItems;
             private global::System.Data.DataColumn columnLastActivity;
+            private global::System.Data.DataColumn columnName;
 
             public ReviewersSummariesDataTable() {
                 this.TableName = "ReviewersSummaries";
@@ -92,6 +93,7 @@ namespace ALRIDEX.Accelerator.Interfaces.TypedDatasets {
             public global::System.Data.DataColumn QuestionedColumn { get { return this.columnQuestioned; } }
             public global::System.Data.DataColumn NumItemsColumn { get { return this.columnNumItems; } }
             public global::System.Data.DataColumn LastActivityColumn { get { return this.columnLastActivity; } }
+            public global::System.Data.DataColumn NameColumn { get { return this.columnName; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -118,6 +120,7 @@ namespace ALRIDEX.Accelerator.Interfaces.TypedDatasets {
                 this.columnQuestioned = base.Columns["Questioned"];
                 this.columnNumItems = base.Columns["NumItems"];
                 this.columnLastActivity = base.Columns["LastActivity"];
+                this.columnName = base.Columns["Name"];
             }
 
             private void InitClass() {
@@ -135,6 +138,8 @@ namespace ALRIDEX.Accelerator.Interfaces.TypedDatasets {
                 base.Columns.Add(this.columnNumItems);
                 this.columnLastActivity = new global::System.Data.DataColumn("LastActivity", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnLastActivity);
+                this.columnName = new global::System.Data.DataColumn("Name", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnName);
             }
 
             public ReviewersSummariesRow NewReviewersSummariesRow() { return ((ReviewersSummariesRow)(this.NewRow())); }
@@ -184,6 +189,11 @@ namespace ALRIDEX.Accelerator.Interfaces.TypedDatasets {
             public global::System.DateTime LastActivity {
                 get { try { return ((global::System.DateTime)(this[this.tableReviewersSummaries.LastActivityColumn])); } catch (global::System.InvalidCastException e) { throw new global::System.Data.StrongTypingException("The value for column 'LastActivity' in table 'ReviewersSummaries' is DBNull.", e); } }
                 set { this[this.tableReviewersSummaries.LastActivityColumn] = value; }
+            }
+
+            public string Name {
+                get { try { return ((string)(this[this.tableReviewersSummaries.NameColumn])); } catch (global::System.InvalidCastException e) { throw new global::System.Data.StrongTypingException("The value for column 'Name' in table 'ReviewersSummaries' is DBNull.", e); } }
+                set { this[this.tableReviewersSummaries.NameColumn] = value; }
             }
         }
     }
