@@ -185,7 +185,7 @@ namespace Accelerator.Modules.SearchModule.Views
                             return MaybeSendActivityChanged(SearchActivity.NoCaseContext);
                         case Accelerator.Client.Common.Application.ActiveObjectType.ExceptionsContainer:
                             return MaybeSendActivityChanged(SearchActivity.NoCaseContext);
-                        case Accelerator.Client.Common.Application.ActiveObjectType.FoldersContainer:
+                        case Accelerator.Client.Common.Application.ActiveObjectType.ExceptionReviewersContainer:
                             return MaybeSendActivityChanged(SearchActivity.NoCaseContext);
                         case Accelerator.Client.Common.Application.ActiveObjectType.UnlinkedFoldersContainer:
                             return MaybeSendActivityChanged(SearchActivity.NoCaseContext);
@@ -201,8 +201,8 @@ namespace Accelerator.Modules.SearchModule.Views
                         case Accelerator.Client.Common.Application.ActiveObjectType.UserGroup:
                             return MaybeSendActivityChanged(SearchActivity.NoCaseContext);
                         case Accelerator.Client.Common.Application.ActiveObjectType.Folder:
-                            // In research mode only MONITOR leads to browsing research searches;
-                            // SEARCH and every other type give no context.
+                            // In research mode only a folder leads to browsing research searches;
+                            // a case, an exception and every other listed type give no context.
                             return MaybeSendActivityChanged(SearchActivity.BrowseResearchSearches);
                         case Accelerator.Client.Common.Application.ActiveObjectType.DeptException:
                             return MaybeSendActivityChanged(SearchActivity.NoCaseContext);
@@ -214,7 +214,7 @@ namespace Accelerator.Modules.SearchModule.Views
                             return MaybeSendActivityChanged(SearchActivity.NoCaseContext);
                         case Accelerator.Client.Common.Application.ActiveObjectType.ExceptionsContainer:
                             return MaybeSendActivityChanged(SearchActivity.NoCaseContext);
-                        case Accelerator.Client.Common.Application.ActiveObjectType.FoldersContainer:
+                        case Accelerator.Client.Common.Application.ActiveObjectType.ExceptionReviewersContainer:
                             return MaybeSendActivityChanged(SearchActivity.NoCaseContext);
                         case Accelerator.Client.Common.Application.ActiveObjectType.UnlinkedFoldersContainer:
                             return MaybeSendActivityChanged(SearchActivity.NoCaseContext);

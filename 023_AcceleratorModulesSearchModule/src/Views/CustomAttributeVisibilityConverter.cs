@@ -30,7 +30,7 @@ namespace Accelerator.Modules.SearchModule.Views
             DataRowView rowView = (DataRowView)value;
             CustomAttributeDS.CustomAttributeRow row = (CustomAttributeDS.CustomAttributeRow)rowView.Row;
             SearchCustomAttributeType type = (SearchCustomAttributeType)row.Type;
-            // Only Option and NumericRange attributes can be hidden; every other type is always
+            // Only radio button and single-line attributes can be hidden; every other type is always
             // shown.
             if (type != SearchCustomAttributeType.SingleLineText && type != SearchCustomAttributeType.RadioButton)
                 return Visibility.Visible;

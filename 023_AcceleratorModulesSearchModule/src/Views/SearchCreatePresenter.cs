@@ -968,7 +968,7 @@ namespace Accelerator.Modules.SearchModule.Views
 
         private void HandleSearchTypeChanged(SearchType searchType)
         {
-            // When leaving a guaranteed sample search, the policy type is reset to Exclusions.
+            // When leaving a guaranteed sample search, the policy type is reset to IgnoreExclusions.
             // This is done before the flags below change, so the test still sees the previous
             // type.
             if (myCreateViewdata.IsGuaranteedSampleSearch && searchType != SearchType.GuaranteedSample)
@@ -1178,9 +1178,9 @@ namespace Accelerator.Modules.SearchModule.Views
         /// </summary>
         private void HandlePolicyGSSCheckChanged()
         {
-            // The two checkboxes map to four policy types. Neither gives Unspecified, inclusions
-            // only gives InclOrRetOnly, exclusions only gives Exclusions, and both give
-            // InclOrExclOnly.
+            // The two checkboxes map to four policy types. Neither gives All, inclusions only gives
+            // IgnoreInclusions, exclusions only gives IgnoreExclusions, and both give
+            // IgnoreInclusionsAndExclusions.
             if (myCreateViewdata.PolicyIgnoreInclusionsCheck == false && myCreateViewdata.PolicyIgnoreExclusionsCheck == false)
             {
                 myCreateViewdata.Criteria.SearchPolicyTypeValue = SearchPolicyType.All;
@@ -1527,7 +1527,7 @@ namespace Accelerator.Modules.SearchModule.Views
                     //Check the value for mandatory attributes
                     if (row.Mandatory)
                     {
-                        // Only the free-form equality types are checked for a missing value. A
+                        // Only the free-form text types are checked for a missing value. A
                         // value of empty quotes counts as missing.
                         if (attrType == SearchCustomAttributeType.SingleLineText ||
                             attrType == SearchCustomAttributeType.MultiLineText)
@@ -2782,7 +2782,7 @@ namespace Accelerator.Modules.SearchModule.Views
 
             if (myCreateViewdata.IsAppSearchView)
             {
-                // AllDepartments is not kept on update and is stored as SelectedDepartments.
+                // StandardV5 is not kept on update and is stored as Standard.
                 if (Criteria.ApplicationSearchType == ApplicationSearchType.StandardV5)
                 {
                     Criteria.ApplicationSearchType = ApplicationSearchType.Standard;
@@ -3303,7 +3303,7 @@ namespace Accelerator.Modules.SearchModule.Views
 
         public void OnCancelEdit(object sender, ExecutedRoutedEventArgs e)
         {
-            // Unsaved edits need confirmation. Option1 discards them and returns to browsing.
+            // Unsaved edits need confirmation. The first option discards them and returns to browsing.
             if (myCreateViewdata.IsEdited)
             {
                 string headerText = MyRes.Get("CreatingSearch_Text");

@@ -27,7 +27,7 @@ namespace Accelerator.Modules.SearchModule.Views
                     styleKey = "SearchScheduleChildStyle";
                     break;
 
-                // Monitor parents and monitor runs reuse the schedule parent and child styles.
+                // Guaranteed sample (monitoring) searches and their runs reuse the schedule parent and child styles.
                 case SearchType.GuaranteedSample:
                     styleKey = "SearchScheduleParentStyle";
                     break;

@@ -10,7 +10,7 @@ using ALRIDEX.Accelerator.Search;
 namespace Accelerator.Modules.SearchModule.Views
 {
     /// <summary>
-    /// Shows the default of an Option or NumericRange custom attribute as text. Any other input or
+    /// Shows the default of a radio button or single-line custom attribute as text. Any other input or
     /// attribute type yields null.
     /// </summary>
     [ValueConversion(typeof(DataRowView), typeof(string))]
