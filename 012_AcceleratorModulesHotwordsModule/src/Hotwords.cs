@@ -167,7 +167,7 @@ namespace Accelerator.Modules.HotwordsModule
                     return true;
 
                 case "UC_Cases_Hotwords":
-                    if (type == ActiveObjectType.Case && objectID > 0)
+                    if (type == ActiveObjectType.DeptCase && objectID > 0)
                     {
                         return true;
                     }
@@ -191,7 +191,7 @@ namespace Accelerator.Modules.HotwordsModule
                     return true;
 
                 case "UC_Cases_Hotwords":
-                    if (type == ActiveObjectType.Case && objectID > 0)
+                    if (type == ActiveObjectType.DeptCase && objectID > 0)
                     {
                         return (PermissionsBase.CanAddHotwords(objectID) ||
                                 PermissionsBase.CanModifyAndDeleteHotwords(objectID));

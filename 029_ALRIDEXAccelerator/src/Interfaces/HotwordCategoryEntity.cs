@@ -13,14 +13,15 @@ namespace ALRIDEX.Accelerator.Interfaces
     [Serializable]
     public class HotwordCategoryEntity : INotifyPropertyChanged, ICloneable
     {
-        [DataMember] private int _ID = int.MinValue;
+        [DataMember] private int _ID = -1;
         [DataMember] private string _name = string.Empty;
         [DataMember] private string _description = string.Empty;
         [DataMember] private ObservableCollection<HotwordEntity> _hotwords = new ObservableCollection<HotwordEntity>();
         [NonSerialized] private bool _isSelected;
 
         /// <summary>
-        /// int.MinValue until the category has been saved.
+        /// -1 until the category has been saved; int.MinValue
+        /// (HotwordsCategoryType.AllHotwordsCategory) is the category of the unassigned hotwords.
         /// </summary>
         public int ID { get { return _ID; } set { _ID = value; NotifyPropertyChanged("ID"); } }
         public string Name { get { return _name; } set { _name = value; NotifyPropertyChanged("Name"); } }

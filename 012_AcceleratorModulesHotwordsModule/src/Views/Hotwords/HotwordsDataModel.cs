@@ -61,14 +61,14 @@ namespace Accelerator.Modules.HotwordsModule.Views.Hotwords
                 String.Empty,
                 new AccValidationPredicate(RegExpressions.ValidName, MyRes.Get("View_NameValidation_Text"), false));
 
-            // The description uses Ok severity, so it is not required, but any text given must
+            // The description uses None severity, so it is not required, but any text given must
             // still match ValidDescription.
             this.ValidHotwordCategoryDescription = new AccStringValidation(
                 this,
                 "ActiveHotwordCategory.Data.Description",
                 String.Empty,
                 MyRes.Get("View_Description_Text"),
-                ValidateSeverity.Ok,
+                ValidateSeverity.None,
                 String.Empty,
                 new AccValidationPredicate(RegExpressions.ValidDescription, MyRes.Get("View_DescriptionValidation_Text"), false));
             

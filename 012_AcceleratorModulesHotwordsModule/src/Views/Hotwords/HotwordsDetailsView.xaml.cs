@@ -88,7 +88,7 @@ namespace Accelerator.Modules.HotwordsModule.Views.Hotwords
         private void SetCurrentActivityOnFocus(object sender, RoutedEventArgs e)
         {
             // Only the first focus while idle starts editing, and it locks the category list.
-            if (HotwordsVDM.CurrentActivity == HotwordsActivity.None)
+            if (HotwordsVDM.CurrentActivity == HotwordsActivity.View)
             {
                 HotwordsVDM.HotwordCategoryList.Enabled = false;
                 

@@ -32,7 +32,7 @@ namespace Accelerator.Modules.HotwordsModule.Views.Hotwords
                 // True only under the cases hotwords use case with the all-cases node active;
                 // CaseID -1 stands for no single case.
                 if (AccApplication.Current.AccUseCaseModuleService.CurrentUseCase == "UC_Cases_Hotwords" &&
-                    AccApplication.Current.AppContext.ActiveObjectType == ActiveObjectType.AllCases &&
+                    AccApplication.Current.AppContext.ActiveObjectType == ActiveObjectType.DeptCase &&
                     AccApplication.Current.AppContext.CaseID == -1)
                 {
                     return true;
@@ -352,7 +352,7 @@ namespace Accelerator.Modules.HotwordsModule.Views.Hotwords
                                 //rename the hotword
                                 hotword.Name = name;
                                 //update the state of the active item
-                                hotword.State = HotwordStateEnum.Active;
+                                hotword.State = HotwordStateEnum.Modified;
 
                                 if (HotwordsVDM.CurrentActivity == HotwordsActivity.View)//In view mode
                                 {
@@ -413,8 +413,8 @@ namespace Accelerator.Modules.HotwordsModule.Views.Hotwords
                     {
                         HotwordEntity newHotword = new HotwordEntity();
                         newHotword.Name = name;
-                        // New hotwords have no ID yet; the Inserted state marks them for the save.
-                        newHotword.State = HotwordStateEnum.Inserted;
+                        // New hotwords have no ID yet; the Added state marks them for the save.
+                        newHotword.State = HotwordStateEnum.Added;
                         HotwordsVDM.ActiveHotwordCategory.Data.Hotwords.Add(newHotword);
 
                         if (HotwordsVDM.CurrentActivity == HotwordsActivity.View)//In view mode
@@ -526,7 +526,7 @@ namespace Accelerator.Modules.HotwordsModule.Views.Hotwords
                             // inserted or still in the default enum state (loaded and unchanged).
                             // Hotwords flagged Removed are offered again so the user can take them
                             // back.
-                            if (activeHotword.State == HotwordStateEnum.Inserted ||
+                            if (activeHotword.State == HotwordStateEnum.Added ||
                                 activeHotword.State == new HotwordStateEnum())
                             {
                                 hotwordExists = true;
@@ -570,10 +570,10 @@ namespace Accelerator.Modules.HotwordsModule.Views.Hotwords
                         foreach (HotwordEntity existingHotword in HotwordsVDM.ActiveHotwordCategory.Data.Hotwords)
                         {
                             // A picked hotword that is still in the category but flagged Removed
-                            // is switched back to Inserted instead of being added a second time.
+                            // is switched back to Added instead of being added a second time.
                             if (hotwordID == existingHotword.ID && existingHotword.State == HotwordStateEnum.Removed)
                             {
-                                existingHotword.State = HotwordStateEnum.Inserted;
+                                existingHotword.State = HotwordStateEnum.Added;
                                 hotwordMatch = true;
                                 break;
                             }
@@ -584,7 +584,7 @@ namespace Accelerator.Modules.HotwordsModule.Views.Hotwords
                             HotwordEntity hotWordToAdd = new HotwordEntity();
                             hotWordToAdd.ID = hotwordID;
                             hotWordToAdd.Name = (string)selectedRow[0]["HotwordName"];
-                            hotWordToAdd.State = HotwordStateEnum.Inserted;
+                            hotWordToAdd.State = HotwordStateEnum.Added;
                             HotwordsVDM.ActiveHotwordCategory.Data.Hotwords.Add(hotWordToAdd);
                         }
                     }

@@ -4,8 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Accelerator.Client.Common.Application;
 using Accelerator.Client.Common.Controls;
-using Accelerator.Client.Common.Security;
-using Accelerator.Common.Messaging;
 using ALRIDEX.Accelerator.Interfaces;
 
 namespace Accelerator.Modules.HotwordsModule.Views.Hotwords
