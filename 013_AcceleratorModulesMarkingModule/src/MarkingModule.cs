@@ -56,7 +56,7 @@ namespace Accelerator.Modules.MarkingModule
 				case "UC_Cases_Tags":
 					// Case-level use cases are valid only for a case itself (no active sub-object)
 					// with a positive ID; zero or negative IDs are rejected.
-					if ((type == ActiveObjectType.None) && (objectID > 0))
+					if ((type == ActiveObjectType.DeptCase) && (objectID > 0))
 						return true; // at the case level
 					else 
 						return false;
@@ -76,7 +76,7 @@ namespace Accelerator.Modules.MarkingModule
 
 				case "UC_Cases_Marks":
 				case "UC_Cases_Tags":
-					if ((type == ActiveObjectType.None) && (objectID > 0))
+					if ((type == ActiveObjectType.DeptCase) && (objectID > 0))
 						return PermissionsBase.CanManageMarks(objectID); // at the case level
 					else
 						return false;

@@ -43,15 +43,15 @@ namespace Accelerator.Modules.MarkingModule.Views
 			AccValidationPredicate[] descriptionPredicates = { new AccValidationPredicate(RegExpressions.ValidDescription, MyRes.Get("View_DescriptionValidation_Text"), false) };
 			// The marking name is required and is bound by path to the active marking's Name; the
 			// table column name ties it to the stored field.
-			ValidMarkingName = new AccStringValidation(this, "ActiveMarking.Data.Name", "tblMarking.Name", MyRes.Get("View_MarkingName_Text"), ValidateSeverity.Required, "", namePredicates);
-			// The description has no table column and only default severity, so an empty
+			ValidMarkingName = new AccStringValidation(this, "ActiveMarking.Data.Name", "tblMarking.Name", MyRes.Get("View_MarkingName_Text"), ValidateSeverity.Error, "", namePredicates);
+			// The description has no table column and no blank severity, so an empty
 			// description passes and only the pattern is checked.
-			ValidMarkingDescription = new AccStringValidation(this, "ActiveMarking.Data.Description", "", MyRes.Get("View_Description_Text"), ValidateSeverity.Default, "", descriptionPredicates);
+			ValidMarkingDescription = new AccStringValidation(this, "ActiveMarking.Data.Description", "", MyRes.Get("View_Description_Text"), ValidateSeverity.None, "", descriptionPredicates);
 			// The access key has only a column and a label, with no predicates defined here.
 			ValidMarkingAccessKey = new AccValidation("tblMarking.AccessKey", MyRes.Get("View_AccessKey_Text"));
 			// The tag value validator binds to the Data of NewMultiValueTagName, so that field
 			// must exist before this line, which the initialisation above ensures.
-			ValidMultiValueTagName = new AccStringValidation(this, "NewMultiValueTagName.Data", "", "Single Choice Tag Value", ValidateSeverity.Required, "", namePredicates);
+			ValidMultiValueTagName = new AccStringValidation(this, "NewMultiValueTagName.Data", "", "Single Choice Tag Value", ValidateSeverity.Error, "", namePredicates);
 
 			// build validators
 			_markingValidators.Add(ValidMarkingName);

@@ -63,7 +63,7 @@ namespace Accelerator.Modules.MarkingModule.Views
       // SIZ0034 if this is a new marking, select all the roles that are marked in the case
       if (MarkingVDM.ActiveMarking.Data != null)
       {
-        // Only Mark and Tag carry case roles here; SingleChoiceTag and the group types leave the
+        // Only Mark and Tag carry case roles here; MultiValueTag and the group types leave the
         // role list selection untouched.
         if (MarkingVDM.ActiveMarking.Data.Type == MarkingTypeEnum.Mark || MarkingVDM.ActiveMarking.Data.Type == MarkingTypeEnum.Tag)
         {
@@ -75,7 +75,7 @@ namespace Accelerator.Modules.MarkingModule.Views
         {
           // MarkingStatus and UnreviewedStatus share one grid cell, so exactly one of them is made
           // visible to avoid overlap.
-          if (((MarkingEntity)MarkingVDM.ActiveMarking.Data).StatusID == (int)MarkingStatusEnum.Unreviewed)
+          if (((MarkingEntity)MarkingVDM.ActiveMarking.Data).StatusID == (int)ALRIDEX.Accelerator.Marking.EnumMarkStatus.UnReviewed)
           {
             MarkingStatus.Visibility = Visibility.Hidden;
             UnreviewedStatus.Visibility = Visibility.Visible;
@@ -115,7 +115,7 @@ namespace Accelerator.Modules.MarkingModule.Views
         {
           // Same status switch as on load; both places must change together or the status shown on
           // load and after a selection will differ.
-          if (((MarkingEntity)MarkingVDM.ActiveMarking.Data).StatusID == (int)MarkingStatusEnum.Unreviewed)
+          if (((MarkingEntity)MarkingVDM.ActiveMarking.Data).StatusID == (int)ALRIDEX.Accelerator.Marking.EnumMarkStatus.UnReviewed)
           {
             MarkingStatus.Visibility = Visibility.Hidden;
             UnreviewedStatus.Visibility = Visibility.Visible;
@@ -232,9 +232,9 @@ namespace Accelerator.Modules.MarkingModule.Views
     /// </summary>
     private void SetCurrentActivityOnFocus(object sender, RoutedEventArgs e)
     {
-      // Only the first focus from NoActivity switches to Edit and locks the list; focusing again
+      // Only the first focus from View switches to Edit and locks the list; focusing again
       // during Create, Add or Edit leaves the state alone.
-      if (MarkingVDM.CurrentActivity == MarkingActivity.NoActivity)
+      if (MarkingVDM.CurrentActivity == MarkingActivity.View)
       {
         MarkingVDM.CaseMarkingList.Enabled = false;
         MarkingVDM.CurrentActivity = MarkingActivity.Edit;

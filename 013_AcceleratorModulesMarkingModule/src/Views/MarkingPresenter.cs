@@ -162,7 +162,7 @@ namespace Accelerator.Modules.MarkingModule.Views
                 {
                     case "UC_Application_Marks":
                     case "UC_Cases_Marks": 
-                        marking.Type = MarkingTypeEnum.Marking;
+                        marking.Type = MarkingTypeEnum.Mark;
                         break;
 
                     case "UC_Application_Tags":
@@ -204,8 +204,8 @@ namespace Accelerator.Modules.MarkingModule.Views
                 {
                     // Adding while a group is active replaces it with a blank application tag, so
                     // the add never sends a group.
-                    if ((MarkingVDM.ActiveMarking.Data.Type == MarkingTypeEnum.ChildMarkingGroup) ||
-                        (MarkingVDM.ActiveMarking.Data.Type == MarkingTypeEnum.ChildTagGroup))
+                    if ((MarkingVDM.ActiveMarking.Data.Type == MarkingTypeEnum.MultiSelectionGroup) ||
+                        (MarkingVDM.ActiveMarking.Data.Type == MarkingTypeEnum.SingleSelectionGroup))
                     {
                         MarkingEntity newChildMarking = new MarkingEntity();
                         newChildMarking.Type = MarkingTypeEnum.Tag;
@@ -258,7 +258,7 @@ namespace Accelerator.Modules.MarkingModule.Views
         {
             // Copy and remove apply only to plain markings and tags, never to groups.
             e.CanExecute = (MarkingVDM.CurrentActivity == MarkingActivity.View) &&
-                         (MarkingVDM.ActiveMarking.Data != null && (MarkingVDM.ActiveMarking.Data.Type == MarkingTypeEnum.Marking ||
+                         (MarkingVDM.ActiveMarking.Data != null && (MarkingVDM.ActiveMarking.Data.Type == MarkingTypeEnum.Mark ||
                                                                     MarkingVDM.ActiveMarking.Data.Type == MarkingTypeEnum.Tag));
         }
 
@@ -278,7 +278,7 @@ namespace Accelerator.Modules.MarkingModule.Views
         public void RemoveMarkingEnabler(object sender, CanExecuteRoutedEventArgs e)
         {
             e.CanExecute = (MarkingVDM.CurrentActivity == MarkingActivity.View) &&
-                (MarkingVDM.ActiveMarking.Data != null && (MarkingVDM.ActiveMarking.Data.Type == MarkingTypeEnum.Marking ||
+                (MarkingVDM.ActiveMarking.Data != null && (MarkingVDM.ActiveMarking.Data.Type == MarkingTypeEnum.Mark ||
                                                            MarkingVDM.ActiveMarking.Data.Type == MarkingTypeEnum.Tag));
         }
 
@@ -297,14 +297,14 @@ namespace Accelerator.Modules.MarkingModule.Views
                 // marking group filled from the service.
                 if (e.Parameter != null && string.Compare((string)e.Parameter, "SingleSelectionGroup", true) == 0)
                 {
-                    markingGroup.Type = MarkingTypeEnum.ChildTagGroup;
+                    markingGroup.Type = MarkingTypeEnum.SingleSelectionGroup;
                     markingGroup.Markings = new MarkingEntity[0];
                     markingGroup.Roles = MarkingService.GetMarkingCaseRoles().ToArray();
                     ActivateAllRoles(markingGroup.Roles);
                 }
                 else
                 {
-                    markingGroup.Type = MarkingTypeEnum.ChildMarkingGroup;
+                    markingGroup.Type = MarkingTypeEnum.MultiSelectionGroup;
 
                     ObservableCollection<MarkingBaseEntity> markings = MarkingService.GetMarkingsForMarkingGroup(MarkingVDM.CurrentCase, markingGroup);
                     // The service returns base entities, and they are copied into a typed
@@ -337,7 +337,7 @@ namespace Accelerator.Modules.MarkingModule.Views
                                                 "DELETE_TagGroup",
                                                 false,
                                                 MyRes.Get("MenuItem_Delete_Text"),
-                                                MyRes.Get("Command_CancelChanges_Text")) == AccCustomDialogResult.btnOK)
+                                                MyRes.Get("Command_CancelChanges_Text")) == AccCustomDialogResult.Affirmative)
                 {
                     MarkingService.DeleteMarkingGroup(MarkingVDM.CurrentCase, (MarkingGroupEntity)MarkingVDM.ActiveMarking.Data);
                     PopulateDataModel(MarkingVDM.CurrentCase, string.Empty);
@@ -353,8 +353,8 @@ namespace Accelerator.Modules.MarkingModule.Views
         {
             // Delete applies only to the two group types.
             e.CanExecute = (MarkingVDM.CurrentActivity == MarkingActivity.View) &&
-                (MarkingVDM.ActiveMarking.Data != null && (MarkingVDM.ActiveMarking.Data.Type == MarkingTypeEnum.ChildMarkingGroup ||
-                                                           MarkingVDM.ActiveMarking.Data.Type == MarkingTypeEnum.ChildTagGroup));
+                (MarkingVDM.ActiveMarking.Data != null && (MarkingVDM.ActiveMarking.Data.Type == MarkingTypeEnum.MultiSelectionGroup ||
+                                                           MarkingVDM.ActiveMarking.Data.Type == MarkingTypeEnum.SingleSelectionGroup));
         }
         
         public void OnApplyChanges(object sender, ExecutedRoutedEventArgs e)
@@ -376,9 +376,9 @@ namespace Accelerator.Modules.MarkingModule.Views
                     {
                         // Single markings and tags go to the marking calls, and everything else is
                         // treated as a group. The cast throws if the types do not match.
-                        if (MarkingVDM.ActiveMarking.Data.Type == MarkingTypeEnum.Marking ||
+                        if (MarkingVDM.ActiveMarking.Data.Type == MarkingTypeEnum.Mark ||
                             MarkingVDM.ActiveMarking.Data.Type == MarkingTypeEnum.Tag ||
-                            MarkingVDM.ActiveMarking.Data.Type == MarkingTypeEnum.ChildMarking)
+                            MarkingVDM.ActiveMarking.Data.Type == MarkingTypeEnum.MultiValueTag)
                         {
                             MarkingService.CreateNewMarking(MarkingVDM.CurrentCase, (MarkingEntity)MarkingVDM.ActiveMarking.Data);
                         }
@@ -395,9 +395,9 @@ namespace Accelerator.Modules.MarkingModule.Views
 
                     if (MarkingVDM.CurrentActivity == MarkingActivity.Edit && MarkingVDM.ActiveMarking.Data != null)
                     {
-                        if (MarkingVDM.ActiveMarking.Data.Type == MarkingTypeEnum.Marking ||
+                        if (MarkingVDM.ActiveMarking.Data.Type == MarkingTypeEnum.Mark ||
                             MarkingVDM.ActiveMarking.Data.Type == MarkingTypeEnum.Tag ||
-                            MarkingVDM.ActiveMarking.Data.Type == MarkingTypeEnum.ChildMarking)
+                            MarkingVDM.ActiveMarking.Data.Type == MarkingTypeEnum.MultiValueTag)
                         {
                             MarkingService.UpdateMarking(MarkingVDM.CurrentCase, (MarkingEntity)MarkingVDM.ActiveMarking.Data);
                         }
@@ -449,17 +449,17 @@ namespace Accelerator.Modules.MarkingModule.Views
                 {
                     switch (MarkingVDM.SelectedMarking.Data.Type)
                     {
-                        case MarkingTypeEnum.Marking:
+                        case MarkingTypeEnum.Mark:
                         case MarkingTypeEnum.Tag:
-                        case MarkingTypeEnum.ChildMarking:
+                        case MarkingTypeEnum.MultiValueTag:
                             // Cancel puts a clone of the selected entity back into ActiveMarking.
                             // Pending edits on the old active object are dropped, and the stored
                             // selection is left unchanged.
                             MarkingVDM.ActiveMarking.Data = (MarkingEntity)((MarkingEntity)MarkingVDM.SelectedMarking.Data).Clone();
                             break;
 
-                        case MarkingTypeEnum.ChildMarkingGroup:
-                        case MarkingTypeEnum.ChildTagGroup:
+                        case MarkingTypeEnum.MultiSelectionGroup:
+                        case MarkingTypeEnum.SingleSelectionGroup:
                             MarkingVDM.ActiveMarking.Data = (MarkingGroupEntity)((MarkingGroupEntity)MarkingVDM.SelectedMarking.Data).Clone();
                             break;
                     }
@@ -499,9 +499,9 @@ namespace Accelerator.Modules.MarkingModule.Views
             {
                 switch (MarkingVDM.ActiveMarking.Data.Type)
                 {
-                    case MarkingTypeEnum.Marking:
+                    case MarkingTypeEnum.Mark:
                     case MarkingTypeEnum.Tag:
-                    case MarkingTypeEnum.ChildMarking:
+                    case MarkingTypeEnum.MultiValueTag:
                         ((MarkingEntity)MarkingVDM.ActiveMarking.Data).PropertyChanged += new PropertyChangedEventHandler(ActiveMarkingDataChanged);
                         if (((MarkingEntity)MarkingVDM.ActiveMarking.Data).Roles != null)
                         {
@@ -513,8 +513,8 @@ namespace Accelerator.Modules.MarkingModule.Views
 
                         break;
 
-                    case MarkingTypeEnum.ChildMarkingGroup:
-                    case MarkingTypeEnum.ChildTagGroup:
+                    case MarkingTypeEnum.MultiSelectionGroup:
+                    case MarkingTypeEnum.SingleSelectionGroup:
                         ((MarkingGroupEntity)MarkingVDM.ActiveMarking.Data).PropertyChanged += new PropertyChangedEventHandler(ActiveMarkingDataChanged);
                         if (((MarkingGroupEntity)MarkingVDM.ActiveMarking.Data).Markings != null)
                         {
@@ -553,7 +553,7 @@ namespace Accelerator.Modules.MarkingModule.Views
             {
                 // Changes of case are ignored while this presenter is inactive or when the active
                 // object is not a case.
-                if (IsActive && args.ObjectType == ActiveObjectType.Case)
+                if (IsActive && args.ObjectType == ActiveObjectType.DeptCase)
                 {
                     MarkingVDM.CurrentCase = args.ObjectID;
                     PopulateDataModel(MarkingVDM.CurrentCase, string.Empty);
@@ -605,12 +605,12 @@ namespace Accelerator.Modules.MarkingModule.Views
                 MarkingVDM.ApplicationMarkingList.Data.Clear();
 
                 // A use case not listed here leaves the type as None.
-                MarkingTypeEnum markingType = MarkingTypeEnum.None;
+                MarkingTypeEnum markingType = MarkingTypeEnum.Undefined;
                 switch (AccApplication.Current.AccUseCaseModuleService.CurrentUseCase)
                 {
                     case "UC_Application_Marks":
                     case "UC_Cases_Marks":
-                        markingType = MarkingTypeEnum.Marking;
+                        markingType = MarkingTypeEnum.Mark;
                         break;
 
                     case "UC_Application_Tags":
@@ -635,7 +635,7 @@ namespace Accelerator.Modules.MarkingModule.Views
                 // listed before marking groups.
                 if (AccApplication.Current.AccUseCaseModuleService.CurrentUseCase == "UC_Cases_Tags")
                 {
-                    foreach (MarkingBaseEntity tagGroup in MarkingService.GetMarkingGroups(currentCase, MarkingTypeEnum.ChildTagGroup))
+                    foreach (MarkingBaseEntity tagGroup in MarkingService.GetMarkingGroups(currentCase, MarkingTypeEnum.SingleSelectionGroup))
                     {
                         MarkingVDM.CaseMarkingList.Data.Add(tagGroup);
                         if (tagGroup.Name == selectionName)
@@ -645,7 +645,7 @@ namespace Accelerator.Modules.MarkingModule.Views
                         }
                     }
 
-                    foreach (MarkingBaseEntity markingGroup in MarkingService.GetMarkingGroups(currentCase, MarkingTypeEnum.ChildMarkingGroup))
+                    foreach (MarkingBaseEntity markingGroup in MarkingService.GetMarkingGroups(currentCase, MarkingTypeEnum.MultiSelectionGroup))
                     {
                         MarkingVDM.CaseMarkingList.Data.Add(markingGroup);
                         if (markingGroup.Name == selectionName)

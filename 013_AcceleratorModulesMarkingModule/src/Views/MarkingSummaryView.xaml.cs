@@ -7,10 +7,6 @@ using System.Windows.Documents.Serialization;
 using Accelerator.Client.Common.Application;
 using Accelerator.Client.Common.Interface;
 using Accelerator.Client.Common.Controls;
-using Accelerator.Common.Interface;
-using Accelerator.Common.Interface.ClientMiddleTierServices;
-using ALRIDEX.Accelerator.Messaging;
-using ALRIDEX.Accelerator.Common.Interface;
 using ALRIDEX.Accelerator.Interfaces;
 
 namespace Accelerator.Modules.MarkingModule.Views
@@ -65,7 +61,7 @@ namespace Accelerator.Modules.MarkingModule.Views
 
       if (MarkingVDM != null)
       {
-        // Create, Edit and Add count as pending work; any other activity, including NoActivity,
+        // Create, Edit and Add count as pending work; any other activity, including View,
         // closes without a prompt.
         result = (MarkingVDM.CurrentActivity == MarkingActivity.Create 
                     || MarkingVDM.CurrentActivity == MarkingActivity.Edit 
@@ -110,13 +106,13 @@ namespace Accelerator.Modules.MarkingModule.Views
         {
           case MarkingTypeEnum.Mark:
           case MarkingTypeEnum.Tag:
-          case MarkingTypeEnum.SingleChoiceTag:
+          case MarkingTypeEnum.MultiValueTag:
             // Clone is taken so edits in the details panel stay off the list entry until saved;
             // group types are cloned through MarkingGroupEntity instead.
             MarkingVDM.ActiveMarking.Data = (MarkingBaseEntity)((MarkingEntity)MarkingVDM.SelectedMarking.Data).Clone();
             break;
-          case MarkingTypeEnum.UserMarkingGroup:
-          case MarkingTypeEnum.ProcessMarkingGroup:
+          case MarkingTypeEnum.SingleSelectionGroup:
+          case MarkingTypeEnum.MultiSelectionGroup:
             MarkingVDM.ActiveMarking.Data = (MarkingBaseEntity)((MarkingGroupEntity)MarkingVDM.SelectedMarking.Data).Clone();
             break;
 
@@ -199,23 +195,23 @@ namespace Accelerator.Modules.MarkingModule.Views
     {
       if (MarkingVDM.ActiveMarking.Data != null)
       {
-        // UserMarkingGroup opens the multi-value panel, not the group panel; the three panels
+        // SingleSelectionGroup opens the multi-value panel, not the group panel; the three panels
         // share one grid cell, so exactly one is shown.
         switch (MarkingVDM.ActiveMarking.Data.Type)
         {
           case MarkingTypeEnum.Mark:
           case MarkingTypeEnum.Tag:
-          case MarkingTypeEnum.SingleChoiceTag:
+          case MarkingTypeEnum.MultiValueTag:
             MarkingDetails.Visibility = Visibility.Visible;
             MarkingGroupDetails.Visibility = Visibility.Hidden;
             MultiValueMarkingDetails.Visibility = Visibility.Hidden;
             break;
-          case MarkingTypeEnum.ProcessMarkingGroup:
+          case MarkingTypeEnum.MultiSelectionGroup:
             MarkingDetails.Visibility = Visibility.Hidden;
             MarkingGroupDetails.Visibility = Visibility.Visible;
             MultiValueMarkingDetails.Visibility = Visibility.Hidden;
             break;
-          case MarkingTypeEnum.UserMarkingGroup:
+          case MarkingTypeEnum.SingleSelectionGroup:
             MarkingDetails.Visibility = Visibility.Hidden;
             MarkingGroupDetails.Visibility = Visibility.Hidden;
             MultiValueMarkingDetails.Visibility = Visibility.Visible;

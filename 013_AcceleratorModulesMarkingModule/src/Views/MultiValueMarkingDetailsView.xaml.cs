@@ -6,9 +6,7 @@ using System.Windows.Data;
 using Accelerator.Client.Common;
 using Accelerator.Client.Common.Application;
 using Accelerator.Client.Common.Controls;
-using Accelerator.Client.Common.Data;
 using Accelerator.Client.Common.Interface;
-using Accelerator.Client.Common.Properties;
 using ALRIDEX.Accelerator.Interfaces;
 
 namespace Accelerator.Modules.MarkingModule.Views
@@ -62,9 +60,9 @@ namespace Accelerator.Modules.MarkingModule.Views
                 _viewInitialized = true;
             }
 
-            // The panel is refreshed only for SingleChoice markings; other marking types leave the
+            // The panel is refreshed only for SingleSelectionGroup markings; other marking types leave the
             // lists as they are.
-            if (MarkingVDM != null && MarkingVDM.ActiveMarking.Data != null && MarkingVDM.ActiveMarking.Data.Type == MarkingTypeEnum.SingleChoice)
+            if (MarkingVDM != null && MarkingVDM.ActiveMarking.Data != null && MarkingVDM.ActiveMarking.Data.Type == MarkingTypeEnum.SingleSelectionGroup)
             {
                 SelectRolesForActiveMarking();
                 PopulateMarkingsListBox();
@@ -80,7 +78,7 @@ namespace Accelerator.Modules.MarkingModule.Views
         {
             // Only a replacement of the whole Data object triggers a refresh; changes to other
             // properties of the active marking are ignored.
-            if (MarkingVDM.ActiveMarking.Data != null && e.PropertyName == "Data" && MarkingVDM.ActiveMarking.Data.Type == MarkingTypeEnum.SingleChoice)
+            if (MarkingVDM.ActiveMarking.Data != null && e.PropertyName == "Data" && MarkingVDM.ActiveMarking.Data.Type == MarkingTypeEnum.SingleSelectionGroup)
             {
                 SelectRolesForActiveMarking();
                 PopulateMarkingsListBox();
@@ -110,7 +108,7 @@ namespace Accelerator.Modules.MarkingModule.Views
                 entity.IsApplicationMarking = false;
                 entity.IsGroupMember = true;
                 entity.Name = MarkingVDM.NewMultiValueTagName.Data;
-                entity.Type = MarkingTypeEnum.Child;
+                entity.Type = MarkingTypeEnum.MultiValueTag;
                 // The new member shares the group's Roles collection, so role changes made
                 // afterwards also apply to it.
                 entity.Roles = ((MarkingGroupEntity)MarkingVDM.ActiveMarking.Data).Roles;
@@ -239,7 +237,7 @@ namespace Accelerator.Modules.MarkingModule.Views
                     // whose member was flagged Remove can be added again.
                     if (String.Compare(entity.Name, MarkingVDM.NewMultiValueTagName.Data, true) == 0)
                     {
-                        MarkingVDM.ValidMultiValueTagName.Severity = ValidateSeverity.Invalid;
+                        MarkingVDM.ValidMultiValueTagName.Severity = ValidateSeverity.Error;
                         MarkingVDM.ValidMultiValueTagName.Description = String.Format(MyRes.Get("View_InvalidMultiValueTag_Text"), entity.Name);
                         break;
                     }
