@@ -2,8 +2,6 @@ using ALRIDEX.Accelerator.Interfaces;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Accelerator.Client.Common.Controls;
-using Accelerator.Client.Common.Data.Vdm;
-using ALRIDEX.Accelerator.Enumerations;
 
 namespace Accelerator.Modules.ReviewingCommentsModule.Views
 {

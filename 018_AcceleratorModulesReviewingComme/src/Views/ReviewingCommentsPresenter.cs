@@ -7,9 +7,6 @@ using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Common;
 using Accelerator.Client.Common;
 using Accelerator.Client.Common.Interface;
-using Accelerator.Client.Common.Core;
-using Accelerator.Client.Common.Shaping;
-using Accelerator.Client.Common.Security;
 using Accelerator.Client.Common.Application;
 using Accelerator.Client.MiddleTierAccess;
 
@@ -129,7 +126,7 @@ namespace Accelerator.Modules.ReviewingCommentsModule.Views
                 // Only the first button (Delete) goes on; Cancel or closing the dialog leaves
                 // every comment in place.
                 if (CommonDialogView.ShowDialog(MyRes.Get("Presenter_DeleteComment_Caption"), message, string.Empty, _deleteCommentCategory,
-                    false, MyRes.Get("Command_DeleteComment_Text"), MyRes.Get("Button_Cancel_Content")) != AccCustomDialogResult.First)
+                    false, MyRes.Get("Command_DeleteComment_Text"), MyRes.Get("Button_Cancel_Content")) != AccCustomDialogResult.Affirmative)
                 {
                     //do nothing
                     return;

@@ -5,7 +5,6 @@ using Accelerator.Client.Common.Interface;
 using Accelerator.Client.Common.Application;
 using Accelerator.Client.MiddleTierAccess;
 using ALRIDEX.Accelerator.Common;
-using Accelerator.Client.Common.Shaping;
 
 namespace Accelerator.Modules.ReviewingCommentsModule.Views
 {
