@@ -4,7 +4,6 @@ using System.Windows.Data;
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Interfaces.Review;
 using ALRIDEX.Accelerator.Items;
-using ALRIDEX.Accelerator.KFS;
 using Accelerator.Client.Entities;
 
 namespace Accelerator.Client.Review
@@ -520,7 +519,7 @@ namespace Accelerator.Client.Review
             {
                 // On the last page, offers to reapply the filter only when no assignment model is
                 // active.
-                if (m_viewModel.AssignmentOptions.AssignmentModel == ReviewAssignmentModel.None)
+                if (m_viewModel.AssignmentOptions.AssignmentModel == ReviewAssignmentModel.Undefined)
                 {
                     // ask if they want to let Accelerator reassign based on new filter
                     bool? bResponse = m_view.AskUserQuestion(RRes.Get("Review_ReapplyFilterTitle"), RRes.Get("Review_ReapplyFilterQuestion"));
