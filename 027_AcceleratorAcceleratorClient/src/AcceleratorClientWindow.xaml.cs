@@ -10,7 +10,6 @@ using Accelerator.Client.Common;
 using Accelerator.Client.Common.Controls;
 using Accelerator.Client.Common.Interface;
 using Accelerator.Client.Common.Application;
-using Accelerator.Client.Common.Application.Services;
 
 using ALRIDEX.Accelerator.Common;
 

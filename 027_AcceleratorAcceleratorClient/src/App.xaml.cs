@@ -7,23 +7,15 @@ using System.Windows.Markup;
 
 using Accelerator.Client.Common;
 using Accelerator.Client.Common.Application;
-using Accelerator.Client.Common.Application.Services;
-using Accelerator.Client.Common.CommonProjectService;
-using Accelerator.Client.Common.Login;
-using Accelerator.Client.Common.Models;
 
 using Accelerator.AcceleratorClient.Services;
 using Accelerator.AcceleratorClient.Views;
 
 
-using Accelerator.Infrastructure.RulesEngineClient;
-using Accelerator.Service.Client.ExportProduction.Views;
 
 using Accelerator.Client.MiddleTierAccess;
 
-using Accelerator.SharedUtils;
 
-using ALRIDEX.Accelerator.Reporting.Common;
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Application;
 using ALRIDEX.Accelerator.Search;
@@ -67,7 +59,7 @@ namespace Accelerator.AcceleratorClient
 
         protected virtual ApplicationType TypeID()
         {
-            return ApplicationType.eDetail;
+            return ApplicationType.WPF;
         }
 
         public SelectedConnectionDetails ConnectionDetails
@@ -127,16 +119,16 @@ namespace Accelerator.AcceleratorClient
                 NewSearchInitData newSearchInitData = InitData.UseCaseInitData as NewSearchInitData;
                 if (newSearchInitData != null)
                 {
-                    ActiveObjectType type = ActiveObjectType.None;
-                    LocationType location = LocationType.Unknown;
+                    ActiveObjectType type = ActiveObjectType.DeptCase;
+                    LocationType location = LocationType.Undefined;
                         
                     // Folder takes precedence over Exception when both flags are set, and sets a
-                    // client location.
-                    if (newSearchInitData.IsException) type = ActiveObjectType.Exception;
+                    // research location.
+                    if (newSearchInitData.IsException) type = ActiveObjectType.DeptException;
                     if (newSearchInitData.IsFolder)
                     {
                         type = ActiveObjectType.Folder;
-                        location = LocationType.Client;
+                        location = LocationType.Research;
                     }
 
                     AppContext.ChangeActiveObject(this, type, newSearchInitData.CaseID, location, true);
@@ -177,7 +169,7 @@ namespace Accelerator.AcceleratorClient
         {
             try
             {
-                ATrace.RegisterSink(new ClientTraceSink("TraceDetailClient"));
+                ATrace.RegisterSink(new ClientTraceSink("TraceDetailClient", "Off", "all"));
                 
                 // The product and connection context must be set before base.OnStartup, which can
                 // create windows that read them.

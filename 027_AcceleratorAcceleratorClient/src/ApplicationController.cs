@@ -6,10 +6,7 @@ using Accelerator.AcceleratorClient.Views;
 using Accelerator.Client.Common;
 using Accelerator.AcceleratorClient.Services;
 using Accelerator.Client.MiddleTierAccess;
-using Accelerator.Client.Common.Login;
 using Accelerator.Client.Common.Application;
-using Accelerator.SharedUtils;
-using Accelerator.Client.Common.Application.Services;
 using Accelerator.Client.Common.Application.Interface;
 using System.Security.Policy;
 using System.Threading;
@@ -30,7 +27,7 @@ namespace Accelerator.AcceleratorClient
         [LoaderOptimization(LoaderOptimization.MultiDomain)]
         static void Main(string[] args)
         {
-            ATrace.RegisterSink(new Accelerator.Client.Common.ClientTraceSink("TraceApplicationController"));
+            ATrace.RegisterSink(new Accelerator.Client.Common.ClientTraceSink("TraceApplicationController", "Off", "all"));
 
             // Update current directory
             FileInfo exeFileInfo = new FileInfo(System.Environment.GetCommandLineArgs()[0]);
@@ -42,14 +39,14 @@ namespace Accelerator.AcceleratorClient
             // Config file values come first; command-line or deployment-link values may replace
             // them in UpdateConnectionParamsFromCmdLine.
             ConnectionParams connParams = new ConnectionParams();
-            connParams.DefaultCustomerID = ConfigFileAccess.GetIntValue("CustomerID", -1);
+            connParams.DefaultCustomerID = ConfigFileAccess.GetIntValue("CustomerID", -1, -1);
             connParams.DefaultServer = ConfigFileAccess.GetStringValue("AcceleratorServer");
             connParams.PromptForConnectionDetails = ConfigFileAccess.GetBooleanValue("PromptForConnectionDetails", true);
             connParams.AutoConnectUsingTheseParams = false;
             connParams.IsOnAppStart = true;
 
             // Get ApplicationType
-            int iCustomerType = ConfigFileAccess.GetIntValue("AType");
+            int iCustomerType = ConfigFileAccess.GetIntValue("AType", (int)ALRIDEX.Accelerator.Configuration.CustomerType.Undefined, int.MinValue);
             // Enum.ToObject does not check the value, so an "AType" number with no matching
             // CustomerType member passes through unchanged.
             ALRIDEX.Accelerator.Configuration.CustomerType cltype = (ALRIDEX.Accelerator.Configuration.CustomerType)Enum.ToObject(typeof(ALRIDEX.Accelerator.Configuration.CustomerType), iCustomerType);

@@ -4,11 +4,8 @@ using System.Windows;
 using System.Reflection;
 
 using ALRIDEX.Accelerator.Common;
-using ALRIDEX.Accelerator.ClientCommon;
 
-using Accelerator.SharedUtils;
 using Accelerator.Client.Common;
-using Accelerator.Client.Common.Login;
 using Accelerator.AcceleratorClient.Views;
 
 namespace Accelerator.AcceleratorClient

@@ -18,7 +18,7 @@ namespace Accelerator.AcceleratorClient
             LastAcceleratorServer = null;
             // -1 marks that no customer has been chosen yet.
             LastCustomerID = -1;
-            LastCustomerType = CustomerType.ICONIS;
+            LastCustomerType = CustomerType.Undefined;
             LastCustomerName = null;
             PromptForConnectionDetails = null;
         }

@@ -1,4 +1,3 @@
-using Accelerator.Client.Common.Application;
 using System.Windows.Input;
 
 namespace Accelerator.AcceleratorClient
@@ -21,18 +20,10 @@ namespace Accelerator.AcceleratorClient
 	/// <summary>
 	/// The StatusBar specific implementation of a View Commands class.
 	/// </summary>
-	public class StatusBarViewCommands : AccViewCommands
+	public partial class StatusBarViewCommands
 	{
-		#region [ construction]
-		/// <summary>
-		///  Constructor
-		/// </summary>
-		/// <param name="commandDefinitions">A command definitions dictionary for the Status Bar View</param>
-		public StatusBarViewCommands(AccCommandDefinitions commandDefinitions)
-			: base(commandDefinitions)
-		{
-		}
-		#endregion
+		// The constructor taking the command definitions, and the base class, are those of
+		// StatusBarViewCommands.cs.
 
 		#region| strongly typed command properties for XAML Binding |
 
@@ -45,7 +36,7 @@ namespace Accelerator.AcceleratorClient
 			{
 				// Resolves the command registered under this name by
 				// StatusBarPresenter.InitialiseCommands.
-				return CommandDefinitions.GetCommand(
+				return GetCommand(
 					StatusBarViewCommandNames.StatusBarView_ChangeCustomer.ToString());
 			}
 		}

@@ -8,7 +8,7 @@ using Accelerator.Client.Common;
 
 namespace Accelerator.AcceleratorClient
 {
-    public class StatusBarViewCommands : AccCommandBase
+    public partial class StatusBarViewCommands : AccCommandBase
     {
         #region Constructor
         public StatusBarViewCommands(AccCommandDefinitions commandDefinitions)

@@ -4,6 +4,7 @@ using System.Windows.Input;
 using ALRIDEX.Accelerator.Security;
 using Accelerator.Client.Common;
 using ALRIDEX.Accelerator.Common;
+using Accelerator.Client.Common.Constants;
 
 namespace Accelerator.AcceleratorClient.Services
 {
@@ -223,19 +224,19 @@ namespace Accelerator.AcceleratorClient.Services
                 // against the permission state just loaded.
                 _useCasesCollection.ReconfigureAvailability();
                 // Enablers for the cases section are keyed by the active object type and ID stored
-                // for the My_Cases location, so the enabled state follows whatever item is
+                // for the CasesDepartments location, so the enabled state follows whatever item is
                 // currently selected there.
                 _useCasesCollection.ReconfigureEnablers(
-                    Constants.UseCase.UC_CASES,
-                    Client.Common.Application.AccApplication.Current.AppContext.ActiveObjectIDs[Client.Common.Application.LocationType.My_Cases].ActiveObjectType,
-                    Client.Common.Application.AccApplication.Current.AppContext.ActiveObjectIDs[Client.Common.Application.LocationType.My_Cases].ActiveObjectID
+                    UseCaseNames.UC_Cases,
+                    Client.Common.Application.AccApplication.Current.AppContext.ActiveObjectIDs[Client.Common.Application.LocationType.CasesDepartments].ActiveObjectType,
+                    Client.Common.Application.AccApplication.Current.AppContext.ActiveObjectIDs[Client.Common.Application.LocationType.CasesDepartments].ActiveObjectID
                     );
-                // Research enablers use the My_Research location's active object, kept separately
-                // from My_Cases so each section keeps its own selection.
+                // Research enablers use the Research location's active object, kept separately
+                // from CasesDepartments so each section keeps its own selection.
                 _useCasesCollection.ReconfigureEnablers(
-                    Constants.UseCase.UC_RESEARCH,
-                    Client.Common.Application.AccApplication.Current.AppContext.ActiveObjectIDs[Client.Common.Application.LocationType.My_Research].ActiveObjectType,
-                    Client.Common.Application.AccApplication.Current.AppContext.ActiveObjectIDs[Client.Common.Application.LocationType.My_Research].ActiveObjectID
+                    UseCaseNames.UC_Research,
+                    Client.Common.Application.AccApplication.Current.AppContext.ActiveObjectIDs[Client.Common.Application.LocationType.Research].ActiveObjectType,
+                    Client.Common.Application.AccApplication.Current.AppContext.ActiveObjectIDs[Client.Common.Application.LocationType.Research].ActiveObjectID
                     );
             }
             catch (Exception e)
@@ -345,31 +346,31 @@ namespace Accelerator.AcceleratorClient.Services
             try
             {
                 //the modules
-                Accelerator.Modules.SearchModule.SearchModule module_monitor = new Modules.SearchModule.SearchModule(Constants.UseCase.UC_MONITOR);
-                Accelerator.Modules.HomePageModule.Module module_home = new Modules.HomePageModule.Module(Constants.UseCase.UC_HOME);
-                Accelerator.Modules.CaseAdministrationModule.CaseAdministrationModule module_caseAdmin = new Modules.CaseAdministrationModule.CaseAdministrationModule(Constants.UseCase.UC_CASES);
-                Accelerator.Modules.UserSummaryModule.UserSummaryModuleModule module_userSummary = new Modules.UserSummaryModule.UserSummaryModuleModule(Constants.UseCase.UC_CASES);
-                Accelerator.Modules.DepartmentUsersModule.DepartmentUsersModule module_attributeMembership = new Modules.DepartmentUsersModule.DepartmentUsersModule(Constants.UseCase.UC_CASES);
-                Accelerator.Modules.MonitoredEmployeesModule.MonitoredEmployeesModule module_attributeMonitor = new Modules.MonitoredEmployeesModule.MonitoredEmployeesModule(Constants.UseCase.UC_CASES);
-                Accelerator.Modules.MarkingModule.MarkingModule module_marking = new Modules.MarkingModule.MarkingModule(Constants.UseCase.UC_APPLICATION);
-                Accelerator.Modules.ReportingModule.ReportingModule module_Reporting = new Modules.ReportingModule.ReportingModule(Constants.UseCase.UC_REPORTING);
-                Accelerator.Modules.ReviewModule.ReviewModule module_review = new Modules.ReviewModule.ReviewModule(Constants.UseCase.UC_REVIEW);
-                Accelerator.Modules.ReviewingCommentsModule.ReviewingCommentsModule module_reviewingComments = new Modules.ReviewingCommentsModule.ReviewingCommentsModule(Constants.UseCase.UC_APPLICATION);
-                Accelerator.Modules.RuleBuilder.RulesModule module_rulesBuilder = new Modules.RuleBuilder.RulesModule(Constants.UseCase.UC_CASES_RULEBUILDER);
+                Accelerator.Modules.SearchModule.SearchModule module_monitor = new Modules.SearchModule.SearchModule(UseCaseNames.UC_Monitor);
+                Accelerator.Modules.HomePageModule.Module module_home = new Modules.HomePageModule.Module(UseCaseNames.UC_Home);
+                Accelerator.Modules.CaseAdministrationModule.CaseAdministrationModule module_caseAdmin = new Modules.CaseAdministrationModule.CaseAdministrationModule(UseCaseNames.UC_Cases);
+                Accelerator.Modules.UserSummaryModule.UserSummaryModuleModule module_userSummary = new Modules.UserSummaryModule.UserSummaryModuleModule(UseCaseNames.UC_Cases);
+                Accelerator.Modules.DepartmentUsersModule.DepartmentUsersModule module_attributeMembership = new Modules.DepartmentUsersModule.DepartmentUsersModule(UseCaseNames.UC_Cases);
+                Accelerator.Modules.MonitoredEmployeesModule.MonitoredEmployeesModule module_attributeMonitor = new Modules.MonitoredEmployeesModule.MonitoredEmployeesModule(UseCaseNames.UC_Cases);
+                Accelerator.Modules.MarkingModule.MarkingModule module_marking = new Modules.MarkingModule.MarkingModule(UseCaseNames.UC_Application);
+                Accelerator.Modules.ReportingModule.ReportingModule module_Reporting = new Modules.ReportingModule.ReportingModule(UseCaseNames.UC_Reporting);
+                Accelerator.Modules.ReviewModule.ReviewModule module_review = new Modules.ReviewModule.ReviewModule(UseCaseNames.UC_Review);
+                Accelerator.Modules.ReviewingCommentsModule.ReviewingCommentsModule module_reviewingComments = new Modules.ReviewingCommentsModule.ReviewingCommentsModule(UseCaseNames.UC_Application);
+                Accelerator.Modules.RuleBuilder.RulesModule module_rulesBuilder = new Modules.RuleBuilder.RulesModule(UseCaseNames.UC_Cases_RuleBuilder);
                 // Research gets its own rule builder and analytics module instances, separate from
                 // the ones used under cases, although they are built with the same use case
                 // constant.
-                Accelerator.Modules.RuleBuilder.RulesModule module_rulesBuilderResearch = new Modules.RuleBuilder.RulesModule(Constants.UseCase.UC_CASES_RULEBUILDER);
-                Accelerator.Modules.AnalyticsLandingPageModule.AnalyticsLandingPageModule module_analytics = new Modules.AnalyticsLandingPageModule.AnalyticsLandingPageModule(Constants.UseCase.UC_CASES_ANALYTICS);
-                Accelerator.Modules.AnalyticsLandingPageModule.AnalyticsLandingPageModule module_analyticsResearch = new Modules.AnalyticsLandingPageModule.AnalyticsLandingPageModule(Constants.UseCase.UC_CASES_ANALYTICS);
-                Accelerator.Modules.ConfigurationModule.ConfigurationModule module_configuration = new Modules.ConfigurationModule.ConfigurationModule(Constants.UseCase.UC_CONFIGURATION);
-                Accelerator.Modules.RolesModule.RolesModule module_roles = new Accelerator.Modules.RolesModule.RolesModule(Constants.UseCase.UC_APPLICATION);
-                Accelerator.Modules.HotwordsModule.HotwordsModule module_hotwords = new Accelerator.Modules.HotwordsModule.HotwordsModule(Constants.UseCase.UC_APPLICATION);
-                Accelerator.Modules.EmployeeTargetManagementModule.EmployeeManagementModule module_employeeGroups = new Accelerator.Modules.EmployeeTargetManagementModule.EmployeeManagementModule(Constants.UseCase.UC_CASES);
-                Accelerator.Modules.EmployeeTargetManagementModule.TargetManagementModule module_targetManager = new Accelerator.Modules.EmployeeTargetManagementModule.TargetManagementModule(Constants.UseCase.UC_CASES);
-                Accelerator.Client.SearchAttributes.SearchAttributesModule module_searchAttributes = new Accelerator.Client.SearchAttributes.SearchAttributesModule(Constants.UseCase.UC_CONFIGURATION_SEARCHATTRIBUTES);
-                Accelerator.Modules.ExportProductionModule.ExportProductionModuleModule module_recordreviewExports = new Accelerator.Modules.ExportProductionModule.ExportProductionModuleModule(Constants.UseCase.UC_CASES_EXPORTPRODUCTION);
-                Accelerator.Modules.ReviewAssignmentModule.ReviewAssignmentModule module_reviewAssignment = new Accelerator.Modules.ReviewAssignmentModule.ReviewAssignmentModule(Constants.UseCase.UC_CASES_REVIEWASSIGNMENT);
+                Accelerator.Modules.RuleBuilder.RulesModule module_rulesBuilderResearch = new Modules.RuleBuilder.RulesModule(UseCaseNames.UC_Cases_RuleBuilder);
+                Accelerator.Modules.AnalyticsLandingPageModule.AnalyticsLandingPageModule module_analytics = new Modules.AnalyticsLandingPageModule.AnalyticsLandingPageModule(UseCaseNames.UC_Cases_Analytics);
+                Accelerator.Modules.AnalyticsLandingPageModule.AnalyticsLandingPageModule module_analyticsResearch = new Modules.AnalyticsLandingPageModule.AnalyticsLandingPageModule(UseCaseNames.UC_Cases_Analytics);
+                Accelerator.Modules.ConfigurationModule.ConfigurationModule module_configuration = new Modules.ConfigurationModule.ConfigurationModule(UseCaseNames.UC_Configuration);
+                Accelerator.Modules.RolesModule.RolesModule module_roles = new Accelerator.Modules.RolesModule.RolesModule(UseCaseNames.UC_Application);
+                Accelerator.Modules.HotwordsModule.HotwordsModule module_hotwords = new Accelerator.Modules.HotwordsModule.HotwordsModule(UseCaseNames.UC_Application);
+                Accelerator.Modules.EmployeeTargetManagementModule.EmployeeManagementModule module_employeeGroups = new Accelerator.Modules.EmployeeTargetManagementModule.EmployeeManagementModule(UseCaseNames.UC_Cases);
+                Accelerator.Modules.EmployeeTargetManagementModule.TargetManagementModule module_targetManager = new Accelerator.Modules.EmployeeTargetManagementModule.TargetManagementModule(UseCaseNames.UC_Cases);
+                Accelerator.Client.SearchAttributes.SearchAttributesModule module_searchAttributes = new Accelerator.Client.SearchAttributes.SearchAttributesModule(UseCaseNames.UC_Configuration_SearchAttributes);
+                Accelerator.Modules.ExportProductionModule.ExportProductionModuleModule module_recordreviewExports = new Accelerator.Modules.ExportProductionModule.ExportProductionModuleModule(UseCaseNames.UC_Cases_ExportProduction);
+                Accelerator.Modules.ReviewAssignmentModule.ReviewAssignmentModule module_reviewAssignment = new Accelerator.Modules.ReviewAssignmentModule.ReviewAssignmentModule(UseCaseNames.UC_Cases_ReviewAssignment);
                 
                 // The navigation items are added between BeginUpdate and EndUpdate; if any step
                 // throws, the catch below skips EndUpdate, leaves the collection in its update
@@ -380,7 +381,7 @@ namespace Accelerator.AcceleratorClient.Services
                 // HOME
                 //
                 Client.Common.Controls.PrimaryNavigationItem primaryHome = new Client.Common.Controls.PrimaryNavigationItem(
-                        Constants.UseCase.UC_HOME,
+                        UseCaseNames.UC_Home,
                         Accelerator.AcceleratorClient.Views.MyRes.Get("UseCase_PrimaryHome"),
                         module_home,
                         "PrimaryNavigationIcon_HomeActive",
@@ -388,13 +389,13 @@ namespace Accelerator.AcceleratorClient.Services
                     );
                 primaryHome.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_HOME_SUMMARY,
+                        UseCaseNames.UC_Home_Summary,
                         Views.MyRes.Get("UseCase_SecondaryHomeSummary"),
                         module_home
                     ));
                 primaryHome.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_HOME_TASKS,
+                        UseCaseNames.UC_Home_Tasks,
                         Views.MyRes.Get("UseCase_SecondaryHomeTasks"),
                         module_home
                     ));
@@ -406,7 +407,7 @@ namespace Accelerator.AcceleratorClient.Services
                 //
 
                 Client.Common.Controls.PrimaryNavigationItem primaryReview = new Client.Common.Controls.PrimaryNavigationItem(
-                        Constants.UseCase.UC_REVIEW,
+                        UseCaseNames.UC_Review,
                         Views.MyRes.Get("UseCase_PrimaryReview"),
                         module_review,
                         "PrimaryNavigationIcon_ReviewActive",
@@ -419,7 +420,7 @@ namespace Accelerator.AcceleratorClient.Services
                 // RESEARCH
                 //
                 Client.Common.Controls.PrimaryNavigationItem primaryResearch = new Client.Common.Controls.PrimaryNavigationItem(
-                        Constants.UseCase.UC_RESEARCH,
+                        UseCaseNames.UC_Research,
                         Views.MyRes.Get("UseCase_PrimaryResearch"),
                         module_caseAdmin,
                         "PrimaryNavigationIcon_ResearchActive",
@@ -427,13 +428,13 @@ namespace Accelerator.AcceleratorClient.Services
                     );
                 primaryResearch.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_RESEARCH_SUMMARY,
+                        UseCaseNames.UC_Research_Summary,
                         Views.MyRes.Get("UseCase_SecondaryFolders"),
                         module_caseAdmin
                     ));
                 primaryResearch.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_RESEARCH_PROPERTIES,
+                        UseCaseNames.UC_Research_Properties,
                         Views.MyRes.Get("UseCase_SecondaryProperties"),
                         module_caseAdmin
                     ));
@@ -448,38 +449,38 @@ namespace Accelerator.AcceleratorClient.Services
                     ));
                 primaryResearch.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_RESEARCH_EXPORTPRODUCTION,
+                        UseCaseNames.UC_Research_ExportProduction,
                         Views.MyRes.Get("UseCase_SecondaryExports"),
                         module_recordreviewExports,
-                        Constants.UseCase.UC_CASES_EXPORTPRODUCTION
+                        UseCaseNames.UC_Cases_ExportProduction
                     ));
                 primaryResearch.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_RESEARCH_ANALYTICS,
+                        UseCaseNames.UC_Research_Analytics,
                         Views.MyRes.Get("UseCase_SecondaryResearchAnalytics"),
                         module_analyticsResearch,
-                        Constants.UseCase.UC_CASES_ANALYTICS
+                        UseCaseNames.UC_Cases_Analytics
                     ));
                 primaryResearch.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_RESEARCH_RULEBUILDER,
+                        UseCaseNames.UC_Research_RuleBuilder,
                         Views.MyRes.Get("UseCase_SecondaryRuleBuilder"),
                         module_rulesBuilderResearch,
-                        Constants.UseCase.UC_CASES_RULEBUILDER
+                        UseCaseNames.UC_Cases_RuleBuilder
                     ));
                 primaryResearch.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_RESEARCH_ARCHIVES,
+                        UseCaseNames.UC_Research_Archives,
                         Views.MyRes.Get("UseCase_SecondaryResearchArchives"),
                         module_caseAdmin,
-                        Constants.UseCase.UC_APPLICATION_ARCHIVES
+                        UseCaseNames.UC_Application_Archives
                     ));
                 primaryResearch.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_RESEARCH_ROLEASSIGNMENT,
+                        UseCaseNames.UC_Research_RoleAssignment,
                         Views.MyRes.Get("UseCase_SecondaryRoleAssignment"),
                         module_roles,
-                        Constants.UseCase.UC_CASES_ROLEASSIGNMENT
+                        UseCaseNames.UC_Cases_RoleAssignment
                     ));
 
                 _useCasesCollection.AddPrimaryNavigationItem(primaryResearch);
@@ -495,7 +496,7 @@ namespace Accelerator.AcceleratorClient.Services
                 // CA customers see different wording and icons for the cases section; the use case
                 // key stays UC_CASES, so permissions and enablers are the same for both customer
                 // types.
-                if (Client.Common.Application.AccApplication.Current.AppContext.CustomerType == ALRIDEX.Accelerator.Configuration.CustomerType.CA)
+                if (Client.Common.Application.AccApplication.Current.AppContext.CustomerType == ALRIDEX.Accelerator.Configuration.CustomerType.Compliance)
                 {
                     myCaseDisplay = Views.MyRes.Get("UseCase_PrimaryCases_CA");
                     myCaseActiveIcon = "PrimaryNavigationIcon_DepartmentsActive";
@@ -503,7 +504,7 @@ namespace Accelerator.AcceleratorClient.Services
                 }
 
                 Client.Common.Controls.PrimaryNavigationItem primaryCases = new Client.Common.Controls.PrimaryNavigationItem(
-                        Constants.UseCase.UC_CASES,
+                        UseCaseNames.UC_Cases,
                         myCaseDisplay,
                         module_caseAdmin,
                         myCaseActiveIcon,
@@ -512,13 +513,13 @@ namespace Accelerator.AcceleratorClient.Services
 
                 primaryCases.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_CASES_CASESUMMARY,
+                        UseCaseNames.UC_Cases_CaseSummary,
                         Views.MyRes.Get("UseCase_SecondaryCasesSummary"),
                         module_caseAdmin
                    ));
                 primaryCases.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_CASES_CASEMANAGE,
+                        UseCaseNames.UC_Cases_CaseManage,
                         Views.MyRes.Get("UseCase_SecondaryCaseProperties"),
                         module_caseAdmin
                     ));
@@ -527,7 +528,7 @@ namespace Accelerator.AcceleratorClient.Services
                 // down.
                 string secondaryExportProductionDisplay = Views.MyRes.Get("UseCase_SecondaryExportsProduction");
 
-                if (Client.Common.Application.AccApplication.Current.AppContext.CustomerType == ALRIDEX.Accelerator.Configuration.CustomerType.CA)
+                if (Client.Common.Application.AccApplication.Current.AppContext.CustomerType == ALRIDEX.Accelerator.Configuration.CustomerType.Compliance)
                 {
                     secondaryExportProductionDisplay = Views.MyRes.Get("UseCase_SecondaryExports");
                 }
@@ -535,19 +536,19 @@ namespace Accelerator.AcceleratorClient.Services
 
                 primaryCases.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_CASES_MONITOREDEMPLOYEES,
+                        UseCaseNames.UC_Cases_MonitoredEmployees,
                         Views.MyRes.Get("UseCase_SecondaryMonitoredEmployees"),
                         module_attributeMonitor
                     ));
                 primaryCases.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_CASES_ANALYTICS,
+                        UseCaseNames.UC_Cases_Analytics,
                         Views.MyRes.Get("UseCase_SecondaryAnalytics"),
                         module_analytics
                     ));
                 primaryCases.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_CASES_RULEBUILDER,
+                        UseCaseNames.UC_Cases_RuleBuilder,
                         Views.MyRes.Get("UseCase_SecondaryRuleBuilder"),
                         module_rulesBuilder
                    ));
@@ -562,66 +563,66 @@ namespace Accelerator.AcceleratorClient.Services
                         ));
                 primaryCases.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_CASES_EXPORTPRODUCTION,
+                        UseCaseNames.UC_Cases_ExportProduction,
                         secondaryExportProductionDisplay,
                         module_recordreviewExports
                    ));
                 primaryCases.AddSecondaryNavigationItem(
                      new Client.Common.Controls.SecondaryNavigationItem(
-                         Constants.UseCase.UC_CASES_ROLEASSIGNMENT,
+                         UseCaseNames.UC_Cases_RoleAssignment,
                          Views.MyRes.Get("UseCase_SecondaryRoleAssignment"),
                          module_roles,
-                         Constants.UseCase.UC_APPLICATION_ROLEASSIGNMENT
+                         UseCaseNames.UC_Application_RoleAssignment
                      ));
                 primaryCases.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_CASES_REVIEWASSIGNMENT,
+                        UseCaseNames.UC_Cases_ReviewAssignment,
                         Views.MyRes.Get("UseCase_SecondaryReviewAssignment"),
                         module_reviewAssignment
                     ));
                 primaryCases.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_CASES_ADDRESSMANAGER,
+                        UseCaseNames.UC_Cases_AddressManager,
                         Views.MyRes.Get("UseCase_SecondaryAddressManager"),
                         module_targetManager
                     ));
                 primaryCases.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_CASES_MARKS,
+                        UseCaseNames.UC_Cases_Marks,
                         Views.MyRes.Get("UseCase_SecondaryMarks"),
                         module_marking,
-                        Constants.UseCase.UC_APPLICATION_MARKS
+                        UseCaseNames.UC_Application_Marks
                     ));
                 primaryCases.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_CASES_TAGS,
+                        UseCaseNames.UC_Cases_Tags,
                         Views.MyRes.Get("UseCase_SecondaryTags"),
                         module_marking,
-                        Constants.UseCase.UC_APPLICATION_TAGS
+                        UseCaseNames.UC_Application_Tags
                     ));
                 primaryCases.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_CASES_USERSUMMARY,
+                        UseCaseNames.UC_Cases_UserSummary,
                         Views.MyRes.Get("UseCase_SecondaryUserSummary"),
                         module_userSummary
                    ));
                 primaryCases.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_CASES_HOTWORDS,
+                        UseCaseNames.UC_Cases_Hotwords,
                         Views.MyRes.Get("UseCase_SecondaryHotwords"),
                         module_hotwords,
-                        Constants.UseCase.UC_APPLICATION_HOTWORDS
+                        UseCaseNames.UC_Application_Hotwords
                    ));
                   primaryCases.AddSecondaryNavigationItem(
                      new Client.Common.Controls.SecondaryNavigationItem(
-                         Constants.UseCase.UC_CASES_ARCHIVES,
+                         UseCaseNames.UC_Cases_Archives,
                          Views.MyRes.Get("UseCase_SecondaryArchives"),
                          module_caseAdmin,
-                         Constants.UseCase.UC_APPLICATION_ARCHIVES
+                         UseCaseNames.UC_Application_Archives
                      ));
                 primaryCases.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_CASES_DEPARTMENTUSERS,
+                        UseCaseNames.UC_Cases_DepartmentUsers,
                         Views.MyRes.Get("UseCase_SecondaryDepartmentUsers"),
                         module_attributeMembership
                     ));
@@ -632,7 +633,7 @@ namespace Accelerator.AcceleratorClient.Services
                 // CUSTODIANS
                 //
                 Client.Common.Controls.PrimaryNavigationItem primaryCustodians = new Client.Common.Controls.PrimaryNavigationItem(
-                        Constants.UseCase.UC_CUSTODIANS,
+                        UseCaseNames.UC_Custodians,
                         Views.MyRes.Get("UseCase_PrimaryCustodians"),
                         module_targetManager,
                         "PrimaryNavigationIcon_CustodiansActive",
@@ -643,7 +644,7 @@ namespace Accelerator.AcceleratorClient.Services
                         "UC_Custodians_AddressManager",
                         Views.MyRes.Get("UseCase_SecondaryAddressManager"),
                         module_targetManager,
-                        Constants.UseCase.UC_CASES_ADDRESSMANAGER
+                        UseCaseNames.UC_Cases_AddressManager
                    ));
                 primaryCustodians.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
@@ -659,7 +660,7 @@ namespace Accelerator.AcceleratorClient.Services
                 // EMPLOYEES
                 //
                 Client.Common.Controls.PrimaryNavigationItem primaryEmployees = new Client.Common.Controls.PrimaryNavigationItem(
-                        Constants.UseCase.UC_EMPLOYEES,
+                        UseCaseNames.UC_Employees,
                         Views.MyRes.Get("UseCase_PrimaryEmployees"),
                         module_employeeGroups,
                         "PrimaryNavigationIcon_EmployeesActive",
@@ -667,7 +668,7 @@ namespace Accelerator.AcceleratorClient.Services
                     );
                 primaryEmployees.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_EMPLOYEES_EMPLOYEESGROUPS,
+                        UseCaseNames.UC_Employees_EmployeesGroups,
                         Views.MyRes.Get("UseCase_SecondaryEmployeesGroups"),
                         module_employeeGroups
                    ));
@@ -680,7 +681,7 @@ namespace Accelerator.AcceleratorClient.Services
                 // REPORTING
                 //
                 Client.Common.Controls.PrimaryNavigationItem primaryReports = new Client.Common.Controls.PrimaryNavigationItem(
-                        Constants.UseCase.UC_REPORTING,
+                        UseCaseNames.UC_Reporting,
                         Views.MyRes.Get("UseCase_PrimaryReports"),
                         module_Reporting,
                         "PrimaryNavigationIcon_ReportingActive",
@@ -695,7 +696,7 @@ namespace Accelerator.AcceleratorClient.Services
                 // MONITOR
                 //
                 Client.Common.Controls.PrimaryNavigationItem primaryMonitor = new Client.Common.Controls.PrimaryNavigationItem(
-                        Constants.UseCase.UC_MONITOR,
+                        UseCaseNames.UC_Monitor,
                         Views.MyRes.Get("UseCase_PrimaryMonitor"),
                         module_monitor,
                         "PrimaryNavigationIcon_MonitorActive",
@@ -703,7 +704,7 @@ namespace Accelerator.AcceleratorClient.Services
                     );
                 primaryMonitor.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_MONITOR_SEARCHES,
+                        UseCaseNames.UC_Monitor_Searches,
                         Views.MyRes.Get("UseCase_SecondarySearches"),
                         module_monitor
                    ));
@@ -715,7 +716,7 @@ namespace Accelerator.AcceleratorClient.Services
                 // APPLICATION
                 //
                 Client.Common.Controls.PrimaryNavigationItem primaryApplication = new Client.Common.Controls.PrimaryNavigationItem(
-                        Constants.UseCase.UC_APPLICATION,
+                        UseCaseNames.UC_Application,
                         Views.MyRes.Get("UseCase_PrimaryApplication"),
                         null,
                         "PrimaryNavigationIcon_ApplicationActive",
@@ -729,13 +730,13 @@ namespace Accelerator.AcceleratorClient.Services
                    ));
                 primaryApplication.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_APPLICATION_ROLES,
+                        UseCaseNames.UC_Application_Roles,
                         Views.MyRes.Get("UseCase_SecondaryRoles"),
                         module_roles
                    ));
                 primaryApplication.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_APPLICATION_ROLEASSIGNMENT,
+                        UseCaseNames.UC_Application_RoleAssignment,
                         Views.MyRes.Get("UseCase_SecondaryRoleAssignment"),
                         module_roles
                     ));
@@ -748,25 +749,25 @@ namespace Accelerator.AcceleratorClient.Services
 
                 primaryApplication.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_APPLICATION_HOTWORDS,
+                        UseCaseNames.UC_Application_Hotwords,
                         Views.MyRes.Get("UseCase_SecondaryHotwords"),
                         module_hotwords
                    ));
                 primaryApplication.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_APPLICATION_MARKS,
+                        UseCaseNames.UC_Application_Marks,
                         Views.MyRes.Get("UseCase_SecondaryMarks"),
                         module_marking
                    ));
                 primaryApplication.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_APPLICATION_TAGS,
+                        UseCaseNames.UC_Application_Tags,
                         Views.MyRes.Get("UseCase_SecondaryTags"),
                         module_marking
                    ));
                 primaryApplication.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_APPLICATION_ARCHIVES,
+                        UseCaseNames.UC_Application_Archives,
                         Views.MyRes.Get("UseCase_SecondaryArchives"),
                         module_caseAdmin
                    ));
@@ -781,7 +782,7 @@ namespace Accelerator.AcceleratorClient.Services
                 //
 
                 Client.Common.Controls.PrimaryNavigationItem primaryConfiguration = new Client.Common.Controls.PrimaryNavigationItem(
-                        Constants.UseCase.UC_CONFIGURATION,
+                        UseCaseNames.UC_Configuration,
                         Views.MyRes.Get("UseCase_PrimaryConfiguration"),
                         module_monitor,
                         "PrimaryNavigationIcon_ConfigurationActive",
@@ -790,61 +791,61 @@ namespace Accelerator.AcceleratorClient.Services
 
                 primaryConfiguration.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_CONFIGURATION_CUSTOMERPROPERTIES,
+                        UseCaseNames.UC_Configuration_CustomerProperties,
                         Views.MyRes.Get("UseCase_SecondaryCustomerProperties"),
                         null
                    ));
                 primaryConfiguration.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_CONFIGURATION_SEARCHSCHEDULES,
+                        UseCaseNames.UC_Configuration_SearchSchedules,
                         Views.MyRes.Get("UseCase_SecondarySearchSchedules"),
                         module_monitor
                    ));
                 primaryConfiguration.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_CONFIGURATION_SEARCHATTRIBUTES,
+                        UseCaseNames.UC_Configuration_SearchAttributes,
                         Views.MyRes.Get("UseCase_SecondarySearchAttributes"),
                         module_searchAttributes
                    ));
                 primaryConfiguration.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_CONFIGURATION_REVIEWINGSTATUSES,
+                        UseCaseNames.UC_Configuration_ReviewingStatuses,
                         Views.MyRes.Get("UseCase_SecondaryReviewingStatuses"),
                         module_configuration
                     ));
                 primaryConfiguration.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_CONFIGURATION_IMPORTCONFIGURATION,
+                        UseCaseNames.UC_Configuration_ImportConfiguration,
                         Views.MyRes.Get("UseCase_SecondaryImportConfiguration"),
                         module_configuration
                     ));
                 primaryConfiguration.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_CONFIGURATION_ACCOUNTINFORMATION,
+                        UseCaseNames.UC_Configuration_AccountInformation,
                         Views.MyRes.Get("UseCase_SecondaryAccountInformation"),
                         module_configuration
                     ));
                 primaryConfiguration.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_CONFIGURATION_DIRECTORYMAPPINGS,
+                        UseCaseNames.UC_Configuration_DirectoryMappings,
                         Views.MyRes.Get("UseCase_SecondaryDirectoryMappings"),
                         module_configuration
                     ));
                 primaryConfiguration.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_CONFIGURATION_DEPARTMENTPARTITIONS,
+                        UseCaseNames.UC_Configuration_DepartmentPartitions,
                         Views.MyRes.Get("UseCase_SecondaryDepartmentPartitions"),
                         module_configuration
                     ));
                 primaryConfiguration.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_CONFIGURATION_DEPARTMENTATTRIBUTES,
+                        UseCaseNames.UC_Configuration_DepartmentAttributes,
                         Views.MyRes.Get("UseCase_SecondaryDepartmentAttributes"),
                         module_configuration
                     ));
                 primaryConfiguration.AddSecondaryNavigationItem(
                     new Client.Common.Controls.SecondaryNavigationItem(
-                        Constants.UseCase.UC_CONFIGURATION_SYSTEMCONFIGURATION,
+                        UseCaseNames.UC_Configuration_SystemConfiguration,
                         Views.MyRes.Get("UseCase_SecondarySystemConfiguration"),
                         module_configuration
                     ));
@@ -861,13 +862,13 @@ namespace Accelerator.AcceleratorClient.Services
                 ALRIDEX.Accelerator.Security.MyPermissions.Refreshed += new EventHandler(this.OnPermissionRefreshInvoker);
 
                 // Initial validity uses -1 as the object ID because nothing is selected yet; cases
-                // start with no object type and research starts with the research type.
-                _useCasesCollection.ReconfigureValidity(Constants.UseCase.UC_CASES, Client.Common.Application.ActiveObjectType.Nothing, -1);
-                _useCasesCollection.ReconfigureValidity(Constants.UseCase.UC_RESEARCH, Client.Common.Application.ActiveObjectType.Research, -1);
+                // start with a case and research starts with a folder, as the context does.
+                _useCasesCollection.ReconfigureValidity(UseCaseNames.UC_Cases, Client.Common.Application.ActiveObjectType.DeptCase, -1);
+                _useCasesCollection.ReconfigureValidity(UseCaseNames.UC_Research, Client.Common.Application.ActiveObjectType.Folder, -1);
 
                 // Only research enablers are set here; cases enablers are first set by a
                 // permission refresh.
-                _useCasesCollection.ReconfigureEnablers(Constants.UseCase.UC_RESEARCH, Client.Common.Application.ActiveObjectType.Research, -1);
+                _useCasesCollection.ReconfigureEnablers(UseCaseNames.UC_Research, Client.Common.Application.ActiveObjectType.Folder, -1);
             }
             catch (Exception e)
             {

@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media.Imaging;
-using Accelerator.AcceleratorClient.Properties;
 using Accelerator.Client.Common;
 using Accelerator.Client.Common.Controls;
 using Accelerator.Client.Common.Interface;
@@ -317,13 +316,13 @@ namespace Accelerator.AcceleratorClient.Views
             AllowChangeOfServer = !ConfigFileAccess.GetBooleanValue("DisableChangeOfServer", true);
             AllowChangeOfAskMeSetting = !ConfigFileAccess.GetBooleanValue("DisableChangeOfPromptForConnection", true);
 
-            if (m_customerType == ALRIDEX.Accelerator.Configuration.CustomerType.CaseAccelerator)
+            if (m_customerType == ALRIDEX.Accelerator.Configuration.CustomerType.Compliance)
             {
                 imgBackgroundDA.Visibility = Visibility.Visible;
                 Text_Connect_Instruct = MyRes.Get("Connect_Instruct_CA");
                 this.Title = MyRes.Get("WindowTitle_CA");
             }
-            else if (m_customerType == ALRIDEX.Accelerator.Configuration.CustomerType.DigitalAccelerator)
+            else if (m_customerType == ALRIDEX.Accelerator.Configuration.CustomerType.Discovery)
             {
                 imgBackgroundCA.Visibility = Visibility.Visible;
                 Text_Connect_Instruct = MyRes.Get("Connect_Instruct_DA");
@@ -488,7 +487,7 @@ namespace Accelerator.AcceleratorClient.Views
                 string connectionInfoXml;
                 ClientCompatibility compatibility = ConfigurationService.GetClientCompatibility(out clientVersion, out serverVersion, out connectionInfoXml);
 
-                if (compatibility == ClientCompatibility.Incompatible)
+                if (compatibility == ClientCompatibility.Unsupported)
                 {
                     ThrowClientServerIncompatibilityException(clientVersion, serverVersion, connectionInfoXml);
                 }
@@ -539,13 +538,13 @@ namespace Accelerator.AcceleratorClient.Views
                     ServerDatabaseState serverState = (ServerDatabaseState)int.Parse(doc.SelectSingleNode("connectionInfo/configuration/state").InnerText);
                     switch (serverState)
                     {
-                        case ServerDatabaseState.BeingUpgraded:
+                        case ServerDatabaseState.NeedsUpgrade:
                             message = MyRes.Get("Server_Being_Upgraded");
                             break;
-                        case ServerDatabaseState.NotConfigured:
+                        case ServerDatabaseState.NotInstalled:
                             message = MyRes.Get("Server_Not_Configured");
                             break;
-                        case ServerDatabaseState.Configured:
+                        case ServerDatabaseState.Installed:
                         default:
                             message = string.Format(MyRes.Get("Server_Client_Incompatible"), clientVersion, serverVersion);
                             break;
@@ -616,7 +615,7 @@ namespace Accelerator.AcceleratorClient.Views
             string connectionInfoXml;
             ClientCompatibility compatibility = ConfigurationService.GetClientCompatibility(out clientVersion, out serverVersion, out connectionInfoXml);
 
-            if (compatibility == ClientCompatibility.Incompatible)
+            if (compatibility == ClientCompatibility.Unsupported)
             {
                 ThrowClientServerIncompatibilityException(clientVersion, serverVersion, connectionInfoXml);
             }
@@ -809,7 +808,7 @@ namespace Accelerator.AcceleratorClient.Views
                 errorDetails,
                 null,
                 true,
-                AccCustomDialogIcon.Exclamation,
+                AccCustomDialogIcon.Warning,
                 this
                 );
         }

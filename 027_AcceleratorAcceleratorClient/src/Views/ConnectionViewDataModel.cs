@@ -1,6 +1,6 @@
 using Accelerator.Client.Common;
 using Accelerator.Client.Common.Application;
-using ALRIDEX.Accelerator.Common.CustomerDS;
+using static ALRIDEX.Accelerator.Common.CustomerDS;
 using ALRIDEX.Accelerator.Configuration;
 
 namespace Accelerator.AcceleratorClient.Views
@@ -44,7 +44,7 @@ namespace Accelerator.AcceleratorClient.Views
         }
 
         /// <summary>
-        /// Falls back to the live customer type while no customer row is selected. The setter
+        /// Falls back to Undefined while no customer row is selected. The setter
         /// ignores its value and exists only so the property can be bound.
         /// </summary>
         public CustomerType SelectedCustomerType
@@ -52,9 +52,9 @@ namespace Accelerator.AcceleratorClient.Views
             get
             {
                 if (SelectedCustomer.Data != null)
-                    return SelectedCustomer.Data.Type;
+                    return (CustomerType)SelectedCustomer.Data.Type;
                 else
-                    return CustomerType.CustomerTypeLive;
+                    return CustomerType.Undefined;
             }
 
             private set { }

@@ -6,7 +6,7 @@ using System.Globalization;
 namespace Accelerator.AcceleratorClient.Views
 {
     /// <summary>
-    /// Maps a CustomerState to a pack URI for a 16 pixel icon. Only Online gets the normal icon;
+    /// Maps a CustomerState to a pack URI for a 16 pixel icon. Only Installed (available) gets the normal icon;
     /// every other state shows the needs-upgrade icon.
     /// </summary>
     public class CustomerImageConverter : IValueConverter
@@ -26,7 +26,7 @@ namespace Accelerator.AcceleratorClient.Views
             CustomerState custState = (CustomerState)value;
             switch (custState)
             {
-                case CustomerState.Online:
+                case CustomerState.Installed:
                     {
                         return "/AcceleratorClient;component/Resources/Images/icn_CustomerInstance_16.png";
                     }

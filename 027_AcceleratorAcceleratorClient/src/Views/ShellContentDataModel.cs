@@ -2,7 +2,7 @@ using System.Collections.ObjectModel;
 using Accelerator.Client.Common;
 using Accelerator.Client.Common.Application;
 using Accelerator.Client.Common.Controls;
-using ALRIDEX.Accelerator.Common.CustomerDS;
+using static ALRIDEX.Accelerator.Common.CustomerDS;
 
 
 namespace Accelerator.AcceleratorClient.Views

@@ -57,7 +57,7 @@ namespace Accelerator.AcceleratorClient.Views
         {
             switch (args.Location)
             {
-                case LocationType.LocationTypeCase:
+                case LocationType.CasesDepartments:
                     // A case selection is ignored unless the Cases use case is already primary, or
                     // the event forces the change.
                     if (AccApplication.Current.AccUseCaseModuleService.CurrentPrimaryUseCase != "UC_Cases" && !args.ForceChange)
@@ -77,7 +77,7 @@ namespace Accelerator.AcceleratorClient.Views
                         AccApplication.Current.AccUseCaseModuleService.StartUseCase("UC_Cases");
                     break;
 
-                case LocationType.LocationTypeProject:
+                case LocationType.Research:
                     // Same rule as for cases: project selections act only when Research is primary
                     // or the change is forced.
                     if (AccApplication.Current.AccUseCaseModuleService.CurrentPrimaryUseCase != "UC_Research" && !args.ForceChange)

@@ -8,7 +8,7 @@ using Accelerator.Client.Common.Application;
 using Microsoft.Win32;
 using Accelerator.Client.MiddleTierAccess;
 using ALRIDEX.Accelerator.Common;
-using ALRIDEX.Accelerator.Common.CustomerDS;
+using static ALRIDEX.Accelerator.Common.CustomerDS;
 using ALRIDEX.Accelerator.Configuration;
 using System.Timers;
 
@@ -167,7 +167,7 @@ namespace Accelerator.AcceleratorClient.Views
             // of the signalled event is returned, in array order.
             int result = WaitHandle.WaitAny(eventArray);
 
-            // A successful connection shuts down with the CustomerInitialized code, so the client
+            // A successful connection shuts down with the ChangedCustomer code, so the client
             // restarts against the new customer's configuration.
             if (result == 0) //ConnectedSuccesfullyEvent
             {
@@ -175,7 +175,7 @@ namespace Accelerator.AcceleratorClient.Views
                 ATrace.WriteLine(this, ATraceLevel.Medium, "Customer changed/re-initialised, closing application");
 
                 // We have, so shutdown and allow the system to re-init itself with a new configuration
-                AccApplication.Current.Shutdown((int)AccClientShutdownCode.CustomerInitialized);
+                AccApplication.Current.Shutdown((int)App.ShutdownReason.ChangedCustomer);
             }
             else if (result == 1) //ConnectionDialogClosedEvent
             {

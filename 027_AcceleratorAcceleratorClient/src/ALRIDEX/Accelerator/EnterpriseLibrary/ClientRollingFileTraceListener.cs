@@ -46,7 +46,7 @@ namespace ALRIDEX.Accelerator.EnterpriseLibrary
                 {
                     baseFileName = Attributes["BaseFileName"];
                 }
-                string logFolderPath = global::Accelerator.Client.Common.UserUtils.GetUsersDataFolder() + "\\" + logFolderName;
+                string logFolderPath = global::Accelerator.Client.Common.UserUtils.GetUsersDataFolder(true) + "\\" + logFolderName;
                 DirectoryInfo logDir = new DirectoryInfo(logFolderPath);
                 if (!logDir.Exists)
                     logDir.Create();
