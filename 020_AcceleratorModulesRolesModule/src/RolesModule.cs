@@ -70,10 +70,9 @@ namespace Accelerator.Modules.RolesModule
                 case "UC_Cases_RoleAssignment":
                     switch (type)
                     {
-                        // An unknown type is accepted alongside outcomes, so the cases variant
-                        // still works when the active item's type was not resolved.
-                        case ActiveObjectType.Unknown:
-                        case ActiveObjectType.Outcome:
+                        // Departments or cases and their exceptions take role assignments.
+                        case ActiveObjectType.DeptCase:
+                        case ActiveObjectType.DeptException:
                             if (objectID > 0)
                                 return true;
                             else
@@ -84,7 +83,7 @@ namespace Accelerator.Modules.RolesModule
                 case "UC_Research_RoleAssignment":
                     switch (type)
                     {
-                        case ActiveObjectType.Research:
+                        case ActiveObjectType.Folder:
                             if (objectID > 0)
                                 return true;
                             else
@@ -112,12 +111,12 @@ namespace Accelerator.Modules.RolesModule
                 case "UC_Cases_RoleAssignment":
                     switch (type)
                     {
-                        case ActiveObjectType.Unknown:
+                        case ActiveObjectType.DeptCase:
                             if (objectID > 0)
                                 return PermissionsBase.CanGrantUsersAccess(objectID, -1);
                             else
                                 return false;
-                        case ActiveObjectType.Outcome:
+                        case ActiveObjectType.DeptException:
                             if (objectID > 0)
                             {
                                 // Fetches case details from the middle tier each time enablement
@@ -137,7 +136,7 @@ namespace Accelerator.Modules.RolesModule
                 case "UC_Research_RoleAssignment":
                     switch (type)
                     {
-                        case ActiveObjectType.Research:
+                        case ActiveObjectType.Folder:
                             if (objectID > 0)
                                 return PermissionsBase.CanGrantUsersAccess(objectID, -1);
                             else
@@ -175,8 +174,8 @@ namespace Accelerator.Modules.RolesModule
 
                     // Sets the location only while it is still unknown, so a location already set
                     // by the presenter is kept.
-                    if (wpc != null && wpc.MyLocation == LocationType.Unknown)
-                        wpc.MyLocation = LocationType.Widgets;
+                    if (wpc != null && wpc.MyLocation == LocationType.Undefined)
+                        wpc.MyLocation = LocationType.CasesDepartments;
 
                     break;
                 case "UC_Research_RoleAssignment":
@@ -184,7 +183,7 @@ namespace Accelerator.Modules.RolesModule
                     RoleAssignmentPresenter rap =
                         AccApplication.Current.AppContext.ActivePresenter as RoleAssignmentPresenter;
 
-                    if (rap != null && rap.MyLocation == LocationType.Unknown)
+                    if (rap != null && rap.MyLocation == LocationType.Undefined)
                         rap.MyLocation = LocationType.Research;
 
                     break;

@@ -63,7 +63,7 @@ namespace Accelerator.Modules.RolesModule.Views.RoleAssignment
                 if (unsavedChanges)
                 {
                     // Get the name of the RoleAssignment and provide status and data loss protection.
-                    string principalType = RoleAssignmentVDM.ActiveRoleTarget.Data.PrincipalType == EmployeeTypeEnum.User ? MyRes.Get("View_RoleAssignmentUser_Text") : MyRes.Get("View_RoleAssignmentGroup_Text");
+                    string principalType = RoleAssignmentVDM.ActiveRoleTarget.Data.PrincipalType == EmployeeTypeEnum.Employee ? MyRes.Get("View_RoleAssignmentUser_Text") : MyRes.Get("View_RoleAssignmentGroup_Text");
                     // The name reads as type, principal name and a trailing resource text, each
                     // joined by one space.
                     args.UnsavedItemDisplayName = principalType + " " + RoleAssignmentVDM.ActiveRoleTarget.Data.PrincipalName + " " + MyRes.Get("View_RoleAssignmentInRoleAssignment_Text");

@@ -111,7 +111,7 @@ namespace Accelerator.Modules.RolesModule.Views.Roles
             FolderScopeComboBoxItem.Visibility = Visibility.Visible;
             CaseScopeComboBoxItem.Visibility = Visibility.Visible;
             // Administrator roles get a read-only permission list.
-            PermissionListView.IsEnabled = RolesVDM.ActiveRole.Data.TypeID != ALRIDEX.Accelerator.Interfaces.RoleTypeEnum.Administrator;
+            PermissionListView.IsEnabled = RolesVDM.ActiveRole.Data.TypeID != ALRIDEX.Accelerator.Interfaces.RoleTypeEnum.Admin;
 
             // A zero fixed width hides the Deny column for roles without deny permissions; NaN
             // gives the column back its automatic width.
@@ -128,7 +128,7 @@ namespace Accelerator.Modules.RolesModule.Views.Roles
             var isCreating = (RolesVDM.CurrentActivity == RolesActivity.Create);
             // A role counts as predefined when it is not user-defined, or when its ID is 103
             // through 107.
-            bool isPredefined = (RolesVDM.ActiveRole.Data.TypeID != ALRIDEX.Accelerator.Interfaces.RoleTypeEnum.UserDefinedRole || (RolesVDM.ActiveRole.Data.ID > 102 && RolesVDM.ActiveRole.Data.ID < 108));
+            bool isPredefined = (RolesVDM.ActiveRole.Data.TypeID != ALRIDEX.Accelerator.Interfaces.RoleTypeEnum.UserType || (RolesVDM.ActiveRole.Data.ID > 102 && RolesVDM.ActiveRole.Data.ID < 108));
 
             // If the current activity is Edit, disable settings that cannot change once made.
             if (!isCreating)
@@ -151,13 +151,13 @@ namespace Accelerator.Modules.RolesModule.Views.Roles
             RoleScope.SelectionChanged -= RoleScopeSelectionChanged;
             switch (RolesVDM.ActiveRole.Data.ScopeID)
             {
-                case ALRIDEX.Accelerator.Interfaces.RoleScopeEnum.ApplicationScope:
+                case ALRIDEX.Accelerator.Interfaces.RoleScopeEnum.Application:
                     RoleScope.SelectedItem = ApplicationScopeComboBoxItem;
                     break;
-                case ALRIDEX.Accelerator.Interfaces.RoleScopeEnum.FolderScope:
+                case ALRIDEX.Accelerator.Interfaces.RoleScopeEnum.Folder:
                     RoleScope.SelectedItem = FolderScopeComboBoxItem;
                     break;
-                case ALRIDEX.Accelerator.Interfaces.RoleScopeEnum.CaseScope:
+                case ALRIDEX.Accelerator.Interfaces.RoleScopeEnum.Case:
                     RoleScope.SelectedItem = CaseScopeComboBoxItem;
                     break;
             }

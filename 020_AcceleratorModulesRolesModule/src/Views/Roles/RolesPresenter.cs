@@ -203,7 +203,7 @@ namespace Accelerator.Modules.RolesModule.Views.Roles
                 RoleEntity role = new RoleEntity();
                 // A blank role is passed through the service to give it the system scope, so a new
                 // role starts with whatever that scope sets up rather than as an empty entity.
-                role = RolesService.ChangeRoleScope(role, RoleScopeEnum.eTSystem);
+                role = RolesService.ChangeRoleScope(role, RoleScopeEnum.Application);
 
                 RolesVDM.ActiveRole.Data = role;
             }
@@ -228,7 +228,7 @@ namespace Accelerator.Modules.RolesModule.Views.Roles
         {
             try
             {
-                if (CommonDialogView.ShowDialog(MyRes.Get("View_RolesTitle_Text"), string.Format(MyRes.Get("View_DeleteConfirmation_Text"), MyRes.Get("View_RoleLabel_Text"), RolesVDM.ActiveRole.Data.Name), string.Empty, "DELETE_Role", false, MyRes.Get("Command_Delete_Text"), MyRes.Get("Command_Cancel_Text")) == AccCustomDialogResult.Button1)
+                if (CommonDialogView.ShowDialog(MyRes.Get("View_RolesTitle_Text"), string.Format(MyRes.Get("View_DeleteConfirmation_Text"), MyRes.Get("View_RoleLabel_Text"), RolesVDM.ActiveRole.Data.Name), string.Empty, "DELETE_Role", false, MyRes.Get("Command_Delete_Text"), MyRes.Get("Command_Cancel_Text")) == AccCustomDialogResult.Affirmative)
                 {
                     RolesService.DeleteRole((RoleEntity)RolesVDM.ActiveRole.Data.Clone());
                     // After deletion the list is reloaded with no selection name, so the first
@@ -250,7 +250,7 @@ namespace Accelerator.Modules.RolesModule.Views.Roles
             // Deletion is offered only for a loaded retail role in View mode whose ID lies outside
             // 103 to 107 inclusive; for example ID 102 or 108 can be deleted, while ID 105 cannot,
             // nor can any role of another type.
-            e.CanExecute = RolesVDM.ActiveRole.Data != null && RolesVDM.CurrentActivity == RolesActivity.View && RolesVDM.ActiveRole.Data.TypeID == RoleTypeEnum.eTsRetail && (RolesVDM.ActiveRole.Data.ID > 107 || RolesVDM.ActiveRole.Data.ID < 103);
+            e.CanExecute = RolesVDM.ActiveRole.Data != null && RolesVDM.CurrentActivity == RolesActivity.View && RolesVDM.ActiveRole.Data.TypeID == RoleTypeEnum.UserType && (RolesVDM.ActiveRole.Data.ID > 107 || RolesVDM.ActiveRole.Data.ID < 103);
         }
 
         /// <summary>
@@ -403,7 +403,7 @@ namespace Accelerator.Modules.RolesModule.Views.Roles
                 // entered, Filtering clears the active filter, and NewFilter applies the new text.
                 switch (roles.FilterState)
                 {
-                    case FilterStateEnum.Empty:
+                    case FilterStateEnum.NoFilterApplied:
                         if (!roles.IsEmpty)
                         {
                             FilterRolesList();
@@ -411,11 +411,11 @@ namespace Accelerator.Modules.RolesModule.Views.Roles
                         
                         break;
 
-                    case FilterStateEnum.Filtering:
+                    case FilterStateEnum.FilterAppliedOrCleared:
                         ResetFilterRolesList();
                         break;
 
-                    case FilterStateEnum.NewFilter:
+                    case FilterStateEnum.FilteredThenModified:
                         FilterRolesList();
                         break;
                 }
@@ -502,7 +502,7 @@ namespace Accelerator.Modules.RolesModule.Views.Roles
                 // department users; a null type list is passed to the service in every other case.
                 if (RolesVDM.IsCompliance && !AppConfig.EnableChineseWallDeptUsers)
                 {
-                    InitialRoleTypes = new RoleTypeEnum[] { RoleTypeEnum.eTsCompliance };
+                    InitialRoleTypes = new RoleTypeEnum[] { RoleTypeEnum.DeptUser };
                 }
 
                 bool hasSelection = false;
@@ -588,7 +588,7 @@ namespace Accelerator.Modules.RolesModule.Views.Roles
                 dataView.Filter = FilterRolesList_FilterCallback;
 
                 // The state moves to Filtering so the next command clears this filter.
-                privGrps.FilterState = FilterStateEnum.Filtering;
+                privGrps.FilterState = FilterStateEnum.FilterAppliedOrCleared;
             }
         }
 

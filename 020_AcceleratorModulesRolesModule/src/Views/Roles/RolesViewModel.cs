@@ -35,11 +35,10 @@ namespace Accelerator.Modules.RolesModule.Views.Roles
         /// <returns>true if either string contains the filter text</returns>
         public bool Matches(string s1, string s2)
         {
-            // Only the role strings are lowercased and trimmed; FilterText is used as it stands,
-            // so a filter with capitals or spaces at the ends can never match. Null s1 or s2
-            // throws.
-            return s1.ToLower(CultureInfo.CurrentCulture).Trim().Contains(FilterText) 
-                || s2.ToLower(CultureInfo.CurrentCulture).Trim().Contains(FilterText);
+            // The role strings are compared, lowercased and trimmed, with the parsed filter text.
+            // Null s1 or s2 throws.
+            return s1.ToLower(CultureInfo.CurrentCulture).Trim().Contains(_parsedfilterText) 
+                || s2.ToLower(CultureInfo.CurrentCulture).Trim().Contains(_parsedfilterText);
         }
     }
 
