@@ -3,12 +3,8 @@ using System.Windows;
 using System.Windows.Controls;
 using Accelerator.Client.Common;
 using Accelerator.Client.Common.Controls;
-using JSLib.Manager;
 using ALRIDEX.Accelerator.Common;
-using ALRIDEX.Accelerator.DataModel;
 using ALRIDEX.Accelerator.Interfaces;
-using ALRIDEX.Accelerator.Search.CustomAttributeDSTableAdapters;
-using ALRIDEX.JSLibNET.CommonUI;
 
 namespace Accelerator.Client.SearchAttributes
 {
@@ -159,13 +155,13 @@ namespace Accelerator.Client.SearchAttributes
 			var row = VDM.SelectedAttribute;
 			if (row != null)
 			{
-				if (row.DataType == (int)SearchCustomAttributeType.Date)
+				if (row.DataType == (int)SearchCustomAttributeDataType.Date)
 				{
 					// The Date hint is filled with yesterday's and today's short dates in the
 					// current culture.
 					DefaultValueHelp.Text = string.Format(MyRes.Get("SA_DefaultValueHelp_Date"), DateTime.Today.AddDays(-1).ToShortDateString(), DateTime.Today.ToShortDateString());
 				}
-				else if (row.DataType == (int)SearchCustomAttributeType.Number)
+				else if (row.DataType == (int)SearchCustomAttributeDataType.Number)
 				{
 					DefaultValueHelp.Text = MyRes.Get("SA_DefaultValueHelp_Number");
 				}
@@ -188,10 +184,10 @@ namespace Accelerator.Client.SearchAttributes
 	{
 		public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
 		{
-			// Assumes the bound value is a SearchCustomAttributeType; Date and Html attributes get
-			// no operator list.
-			var dt = (SearchCustomAttributeType)value;
-			if (dt == SearchCustomAttributeType.Date || dt == SearchCustomAttributeType.Html)
+			// Assumes the bound value is a SearchCustomAttributeDataType; Date and Html attributes
+			// get no operator list.
+			var dt = (SearchCustomAttributeDataType)value;
+			if (dt == SearchCustomAttributeDataType.Date || dt == SearchCustomAttributeDataType.Html)
 			{
 				return Visibility.Collapsed;
 			}

@@ -1,10 +1,7 @@
 using Accelerator.Client.Common;
 using Accelerator.Client.Common.Application;
 using ALRIDEX.Accelerator.Common;
-using ALRIDEX.Accelerator.DataModel;
 using ALRIDEX.Accelerator.Security;
-using ALRIDEX.Accelerator.Services;
-using VMC = Accelerator.Client.Common.ViewModelCommands;
 
 namespace Accelerator.Client.SearchAttributes
 {

@@ -15,7 +15,6 @@ namespace Accelerator.Client.SearchAttributes
   using ALRIDEX.Accelerator.Search;
 
   using Accelerator.Client.Common;
-  using Accelerator.Client.Common.Dataset;
   using Accelerator.Client.Common.Application;
   using Accelerator.Client.Common.Interface;
   using Accelerator.Client.MiddleTierAccess;
@@ -201,7 +200,7 @@ namespace Accelerator.Client.SearchAttributes
         MyRes.Get("SA_Delete"),
         MyRes.Get("SA_Cancel"));
 
-      if (result != AccCustomDialogResult.Yes)
+      if (result != AccCustomDialogResult.Affirmative)
         return;
 
       // Removal and AcceptChanges happen at once, without waiting for Save. The deletion is
@@ -319,7 +318,7 @@ namespace Accelerator.Client.SearchAttributes
             // universal time and formatted with the storage format, then quoted.
             newValue = "\"" + DateInDatasetFormat(DateTime.Today) + "\"";
             break;
-        case SearchCustomAttributeDataType.DefaultDataType:
+        case SearchCustomAttributeDataType.String:
         default:
             newValue = "\"\"";
             break;
@@ -436,7 +435,7 @@ namespace Accelerator.Client.SearchAttributes
 
       switch (attr.Type)
       {
-        case (int)SearchCustomAttributeType.Dropdown:
+        case (int)SearchCustomAttributeType.DropDownListBox:
           editableProps.Size = false;
           editableProps.ColumnSize = true;
           editableProps.MultipleSelection = false;
@@ -445,7 +444,7 @@ namespace Accelerator.Client.SearchAttributes
           editableProps.Values = true;
           editableProps.DefaultValue = false;
           break;
-        case (int)SearchCustomAttributeType.Radio:
+        case (int)SearchCustomAttributeType.RadioButton:
           editableProps.Size = false;
           editableProps.ColumnSize = false;
           editableProps.MultipleSelection = false;
@@ -454,7 +453,7 @@ namespace Accelerator.Client.SearchAttributes
           editableProps.Values = true;
           editableProps.DefaultValue = false;
           break;
-        case (int)SearchCustomAttributeType.List:
+        case (int)SearchCustomAttributeType.ListBox:
           editableProps.Size = false;
           editableProps.ColumnSize = false;
           editableProps.MultipleSelection = true;
@@ -463,7 +462,7 @@ namespace Accelerator.Client.SearchAttributes
           editableProps.Values = true;
           editableProps.DefaultValue = false;
           break;
-        case (int)SearchCustomAttributeType.Check:
+        case (int)SearchCustomAttributeType.Checkbox:
           editableProps.Size = false;
           editableProps.ColumnSize = true;
           editableProps.MultipleSelection = false;
@@ -472,7 +471,7 @@ namespace Accelerator.Client.SearchAttributes
           editableProps.Values = true;
           editableProps.DefaultValue = false;
           break;
-        case (int)SearchCustomAttributeType.Text:
+        case (int)SearchCustomAttributeType.SingleLineText:
         case (int)SearchCustomAttributeType.MultiLineText:
           editableProps.Size = true;
           editableProps.ColumnSize = false;
@@ -491,8 +490,8 @@ namespace Accelerator.Client.SearchAttributes
       var type = (ALRIDEX.Accelerator.Interfaces.SearchCustomAttributeType)attr.Type;
       // Dropdown, multi-select List and MultiLineText stay text-only. The other types may use date
       // or number data types.
-      if (type == SearchCustomAttributeType.Dropdown ||
-        (type == SearchCustomAttributeType.List && attr.MultipleSelection) ||
+      if (type == SearchCustomAttributeType.DropDownListBox ||
+        (type == SearchCustomAttributeType.ListBox && attr.MultipleSelection) ||
         (type == SearchCustomAttributeType.MultiLineText))
       {
         editableProps.DateAndNumberTypesAllowed = false;
@@ -634,7 +633,7 @@ namespace Accelerator.Client.SearchAttributes
         case SearchCustomAttributeDataType.Number:
           attr.DefaultValue = "\"0\"";
           break;
-        case SearchCustomAttributeDataType.DefaultDataType:
+        case SearchCustomAttributeDataType.String:
         default:
           attr.DefaultValue = "\"\"";
           break;
@@ -657,10 +656,10 @@ namespace Accelerator.Client.SearchAttributes
         // Check, Radio and single-selection List keep at most one selected value. Turning one on
         // clears the rest, then turns this one back on.
         if (valueRow.Selected &&
-          (attrType == SearchCustomAttributeType.Check ||
-            attrType == SearchCustomAttributeType.Radio ||
+          (attrType == SearchCustomAttributeType.Checkbox ||
+            attrType == SearchCustomAttributeType.RadioButton ||
             (!attr.MultipleSelection &&
-            attrType == SearchCustomAttributeType.List)))
+            attrType == SearchCustomAttributeType.ListBox)))
         {
           try
           {
@@ -777,7 +776,7 @@ namespace Accelerator.Client.SearchAttributes
         case SearchCustomAttributeDataType.Number:
           defaultValue = "\"0\"";
           break;
-        case SearchCustomAttributeDataType.DefaultDataType:
+        case SearchCustomAttributeDataType.String:
         default:
           defaultValue = "\"\"";
           break;
@@ -861,7 +860,7 @@ namespace Accelerator.Client.SearchAttributes
           // The invalid-data marker, or an empty unquoted text value on a mandatory attribute, is
           // rejected with a message for the data type.
           if (defaultValue == SearchAttributesConstants.InvalidDataIndicator ||
-            (dataType == SearchCustomAttributeDataType.DefaultDataType &&
+            (dataType == SearchCustomAttributeDataType.String &&
             attr.Mandatory &&
             string.IsNullOrEmpty(defaultValue)))
           {
@@ -871,7 +870,7 @@ namespace Accelerator.Client.SearchAttributes
                 return string.Format(MyRes.Get("SA_InvalidDate"), MyRes.Get("SA_DefaultValue"));
               case SearchCustomAttributeDataType.Number:
                 return string.Format(MyRes.Get("SA_InvalidNumber"), MyRes.Get("SA_DefaultValue"));
-              case SearchCustomAttributeDataType.DefaultDataType:
+              case SearchCustomAttributeDataType.String:
               default:
                 return string.Format(MyRes.Get("SA_InvalidWord"), MyRes.Get("SA_DefaultValue"));
             }
@@ -894,7 +893,7 @@ namespace Accelerator.Client.SearchAttributes
             {
               var dataType = (ALRIDEX.Accelerator.Interfaces.SearchCustomAttributeDataType)attr.DataType;
               if (value == SearchAttributesConstants.InvalidDataIndicator ||
-                (dataType == SearchCustomAttributeDataType.DefaultDataType &&
+                (dataType == SearchCustomAttributeDataType.String &&
                 VDM.EditableAttributeProperties.Mandatory &&
                 attr.Mandatory &&
                 string.IsNullOrEmpty(value)))
@@ -905,7 +904,7 @@ namespace Accelerator.Client.SearchAttributes
                     return string.Format(MyRes.Get("SA_InvalidDate"), valueRow.Name);
                   case SearchCustomAttributeDataType.Number:
                     return string.Format(MyRes.Get("SA_InvalidNumber"), valueRow.Name);
-                  case SearchCustomAttributeDataType.DefaultDataType:
+                  case SearchCustomAttributeDataType.String:
                   default:
                     return string.Format(MyRes.Get("SA_InvalidWord"), valueRow.Name);
                 }

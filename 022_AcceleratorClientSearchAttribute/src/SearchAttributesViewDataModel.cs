@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Controls;
 using System.Windows.Data;
 using Accelerator.Client.Common.Application;
-using Accelerator.Client.Common.PageViewer;
 using ALRIDEX.Accelerator.Search;
 using ALRIDEX.Accelerator.Messages;
 using ALRIDEX.Accelerator.Interfaces;

@@ -22,7 +22,8 @@ namespace ALRIDEX.Accelerator.Interfaces
 	{
 		String = 0,
 		Number = 1,
-		Date = 2
+		Date = 2,
+		Html = 3
 	};
 
 	/// <summary>

@@ -743,6 +743,16 @@ namespace ALRIDEX.Accelerator.Search {
                 set { this[this.tableCustomAttribute.FreeFormColumn] = value; }
             }
 
+            public bool IsNameNull() { return this.IsNull(this.tableCustomAttribute.NameColumn); }
+            public bool IsTypeNull() { return this.IsNull(this.tableCustomAttribute.TypeColumn); }
+            public bool IsSizeNull() { return this.IsNull(this.tableCustomAttribute.SizeColumn); }
+            public bool IsErrorMessageNull() { return this.IsNull(this.tableCustomAttribute.ErrorMessageColumn); }
+            public bool IsNumItemByColumnsNull() { return this.IsNull(this.tableCustomAttribute.NumItemByColumnsColumn); }
+            public bool IsMultipleSelectionNull() { return this.IsNull(this.tableCustomAttribute.MultipleSelectionColumn); }
+            public bool IsDataTypeNull() { return this.IsNull(this.tableCustomAttribute.DataTypeColumn); }
+            public bool IsAssociativityNull() { return this.IsNull(this.tableCustomAttribute.AssociativityColumn); }
+            public bool IsDescriptionNull() { return this.IsNull(this.tableCustomAttribute.DescriptionColumn); }
+
             public CustomAttributesRow CustomAttributesRow {
                 get { return ((CustomAttributesRow)(this.GetParentRow(this.Table.ParentRelations["CustomAttributes_CustomAttribute"]))); }
                 set { this.SetParentRow(value, this.Table.ParentRelations["CustomAttributes_CustomAttribute"]); }
