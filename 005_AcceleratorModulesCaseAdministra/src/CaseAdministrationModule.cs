@@ -5,17 +5,13 @@ using System.Configuration;
 using System.Windows;
 using Accelerator.Client.Common;
 using Accelerator.Modules.CaseAdministrationModule.Views;
-using Accelerator.Client.Common.Services;
 using Accelerator.Client.Entities;
 using Accelerator.Client.Common.Application;
 using Accelerator.Client.MiddleTierAccess;
 using ALRIDEX.Accelerator.Interfaces;
-using ALRIDEX.Accelerator.Constants.Components.Abstracts;
-using ALRIDEX.Accelerator.Enums;
-using ALRIDEX.Accelerator.Constants;
 using ALRIDEX.Accelerator.Security;
-using ALRIDEX.Accelerator.Utils;
-using Accelerator.Tracing;
+using ALRIDEX.Accelerator.LegalHold;
+using Accelerator.Modules.CaseAdministrationModule.Constants;
 
 
 namespace Accelerator.Modules.CaseAdministrationModule
@@ -110,7 +106,7 @@ namespace Accelerator.Modules.CaseAdministrationModule
                         // The new-case flow runs only when the active presenter is a
                         // CaseManagePresenter; otherwise the view is shown without starting a
                         // create.
-                        if (caseParameter != null && caseParameter.Operation == CaseOperation.NewCreate && vdm != null)
+                        if (caseParameter != null && caseParameter.Operation == CaseOperation.CreateCase && vdm != null)
                         {
                             vdm.CaseManageVDM.IsEditingCaseOrFolder = false;
                             // The active case is reset to an empty entity before CreateCase so the
@@ -130,9 +126,9 @@ namespace Accelerator.Modules.CaseAdministrationModule
                         if (param != null)
                         {
                             var caseParameter = param as CaseParameters;
-                            if (caseParameter != null && caseParameter.Operation == CaseOperation.NewCreate)
+                            if (caseParameter != null && caseParameter.Operation == CaseOperation.CreateCase)
                             {
-                                if (vdm != null && caseParameter.Operation == CaseOperation.NewCreate)
+                                if (vdm != null && caseParameter.Operation == CaseOperation.CreateCase)
                                 {
                                     vdm.CaseManageVDM.IsEditingCaseOrFolder = false;
                                     vdm.CaseManageVDM.ActiveCase.Data = new CaseEntity();
@@ -141,7 +137,7 @@ namespace Accelerator.Modules.CaseAdministrationModule
                             }
                             // Unlike the create branch, this assumes the active presenter is a
                             // CaseManagePresenter; if it is not, vdm is null here.
-                            if (caseParameter != null && caseParameter.Operation == CaseOperation.UpdateSelectedCase)
+                            if (caseParameter != null && caseParameter.Operation == CaseOperation.ManageCase)
                             {
                                 vdm.CaseManageVDM.IsEditingCaseOrFolder = true;
                             }
@@ -182,7 +178,7 @@ namespace Accelerator.Modules.CaseAdministrationModule
                     {
                         // Availability asks only about the root department, with no specific
                         // object; per-object rights are decided in IsUseCaseEnabled.
-                        val = PermissionsBase.CanConfigureDepartmentProperties(PermissionsBase.ROOT_DEPARTMENT_ID, InvalidConstants.INVALID_ID);
+                        val = PermissionsBase.CanConfigureDepartmentProperties(PermissionsBase.AnyNonFolderCase, InvalidConstants.INVALID_ID);
                         break;
                     }
                 case (UseCaseConstants.UC_CASES_CASESUMMARY):
@@ -192,12 +188,12 @@ namespace Accelerator.Modules.CaseAdministrationModule
                         val = PermissionsBase.CanCreateDepartments() || PermissionsBase.CanDeleteCase();
                         if (!val)
                         {
-                            val = PermissionsBase.HasAdminRoles(PermissionsBase.ROOT_DEPARTMENT_ID, InvalidConstants.INVALID_ID);
+                            val = PermissionsBase.HasAdminRoles(PermissionsBase.AnyNonFolderCase, InvalidConstants.INVALID_ID);
                         }
                         break;
                     }
                 case (UseCaseConstants.UC_CASES_ARCHIVES):
-                    val = PermissionsBase.CanManageVaults(PermissionsBase.ROOT_DEPARTMENT_ID, InvalidConstants.INVALID_ID);
+                    val = PermissionsBase.CanManageVaults(PermissionsBase.AnyNonFolderCase, InvalidConstants.INVALID_ID);
                     break;
                 case (UseCaseConstants.APPLICATION_ARCHIVES):
                     val = PermissionsBase.CanManageVaults();
@@ -209,10 +205,10 @@ namespace Accelerator.Modules.CaseAdministrationModule
                         val = PermissionsBase.CanCreateResearchFolders();
                         if (!val)
                         {
-                            val = PermissionsBase.CanCreateFolder(PermissionsBase.ROOT_FOLDER_ID, InvalidConstants.INVALID_ID);
+                            val = PermissionsBase.CanCreateFolder(PermissionsBase.AnyFolder, InvalidConstants.INVALID_ID);
                             if (!val)
                             {
-                                val = PermissionsBase.CanDeleteFolder(PermissionsBase.ROOT_FOLDER_ID, InvalidConstants.INVALID_ID);
+                                val = PermissionsBase.CanDeleteFolder(PermissionsBase.AnyFolder, InvalidConstants.INVALID_ID);
                                 break;
                             }
                         }
@@ -228,7 +224,7 @@ namespace Accelerator.Modules.CaseAdministrationModule
                         val = PermissionsBase.CanCreateResearchFolders();
                         if (!val)
                         {
-                            val = PermissionsBase.CanCreateFolder(PermissionsBase.ROOT_FOLDER_ID, InvalidConstants.INVALID_ID);
+                            val = PermissionsBase.CanCreateFolder(PermissionsBase.AnyFolder, InvalidConstants.INVALID_ID);
                             if (!val)
                             {
                                 // The department ID -2003 is used as given here.
@@ -258,14 +254,14 @@ namespace Accelerator.Modules.CaseAdministrationModule
                         {
                             // Global and MatterColl count only as the collection root, with an ID
                             // of 0 or less; an individual case is always valid.
-                            case ActiveObjectType.Global:
-                            case ActiveObjectType.MatterColl:
+                            case ActiveObjectType.DeptCase:
+                            case ActiveObjectType.DeptException:
                                 {
                                     if (objectID <= 0)
                                         return true;
                                     return false;
                                 }
-                            case ActiveObjectType.Case:
+                            case ActiveObjectType.ExceptionsContainer:
                                 return true;
                             default:
                                 return false;
@@ -277,7 +273,7 @@ namespace Accelerator.Modules.CaseAdministrationModule
                     {
                         switch (type)
                         {
-                            case ActiveObjectType.Global:
+                            case ActiveObjectType.DeptCase:
                                 {
                                     if (objectID <= 0)
                                         return false;
@@ -296,19 +292,19 @@ namespace Accelerator.Modules.CaseAdministrationModule
                     {
                         switch (type)
                         {
-                            case ActiveObjectType.Global:
-                            case ActiveObjectType.MatterColl:
-                            case ActiveObjectType.NewResearchFolder:
+                            case ActiveObjectType.DeptCase:
+                            case ActiveObjectType.DeptException:
+                            case ActiveObjectType.FoldersContainer:
                                 return true;
                             // Research tree collections are valid only at the root, with an ID of
                             // 0 or less.
-                            case ActiveObjectType.ResearchTreeCollection:
+                            case ActiveObjectType.Folder:
                                 {
                                     if (objectID > 0)
                                         return false;
                                     return true;
                                 }
-                            case ActiveObjectType.Case:
+                            case ActiveObjectType.ExceptionsContainer:
                             default:
                                 return false;
                         }
@@ -321,7 +317,7 @@ namespace Accelerator.Modules.CaseAdministrationModule
                             // An unlinked folder is accepted at once; any other folder with a
                             // positive ID falls through to the shared check, which rejects this
                             // type.
-                            case ActiveObjectType.ResearchTreeCollection:
+                            case ActiveObjectType.Folder:
                                 {
                                     if (objectID <= 0)
                                         return false;
@@ -343,7 +339,7 @@ namespace Accelerator.Modules.CaseAdministrationModule
                     {
                         switch (type)
                         {
-                            case ActiveObjectType.ResearchTreeCollection:
+                            case ActiveObjectType.Folder:
                                 {
                                     if (objectID <= 0)
                                         return false;
@@ -363,8 +359,8 @@ namespace Accelerator.Modules.CaseAdministrationModule
             // ID passes; for example Global with ID 5 is valid, Global with ID 0 is not.
             switch (type)
             {
-                case ActiveObjectType.Global:
-                case ActiveObjectType.MatterColl:
+                case ActiveObjectType.DeptCase:
+                case ActiveObjectType.DeptException:
                     {
                         if (objectID > 0)
                             return true;
@@ -384,7 +380,7 @@ namespace Accelerator.Modules.CaseAdministrationModule
                     {
                         switch (type)
                         {
-                            case (ActiveObjectType.Global):
+                            case (ActiveObjectType.DeptCase):
                                 {
                                     if (objectID > 0)
                                     {
@@ -393,7 +389,7 @@ namespace Accelerator.Modules.CaseAdministrationModule
                                     }
                                     break;
                                 }
-                            case (ActiveObjectType.MatterColl):
+                            case (ActiveObjectType.DeptException):
                                 {
                                     if (objectID > 0)
                                     {
@@ -416,7 +412,7 @@ namespace Accelerator.Modules.CaseAdministrationModule
                     {
                         switch (type)
                         {
-                            case ActiveObjectType.Global:
+                            case ActiveObjectType.DeptCase:
                                 {
                                     if (objectID > 0)
                                     {
@@ -437,11 +433,11 @@ namespace Accelerator.Modules.CaseAdministrationModule
                     {
                         switch (type)
                         {
-                            case ActiveObjectType.Global:
-                            case ActiveObjectType.MatterColl:
-                            case ActiveObjectType.NewResearchFolder:
+                            case ActiveObjectType.DeptCase:
+                            case ActiveObjectType.DeptException:
+                            case ActiveObjectType.FoldersContainer:
                                 return true;
-                            case ActiveObjectType.ResearchTreeCollection:
+                            case ActiveObjectType.Folder:
                                 {
                                     // A negative ID, the tree root, is always enabled; a real
                                     // folder needs any of research-folder creation, or create or
@@ -461,7 +457,7 @@ namespace Accelerator.Modules.CaseAdministrationModule
                                     }
                                     return val;
                                 }
-                            case ActiveObjectType.Case:
+                            case ActiveObjectType.ExceptionsContainer:
                             default:
                                 return false;
                         }
@@ -470,7 +466,7 @@ namespace Accelerator.Modules.CaseAdministrationModule
                     {
                         switch (type)
                         {
-                            case ActiveObjectType.ResearchTreeCollection:
+                            case ActiveObjectType.Folder:
                                 {
                                     // Properties are enabled per folder through the
                                     // department-properties permission on that folder's ID.
@@ -520,8 +516,8 @@ namespace Accelerator.Modules.CaseAdministrationModule
             {
                 foreach (CaseEntity a_case in caseColl)
                 {
-                    HoldState holdState = a_case.HoldState;
-                    if (holdState != HoldState.PlacedOnHold)
+                    LegalHoldState holdState = a_case.HoldState;
+                    if (holdState != LegalHoldState.Enabled)
                     {
                         caseIDs.Add(a_case.ID);
                     }
@@ -541,8 +537,8 @@ namespace Accelerator.Modules.CaseAdministrationModule
             {
                 foreach (CaseEntity a_case in caseColl)
                 {
-                    HoldState holdState = a_case.HoldState;
-                    if (holdState != HoldState.ReleasedFromHold)
+                    LegalHoldState holdState = a_case.HoldState;
+                    if (holdState != LegalHoldState.Disabled)
                     {
                         caseIDs.Add(a_case.ID);
 

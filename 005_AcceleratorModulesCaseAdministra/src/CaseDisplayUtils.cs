@@ -1,6 +1,5 @@
 using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Security;
-using Accelerator.Client.Common.Resources;
 
 namespace Accelerator.Modules.CaseAdministrationModule
 {

@@ -3,14 +3,9 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Resources;
 using Accelerator.Client.Entities;
-using ALRIDEX.Accelerator.Common.Exceptions;
 using Accelerator.Client.Common;
-using ALRIDEX.Accelerator.Common.Base;
-using ALRIDEX.Accelerator.Client.ServiceAccess.Entities;
 using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Messages;
-using ALRIDEX.Accelerator.Paging;
-using ALRIDEX.Accelerator.Client.ServiceAccess;
 using ALRIDEX.Accelerator.Case;
 
 namespace Accelerator.Modules.CaseAdministrationModule

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Text;
 
 using Accelerator.Client.Common.Application;
 using Accelerator.Client.Entities;
@@ -49,6 +50,26 @@ namespace Accelerator.Modules.CaseAdministrationModule
                 _vaultsList.Add(entity.VaultID, entity.Include);
             }
             return _vaultsList;
+        }
+
+        /// <summary>
+        /// The archives whose Include flag differs from the one they were loaded with, as the
+        /// server takes them: for example "&lt;ROOT&gt;&lt;Vault VaultID='3' Include='1' /&gt;&lt;/ROOT&gt;".
+        /// An archive that was not loaded counts as changed.
+        /// </summary>
+        public static string GetArchivesChangesList(List<VaultEntity> entityList, Dictionary<int, bool> loadedIncludes)
+        {
+            StringBuilder sb = new StringBuilder("<ROOT>");
+            foreach (VaultEntity entity in entityList)
+            {
+                bool loadedInclude;
+                if (!loadedIncludes.TryGetValue(entity.VaultID, out loadedInclude) || loadedInclude != entity.Include)
+                {
+                    sb.Append(string.Format("<Vault VaultID='{0}' Include='{1}' />", entity.VaultID, entity.Include ? 1 : 0));
+                }
+            }
+            sb.Append("</ROOT>");
+            return sb.ToString();
         }
 
         #region "Vault+Vaultstore"
@@ -111,7 +132,7 @@ namespace Accelerator.Modules.CaseAdministrationModule
                         {
                             TreeNode vaultnode = new TreeNode();
                             vaultnode.Name = vault_directoryservername;
-                            vaultnode.NodeType = NodeType.Vault;
+                            vaultnode.NodeType = NodeType.Directory;
                             // Single quotes are doubled because they delimit string literals in a
                             // DataTable filter expression.
                             foreach (DataRow drtemp in dt.Select(string.Format("DirectoryServer = '{0}'", ((string)dr["DirectoryServer"]).Replace("'", "''"))))
@@ -126,7 +147,7 @@ namespace Accelerator.Modules.CaseAdministrationModule
                                     vaultnode.HasChildren = true;
                                     TreeNode vaultAllSitesnode = new TreeNode();
                                     vaultAllSitesnode.Name = vault_sitename;
-                                    vaultAllSitesnode.NodeType = NodeType.SiteLevel;
+                                    vaultAllSitesnode.NodeType = NodeType.Site;
                                     vaultAllSitesnode.Parent = vaultnode;
                                     foreach (DataRow drtemp1 in dt.Select(string.Format("SiteName = '{0}' AND DirectoryServer = '{1}'", ((string)drtemp["SiteName"]).Replace("'", "''"), ((string)dr["DirectoryServer"]).Replace("'", "''"))))
                                     {

@@ -11,7 +11,7 @@ namespace Accelerator.Client.Common
     /// one or several; the picked rows' key field values are given back. An optional Browse button
     /// finds a value elsewhere and selects its row.
     /// </summary>
-    public class GenericValuePickerWindow : Window
+    public class GenericValuePickerWindow : Controls.AccWindow
     {
         private readonly DataTable _items;
         private readonly string _keyField;

@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 
 using Accelerator.Client.Common;
-using Accelerator.Client.MiddleTierAccess.Exceptions;
 using Accelerator.Modules.CaseAdministrationModule.Views;
 
 using ALRIDEX.Accelerator.Common;

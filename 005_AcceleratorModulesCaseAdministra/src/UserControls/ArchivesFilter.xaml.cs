@@ -19,7 +19,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.UserControls
         }
 
         /// <summary>
-        /// Turns the chosen archive kind into the list of ArchiveTypeEnum values held in the filter
+        /// Turns the chosen archive kind into the list of archive type values held in the filter
         /// criteria.
         /// </summary>
         public void OnArchiveTypeSelectionChanged(object sender, RoutedEventArgs args)
@@ -39,53 +39,11 @@ namespace Accelerator.Modules.CaseAdministrationModule.UserControls
                     // SelectedValue must hold an ArchiveTypeSelectionEnum; any other item type
                     // makes this cast throw.
                     ArchiveTypeSelectionEnum newSelection = (ArchiveTypeSelectionEnum)this._archiveSelectionType.SelectedValue;
-                    // The list is emptied before the switch so each selection replaces the
-                    // previous one rather than adding to it. A value with no matching case leaves
-                    // the list empty.
+                    // The list is emptied first so each selection replaces the previous one
+                    // rather than adding to it. Each selection value is the stored archive type
+                    // it stands for; All matches every type.
                     viewModel.ArchivesFilterCriteriaSelectedInFilter.ListFilterSelection.Clear();
-                    switch (newSelection)
-                    {
-                        case ArchiveTypeSelectionEnum.Audio:
-                            viewModel.ArchivesFilterCriteriaSelectedInFilter.ListFilterSelection.Add((int)ArchiveTypeEnum.Audio);
-                            break;
-
-                        case ArchiveTypeSelectionEnum.AuditRecovery:
-                            viewModel.ArchivesFilterCriteriaSelectedInFilter.ListFilterSelection.Add((int)ArchiveTypeEnum.AuditRecall);
-                            break;
-
-                        // One selection can stand for several stored archive types, so every type
-                        // that belongs to it is added to the criteria list.
-                        case ArchiveTypeSelectionEnum.AudioPostDigitalCase:
-                            viewModel.ArchivesFilterCriteriaSelectedInFilter.ListFilterSelection.Add((int)ArchiveTypeEnum.PostDigitalCaseAudio);
-                            viewModel.ArchivesFilterCriteriaSelectedInFilter.ListFilterSelection.Add((int)ArchiveTypeEnum.PostDigitalCaseAudioToAudio);
-                            break;
-
-                        case ArchiveTypeSelectionEnum.AudioDigital:
-                            viewModel.ArchivesFilterCriteriaSelectedInFilter.ListFilterSelection.Add((int)ArchiveTypeEnum.AudioAndDigital);
-                            viewModel.ArchivesFilterCriteriaSelectedInFilter.ListFilterSelection.Add((int)ArchiveTypeEnum.PostDigitalCaseAudioAndDigital);
-                            break;
-
-                        case ArchiveTypeSelectionEnum.CCTV:
-                            viewModel.ArchivesFilterCriteriaSelectedInFilter.ListFilterSelection.Add((int)ArchiveTypeEnum.CCTV);
-                            break;
-
-                        case ArchiveTypeSelectionEnum.Digital:
-                            viewModel.ArchivesFilterCriteriaSelectedInFilter.ListFilterSelection.Add((int)ArchiveTypeEnum.Digital);
-                            break;
-
-                        case ArchiveTypeSelectionEnum.Email:
-                            viewModel.ArchivesFilterCriteriaSelectedInFilter.ListFilterSelection.Add((int)ArchiveTypeEnum.Email);
-                            break;
-
-                        case ArchiveTypeSelectionEnum.Text:
-                            viewModel.ArchivesFilterCriteriaSelectedInFilter.ListFilterSelection.Add((int)ArchiveTypeEnum.Text);
-                            break;
-
-                        case ArchiveTypeSelectionEnum.AudioAndDigital:
-                            viewModel.ArchivesFilterCriteriaSelectedInFilter.ListFilterSelection.Add((int)ArchiveTypeEnum.PostDigitalCaseAudio);
-                            viewModel.ArchivesFilterCriteriaSelectedInFilter.ListFilterSelection.Add((int)ArchiveTypeEnum.PostDigitalCaseAudioToAudio);
-                            break;
-                    }
+                    viewModel.ArchivesFilterCriteriaSelectedInFilter.ListFilterSelection.Add((int)newSelection);
                 }
             }
         }
@@ -113,11 +71,11 @@ namespace Accelerator.Modules.CaseAdministrationModule.UserControls
                             viewModel.ArchivesFilterCriteriaSelectedInFilter.Include = null;
                             break;
 
-                        case ArchiveFilterSelection.Include:
+                        case ArchiveFilterSelection.Selected:
                             viewModel.ArchivesFilterCriteriaSelectedInFilter.Include = true;
                             break;
 
-                        case ArchiveFilterSelection.Exclude:
+                        case ArchiveFilterSelection.Unselected:
                             viewModel.ArchivesFilterCriteriaSelectedInFilter.Include = false;
                             break;
                     }

@@ -51,7 +51,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.UserControls
             {                
                 { ArchiveFilterSelection.Both, CasesRes.Get("Archive_Filter_Both") },                             
                 { ArchiveFilterSelection.Selected, CasesRes.Get("Archive_Filter_Selected") },
-                { ArchiveFilterSelection.UnSelected, CasesRes.Get("Archive_Filter_UnSelected") },               
+                { ArchiveFilterSelection.Unselected, CasesRes.Get("Archive_Filter_UnSelected") },               
             };
         }
         public Dictionary<ArchiveTypeSelectionEnum, string> GetArchiveTypeSelectionList()
@@ -61,7 +61,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.UserControls
                   { ArchiveTypeSelectionEnum.All, CasesRes.Get("Archive_Filter_All") },    
                   { ArchiveTypeSelectionEnum.FileSystem, CasesRes.Get("Archive_Filter_FileSystem") },
                   { ArchiveTypeSelectionEnum.Journal, CasesRes.Get("Archive_Filter_Journal") },
-                  { ArchiveTypeSelectionEnum.Box, CasesRes.Get("Archive_Filter_MailBox") },
+                  { ArchiveTypeSelectionEnum.MailBox, CasesRes.Get("Archive_Filter_MailBox") },
                   { ArchiveTypeSelectionEnum.PublicFolder, CasesRes.Get("Archive_Filter_PublicFolder") },
                   { ArchiveTypeSelectionEnum.Shared, CasesRes.Get("Archive_Filter_Shared") },
                   { ArchiveTypeSelectionEnum.SharePoint, CasesRes.Get("Archive_Filter_SharePoint") },
@@ -271,8 +271,8 @@ namespace Accelerator.Modules.CaseAdministrationModule.UserControls
                     return true;
                 case ArchiveStatusSelectionEnum.Copied:
                     return archive.IsCopied; 
-                case ArchiveStatusSelectionEnum.Conversion:
-                    return (!archive.IsMoved && status == ArchiveStatus.PrimConverted); 
+                case ArchiveStatusSelectionEnum.Deleted:
+                    return (!archive.IsMoved && status == ArchiveStatus.Deleted); 
                 case ArchiveStatusSelectionEnum.Moved:
                     return archive.IsMoved ; 
             }

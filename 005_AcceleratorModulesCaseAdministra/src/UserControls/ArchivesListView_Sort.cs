@@ -4,6 +4,7 @@ using System.Windows;
 using Accelerator.Client.Common.Controls;
 using Accelerator.Client.Entities;
 using Accelerator.Modules.CaseAdministrationModule.Views;
+using ALRIDEX.Accelerator.Interfaces;
 
 namespace Accelerator.Modules.CaseAdministrationModule.UserControls
 {
@@ -37,6 +38,25 @@ namespace Accelerator.Modules.CaseAdministrationModule.UserControls
         }
 
         #endregion
+
+        /// <summary>
+        /// An archive node is shown when its archive matches every criterion of the filter.
+        /// </summary>
+        protected override bool FilterCallback(object item)
+        {
+            TreeNode node = item as TreeNode;
+            if (node == null || node.ArchiveEntity == null)
+            {
+                return false;
+            }
+            VaultEntity archive = node.ArchiveEntity;
+            return this.Filter.Matches(archive.AlridexVaultName)
+                && this.Filter.Matches(archive.Include)
+                && this.Filter.Matches(archive.TypeID)
+                && this.Filter.MatchesVaultStore(archive.VaultStoreID)
+                && this.Filter.MatchesVaultStoreList(archive.VaultStoreID)
+                && this.Filter.MatchesStatus(archive);
+        }
     }
 
     public class ArchiveNameComparer : System.Collections.IComparer

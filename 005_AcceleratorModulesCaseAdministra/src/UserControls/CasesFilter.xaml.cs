@@ -8,8 +8,6 @@ using Accelerator.Client.Common.Controls;
 using Accelerator.Client.Entities;
 using ALRIDEX.Accelerator.Interfaces;
 using Accelerator.Modules.CaseAdministrationModule.Views;
-using ALRIDEX.Accelerator.Client.ServiceAccess.Entities;
-using ALRIDEX.Accelerator.Common.Exceptions;
 using System.Transactions;
 
 

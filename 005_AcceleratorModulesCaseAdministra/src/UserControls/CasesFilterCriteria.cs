@@ -41,9 +41,9 @@ namespace Accelerator.Modules.CaseAdministrationModule.UserControls
         {
             return new Dictionary<ALRIDEX.Accelerator.Case.CaseStatus, string>() 
             {
-                { ALRIDEX.Accelerator.Case.CaseStatus.ALL, CasesRes.Get("Case_Status_Filter_Both") },
+                { ALRIDEX.Accelerator.Case.CaseStatus.Undefined, CasesRes.Get("Case_Status_Filter_Both") },
                 { ALRIDEX.Accelerator.Case.CaseStatus.Open, CasesRes.Get("Case_Status_Filter_Open") },
-                { ALRIDEX.Accelerator.Case.CaseStatus.Closed, CasesRes.Get("Case_Status_Filter_Closed") },
+                { ALRIDEX.Accelerator.Case.CaseStatus.Close, CasesRes.Get("Case_Status_Filter_Closed") },
             };
         }
 
@@ -54,9 +54,9 @@ namespace Accelerator.Modules.CaseAdministrationModule.UserControls
         {
             return new Dictionary<ALRIDEX.Accelerator.LegalHold.LegalHoldState, string>() 
             {
-                { ALRIDEX.Accelerator.LegalHold.LegalHoldState.Unknown, CasesRes.Get("Case_LegalHoldStatus_Filter_Both") },
-                { ALRIDEX.Accelerator.LegalHold.LegalHoldState.HeldEnabled, CasesRes.Get("Case_LegalHoldStatus_Filter_Enabled") },
-                { ALRIDEX.Accelerator.LegalHold.LegalHoldState.HeldDisabled, CasesRes.Get("Case_LegalHoldStatus_Filter_Disabled") }
+                { ALRIDEX.Accelerator.LegalHold.LegalHoldState.Undefined, CasesRes.Get("Case_LegalHoldStatus_Filter_Both") },
+                { ALRIDEX.Accelerator.LegalHold.LegalHoldState.Enabled, CasesRes.Get("Case_LegalHoldStatus_Filter_Enabled") },
+                { ALRIDEX.Accelerator.LegalHold.LegalHoldState.Disabled, CasesRes.Get("Case_LegalHoldStatus_Filter_Disabled") }
             };
         }
 
@@ -68,13 +68,13 @@ namespace Accelerator.Modules.CaseAdministrationModule.UserControls
         {
             var presenter = AccApplication.Current.AppContext.ActivePresenter as CaseSummaryPresenter;
             var folderTypes = new Dictionary<ALRIDEX.Accelerator.Interfaces.FolderIconType, string>();
-            folderTypes.Add(FolderIconType.All, CasesRes.Get("Filter_Combo_TypeFilter_All"));
-            folderTypes.Add(FolderIconType.MyFolders, CasesRes.Get("Filter_Combo_TypeFilter_MyFolders"));
-            folderTypes.Add(FolderIconType.SharedFolders, CasesRes.Get("Filter_Combo_TypeFilter_SharedFolders"));
+            folderTypes.Add(FolderIconType.Undefined, CasesRes.Get("Filter_Combo_TypeFilter_All"));
+            folderTypes.Add(FolderIconType.Own, CasesRes.Get("Filter_Combo_TypeFilter_MyFolders"));
+            folderTypes.Add(FolderIconType.Shared, CasesRes.Get("Filter_Combo_TypeFilter_SharedFolders"));
 
             if (presenter != null && presenter.CaseSummaryVDM != null && presenter.CaseSummaryVDM.IsCompliance)
             {
-                folderTypes.Add(FolderIconType.DelegateFolders, CasesRes.Get("Filter_Combo_TypeFilter_DelegateFolders"));
+                folderTypes.Add(FolderIconType.Delegate, CasesRes.Get("Filter_Combo_TypeFilter_DelegateFolders"));
             }
 
             return folderTypes;
@@ -123,11 +123,11 @@ namespace Accelerator.Modules.CaseAdministrationModule.UserControls
         {
             get
             {
-                return this.LegalHoldState == LegalHoldState.Unknown && 
-                this.CaseStatus == CaseStatus.ALL && 
+                return this.LegalHoldState == LegalHoldState.Undefined && 
+                this.CaseStatus == CaseStatus.Undefined && 
                 string.IsNullOrEmpty(this.Name) && 
                 this.ParentExceptionID == -1 && 
-                this.FolderTypeFilter == FolderIconType.All;
+                this.FolderTypeFilter == FolderIconType.Undefined;
             }
         }
 
@@ -153,9 +153,9 @@ namespace Accelerator.Modules.CaseAdministrationModule.UserControls
 
         public override void Clear()
         {
-            FolderTypeFilter = FolderIconType.All;
-            this.LegalHoldState = ALRIDEX.Accelerator.LegalHold.LegalHoldState.Unknown;
-            this.CaseStatus = ALRIDEX.Accelerator.Case.CaseStatus.ALL;
+            FolderTypeFilter = FolderIconType.Undefined;
+            this.LegalHoldState = ALRIDEX.Accelerator.LegalHold.LegalHoldState.Undefined;
+            this.CaseStatus = ALRIDEX.Accelerator.Case.CaseStatus.Undefined;
             this.Name = string.Empty;
             this.ParentExceptionID = -1;
             base.Clear();
@@ -179,7 +179,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.UserControls
 
         public bool Matches(ALRIDEX.Accelerator.LegalHold.LegalHoldState holdState)
         {
-            if (this.LegalHoldState == LegalHoldState.Unknown || holdState == this.LegalHoldState)
+            if (this.LegalHoldState == LegalHoldState.Undefined || holdState == this.LegalHoldState)
                 return true;
             else
                 return false;
@@ -187,7 +187,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.UserControls
 
         public bool Matches(ALRIDEX.Accelerator.Case.CaseStatus caseStatus)
         {
-            if (this.CaseStatus == CaseStatus.ALL || caseStatus == this.CaseStatus)
+            if (this.CaseStatus == CaseStatus.Undefined || caseStatus == this.CaseStatus)
                 return true;
             else
                 return false;
@@ -195,7 +195,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.UserControls
 
         public bool Matches(ALRIDEX.Accelerator.Interfaces.FolderIconType folderTypeFilter)
         {
-            if (this.FolderTypeFilter == FolderIconType.All || this.FolderTypeFilter == folderTypeFilter)
+            if (this.FolderTypeFilter == FolderIconType.Undefined || this.FolderTypeFilter == folderTypeFilter)
                 return true;
             else
                 return false;

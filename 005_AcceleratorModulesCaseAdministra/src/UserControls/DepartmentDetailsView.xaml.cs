@@ -3,12 +3,10 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using ALRIDEX.Accelerator.Interfaces;
-using ALRIDEX.Accelerator.Security.Principals;
-using ALRIDEX.Accelerator.Security.Entities;
+using static ALRIDEX.Accelerator.Security.Principals;
 using Accelerator.Modules.CaseAdministrationModule.Views;
 using Accelerator.Modules.CaseAdministrationModule.Constants;
 using Accelerator.Client.Common;
-using Accelerator.Client.Common.Resources;
 using Accelerator.Client.Common.Controls;
 
 namespace Accelerator.Modules.CaseAdministrationModule.UserControls
@@ -169,7 +167,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.UserControls
                   // Clearing Relevant and setting Severity back to Ok drops any error left from an
                   // earlier invalid entry.
                   this.CaseManageVDM.Valid_Attrib_1.Relevant = false;
-                  this.CaseManageVDM.Valid_Attrib_1.Severity = ValidateSeverity.Ok; // force update
+                  this.CaseManageVDM.Valid_Attrib_1.Severity = ValidateSeverity.None; // force update
                 }
                 else
                 {
@@ -205,7 +203,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.UserControls
 
                   this.CaseManageVDM.NewAttributes.Add(2, this._attribute_2.Text);
                   this.CaseManageVDM.Valid_Attrib_2.Relevant = false;
-                  this.CaseManageVDM.Valid_Attrib_2.Severity = ValidateSeverity.Ok; // force update
+                  this.CaseManageVDM.Valid_Attrib_2.Severity = ValidateSeverity.None; // force update
                 }
                 else
                 {
@@ -240,7 +238,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.UserControls
                   this.CaseManageVDM.NewAttributes.Add(3, this._attribute_3.Text);
 
                   this.CaseManageVDM.Valid_Attrib_3.Relevant = false;
-                  this.CaseManageVDM.Valid_Attrib_3.Severity = ValidateSeverity.Ok; // force update
+                  this.CaseManageVDM.Valid_Attrib_3.Severity = ValidateSeverity.None; // force update
                 }
                 else
                 {

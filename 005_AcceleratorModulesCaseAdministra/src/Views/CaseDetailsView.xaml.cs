@@ -1,15 +1,9 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using ALRIDEX.Accelerator.CaseAdmin.DataAccess;
 using ALRIDEX.Accelerator.Interfaces;
-using ALRIDEX.Accelerator.Security.Principals;
-using ALRIDEX.Accelerator.Administration.DataAccess;
-using ALRIDEX.Accelerator.AcceleratorConfiguration;
+using static ALRIDEX.Accelerator.Security.Principals;
 using ALRIDEX.Accelerator.Search;
-using ALRIDEX.Accelerator.Administration.DataAccess.DataSets;
-using ALRIDEX.Accelerator.Administration;
-using ALRIDEX.Accelerator.CaseAdmin;
 
 
 namespace Accelerator.Modules.CaseAdministrationModule.Views

@@ -16,7 +16,6 @@ using Accelerator.Client.MiddleTierAccess;
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Security;
 using ALRIDEX.Accelerator.Case;
-using Accelerator.Client.Review;
 using ALRIDEX.Accelerator.Messages;
 using LegalHold = ALRIDEX.Accelerator.LegalHold;
 
@@ -52,7 +51,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
 
         internal CaseManagePresenter(ICaseManagePresenterView view)
         {
-            this.MyLocation = LocationType.Invalid;
+            this.MyLocation = LocationType.Undefined;
 
             try
             {
@@ -108,7 +107,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                 this.CaseManageVDM.IsFirstLoad = true;
 
                 // Check for Legal Holds Enabled
-                if (ConfigFileAccess.IsSettingAvailable(ConfigFileAccess.ConfigKeys.LegalHold))
+                if (ConfigFileAccess.IsSettingAvailable(ConfigFileAccess.ConfigKeys.LegalHoldEnabled))
                 {
                     this.CaseManageVDM.blegalHoldsEnabled = AppConfig.LegalHoldEnabled;
                 }
@@ -149,24 +148,24 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
 
         public void SetupCaseList()
         {
-            CaseTypeFilter caseType = CaseTypeFilter.ExceptionComplianceCases;
+            CaseTypeFilter caseType = CaseTypeFilter.All;
             
             //capture only cases
             if (CaseManageVDM.PresenterUseCase == "UC_Research_Properties") 
             {
                 //Legal discovery only should see discovery cases
-                caseType = CaseTypeFilter.ResearchCases;
+                caseType = CaseTypeFilter.CaseDepartments;
             }
             else
             {
                 //compliance should not see discovery cases
-                caseType = CaseTypeFilter.ExceptionComplianceCases;
+                caseType = CaseTypeFilter.All;
 
             }
 
             // The administrator summary is filtered to compliance and exception cases or to
             // research cases, depending on the use case.
-            CaseCollection collection = CaseService.GetCasesSummary(CaseRole.Administrator, FolderType.Case, false, false, caseType);
+            CaseCollection collection = CaseService.GetCasesSummary(CaseRole.Admin, FolderType.NotFolder, false, false, caseType);
 
             
 
@@ -205,7 +204,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
         {
             // The location is fixed on first resolution and never changes for the life of the
             // presenter.
-            if (this.MyLocation != LocationType.Invalid)
+            if (this.MyLocation != LocationType.Undefined)
             {
                 return;
             }
@@ -216,7 +215,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                 case "UC_Cases_CaseSummary":
                 case "UC_Cases_CaseManage":
                 case "UC_Cases_Archives":
-                    this.MyLocation = LocationType.Cases;
+                    this.MyLocation = LocationType.CasesDepartments;
                     break;
                 case "UC_Research_Summary":
                 case "UC_Research_Properties":
@@ -254,7 +253,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
             unlinked.Name = CasesRes.Get("Folder_Type_Unlinked");                
             unlinked.ID= CaseService.GetSystemCase();
             unlinked.IsUnLinkedFolder = true;
-            unlinked.FolderType = FolderType.UnlinkedFolder;
+            unlinked.FolderType = FolderType.HiddenFolder;
             
 
             if (this.CaseManageVDM.Cases.Data.Count > 0)
@@ -274,14 +273,14 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
 
             switch (ObjectType)
             {
-                case ActiveObjectType.Filter:
+                case ActiveObjectType.ExceptionsContainer:
                     // Strip off any existing case specific filters
                     parameters = null;
                     // Apply new case specific filters based on current filter
                     parameters = new CaseParameters();
                     // Selecting a filter node opens the case summary restricted to children of
                     // that filter id.
-                    parameters.Operation = CaseOperation.FilterByCaseParentIds;
+                    parameters.Operation = CaseOperation.DeptExceptions;
                     parameters.ParentID = ObjectID;
 
                     AccApplication.Current.AccUseCaseModuleService.StartUseCase("UC_Cases_CaseSummary", parameters);               
@@ -312,7 +311,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                 }
                 else
                 {
-                    myCase = CaseService.GetCaseDetails(ObjectID, CaseRole.Administrator);
+                    myCase = CaseService.GetCaseDetails(ObjectID, CaseRole.Admin);
                 }
 
                 if (myCase != null)
@@ -359,7 +358,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                 }
                 else
                 {
-                    myCase = CaseService.GetCaseDetails(ObjectID, CaseRole.Administrator);
+                    myCase = CaseService.GetCaseDetails(ObjectID, CaseRole.Admin);
                 }
                 
                 this.CaseManageVDM.AccessDenied = false;
@@ -370,15 +369,15 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                 this.CaseManageVDM.CanShowExportPanel = true;
                 // Exceptions are authorised against their parent exception id. Roots are
                 // authorised by department-property rights or the global create-departments right.
-                if (((ObjectType == ActiveObjectType.Exception) && PermissionsBase.CanManageException(myCase.ParentExceptionID, -1)) || 
-                    ((ObjectType == ActiveObjectType.Root) && (PermissionsBase.CanConfigureDepartmentProperties(ObjectID, -1) || PermissionsBase.CanCreateDepartments()))) 
+                if (((ObjectType == ActiveObjectType.DeptException) && PermissionsBase.CanManageException(myCase.ParentExceptionID, -1)) || 
+                    ((ObjectType == ActiveObjectType.DeptCase) && (PermissionsBase.CanConfigureDepartmentProperties(ObjectID, -1) || PermissionsBase.CanCreateDepartments()))) 
                 {
                     if (myCase != null)
                     {
 
                         this.CaseManageVDM.IsEditingCaseOrFolder = true;
 
-                        if (ObjectType == ActiveObjectType.Exception)
+                        if (ObjectType == ActiveObjectType.DeptException)
                         {
                             // Exceptions are shown under their exception display name rather than
                             // the stored case name.
@@ -466,13 +465,13 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
 
             switch (ActiveType)
             {
-                case ActiveObjectType.Root:
+                case ActiveObjectType.DeptCase:
                     TheID = AccApplication.Current.AppContext.ActiveObjectIDs[this.MyLocation].CaseID;
                     break;
                 case ActiveObjectType.Folder:
                     TheID = AccApplication.Current.AppContext.ActiveObjectIDs[this.MyLocation].FolderID;
                     break;
-                case ActiveObjectType.Exception:
+                case ActiveObjectType.DeptException:
                     TheID = AccApplication.Current.AppContext.ActiveObjectIDs[this.MyLocation].DeptExceptionID;
                     break;
             }
@@ -490,14 +489,14 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
             // themselves.
             if (this.CaseManageVDM.IsEditingCaseOrFolder == true  && TheID > 0)
             {                
-                theEntity = CaseService.GetCaseDetails(TheID, CaseRole.Administrator);
+                theEntity = CaseService.GetCaseDetails(TheID, CaseRole.Admin);
             }
 
             // Decides whether the user may open the active node at all. When this fails, the view
             // is marked AccessDenied unless a create is in progress. Changing the grouping of
             // these conditions changes who can see the node.
-            if (theEntity != null && ActiveType == ActiveObjectType.Exception && PermissionsBase.CanManageException(theEntity.ParentExceptionID, -1) ||
-               (ActiveType == ActiveObjectType.Root && PermissionsBase.CanConfigureDepartmentProperties(TheID, -1) || PermissionsBase.CanCreateDepartments() || 
+            if (theEntity != null && ActiveType == ActiveObjectType.DeptException && PermissionsBase.CanManageException(theEntity.ParentExceptionID, -1) ||
+               (ActiveType == ActiveObjectType.DeptCase && PermissionsBase.CanConfigureDepartmentProperties(TheID, -1) || PermissionsBase.CanCreateDepartments() || 
                (ActiveType == ActiveObjectType.Folder && (PermissionsBase.CanConfigureDepartmentProperties(TheID, -1) || PermissionsBase.CanManageAnalytics(TheID, -1)))))     
             {
                 if (CaseManageVDM.PresenterUseCase == "UC_Research_Properties")
@@ -598,13 +597,13 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
             CaseEntity emptyCase = new CaseEntity();
             this.CaseManageVDM.CanShowExportPanel = true;
            
-            emptyCase.FolderType = FolderType.Case;
+            emptyCase.FolderType = FolderType.NotFolder;
 
             // The export folder is inherited from the parent when one is given and has one set.
             // Otherwise the configured default is used, and C:\ when that is empty too.
             if (TheCaseID > 0)
             {
-                CaseEntity ParentCase =  CaseService.GetCaseDetails(TheCaseID, CaseRole.Administrator);
+                CaseEntity ParentCase =  CaseService.GetCaseDetails(TheCaseID, CaseRole.Admin);
 
                 if (!String.IsNullOrEmpty(ParentCase.ExportDirectory))
                 {
@@ -626,7 +625,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
             this.CaseManageVDM.ActiveTab = 0;
 
             //Setup default values
-            emptyCase.CaseStatus = CaseStatus.Inactive;
+            emptyCase.CaseStatus = CaseStatus.Open;
 
             
 
@@ -637,11 +636,11 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                 // and the check-on-new-case setting is on.
                 if(AppConfig.LegalHoldEnabled == true && AppConfig.LegalHoldCheckOnNewCase ==true)
                 {
-                    emptyCase.HoldState = LegalHold.LegalHoldState.YesHolds;
+                    emptyCase.HoldState = LegalHold.LegalHoldState.Enabled;
                 }
                 else
                 {
-                     emptyCase.HoldState = LegalHold.LegalHoldState.NoHolds;
+                     emptyCase.HoldState = LegalHold.LegalHoldState.Disabled;
                 }
                 
             }
@@ -687,8 +686,8 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
             CaseEntity emptyCase = new CaseEntity();
 
             //Setup default values
-            emptyCase.CaseStatus = CaseStatus.Inactive;
-            emptyCase.FolderType = FolderType.UnlinkedFolder;
+            emptyCase.CaseStatus = CaseStatus.Open;
+            emptyCase.FolderType = FolderType.HiddenFolder;
 
             string ExportFolderDefault = String.IsNullOrEmpty(AppConfig.DefaultExportFolder) ? @"C:\" : AppConfig.DefaultExportFolder;
             emptyCase.ExportDirectory = ExportFolderDefault;
@@ -702,14 +701,14 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                 if (TheCaseID == CaseService.GetSystemCase())
                 {
                     emptyCase.ParentID = TheCaseID;
-                    emptyCase.CaseStatus = CaseStatus.Inactive;
+                    emptyCase.CaseStatus = CaseStatus.Open;
                     emptyCase.IsUnLinkedFolder = true;
                     this.PopulateVaultStores(-1, true);
                     
                 }
                 else
                 {
-                    CaseEntity  ParentCase = CaseService.GetCaseDetails(TheCaseID, CaseRole.Administrator);
+                    CaseEntity  ParentCase = CaseService.GetCaseDetails(TheCaseID, CaseRole.Admin);
 
                     if (ParentCase != null && ParentCase.ID > 0)
                     {
@@ -860,7 +859,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                     this.CaseManageVDM.CanMonitorChanges = false;
 
                     // Check for Legal Holds Enabled
-                    if (ConfigFileAccess.IsSettingAvailable(ConfigFileAccess.ConfigKeys.LegalHold))
+                    if (ConfigFileAccess.IsSettingAvailable(ConfigFileAccess.ConfigKeys.LegalHoldEnabled))
                     {
                         this.CaseManageVDM.blegalHoldsEnabled = AppConfig.LegalHoldEnabled;
                     }
@@ -874,8 +873,8 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                     switch (activeType)
                     {
                         //handle both root, dept
-                        case ActiveObjectType.Root:
-                        case ActiveObjectType.Exception:
+                        case ActiveObjectType.DeptCase:
+                        case ActiveObjectType.DeptException:
                             if (CaseManageVDM.PresenterUseCase == "UC_Cases_CaseManage")
                             {
                                 if (this.SwitchCaseDeptException(args.ObjectType, args.ObjectID, null) == false)
@@ -897,7 +896,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                             break;
 
                         //handle filter
-                        case ActiveObjectType.Filter:
+                        case ActiveObjectType.ExceptionsContainer:
                             this.Filter(args.ObjectType, args.ObjectID);
                             break;
                         
@@ -1133,7 +1132,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                 {
                     this.CaseManageVDM.IsEditingCaseOrFolder = true;
 
-                    if (this.CaseManageVDM.ActiveCase.Data.FolderType != FolderType.UnlinkedFolder)
+                    if (this.CaseManageVDM.ActiveCase.Data.FolderType != FolderType.HiddenFolder)
                     {
                         this.CaseManageVDM.CanShowHistoryTab = true;
                     }
@@ -1218,7 +1217,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                 }
                 else
                 {
-                    AccApplication.Current.AppContext.TryChangeActiveObject(this, ActiveObjectType.Root, -1, LocationType.Cases);
+                    AccApplication.Current.AppContext.TryChangeActiveObject(this, ActiveObjectType.DeptCase, -1, LocationType.CasesDepartments);
                 }
             }
 
@@ -1312,7 +1311,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                         if (this.CaseManageVDM.IsValidAttribute(CaseManageVDM.Attribute_Def_1_Text))
                         {
                             this.CaseManageVDM.Valid_Attrib_1.Relevant = false;
-                            this.CaseManageVDM.Valid_Attrib_1.Severity = ValidateSeverity.Success;
+                            this.CaseManageVDM.Valid_Attrib_1.Severity = ValidateSeverity.None;
                         }
                         else
                         {
@@ -1328,7 +1327,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                         if (this.CaseManageVDM.IsValidAttribute(CaseManageVDM.Attribute_Def_2_Text))
                         {
                             this.CaseManageVDM.Valid_Attrib_2.Relevant = false;
-                            this.CaseManageVDM.Valid_Attrib_2.Severity = ValidateSeverity.Success;
+                            this.CaseManageVDM.Valid_Attrib_2.Severity = ValidateSeverity.None;
                         }
                         else
                         {
@@ -1344,7 +1343,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                         if (this.CaseManageVDM.IsValidAttribute(CaseManageVDM.Attribute_Def_3_Text))
                         {
                             this.CaseManageVDM.Valid_Attrib_3.Relevant = false;
-                            this.CaseManageVDM.Valid_Attrib_3.Severity = ValidateSeverity.Success;
+                            this.CaseManageVDM.Valid_Attrib_3.Severity = ValidateSeverity.None;
                         }
                         else
                         {
@@ -1470,7 +1469,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
 
                             // mark the overall cap as not relevant
                             this.CaseManageVDM.Valid_CapTotal.Relevant = false;
-                            this.CaseManageVDM.Valid_CapTotal.Severity = ValidateSeverity.Success;
+                            this.CaseManageVDM.Valid_CapTotal.Severity = ValidateSeverity.None;
                         }
                         else if (this.CaseManageVDM.ActiveCase.Data.DeptEntity.CapTotalMessages == true && this.CaseManageVDM.ActiveCase.Data.DisableCapping==false)
                         {
@@ -1487,11 +1486,11 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                             this.CaseManageVDM.Valid_CapIM.Relevant = false;
                             this.CaseManageVDM.Valid_CapLotus.Relevant = false;
 
-                            this.CaseManageVDM.Valid_CapBloomberg.Severity = ValidateSeverity.Success;
-                            this.CaseManageVDM.Valid_CapExchange.Severity = ValidateSeverity.Success;
-                            this.CaseManageVDM.Valid_CapFax.Severity = ValidateSeverity.Success;
-                            this.CaseManageVDM.Valid_CapIM.Severity = ValidateSeverity.Success;
-                            this.CaseManageVDM.Valid_CapLotus.Severity = ValidateSeverity.Success;                            
+                            this.CaseManageVDM.Valid_CapBloomberg.Severity = ValidateSeverity.None;
+                            this.CaseManageVDM.Valid_CapExchange.Severity = ValidateSeverity.None;
+                            this.CaseManageVDM.Valid_CapFax.Severity = ValidateSeverity.None;
+                            this.CaseManageVDM.Valid_CapIM.Severity = ValidateSeverity.None;
+                            this.CaseManageVDM.Valid_CapLotus.Severity = ValidateSeverity.None;                            
                         }                        
                     }
                 }
@@ -1509,7 +1508,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                 switch (tmpCase.FolderType)
                 {
                     //Case 
-                    case FolderType.Case:
+                    case FolderType.NotFolder:
                         if (this.CaseManageVDM.CanShowExportPanel == false)
                         {
                             this.CaseManageVDM.Valid_OutPutFolder.Relevant = false;
@@ -1521,7 +1520,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                         if (this.CaseManageVDM.IsDiscovery == true)
                         {
                             // A hold reason is needed only when holds are placed.
-                            if (this.CaseManageVDM.ActiveCase.Data.HoldState == LegalHold.LegalHoldState.YesHolds)
+                            if (this.CaseManageVDM.ActiveCase.Data.HoldState == LegalHold.LegalHoldState.Enabled)
                             {
                                 this.CaseManageVDM.Valid_LegalHoldReason.Relevant = true;
                             }
@@ -1545,7 +1544,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                             }
                         }
                         break;
-                    case FolderType.UnlinkedFolder:
+                    case FolderType.HiddenFolder:
                         
                         if(this.CaseManageVDM.CanShowExportPanel == false)
                         {
@@ -1589,7 +1588,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                 this.CaseManageVDM.CaseValidators.Validate(true);
                 this.MarkIrrelevantFieldsForValidation();
 
-                if (this.CaseManageVDM.ActiveCase.Data.FolderType == FolderType.UnlinkedFolder)
+                if (this.CaseManageVDM.ActiveCase.Data.FolderType == FolderType.HiddenFolder)
                 {
                     // unlinked folder always has parent (untracked case) when saved
                     if (this.CaseManageVDM.ActiveCase.Data.ParentID == -1)
@@ -1659,7 +1658,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                     return false;
                 }
 
-                validator.Severity = ValidateSeverity.Success;
+                validator.Severity = ValidateSeverity.None;
                 return true;
             }
 
@@ -1675,7 +1674,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                     return false;
                 }
 
-                validator.Severity = ValidateSeverity.Success;
+                validator.Severity = ValidateSeverity.None;
                 return true;
             }
 
@@ -1720,10 +1719,10 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                 }
 
                 RoleTargetEntity entity = new RoleTargetEntity();
-                entity.PrincipalType = EmployeeTypeEnum.SPECIFIC;
+                entity.PrincipalType = EmployeeTypeEnum.Employee;
                 entity.PrincipalLogin = userRow.DQUserName;
                 entity.PrincipalName = userRow.FullName;
-                entity.TargetState = RoleTargetState.Case;
+                entity.TargetState = RoleTargetState.Added;
 
                 // The chosen Windows user is registered as a role target on the case, and the
                 // returned principal id becomes the selection.
@@ -1837,9 +1836,9 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                     {                       
                         // A research folder created from anything but a root, search or exception
                         // node gets no preset parent.
-                        if (AccApplication.Current.AppContext.ActiveObjectIDs[this.MyLocation].ActiveObjectType != ActiveObjectType.Root
-                            && AccApplication.Current.AppContext.ActiveObjectIDs[this.MyLocation].ActiveObjectType != ActiveObjectType.Search
-                            && AccApplication.Current.AppContext.ActiveObjectIDs[this.MyLocation].ActiveObjectType != ActiveObjectType.Exception)
+                        if (AccApplication.Current.AppContext.ActiveObjectIDs[this.MyLocation].ActiveObjectType != ActiveObjectType.DeptCase
+                            && AccApplication.Current.AppContext.ActiveObjectIDs[this.MyLocation].ActiveObjectType != ActiveObjectType.UnlinkedFoldersContainer
+                            && AccApplication.Current.AppContext.ActiveObjectIDs[this.MyLocation].ActiveObjectType != ActiveObjectType.DeptException)
                         {
                             ParentID = -1;
                         }
@@ -1880,7 +1879,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                 }
 
                 if(this.CaseManageVDM.ActiveCase.Data.DeptEntity != null && this.CaseManageVDM.ActiveCase.Data.DeptEntity.CanContainDepartment == true && 
-                    this.CaseManageVDM.ActiveCase.Data.CaseStatus == CaseStatus.Inactive)
+                    this.CaseManageVDM.ActiveCase.Data.CaseStatus == CaseStatus.Open)
                 {
                     return true;
                 }
@@ -1927,7 +1926,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                     }
                     else
                     {
-                        AccApplication.Current.AppContext.TryChangeActiveObject(this, ActiveObjectType.Root, -1, LocationType.Cases);
+                        AccApplication.Current.AppContext.TryChangeActiveObject(this, ActiveObjectType.DeptCase, -1, LocationType.CasesDepartments);
                     }
 
                 }
@@ -1961,21 +1960,21 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
             CaseEntity c = this.CaseManageVDM.ActiveCase.Data;
 
             //Compliance
-            if(string.IsNullOrEmpty(c.CaseOwner) && c.FolderType == FolderType.Case)
+            if(string.IsNullOrEmpty(c.CaseOwner) && c.FolderType == FolderType.NotFolder)
             {
                 return false;
             }
             //Compliance
-            else if (c.FolderType == FolderType.UnlinkedFolder && c.ParentID == -1)
+            else if (c.FolderType == FolderType.HiddenFolder && c.ParentID == -1)
             {
                 return false;
             }
             //comliance & dis
-            else if (((TreeHelper.IsVaultSelected(this.CaseManageVDM.NodesList) == false) && (c.FolderType == FolderType.Case || c.IsUnLinkedFolder == true)))
+            else if (((TreeHelper.IsVaultSelected(this.CaseManageVDM.NodesList) == false) && (c.FolderType == FolderType.NotFolder || c.IsUnLinkedFolder == true)))
             {
                 return false;
             }
-            else if(this.CaseManageVDM.IsDiscovery == true && this.CaseManageVDM.ActiveCase.Data != null && this.CaseManageVDM.ActiveCase.Data.HoldState == LegalHold.LegalHoldState.YesHolds && string.IsNullOrEmpty(this.CaseManageVDM.ActiveCase.Data.HoldReason))
+            else if(this.CaseManageVDM.IsDiscovery == true && this.CaseManageVDM.ActiveCase.Data != null && this.CaseManageVDM.ActiveCase.Data.HoldState == LegalHold.LegalHoldState.Enabled && string.IsNullOrEmpty(this.CaseManageVDM.ActiveCase.Data.HoldReason))
             {
                 return false;
             }
@@ -2019,11 +2018,11 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
             {
                 if (entity.ID > 0)
                 {
-                    if (entity.FolderType == FolderType.UnlinkedFolder && PermissionsBase.CanDeleteFolder(entity.ID, -1))
+                    if (entity.FolderType == FolderType.HiddenFolder && PermissionsBase.CanDeleteFolder(entity.ID, -1))
                     {
                         return true;
                     }
-                    if (entity.FolderType == FolderType.Case && PermissionsBase.CanDeleteCase(entity.ID, -1))
+                    if (entity.FolderType == FolderType.NotFolder && PermissionsBase.CanDeleteCase(entity.ID, -1))
                     {
                         return true;
                     }
@@ -2058,7 +2057,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
         public static void OEContextMenu_CreateCase(Object param)
         {
             String theUseCase = param.ToString();
-            if (AccApplication.Current.AppContext.CanChangeActiveObject(null, ActiveObjectType.Root, -1, LocationType.Cases))
+            if (AccApplication.Current.AppContext.CanChangeActiveObject(null, ActiveObjectType.DeptCase, -1, LocationType.CasesDepartments))
             {
                 // The use case is started first, and the create runs only if a presenter comes
                 // back.
@@ -2074,13 +2073,13 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
         public void DisableAnalyticsEnabler(object sender, CanExecuteRoutedEventArgs e)
         {
             e.CanExecute = this.CaseManageVDM.ActiveCase.Data != null && PermissionsBase.CanManageAnalytics(this.CaseManageVDM.ActiveCase.Data.ID, -1)
-                            && this.CaseManageVDM.CurrentActivity == CaseActivity.ViewCase && this.CaseManageVDM.ActiveCase.Data.AnalyticsStatusID == JobStatus.Enabled;
+                            && this.CaseManageVDM.CurrentActivity == CaseActivity.ViewCase && this.CaseManageVDM.ActiveCase.Data.AnalyticsStatusID == JobStatus.AnalyticsEnabled;
         }
 
         public void EnableAnalyticsEnabler(object sender, CanExecuteRoutedEventArgs e)
         {
             e.CanExecute = this.CaseManageVDM.ActiveCase.Data != null && PermissionsBase.CanManageAnalytics(this.CaseManageVDM.ActiveCase.Data.ID, -1)
-                            && this.CaseManageVDM.CurrentActivity == CaseActivity.ViewCase && this.CaseManageVDM.ActiveCase.Data.AnalyticsStatusID == JobStatus.Disabled;
+                            && this.CaseManageVDM.CurrentActivity == CaseActivity.ViewCase && this.CaseManageVDM.ActiveCase.Data.AnalyticsStatusID == JobStatus.AnalyticsDisabled;
         }
         
         public void OnEnableAnalytics(object sender, ExecutedRoutedEventArgs e)
@@ -2140,11 +2139,11 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                 // schema is dropped or kept.
                 if (this.CaseManageVDM.DeleteAnalyticsSchema)
                 {
-                    CaseService.SendCommandMessage(this.CaseManageVDM.ActiveCase.Data, Job_Type.DisableAnalytics, Option.DeleteSchema);
+                    CaseService.SendCommandMessage(this.CaseManageVDM.ActiveCase.Data, Job_Type.DisableAnalytics, Option.DeleteAll);
                 }
                 else
                 {
-                    CaseService.SendCommandMessage(this.CaseManageVDM.ActiveCase.Data, Job_Type.DisableAnalytics, Option.RetainSchema);
+                    CaseService.SendCommandMessage(this.CaseManageVDM.ActiveCase.Data, Job_Type.DisableAnalytics, Option.KeepAll);
                 }
                 
                 this.PopulateView();
@@ -2202,7 +2201,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
             // Take the export settings for the folder from its parent case.
             if (this.CaseManageVDM.ActiveCase.Data.ParentID != unlinkedCaseID)
             {
-                CaseEntity parentCaseEntity = CaseService.GetCaseDetails(this.CaseManageVDM.ActiveCase.Data.ParentID, CaseRole.Administrator);
+                CaseEntity parentCaseEntity = CaseService.GetCaseDetails(this.CaseManageVDM.ActiveCase.Data.ParentID, CaseRole.Admin);
                 if (parentCaseEntity != null)
                 {
                     string ExportFolderDefault = AppConfig.DefaultExportFolder;
@@ -2238,10 +2237,10 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
             // reviewers qualify for any folder type.
             if (CurrentCase != null && CurrentCase.ID > 0 && CurrentCase.TotalNumItems > 0)
             {
-                if ((CurrentCase.FolderType == FolderType.Case
+                if ((CurrentCase.FolderType == FolderType.NotFolder
                   && PermissionsBase.CanReviewMessages(CurrentCase.ID, -1)
-                  && CurrentCase.CaseStatus ==  CaseStatus.Inactive)
-                  || (CurrentCase.FolderType == FolderType.UnlinkedFolder && PermissionsBase.CanReviewMessages(CurrentCase.ID, -1))
+                  && CurrentCase.CaseStatus ==  CaseStatus.Open)
+                  || (CurrentCase.FolderType == FolderType.HiddenFolder && PermissionsBase.CanReviewMessages(CurrentCase.ID, -1))
                   || PermissionsBase.CanReviewEscalations(CurrentCase.ID, -1))
                 {
                     return true;
@@ -2276,7 +2275,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
 
                     switch (activeType)
                     {
-                        case ActiveObjectType.Root :
+                        case ActiveObjectType.DeptCase :
                             // Roots reload only while an existing item is being edited. During a
                             // create, the new entity is kept.
                             if (this.CaseManageVDM.IsEditingCaseOrFolder == true)
@@ -2299,9 +2298,9 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                             }
                             break;
                        
-                        case ActiveObjectType.Exception:
+                        case ActiveObjectType.DeptException:
                             TheID = AccApplication.Current.AppContext.ActiveObjectIDs[this.MyLocation].DeptExceptionID;
-                            this.SwitchCaseDeptException(ActiveObjectType.Exception, TheID, null);
+                            this.SwitchCaseDeptException(ActiveObjectType.DeptException, TheID, null);
                             break;
 
                         case ActiveObjectType.Folder:
@@ -2339,13 +2338,24 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
         {
             // The parameter must be a boxed int parent id. Other types throw on the cast.
             int theID = (int)param;
-            if (AccApplication.Current.AppContext.CanChangeActiveObject(null, ActiveObjectType.Root, -1, LocationType.Cases))
+            if (AccApplication.Current.AppContext.CanChangeActiveObject(null, ActiveObjectType.DeptCase, -1, LocationType.CasesDepartments))
             {
                 CaseManagePresenter cmp = AccApplication.Current.AccUseCaseModuleService.StartUseCase<CaseManagePresenter>("UC_Cases_CaseManage", null, true);
                 if (cmp != null)
                 {
                     cmp.CreateCase(theID);
                 }
+            }
+        }
+        /// <summary>
+        /// Asks the object explorer of this presenter's location to reload, so a created, saved
+        /// or deleted case shows there.
+        /// </summary>
+        private void RefreshOE(bool refresh)
+        {
+            if (refresh)
+            {
+                AccApplication.Current.AppContext.RequestOERefresh(this, this.MyLocation);
             }
         }
         #endregion Private Routines

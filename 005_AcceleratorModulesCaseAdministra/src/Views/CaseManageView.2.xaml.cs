@@ -1,6 +1,6 @@
 using Accelerator.Client.Common;
 using Accelerator.Modules.CaseAdministrationModule.Constants;
-using ALRIDEX.Accelerator.Security.Principals;
+using static ALRIDEX.Accelerator.Security.Principals;
 using AcceleratorInterfaces = ALRIDEX.Accelerator.Interfaces;
 
 

@@ -8,12 +8,8 @@ using System.Windows.Threading;
 using Accelerator.Client.Common;
 using Accelerator.Client.Common.Controls;
 using Accelerator.Client.Common.Interface;
+using Accelerator.Client.Common.Application;
 using ALRIDEX.Accelerator.Interfaces;
-using Accelerator.Modules.CaseAdministrationModule.Presenters;
-using ALRIDEX.Accelerator.CommonTypes;
-using ALRIDEX.Accelerator.Definitions;
-using ALRIDEX.Accelerator.Interfaces.ReviewFolders;
-using ALRIDEXLib.PublicISeries;
 using Accelerator.Modules.CommonControlsModule;
 
 namespace Accelerator.Modules.CaseAdministrationModule.Views
@@ -75,7 +71,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
 					// null, which is treated as cancel.
 					if (messageBox.DialogResult == true && messageBox.DialogResult.HasValue )
                     {
-						vdm.ViewCommands.DeleteCaseInitiate.Execute(null);
+						vdm.ViewCommands.DeleteCaseInitiate.Execute(null, null);
 
                     }
                 }
@@ -136,11 +132,11 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
 		protected override bool HasUnsavedChanges(UnsavedChangesArgs args)
 		{
 			bool result = false;
-			if (args.Location == CaseManagePresenter.MyLocation || args.Location == ActiveObjectLocation.Unknown)
+			if (args.Location == CaseManagePresenter.MyLocation || args.Location == LocationType.Undefined)
 			{
 				if (CaseManageVDM.PresenterUseCase == "UC_Cases_CaseManage" || CaseManageVDM.PresenterUseCase == "UC_Research_Properties")
 				{
-					result = CaseManageVDM.ViewCommands.SaveCase.CanExecute(null);
+					result = CaseManageVDM.ViewCommands.SaveCase.CanExecute(null, null);
 				}
 			}
 
@@ -165,7 +161,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
 			{
 				if (e.Location == CaseManagePresenter.MyLocation)
 				{
-					CaseManageVDM.ViewCommands.CancelCase.Execute(null);
+					CaseManageVDM.ViewCommands.CancelCase.Execute(null, null);
 				}
 			}
 		}

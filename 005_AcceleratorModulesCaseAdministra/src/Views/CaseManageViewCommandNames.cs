@@ -1,5 +1,3 @@
-using Accelerator.Client.Common.Behaviors;
-using Accelerator.Client.Presentation;
 
 namespace Accelerator.Modules.CaseAdministrationModule.Views
 {

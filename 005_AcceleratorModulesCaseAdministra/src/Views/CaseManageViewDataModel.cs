@@ -12,7 +12,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
     using Accelerator.Modules.CaseAdministrationModule.Constants;
     using ALRIDEX.Accelerator.Case;
     using ALRIDEX.Accelerator.Interfaces;
-    using ALRIDEX.Accelerator.Security.Principals;
+    using static ALRIDEX.Accelerator.Security.Principals;
 
     /// <summary>
     /// View state for the case management screen. It holds case details, folder trees, attributes,
@@ -237,7 +237,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
             {
                 // Created with severity OK, so it does not block anything until
                 // SetVaultStoreValidationState marks it as an error.
-                Valid_VaultStore_DA = new AccValidation("VaultStore", CasesRes.Get("Validation_VaultStore"), ValidateSeverity.OK, CasesRes.Get("Validation_VaultStore"));
+                Valid_VaultStore_DA = new AccValidation("VaultStore", CasesRes.Get("Validation_VaultStore"), ValidateSeverity.None, CasesRes.Get("Validation_VaultStore"));
                 CaseValidators.Add(Valid_VaultStore_DA);
             }
 
@@ -255,17 +255,17 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                 Valid_Owner_CA = new AccStringValidation(this, "ActiveCase.Data.CaseOwner", "ActiveCase.Data.CaseOwner", CasesRes.Get("View_CaseDetailsView_CaseOwner_Label"), ValidateSeverity.Error, string.Empty);
                 // These channel and attribute entries start at OK with an empty message. They
                 // report only once their severity is raised by other code.
-                Valid_Bloomberg = new AccValidation("Bloomberg", CasesRes.Get("Bloomberg_Label"), ValidateSeverity.OK, string.Empty);
-                Valid_ExchExtIn = new AccValidation("ExchExtIn", CasesRes.Get("ExternalInbound_Label"), ValidateSeverity.OK, string.Empty);
-                Valid_ExchExtOut = new AccValidation("ExchExtOut", CasesRes.Get("ExternalOutbound_Label"), ValidateSeverity.OK, string.Empty);
-                Valid_ExchInternal = new AccValidation("ExchInternal", CasesRes.Get("Internal_Label"), ValidateSeverity.OK, string.Empty);
-                Valid_FaxExtIn = new AccValidation("FaxExtIn", CasesRes.Get("ExternalInbound_Label"), ValidateSeverity.OK, string.Empty);
-                Valid_FaxExtOut = new AccValidation("FaxExtOut", CasesRes.Get("ExternalOutbound_Label"), ValidateSeverity.OK, string.Empty);
-                Valid_FaxInternal = new AccValidation("FaxInternal", CasesRes.Get("Internal_Label"), ValidateSeverity.OK, string.Empty);
-                Valid_IM = new AccValidation("IM", CasesRes.Get("InstantMessaging_Label"), ValidateSeverity.OK, string.Empty);
-                Valid_LotusExtIn = new AccValidation("LotusExtIn", CasesRes.Get("ExternalInbound_Label"), ValidateSeverity.OK, string.Empty);
-                Valid_LotusExtOut = new AccValidation("LotusExtOut", CasesRes.Get("ExternalOutbound_Label"), ValidateSeverity.OK, string.Empty);
-                Valid_LotusInternal = new AccValidation("LotusInternal", CasesRes.Get("Internal_Label"), ValidateSeverity.OK, string.Empty);
+                Valid_Bloomberg = new AccValidation("Bloomberg", CasesRes.Get("Bloomberg_Label"), ValidateSeverity.None, string.Empty);
+                Valid_ExchExtIn = new AccValidation("ExchExtIn", CasesRes.Get("ExternalInbound_Label"), ValidateSeverity.None, string.Empty);
+                Valid_ExchExtOut = new AccValidation("ExchExtOut", CasesRes.Get("ExternalOutbound_Label"), ValidateSeverity.None, string.Empty);
+                Valid_ExchInternal = new AccValidation("ExchInternal", CasesRes.Get("Internal_Label"), ValidateSeverity.None, string.Empty);
+                Valid_FaxExtIn = new AccValidation("FaxExtIn", CasesRes.Get("ExternalInbound_Label"), ValidateSeverity.None, string.Empty);
+                Valid_FaxExtOut = new AccValidation("FaxExtOut", CasesRes.Get("ExternalOutbound_Label"), ValidateSeverity.None, string.Empty);
+                Valid_FaxInternal = new AccValidation("FaxInternal", CasesRes.Get("Internal_Label"), ValidateSeverity.None, string.Empty);
+                Valid_IM = new AccValidation("IM", CasesRes.Get("InstantMessaging_Label"), ValidateSeverity.None, string.Empty);
+                Valid_LotusExtIn = new AccValidation("LotusExtIn", CasesRes.Get("ExternalInbound_Label"), ValidateSeverity.None, string.Empty);
+                Valid_LotusExtOut = new AccValidation("LotusExtOut", CasesRes.Get("ExternalOutbound_Label"), ValidateSeverity.None, string.Empty);
+                Valid_LotusInternal = new AccValidation("LotusInternal", CasesRes.Get("Internal_Label"), ValidateSeverity.None, string.Empty);
                 Valid_SearchSamplePercent = new AccValidation("ActiveCase.Data.SearchSamplePercent", CasesRes.Get("View_DefaultPercentForNewSearches_Label"), ValidateSeverity.Error, CasesRes.Get("Validation_DefaultSearchSamplePercent"));
                 // The cap checks carry the maximum-messages text as their message and bind to the
                 // DeptEntity cap fields of the active case.
@@ -275,9 +275,9 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                 Valid_CapIM = new AccStringValidation(this, "ActiveCase.Data.DeptEntity.CapIM", "ActiveCase.Data.DeptEntity.CapIM", CasesRes.Get("Cap_Label"), ValidateSeverity.Error, CasesRes.Get("Validation_CapMaximumMessages"));
                 Valid_CapLotus = new AccStringValidation(this, "ActiveCase.Data.DeptEntity.CapLotus", "ActiveCase.Data.DeptEntity.CapLotus", CasesRes.Get("Cap_Label"), ValidateSeverity.Error, CasesRes.Get("Validation_CapMaximumMessages"));
                 Valid_CapTotal = new AccStringValidation(this, "ActiveCase.Data.DeptEntity.CapTotalMessages", "ActiveCase.Data.DeptEntity.Valid_CapTotal", CasesRes.Get("Cap_Label"), ValidateSeverity.Error, CasesRes.Get("Validation_CapMaximumMessages"));
-                Valid_Attrib_1 = new AccValidation("Attrib_1_DefaultValue", CasesRes.Get("Validation_Attribute"), ValidateSeverity.OK, string.Empty);
-                Valid_Attrib_2 = new AccValidation("Attrib_2_DefaultValue", CasesRes.Get("Validation_Attribute"), ValidateSeverity.OK, string.Empty);
-                Valid_Attrib_3 = new AccValidation("Attrib_3_DefaultValue", CasesRes.Get("Validation_Attribute"), ValidateSeverity.OK, string.Empty);
+                Valid_Attrib_1 = new AccValidation("Attrib_1_DefaultValue", CasesRes.Get("Validation_Attribute"), ValidateSeverity.None, string.Empty);
+                Valid_Attrib_2 = new AccValidation("Attrib_2_DefaultValue", CasesRes.Get("Validation_Attribute"), ValidateSeverity.None, string.Empty);
+                Valid_Attrib_3 = new AccValidation("Attrib_3_DefaultValue", CasesRes.Get("Validation_Attribute"), ValidateSeverity.None, string.Empty);
                 CaseValidators.Add(Valid_Name_CA);
                 CaseValidators.Add(Valid_Owner_CA);
                 CaseValidators.Add(Valid_Bloomberg);
@@ -306,7 +306,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
             {
                 // Like the discovery vault check, this starts at OK and is switched by
                 // SetVaultStoreValidationState.
-                Valid_VaultStore_CA = new AccValidation("VaultStore", CasesRes.Get("Validation_VaultStore"), ValidateSeverity.OK, CasesRes.Get("Validation_VaultStore"));
+                Valid_VaultStore_CA = new AccValidation("VaultStore", CasesRes.Get("Validation_VaultStore"), ValidateSeverity.None, CasesRes.Get("Validation_VaultStore"));
                 CaseValidators.Add(Valid_VaultStore_CA);
             }
         }
@@ -320,7 +320,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
             // The export folder must match RegExpressions.ValidPath. This is an error-level check.
             Valid_OutPutFolder = new AccStringValidation(this, "ActiveCase.Data.ExportDirectory", "ActiveCase.Data.ExportDirectory", CasesRes.Get("View_CaseDetailsView_OutputFolder_Label"), ValidateSeverity.Error, CasesRes.Get("View_MandatoryOutPutFolder_Message"), new AccValidationPredicate[] { new AccValidationPredicate(RegExpressions.ValidPath, CasesRes.Get("View_MandatoryOutPutFolder_Message"), false) });
             // The prefix is checked against RegExpressions.ExportPrefix with severity OK.
-            Valid_Prefix = new AccStringValidation(this, "ActiveCase.Data.ExportBatchName", "ActiveCase.Data.ExportBatchName", CasesRes.Get("View_CaseDetailsView_Prefix_Label"), ValidateSeverity.OK, string.Empty, new AccValidationPredicate[] { new AccValidationPredicate(RegExpressions.ExportPrefix, CasesRes.Get("View_CaseDetailsView_Prefix_Label"), false) });
+            Valid_Prefix = new AccStringValidation(this, "ActiveCase.Data.ExportBatchName", "ActiveCase.Data.ExportBatchName", CasesRes.Get("View_CaseDetailsView_Prefix_Label"), ValidateSeverity.None, string.Empty, new AccValidationPredicate[] { new AccValidationPredicate(RegExpressions.ExportPrefix, CasesRes.Get("View_CaseDetailsView_Prefix_Label"), false) });
             // The two export checks are always created but only registered outside the application
             // archives screen, so there they exist without taking part in validation.
             if (PresenterUseCase != "UC_Application_Archives")
@@ -1134,7 +1134,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                         // Selecting a vault clears the error, but the description is left as it
                         // was.
                         Valid_VaultStore_DA.Relevant = false;
-                        Valid_VaultStore_DA.Severity = ValidateSeverity.OK;
+                        Valid_VaultStore_DA.Severity = ValidateSeverity.None;
                     }
                 }
                 else
@@ -1148,7 +1148,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                     else
                     {
                         Valid_VaultStore_CA.Relevant = false;
-                        Valid_VaultStore_CA.Severity = ValidateSeverity.OK;
+                        Valid_VaultStore_CA.Severity = ValidateSeverity.None;
                     }
                 }
             }

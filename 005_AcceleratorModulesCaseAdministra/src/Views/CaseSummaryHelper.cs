@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using Accelerator.Client.Common.Application;
 using Accelerator.Client.Common.Controls;
-using Accelerator.Client.Common.Data;
 using Accelerator.Client.Common.Interface;
 
 namespace Accelerator.Modules.CaseAdministrationModule.Views
@@ -27,7 +26,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                                            CasesRes.Get("MessageBox_Cancel_Button_Caption"));
 
             // Only an explicit OK counts as consent. Cancel, or any other close, returns false.
-            return res == AccCustomDialogResult.OK;
+            return res == AccCustomDialogResult.Affirmative;
         }
 
         /// <summary>
@@ -41,7 +40,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                                            message, null, null, true, okButton == null ? CasesRes.Get("MessageBox_OK_Button") : okButton,
                                            CasesRes.Get("MessageBox_Cancel_Button_Caption"));
 
-            return res == AccCustomDialogResult.OK;
+            return res == AccCustomDialogResult.Affirmative;
         }
 
         public static bool AskForConfirmationWithCheckBox(string title, string message, string checkBoxMessage)
@@ -51,7 +50,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                                            message, null, null, true, CasesRes.Get("MessageBox_OK_Button"),
                                            CasesRes.Get("MessageBox_Cancel_Button_Caption"));
 
-            return res == AccCustomDialogResult.OK;
+            return res == AccCustomDialogResult.Affirmative;
         }
 
         public static void DisplayInformationMessage(string title, string message)

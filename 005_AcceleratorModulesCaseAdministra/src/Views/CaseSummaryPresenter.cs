@@ -11,10 +11,7 @@ using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Windows.Controls;
 using ALRIDEX.Accelerator.Interfaces;
-using ALRIDEX.Accelerator.Core;
-using ALRIDEX.Accelerator.Core.Messaging;
 using ALRIDEX.Accelerator.Messages;
-using ALRIDEX.Accelerator.FolderAndSearch;
 using ALRIDEX.Accelerator.Security;
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Case;
@@ -69,7 +66,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
       // data model has to exist before this line runs.
       cf.DataContext = CaseSummaryVDM;
 
-      MyLocation = LocationType.Unknown;
+      MyLocation = LocationType.Undefined;
 
       // The use case captured here identifies this presenter for its whole life; later handlers
       // compare it with the current use case and do nothing when they differ.
@@ -77,10 +74,10 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
       switch (CaseSummaryVDM.PresenterUseCase)
       {
         case UC_Cases_CaseSummary:
-          MyLocation = LocationType.Main;
+          MyLocation = LocationType.CasesDepartments;
           break;
         case UC_Research_Summary:
-          MyLocation = LocationType.Inserted;
+          MyLocation = LocationType.Research;
           break;
         default:
           // Unknown
@@ -100,7 +97,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
 
       // The legal hold flag is only taken from AppConfig when the config file defines the key;
       // otherwise the view data model keeps its own default.
-      if (ConfigFileAccess.IsSettingAvailable(ConfigFileAccess.ConfigKeys.EnableLegalHolds))
+      if (ConfigFileAccess.IsSettingAvailable(ConfigFileAccess.ConfigKeys.LegalHoldEnabled))
       {
         CaseSummaryVDM.blegalHoldsEnabled = AppConfig.LegalHoldEnabled;
       }
@@ -117,6 +114,18 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
     internal LocationType MyLocation { get; set; }
 
     #endregion
+
+    /// <summary>
+    /// Asks the object explorer of this presenter's location to reload, so deleted, opened or
+    /// closed cases show there.
+    /// </summary>
+    private void RefreshOE(bool refresh)
+    {
+      if (refresh)
+      {
+        AccApplication.Current.AppContext.RequestOERefresh(this, MyLocation);
+      }
+    }
 
     #region Command Handling
 
@@ -257,7 +266,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
     /// </summary>
     protected override void OnActiveObjectChanged(object sender, ActiveObjectChangedEventArgs args)
     {
-      if (ConfigFileAccess.IsSettingAvailable(ConfigFileAccess.ConfigKeys.EnableLegalHolds))
+      if (ConfigFileAccess.IsSettingAvailable(ConfigFileAccess.ConfigKeys.LegalHoldEnabled))
       {
         CaseSummaryVDM.blegalHoldsEnabled = AppConfig.LegalHoldEnabled;
       }
@@ -313,10 +322,10 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
     {
       switch (ObjectType)
       {
-        case ActiveObjectType.Department:
+        case ActiveObjectType.DeptCase:
         case ActiveObjectType.Folder:
-        case ActiveObjectType.DepartmentException:
-        case ActiveObjectType.ResearchFolders:
+        case ActiveObjectType.DeptException:
+        case ActiveObjectType.FoldersContainer:
            if ((ObjectType == ActiveObjectType.Folder) && (ObjectID > 0) && (ExecuteUseCase == true))
           {
             CaseSummaryVDM.ViewCommands.ManageCase.Execute(null, null);
@@ -351,7 +360,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
       {
         // A single department exception with a positive ID runs ManageCase and returns before the
         // list reloads. An ID of zero or less falls through and lists exceptions instead.
-        case ActiveObjectType.DepartmentException:
+        case ActiveObjectType.DeptException:
           CaseSummaryVDM.IsExceptionsView.Data = true;
           if (ObjectID > 0)
           {
@@ -362,10 +371,10 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
             }
           }
           break;
-        case ActiveObjectType.DepartmentExceptions:
+        case ActiveObjectType.ExceptionsContainer:
           CaseSummaryVDM.IsExceptionsView.Data = true;
           break;
-        case ActiveObjectType.Department:
+        case ActiveObjectType.DeptCase:
           if (ObjectID > 0)
           {
             if (ExecuteUseCase == true)
@@ -403,7 +412,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
 
         // Setup parameters and navigate to required view
         CaseParameters parameters = new CaseParameters();
-        parameters.Operation = CaseOperation.New;
+        parameters.Operation = CaseOperation.CreateCase;
 
         // A research folder's parent depends on what is active at this location. At the top level
         // the parent is the system case, under an exception it is the exception ID, and under a
@@ -411,15 +420,15 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
         if (CaseSummaryVDM.PresenterUseCase == UC_Research_Summary)
         {
           // Starting from top level. Everything is a child of God
-          if (AccApplication.Current.AppContext.ActiveObjectIDs[MyLocation].ActiveObjectType == ActiveObjectType.ResearchFolders)
+          if (AccApplication.Current.AppContext.ActiveObjectIDs[MyLocation].ActiveObjectType == ActiveObjectType.FoldersContainer)
           {
             parameters.ParentID = CaseService.GetSystemCase();
           }
-          else if (AccApplication.Current.AppContext.ActiveObjectIDs[MyLocation].ActiveObjectType == ActiveObjectType.DepartmentException)
+          else if (AccApplication.Current.AppContext.ActiveObjectIDs[MyLocation].ActiveObjectType == ActiveObjectType.DeptException)
           {
             parameters.ParentID = AccApplication.Current.AppContext.ActiveObjectIDs[MyLocation].DeptExceptionID;
           }
-          else if (AccApplication.Current.AppContext.ActiveObjectIDs[MyLocation].ActiveObjectType == ActiveObjectType.Department)
+          else if (AccApplication.Current.AppContext.ActiveObjectIDs[MyLocation].ActiveObjectType == ActiveObjectType.DeptCase)
           {
             parameters.ParentID = AccApplication.Current.AppContext.ActiveObjectIDs[MyLocation].CaseID;
           }
@@ -492,7 +501,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                 // A case can be deleted with either the global delete right or the right for that
                 // case; a folder needs the right for that folder. Items that fail the check are
                 // skipped silently instead of stopping the delete.
-                if ((((ent.FolderType == FolderType.Case) && (PermissionsBase.CanDeleteCase() || PermissionsBase.CanDeleteCase(ent.ID, -1)))) ||
+                if ((((ent.FolderType == FolderType.NotFolder) && (PermissionsBase.CanDeleteCase() || PermissionsBase.CanDeleteCase(ent.ID, -1)))) ||
                   (((ent.FolderType == FolderType.Folder) && (PermissionsBase.CanDeleteFolder(ent.ID, -1)))))
                 {
                   if (CaseSummaryVDM.IsDiscovery)
@@ -663,7 +672,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
 
         switch (AccApplication.Current.AppContext.ActiveObjectIDs[MyLocation].ActiveObjectType)
         {
-          case ActiveObjectType.Department:
+          case ActiveObjectType.DeptCase:
             // Only the research summary uses the department's case ID as the parent; the cases
             // summary lists from the top level with -1.
             if (CaseSummaryVDM.PresenterUseCase == UC_Research_Summary)
@@ -676,11 +685,11 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
             }
             break;
 
-          case ActiveObjectType.DepartmentExceptions:
+          case ActiveObjectType.ExceptionsContainer:
             CaseSummaryVDM.ParentID = AccApplication.Current.AppContext.ActiveObjectIDs[MyLocation].CaseID;
             CaseSummaryVDM.IsExceptionsView.Data = true;
             break;
-          case ActiveObjectType.DepartmentException:
+          case ActiveObjectType.DeptException:
             // Only the research properties use case lists under the exception ID. Every other use
             // case shows the exception list at the top level.
             if (CaseSummaryVDM.PresenterUseCase == UC_Research_Properties)
@@ -787,7 +796,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
             {
               return true;
             }
-            else if ((cEntity.FolderType == ALRIDEX.Accelerator.Case.FolderType.Case) &&
+            else if ((cEntity.FolderType == ALRIDEX.Accelerator.Case.FolderType.NotFolder) &&
               (PermissionsBase.CanDeleteCase(cEntity.ID, -1)))
             {
               return true;
@@ -874,7 +883,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
     {
         foreach (CaseEntity cEntity in Collection)
         {
-            if ((cEntity != null) && (cEntity.HoldState == LegalHoldState.ActiveUnspecified))
+            if ((cEntity != null) && (cEntity.HoldState == LegalHoldState.Disabled))
             {
                 if (PermissionsBase.CanManageLegalHolds(cEntity.ID, -1) || PermissionsBase.CanManageLegalHolds())
                 {
@@ -891,7 +900,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
     {      
         foreach (CaseEntity cEntity in Collection)
         {
-            if ((cEntity != null) && (cEntity.HoldState == LegalHoldState.Active))
+            if ((cEntity != null) && (cEntity.HoldState == LegalHoldState.Enabled))
             {
                 if (PermissionsBase.CanManageLegalHolds(cEntity.ID, -1) || PermissionsBase.CanManageLegalHolds())
                 {
@@ -1029,11 +1038,11 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
             // cases.
             if (CaseSummaryVDM.DeleteAnalyticsSchema)
             {
-                CaseService.CloseCaseWithDisableAnalytics(tempCases, CaseStatus.Closed); 
+                CaseService.CloseCaseWithDisableAnalytics(tempCases, CaseStatus.Close); 
             }
             else
             {
-            CaseService.UpdateCaseStatus(tempCases, CaseStatus.Closed);
+            CaseService.UpdateCaseStatus(tempCases, CaseStatus.Close);
             }
             RefreshCasesList();
 
@@ -1059,16 +1068,16 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
       // ActiveCase.Data is read without a null check; GoToReviewEnabler only allows this when
       // CanReview found an active case.
       rf.ObjectID = CaseSummaryVDM.ActiveCase.Data.ID;
-      ActiveObjectType AOT = ActiveObjectType.Department;
-      LocationType location = LocationType.Main;
+      ActiveObjectType AOT = ActiveObjectType.DeptCase;
+      LocationType location = LocationType.CasesDepartments;
       if (AccApplication.Current.AccUseCaseModuleService.CurrentUseCase == UC_Research_Summary)
       {
         AOT = ActiveObjectType.Folder;
-        location = LocationType.Inserted;
+        location = LocationType.Research;
       }
       if (CaseSummaryVDM.ActiveCase.Data.IsException)
       {
-        AOT = ActiveObjectType.DepartmentException;
+        AOT = ActiveObjectType.DeptException;
       }
       if (AccApplication.Current.AppContext.TryChangeActiveObject(this, AOT, CaseSummaryVDM.ActiveCase.Data.ID, location))
       {
@@ -1119,18 +1128,18 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
       // What do we do here - on filter or on reset is the question
       switch (CaseSummaryVDM.CasesFilterCriteriaSelectedInFilter.Data.FilterState)
       {
-        case FilterStateEnum.Init:
+        case FilterStateEnum.NoFilterApplied:
           // First time press - Do we filter or reset - are we null?
           if (!CaseSummaryVDM.CasesFilterCriteriaSelectedInFilter.Data.IsEmpty)
           {
             FilterCases(false, false);
           }
           break;
-        case FilterStateEnum.Filtered:
+        case FilterStateEnum.FilterAppliedOrCleared:
           // We are fltered so just clear everything
           ResetFilter();
           break;
-        case FilterStateEnum.Reapply:
+        case FilterStateEnum.FilteredThenModified:
           FilterCases(false, false);
           break;
       }
@@ -1201,7 +1210,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
           {
             if (CaseSummaryVDM.SelectedCases.Data.Count == 1)
             {
-              if ((cse.FolderType == FolderType.Case) && (PermissionsBase.CanReviewMessages(cse.ID, -1)) && (cse.CaseStatus == CaseStatus.Open))
+              if ((cse.FolderType == FolderType.NotFolder) && (PermissionsBase.CanReviewMessages(cse.ID, -1)) && (cse.CaseStatus == CaseStatus.Open))
               {
                 return true;
               }
@@ -1226,8 +1235,8 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
     /// </summary>
     public void OpenCaseInitiateEnabler(object sender, CanExecuteRoutedEventArgs e)
     {
-      e.CanExecute = (CaseSummaryVDM.SelectedCases.Data.Count > 0) && (CaseSummaryVDM.ActiveCase.Data != null)  && (CaseSummaryVDM.ActiveCase.Data.CaseStatus == CaseStatus.Closed) &&
-        (CanChangeStatus(CaseStatus.Closed));
+      e.CanExecute = (CaseSummaryVDM.SelectedCases.Data.Count > 0) && (CaseSummaryVDM.ActiveCase.Data != null)  && (CaseSummaryVDM.ActiveCase.Data.CaseStatus == CaseStatus.Close) &&
+        (CanChangeStatus(CaseStatus.Close));
     }
 
     /// <summary>
@@ -1259,12 +1268,12 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
     /// </summary>
     public void DisableAnalyticsEnabler(object sender, CanExecuteRoutedEventArgs e)
     {
-      e.CanExecute = (CanManageAnalytics(JobStatus.Idle));
+      e.CanExecute = (CanManageAnalytics(JobStatus.AnalyticsEnabled));
     }
 
     public void EnableAnalyticsEnabler(object sender, CanExecuteRoutedEventArgs e)
     {
-      e.CanExecute = (CanManageAnalytics(JobStatus.NoAnalytics));
+      e.CanExecute = (CanManageAnalytics(JobStatus.None));
     }
 
     /// <summary>
@@ -1308,9 +1317,9 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
           // Ignore these folder IDs.
           foreach (CaseEntity cse in CaseSummaryVDM.SelectedCases.Data)
           {
-            if ((cse != null) && (cse.AnalyticsStatusID != JobStatus.Idle) && (PermissionsBase.CanManageAnalytics(cse.ID, -1)))
+            if ((cse != null) && (cse.AnalyticsStatusID != JobStatus.AnalyticsEnabled) && (PermissionsBase.CanManageAnalytics(cse.ID, -1)))
             {
-              CaseService.SendCommandMessage(CaseSummaryVDM.ActiveCase.Data, Job_Type.Analytics_Enable);
+              CaseService.SendCommandMessage(CaseSummaryVDM.ActiveCase.Data, Job_Type.EnableAnalytics);
             }
           }
 
@@ -1333,17 +1342,17 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
           // Ignore these folder IDs.
           foreach (CaseEntity cse in CaseSummaryVDM.SelectedCases.Data)
           {
-            if ((cse != null) && (cse.AnalyticsStatusID != JobStatus.NoAnalytics) && (PermissionsBase.CanManageAnalytics(cse.ID, -1)))
+            if ((cse != null) && (cse.AnalyticsStatusID != JobStatus.None) && (PermissionsBase.CanManageAnalytics(cse.ID, -1)))
             {
               // DeleteAnalyticsSchema chooses whether stopping analytics also deletes the stored
               // analytics data or keeps it.
               if (CaseSummaryVDM.DeleteAnalyticsSchema)
               {
-                CaseService.SendCommandMessage(CaseSummaryVDM.ActiveCase.Data, Job_Type.Analytics_Discovery, Option.StopAndDelete);
+                CaseService.SendCommandMessage(CaseSummaryVDM.ActiveCase.Data, Job_Type.DisableAnalytics, Option.DeleteAll);
               }
               else
               {
-                CaseService.SendCommandMessage(CaseSummaryVDM.ActiveCase.Data, Job_Type.Analytics_Discovery, Option.StopAndKeep);
+                CaseService.SendCommandMessage(CaseSummaryVDM.ActiveCase.Data, Job_Type.DisableAnalytics, Option.KeepAll);
               }
             }
           }
@@ -1541,8 +1550,8 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
       {
         // IsExceptionsView has to be set before this call, because it picks exception entries or
         // cases for the whole fetch.
-        CaseTypeFilter CaseTypeRequired = CaseSummaryVDM.IsExceptionsView.Data ? CaseTypeFilter.DEXs : CaseTypeFilter.Cases;
-        FolderType folderType = FolderType.Case;
+        CaseTypeFilter CaseTypeRequired = CaseSummaryVDM.IsExceptionsView.Data ? CaseTypeFilter.Exceptions : CaseTypeFilter.CaseDepartments;
+        FolderType folderType = FolderType.NotFolder;
 
         string UC = CaseSummaryVDM.PresenterUseCase;
         bool RefreshCaseList = true;
@@ -1562,15 +1571,15 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
         }
 
         // We need to go and get the relevant folders or cases from this case - what decides is the parentID and if it is the top level we need to put -1
-        if (folderType == FolderType.Case)
+        if (folderType == FolderType.NotFolder)
         {
           // The two out arguments overwrite the module-wide USN fields on every reload.
-          CaseSummaryVDM.Cases.Data = CaseService.GetCasesFromServer(CaseRole.SelectedCase, folderType, RefreshCaseList, false, CaseTypeRequired, -1,
+          CaseSummaryVDM.Cases.Data = CaseService.GetCasesFromServer(CaseRole.Any, folderType, RefreshCaseList, false, CaseTypeRequired, -1,
             out CaseAdministrationModule._caseUsn, -1, out CaseAdministrationModule._deletedCaseUsn);
         }
         else
         {
-          CaseSummaryVDM.Cases.Data = CaseService.GetFoldersFromServer(CaseRole.SelectedCase, FolderType.Folder, false, false, CaseTypeRequired, -1,
+          CaseSummaryVDM.Cases.Data = CaseService.GetFoldersFromServer(CaseRole.Any, FolderType.Folder, false, false, CaseTypeRequired, -1,
             out CaseAdministrationModule._caseUsn, -1, out CaseAdministrationModule._deletedCaseUsn);
         }
 
@@ -1583,7 +1592,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
           // the now text.
           foreach (CaseEntity cse in CaseSummaryVDM.Cases.Data)
           {
-            if (cse.ExceptionStatusID == ExceptionStatusEnum.Click_Here_To_Deactivate_Exception)
+            if (cse.ExceptionStatusID == ExceptionStatusEnum.Active)
             {
               cse.ExceptionStatus = CasesRes.Get("Presenter_Exceptions_Active_Text");
             }
@@ -1681,7 +1690,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
             System.Collections.Generic.Dictionary<JobStatus, string> currentAnaStates = CaseService.AnalyticsStatuses();
             CaseSummaryVDM.AnalyticsStatuses = currentAnaStates;
 
-            SwitchCaseDeptView(ActiveObjectType.Department, -1, false);
+            SwitchCaseDeptView(ActiveObjectType.DeptCase, -1, false);
             break;
           case UC_Research_Summary:
             SwitchResearchView(ActiveObjectType.Folder, -1, false);
@@ -1741,7 +1750,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
             view.Filter = pred;
             if ((!ReapplyingFilter) && (!InitialFilter))
             {
-              CaseSummaryVDM.CasesFilterCriteriaSelectedInFilter.Data.FilterState = FilterStateEnum.Filtered;
+              CaseSummaryVDM.CasesFilterCriteriaSelectedInFilter.Data.FilterState = FilterStateEnum.FilterAppliedOrCleared;
             }
           }
         }

@@ -14,6 +14,7 @@ using System.Windows.Input;
 using System.ComponentModel;
 using Accelerator.Client.Common.Controls;
 using Accelerator.Modules.CaseAdministrationModule.UserControls;
+using ALRIDEX.Accelerator.LegalHold;
 namespace Accelerator.Modules.CaseAdministrationModule.Views
 { /// <summary>
     /// Interaction logic for CaseSummaryView.xaml
@@ -281,19 +282,19 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                 CaseEntity item = (CaseEntity)list.SelectedItem;
                 if (item != null)
                 {
-                    ActiveObjectType actType = ActiveObjectType.None;
-                    LocationType locationType = LocationType.None;
+                    ActiveObjectType actType = ActiveObjectType.DeptCase;
+                    LocationType locationType = LocationType.CasesDepartments;
                     // The research summary opens folders with a collapsed location. Any item
                     // flagged as an exception is opened as an Exception, which overrides the
                     // folder type. In every other case the type stays None.
                     if (AccApplication.Current.AccUseCaseModuleService.CurrentUseCase == "UC_Research_Summary")
                     {
                         actType = ActiveObjectType.Folder;
-                        locationType = LocationType.Collapsed;
+                        locationType = LocationType.Research;
                     }
                     if (item.IsException)
                     {
-                        actType = ActiveObjectType.Exception;
+                        actType = ActiveObjectType.DeptException;
                     }
                     // The active object changes only if the application context allows it.
                     // ActiveCase's ID is updated first, so the view model already points at the
@@ -437,7 +438,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                         // Closing one discovery case that has analytics enabled offers a
                         // schema-drop checkbox and switches to the message variant that mentions
                         // it.
-                        if (CaseSummaryVDM.IsDiscovery && item.AnalyticsStatusID != CaseAnalyticsStatus.NotEnabled)
+                        if (CaseSummaryVDM.IsDiscovery && item.AnalyticsStatusID != JobStatus.None)
                         {
                             showAdditionalCheckBoxContent = true;
                             confirmationData.checkBoxCaption = CasesRes.Get("Presenter_DisableAnalytics_DropSchema_CheckBoxText");
@@ -457,7 +458,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                         {
                             foreach (CaseEntity aCase in Cases)
                             {
-                                if (aCase.AnalyticsStatusID != CaseAnalyticsStatus.NotEnabled)
+                                if (aCase.AnalyticsStatusID != JobStatus.None)
                                 {
                                     //at least one of the selected cases is enabled for analytics. Show the schema drop.
                                     showAdditionalCheckBoxContent = true;
@@ -509,7 +510,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                         int ExcludedCasesCount = 0;
                         foreach (CaseEntity aCase in Cases)
                         {
-                            if (aCase.HoldState == CaseFolderHoldState.Yes)
+                            if (aCase.HoldState == LegalHoldState.Enabled)
                             {
                                 ExcludedCasesCount++;
                             }
@@ -545,7 +546,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                         int ExcludedCasesCount = 0;
                         foreach (CaseEntity aCase in Cases)
                         {
-                            if (aCase.HoldState == CaseFolderHoldState.No)
+                            if (aCase.HoldState == LegalHoldState.Disabled)
                             {
                                 ExcludedCasesCount++;
                             }
@@ -619,7 +620,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
             Accelerator.Client.Common.Interface.AccCustomDialogResult result = dialog.ShowDialog();
 
 
-            if (result == Accelerator.Client.Common.Interface.AccCustomDialogResult.AffirmativeButton)
+            if (result == Accelerator.Client.Common.Interface.AccCustomDialogResult.Affirmative)
             {
                 retVal = true;
                 if (showCustomContent)
@@ -694,16 +695,16 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                     CaseEntity item = (CaseEntity)list.SelectedItem;
                     if (item != null)
                     {
-                        ActiveObjectType actType = ActiveObjectType.None;
-                        LocationType locationType = LocationType.None;
+                        ActiveObjectType actType = ActiveObjectType.DeptCase;
+                        LocationType locationType = LocationType.CasesDepartments;
                         if (AccApplication.Current.AccUseCaseModuleService.CurrentUseCase == "UC_Research_Summary")
                         {
                             actType = ActiveObjectType.Folder;
-                            locationType = LocationType.Collapsed;
+                            locationType = LocationType.Research;
                         }
                         if (item.IsException)
                         {
-                            actType = ActiveObjectType.Exception;
+                            actType = ActiveObjectType.DeptException;
                         }
                         if (AccApplication.Current.AppContext.CanChangeActiveObject(this, actType, item.ID, locationType))
                         {

@@ -3,7 +3,7 @@ using Accelerator.Client.Common;
 using Accelerator.Client.Entities;
 using Accelerator.Modules.CaseAdministrationModule.Constants;
 using Accelerator.Modules.CaseAdministrationModule.UserControls;
-using ALRIDEX.Accelerator.Security.Principals;
+using static ALRIDEX.Accelerator.Security.Principals;
 using ALRIDEX.Accelerator.LegalHold;
 using ALRIDEX.Accelerator.Case;
 using AcceleratorInterfaces = ALRIDEX.Accelerator.Interfaces;

@@ -3,17 +3,14 @@ using System.Data;
 using Accelerator.Client.Common;
 using Accelerator.Client.Common.Application;
 using Accelerator.Client.Common.Interface;
-using Accelerator.Client.Common.ViewDataModel;
 using Accelerator.Client.Entities;
-using Accelerator.Client.Presentation;
-using Accelerator.Client.Security;
 using Accelerator.Modules.CaseAdministrationModule.Constants;
 using Accelerator.Modules.CaseAdministrationModule.UserControls;
 using ALRIDEX.Accelerator.Case;
 using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.LegalHold;
 using ALRIDEX.Accelerator.Security;
-using ALRIDEX.Accelerator.Security.Principals;
+using static ALRIDEX.Accelerator.Security.Principals;
 
 namespace Accelerator.Modules.CaseAdministrationModule.Views
 {

@@ -7,8 +7,8 @@ using Accelerator.Client.Common.Controls;
 using Accelerator.Client.Common.Interface;
 using Accelerator.Modules.CaseAdministrationModule.Constants;
 using Accelerator.Modules.CaseAdministrationModule.UserControls;
-using ALRIDEX.Accelerator.Common.DbTypes;
 using ALRIDEX.Accelerator.Interfaces;
+using ALRIDEX.Accelerator.Case;
 
 namespace Accelerator.Modules.CaseAdministrationModule.Views
 {
@@ -193,7 +193,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
             // combo box has a real selection; an index of -1 or a null value means the selection
             // was cleared.
             if (c != null && c.SelectedValue != null && c.SelectedIndex != -1 && CaseManageVDM != null
-                && CaseManageVDM.ActiveCase.Data.FolderType == FolderType.Standard && c.SelectionBoxItem != null
+                && CaseManageVDM.ActiveCase.Data.FolderType == FolderType.Folder && c.SelectionBoxItem != null
                 && CaseManageVDM.CurrentActivity == CaseActivity.CreateCase)
             {
                 CaseManageVDM.ViewCommands.SetupFolderOptions.Execute(null, null);
@@ -208,7 +208,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
             // Only answers for this presenter's location, or when no location is given; other
             // locations always report no unsaved changes.
             if (args.Location == ((CaseManagePresenter)Presenter).MyLocation
-                || args.Location == UnsavedChangesLocation.None)
+                || args.Location == LocationType.Undefined)
             {
                 //save->enabled
                 hasUnchangedChanges = CaseManageVDM.ViewCommands.SaveCase.CanExecute(null, null);

@@ -9,5 +9,9 @@ namespace Accelerator.Client.Entities
         Directory = 1,
         Site = 2,
         VaultStore = 3,
+        /// <summary>
+        /// The node that holds every directory server when there are several.
+        /// </summary>
+        AllContainer = 4,
     }
 }
