@@ -252,7 +252,7 @@ namespace Accelerator.Modules.CaseAdministrationModule
                     {
                         switch (type)
                         {
-                            // Global and MatterColl count only as the collection root, with an ID
+                            // DeptCase and DeptException count only as the collection root, with an ID
                             // of 0 or less; an individual case is always valid.
                             case ActiveObjectType.DeptCase:
                             case ActiveObjectType.DeptException:
@@ -267,7 +267,7 @@ namespace Accelerator.Modules.CaseAdministrationModule
                                 return false;
                         }
                     }
-                // Only a Global object with a positive ID reaches the shared check below; every
+                // Only a DeptCase object with a positive ID reaches the shared check below; every
                 // other type or ID is rejected here.
                 case (UseCaseConstants.UC_CASES_ARCHIVES):
                     {
@@ -355,8 +355,8 @@ namespace Accelerator.Modules.CaseAdministrationModule
             }
 
             // Reached only for UC_CASES_CASEMANAGE and for archive or research-archive cases that
-            // broke out of their inner switch. Only a Global or MatterColl object with a positive
-            // ID passes; for example Global with ID 5 is valid, Global with ID 0 is not.
+            // broke out of their inner switch. Only a DeptCase or DeptException object with a
+            // positive ID passes; for example DeptCase with ID 5 is valid, DeptCase with ID 0 is not.
             switch (type)
             {
                 case ActiveObjectType.DeptCase:
@@ -485,7 +485,7 @@ namespace Accelerator.Modules.CaseAdministrationModule
                 default:
                     return base.IsUseCaseEnabled(useCase, type, objectID);
             }
-            // Reached when a Global, MatterColl or research tree object has an ID of 0 or less.
+            // Reached when a DeptCase, DeptException or folder object has an ID of 0 or less.
             return false;
         }
 

@@ -259,7 +259,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.UserControls
             return false;
         }
         /// <summary>
-        /// Copied and Moved test only the flags; Conversion needs PrimConverted status on an
+        /// Copied and Moved test only the flags; Deleted needs Deleted status on an
         /// archive not marked moved. Any selection value without a case here matches nothing.
         /// </summary>
         public bool MatchesStatus(VaultEntity archive)

@@ -48,7 +48,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.UserControls
         }
 
         /// <summary>
-        /// Unknown is the "both" option: Matches treats it as no restriction on hold state.
+        /// Undefined is the "both" option: Matches treats it as no restriction on hold state.
         /// </summary>
         public Dictionary<ALRIDEX.Accelerator.LegalHold.LegalHoldState, string> GetLegalHoldStates()
         {
@@ -117,7 +117,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.UserControls
         #region Public Functions
 
         /// <summary>
-        /// Every criterion must sit at its cleared value: Unknown, ALL, empty name, -1 and All.
+        /// Every criterion must sit at its cleared value: Undefined, Undefined, empty name, -1 and Undefined.
         /// </summary>
         public override bool IsEmpty
         {

@@ -164,7 +164,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.UserControls
                     this.CaseManageVDM.NewAttributes.Remove(1);
 
                   this.CaseManageVDM.NewAttributes.Add(1, this._attribute_1.Text);
-                  // Clearing Relevant and setting Severity back to Ok drops any error left from an
+                  // Clearing Relevant and setting Severity back to None drops any error left from an
                   // earlier invalid entry.
                   this.CaseManageVDM.Valid_Attrib_1.Relevant = false;
                   this.CaseManageVDM.Valid_Attrib_1.Severity = ValidateSeverity.None; // force update

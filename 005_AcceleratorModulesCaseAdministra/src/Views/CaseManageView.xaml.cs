@@ -126,7 +126,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
 
 		/// <summary>
 		/// Reports unsaved edits only for the CaseManage and Research Properties use cases; the
-		/// enabled state of SaveCase stands in for "dirty". A matching location or Unknown location
+		/// enabled state of SaveCase stands in for "dirty". A matching location or Undefined location
 		/// is required so other screens' checks are not answered here.
 		/// </summary>
 		protected override bool HasUnsavedChanges(UnsavedChangesArgs args)

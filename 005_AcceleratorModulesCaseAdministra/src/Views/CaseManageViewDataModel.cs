@@ -235,7 +235,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
             }
             if (IsDiscovery)
             {
-                // Created with severity OK, so it does not block anything until
+                // Created with severity None, so it does not block anything until
                 // SetVaultStoreValidationState marks it as an error.
                 Valid_VaultStore_DA = new AccValidation("VaultStore", CasesRes.Get("Validation_VaultStore"), ValidateSeverity.None, CasesRes.Get("Validation_VaultStore"));
                 CaseValidators.Add(Valid_VaultStore_DA);
@@ -253,7 +253,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
             {
                 Valid_Name_CA = new AccStringValidation(this, "ActiveCase.Data.Name", "ActiveCase.Data.Name", CasesRes.Get("View_CaseDetailsView_CaseName_Label"), ValidateSeverity.Error, string.Empty);
                 Valid_Owner_CA = new AccStringValidation(this, "ActiveCase.Data.CaseOwner", "ActiveCase.Data.CaseOwner", CasesRes.Get("View_CaseDetailsView_CaseOwner_Label"), ValidateSeverity.Error, string.Empty);
-                // These channel and attribute entries start at OK with an empty message. They
+                // These channel and attribute entries start at None with an empty message. They
                 // report only once their severity is raised by other code.
                 Valid_Bloomberg = new AccValidation("Bloomberg", CasesRes.Get("Bloomberg_Label"), ValidateSeverity.None, string.Empty);
                 Valid_ExchExtIn = new AccValidation("ExchExtIn", CasesRes.Get("ExternalInbound_Label"), ValidateSeverity.None, string.Empty);
@@ -304,7 +304,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
             }
             if (IsCompliance)
             {
-                // Like the discovery vault check, this starts at OK and is switched by
+                // Like the discovery vault check, this starts at None and is switched by
                 // SetVaultStoreValidationState.
                 Valid_VaultStore_CA = new AccValidation("VaultStore", CasesRes.Get("Validation_VaultStore"), ValidateSeverity.None, CasesRes.Get("Validation_VaultStore"));
                 CaseValidators.Add(Valid_VaultStore_CA);
@@ -319,7 +319,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
         {
             // The export folder must match RegExpressions.ValidPath. This is an error-level check.
             Valid_OutPutFolder = new AccStringValidation(this, "ActiveCase.Data.ExportDirectory", "ActiveCase.Data.ExportDirectory", CasesRes.Get("View_CaseDetailsView_OutputFolder_Label"), ValidateSeverity.Error, CasesRes.Get("View_MandatoryOutPutFolder_Message"), new AccValidationPredicate[] { new AccValidationPredicate(RegExpressions.ValidPath, CasesRes.Get("View_MandatoryOutPutFolder_Message"), false) });
-            // The prefix is checked against RegExpressions.ExportPrefix with severity OK.
+            // The prefix is checked against RegExpressions.ExportPrefix with severity None.
             Valid_Prefix = new AccStringValidation(this, "ActiveCase.Data.ExportBatchName", "ActiveCase.Data.ExportBatchName", CasesRes.Get("View_CaseDetailsView_Prefix_Label"), ValidateSeverity.None, string.Empty, new AccValidationPredicate[] { new AccValidationPredicate(RegExpressions.ExportPrefix, CasesRes.Get("View_CaseDetailsView_Prefix_Label"), false) });
             // The two export checks are always created but only registered outside the application
             // archives screen, so there they exist without taking part in validation.

@@ -876,7 +876,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                       CanReleaseHolds(CaseSummaryVDM.SelectedCases.Data) && AppConfig.LegalHoldEnabled);
     }
     /// <summary>
-    /// This is true if any one selected item is ActiveUnspecified and the user may manage holds on
+    /// This is true if any one selected item is not on hold (Disabled) and the user may manage holds on
     /// it, either globally or for that item. Null entries are skipped.
     /// </summary>
     public Boolean CanPlaceHolds(CaseCollection Collection)
@@ -1120,8 +1120,8 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
     }
 
     /// <summary>
-    /// The filter button toggles. From Init it filters only when criteria were entered; Filtered
-    /// clears the filter; Reapply filters again with the current criteria.
+    /// The filter button toggles. From NoFilterApplied it filters only when criteria were entered;
+    /// FilterAppliedOrCleared clears the filter; FilteredThenModified filters again with the current criteria.
     /// </summary>
     public void OnFilterCase(object sender, ExecutedRoutedEventArgs e)
     {
@@ -1263,8 +1263,8 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
     }
 
     /// <summary>
-    /// Disable is offered when the single selected item's analytics are Idle, and enable when it
-    /// has NoAnalytics.
+    /// Disable is offered when the single selected item's analytics are AnalyticsEnabled, and enable
+    /// when it has none (None).
     /// </summary>
     public void DisableAnalyticsEnabler(object sender, CanExecuteRoutedEventArgs e)
     {
@@ -1632,7 +1632,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
         }
 
         // Every successful reload turns the filter and editing flags back on and reapplies the
-        // current criteria without marking the filter as Filtered.
+        // current criteria without marking the filter as FilterAppliedOrCleared.
         CaseSummaryVDM.CanShowFilter = true;
         CaseSummaryVDM.IsEditingCaseOrFolder = true;
 
@@ -1734,7 +1734,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
 
 
     /// <summary>
-    /// The filter state only becomes Filtered for a user-started filter. Reloads and initial
+    /// The filter state only becomes FilterAppliedOrCleared for a user-started filter. Reloads and initial
     /// filters keep the current state, so the toggle in OnFilterCase is not changed.
     /// </summary>
     public void FilterCases(bool ReapplyingFilter, bool InitialFilter)
