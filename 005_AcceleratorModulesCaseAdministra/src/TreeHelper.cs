@@ -12,6 +12,9 @@ using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Application;
 
+// The tests call the vault helpers below directly.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Accelerator.Tests")]
+
 namespace Accelerator.Modules.CaseAdministrationModule
 {
     internal class TreeHelper
