@@ -4,13 +4,9 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Data;
 using ALRIDEX.Accelerator.Interfaces;
-using ALRIDEX.Accelerator.Interfaces.Exceptions;
 using ALRIDEX.Accelerator.Interfaces.Review;
-using ALRIDEX.Accelerator.Interfaces.Facets;
 using Accelerator.Client.Common;
-using ALRIDEX.Accelerator.Interfaces.Search;
 using ALRIDEX.Accelerator.Client;
-using ALRIDEX.Accelerator.Logging;
 using System.Collections.Generic;
 using ALRIDEX.Accelerator.Interfaces.TypedDatasets;
 using System.Windows.Data;
@@ -228,7 +224,7 @@ namespace Accelerator.Client.Review
 			// The filtered set is run only for batch assignments, and never for a facet that
 			// failed to get values.
 			bool runFilteredSet = canEvenGetValues && m_viewModel.AssignmentOptions != null &&
-				m_viewModel.AssignmentOptions.AssignmentModel == ReviewAssignmentModel.Batch;
+				m_viewModel.AssignmentOptions.AssignmentModel == ReviewAssignmentModel.SelfAssignment;
 
 			data = 
 				m_model.RBOItems.GetFacetValues(

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Accelerator.Client.Common.Application;
 using ALRIDEX.Accelerator.Common;
-using ALRIDEX.Accelerator.ExceptionReporting;
 using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Interfaces.Review;
 
@@ -68,7 +67,7 @@ namespace Accelerator.Client.Review
                 if (m_viewModel.ReviewPreferences.AssignmentOptions == null)
                 {
                     // Missing assignment options default to UserProcessor with 100.
-                    m_viewModel.ReviewPreferences.AssignmentOptions = new AssignmentOptions(ReviewAssignmentModel.UserProcessor, 100);
+                    m_viewModel.ReviewPreferences.AssignmentOptions = new AssignmentOptions(ReviewAssignmentModel.SelfAssignment, 100);
                 }
 
                 if (m_viewModel.ReviewPreferences.SavedQuickSearches == null)
@@ -192,7 +191,7 @@ namespace Accelerator.Client.Review
                     }
                     
                     //--- Look for CVAF filter text
-                    if (m_viewModel.SelectedFilterView.Type == FilterViewType.CommonView)
+                    if (m_viewModel.SelectedFilterView.Type == FilterViewType.Implicit)
                     {
                         // A CommonView filter view is filled from the current facets before
                         // saving.
