@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Windows;
 using System.Windows.Input;
 using Accelerator.Client.Common;
 using Accelerator.Client.Common.Application;
@@ -24,7 +25,12 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
         private List<VaultEntity> _archives = new List<VaultEntity>();
         private Dictionary<int, bool> _loadedIncludes = new Dictionary<int, bool>();
 
+        /// <summary>
+        /// The commands are bound on the view itself, so each archives view reaches its own
+        /// presenter through the shared static commands.
+        /// </summary>
         internal ArchivesPresenter(IArchivesView view)
+            : base(view as FrameworkElement)
         {
             _view = view;
             ArchivesVDM.PresenterUseCase = AccApplication.Current.AccUseCaseModuleService.CurrentUseCase;

@@ -14,7 +14,6 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
             InitializeComponent();
             _archivesPresenter = new ArchivesPresenter(this);
             Presenter = _archivesPresenter;
-            Presenter.CommandBindingElement = this;
             DataContext = _archivesPresenter.ArchivesVDM;
         }
 
