@@ -1871,7 +1871,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
 
             public bool CanShowCreateHereButton()
             {
-                // "Create here" applies only to inactive compliance departments that may contain
+                // "Create here" applies only to open compliance departments that may contain
                 // departments. It is never offered for discovery or exceptions.
                 if(this.CaseManageVDM.IsDiscovery == true || this.CaseManageVDM.ActiveCase.Data == null || this.CaseManageVDM.ActiveCase.Data.IsException == true)
                 {
@@ -2233,7 +2233,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
         public bool CanReview()
         {
             CaseEntity CurrentCase = this.CaseManageVDM.ActiveCase.Data;
-            // Review needs a saved item with content. Cases also must be inactive. Escalation
+            // Review needs a saved item with content. Cases also must be open. Escalation
             // reviewers qualify for any folder type.
             if (CurrentCase != null && CurrentCase.ID > 0 && CurrentCase.TotalNumItems > 0)
             {
