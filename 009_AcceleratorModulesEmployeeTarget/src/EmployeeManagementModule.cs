@@ -3,12 +3,9 @@ using System.Windows.Controls;
 using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Common;
 using Accelerator.Client.Common;
-using Accelerator.Client.Common.Services;
 using ALRIDEX.Accelerator.Security;
 using Accelerator.Modules.EmployeeTargetManagementModule.Views;
 using Accelerator.Client.MiddleTierAccess;
-using ALRIDEX.Accelerator.Entities;
-using Accelerator.Client.Common.Views;
 using Accelerator.Client.Common.Controls;
 using Accelerator.Client.Common.Application;
 

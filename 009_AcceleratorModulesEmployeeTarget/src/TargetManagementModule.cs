@@ -3,12 +3,9 @@ using System.Windows.Controls;
 using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Common;
 using Accelerator.Client.Common;
-using Accelerator.Client.Common.Services;
 using ALRIDEX.Accelerator.Security;
 using Accelerator.Modules.EmployeeTargetManagementModule.Views;
 using Accelerator.Client.MiddleTierAccess;
-using ALRIDEX.Accelerator.Entities;
-using Accelerator.Client.Common.Views;
 using Accelerator.Client.Common.Controls;
 using Accelerator.Client.Common.Application;
 
@@ -52,7 +49,7 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule
                 case "UC_Cases_AddressManager":
                     switch (type)
                     {
-                        case ActiveObjectType.CaseActiveObject:
+                        case ActiveObjectType.DeptCase:
                             // Only a case with a positive id is valid; an id of zero or less, or
                             // any object type other than a case, is rejected.
                             if (objectID > 0)
@@ -79,7 +76,7 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule
                 case "UC_Cases_AddressManager":
                     switch (type)
                     {
-                        case ActiveObjectType.CaseActiveObject:
+                        case ActiveObjectType.DeptCase:
                             if (objectID > 0)
                             {
                                 // Users with global address rights can open the manager for any

@@ -5,7 +5,6 @@ using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Common;
 using Accelerator.Client.Common;
 using System.Windows.Controls.Primitives;
-using ALRIDEX.Accelerator.CommunicationObjects;
 using Accelerator.Client.Common.Controls;
 
 namespace Accelerator.Modules.EmployeeTargetManagementModule.Views

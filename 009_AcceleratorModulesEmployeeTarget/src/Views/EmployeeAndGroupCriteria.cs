@@ -118,11 +118,11 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
             switch (_parsedtypeFilter)
             {
                         case TypeFilterEnum.IndividualsOnly:
-                            if (entity.Type == EmployeeTypeEnum.Group)
+                            if (entity.Type == EmployeeTypeEnum.EmployeeGroup)
                                 return (false);
                             break;
                         case TypeFilterEnum.GroupsOnly:
-                            if (entity.Type == EmployeeTypeEnum.Individual)
+                            if (entity.Type == EmployeeTypeEnum.Employee)
                                 return (false);
                             break;
                         case TypeFilterEnum.IndividualsAndGroups:

@@ -6,20 +6,11 @@ using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Messages;
 using Accelerator.Client.Common;
-using Accelerator.Client.Common.MCRCommands;
 using Accelerator.Client.Common.Commands;
 using System.Windows.Controls.Primitives;
 using Accelerator.Client.Common.Controls;
-using ALRIDEX.Accelerator.CommunicationObjects;
-using Accelerator.Client.Common.Services;
 using Accelerator.Client.MiddleTierAccess;
 using ALRIDEX.Accelerator.Security;
-using Accelerator.Client.Common.Security;
-using Accelerator.Client.Common.View_DataModels;
-using ALRIDEX.Accelerator.MMOM.Search;
-using ALRIDEX.Accelerator.Entities;
-using ALRIDEX.Accelerator.Common.Search_DataModel;
-using ALRIDEX.Accelerator.MMOM.ADMIN;
 
 namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
 {
@@ -88,9 +79,9 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
 
             switch (this._EmployeeDetailsTabControl.SelectedIndex)
             {
-                case 0: EmployeeSummaryVDM.EmpInfoToFetch.Data = global::ALRIDEX.Accelerator.MMOM.Search.EmployeeManagementSummaryDataModel.EmployeeInfoToFetch.Employee_General; break;
-                case 1: EmployeeSummaryVDM.EmpInfoToFetch.Data = global::ALRIDEX.Accelerator.MMOM.Search.EmployeeManagementSummaryDataModel.EmployeeInfoToFetch.EmployeeDeptHistory; break;
-                case 2: EmployeeSummaryVDM.EmpInfoToFetch.Data = global::ALRIDEX.Accelerator.MMOM.Search.EmployeeManagementSummaryDataModel.EmployeeInfoToFetch.TargetPermissionHistory; break;
+                case 0: EmployeeSummaryVDM.EmpInfoToFetch.Data = EmployeeManagementSummaryDataModel.EmployeeInfoToFetch.Employee_General; break;
+                case 1: EmployeeSummaryVDM.EmpInfoToFetch.Data = EmployeeManagementSummaryDataModel.EmployeeInfoToFetch.Employee_DeptHistory; break;
+                case 2: EmployeeSummaryVDM.EmpInfoToFetch.Data = EmployeeManagementSummaryDataModel.EmployeeInfoToFetch.Employee_PermHistory; break;
             }
         }
     }

@@ -7,20 +7,11 @@ using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Messages;
 using Accelerator.Client.Common;
-using Accelerator.Client.Common.MCRCommands;
 using Accelerator.Client.Common.Commands;
 using System.Windows.Controls.Primitives;
-using Accelerator.Client.Common.Services;
 using Accelerator.Client.Common.Controls;
-using ALRIDEX.Accelerator.CommunicationObjects;
 using Accelerator.Client.MiddleTierAccess;
 using ALRIDEX.Accelerator.Security;
-using Accelerator.Client.Common.Security;
-using Accelerator.Client.Common.View_DataModels;
-using ALRIDEX.Accelerator.MMOM.Search;
-using ALRIDEX.Accelerator.Entities;
-using ALRIDEX.Accelerator.Common.Search_DataModel;
-using ALRIDEX.Accelerator.MMOM.ADMIN;
 
 namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
 {

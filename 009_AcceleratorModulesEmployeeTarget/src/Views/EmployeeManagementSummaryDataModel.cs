@@ -82,8 +82,8 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
             Valid_DisplayName = new AccStringValidation(this, "ActiveEmployeeAndGroup.Data.DisplayName", @"tblAddressUser.DisplayName", MyRes.Get("View_DisplayName_Text"), ValidateSeverity.Error, string.Empty);
             // Employee validators bind by path into ActiveEmployeeAndGroup.Data, so they follow
             // whatever record is active. The second argument ties each one to a table column.
-            Valid_EmailAddresses = new AccStringValidation(this, "ActiveEmployeeAndGroup.Data.Addresses", @"tblAddress.Address", MyRes.Get("EmailAddresses"), ValidateSeverity.Warn, MyRes.Get("EmailAddressesReqForMonitoring_Text"));
-            Valid_WindowsUsername = new AccStringValidation(this, "ActiveEmployeeAndGroup.Data.PrincipalLogin", @"tblPrincipal.PrincipalLogin", MyRes.Get("View_WindowsUserName_Text"), ValidateSeverity.Warn, MyRes.Get("WindowsUsernameReqForAuth_Text"));
+            Valid_EmailAddresses = new AccStringValidation(this, "ActiveEmployeeAndGroup.Data.Addresses", @"tblAddress.Address", MyRes.Get("EmailAddresses"), ValidateSeverity.Warning, MyRes.Get("EmailAddressesReqForMonitoring_Text"));
+            Valid_WindowsUsername = new AccStringValidation(this, "ActiveEmployeeAndGroup.Data.PrincipalLogin", @"tblPrincipal.PrincipalLogin", MyRes.Get("View_WindowsUserName_Text"), ValidateSeverity.Warning, MyRes.Get("WindowsUsernameReqForAuth_Text"));
             // These two use AccValidation with no binding path, so only the column and label are
             // given here.
             Valid_DominoUsername = new AccValidation(@"tblAddressUser.LotusUserID", MyRes.Get("View_DominoUserName_Text"));

@@ -393,7 +393,7 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
 						"DELETE_EMPLOYEEGROUP",
 						false,
 						MyRes.Get("Delete"),
-						MyRes.Get("Cancel")) == AccCustomDialogResult.Option1)
+						MyRes.Get("Cancel")) == AccCustomDialogResult.Affirmative)
 					{
 						/// Delete the target group at the server, using the ID of the basic
 						/// info for the target group.
@@ -443,7 +443,7 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
 				PopulateDataModel(true);
 
         // Should we reapply any saved filter?
-        if (this.EmployeeManagementSummaryVDM.EmployeeAndEmployeeGroupCriteria.Data.FilterState != FilterStateEnum.FilterNotUsed)
+        if (this.EmployeeManagementSummaryVDM.EmployeeAndEmployeeGroupCriteria.Data.FilterState != FilterStateEnum.NoFilterApplied)
 				{
 					// True is passed because the criteria were already parsed when the filter was
 					// first applied. The filter is set again because the refetched list gets a new
@@ -487,7 +487,7 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
         CommonDialogView.ShowDialog(
           MyRes.Get("Synchronizing_Text"),
 					MyRes.Get("SynchronizingAllEmployeesNotification_Text"),
-          "", "SYNC_ALL_EMPLOYEES", false);
+          "", "SYNC_ALL_EMPLOYEES", false, AccCustomDialogIcon.Information);
       }
       catch (Exception ex)
       {
@@ -561,7 +561,7 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
 				}
 
 				CommonDialogView.ShowDialog(MyRes.Get("Synchronizing_Text"),
-					syncNotification, "", "SYNC_SEL_EMPLOYEEGROUPS", false);
+					syncNotification, "", "SYNC_SEL_EMPLOYEEGROUPS", false, AccCustomDialogIcon.Information);
       }
       catch (Exception ex)
       {
@@ -582,7 +582,7 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
 				// disabled for them.
 				individualState = (empGroup != null) &&
 					(empGroup.Type == EmployeeTypeEnum.EmployeeGroup) &&
-					(empGroup.SyncStatus != SyncStatusEnum.NotSynchronized);
+					(empGroup.SyncStatus != SyncStatusEnum.NotSynced);
 			}
 			e.CanExecute = individualState;
 		}
@@ -784,7 +784,7 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
 				if (CommonDialogView.ShowDialog(
 					MyRes.Get("View_DeactivateEmployee_Text"),
 					string.Format(MyRes.Get("View_Deactivate_Message"), theEmployee.DisplayName),
-					"", "DEACTIVATE_EMPLOYEE", true, MyRes.Get("View_Deactivate_Text"), MyRes.Get("Cancel")) == AccCustomDialogResult.Option1)
+					"", "DEACTIVATE_EMPLOYEE", true, MyRes.Get("View_Deactivate_Text"), MyRes.Get("Cancel")) == AccCustomDialogResult.Affirmative)
 				{
 					this.ActivationOfSelectedEmployees(false);
 				}
@@ -795,7 +795,7 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
 					MyRes.Get("View_DeactivateEmployee_Text"),
 					string.Format(MyRes.Get("Cannot_Deactivate_Text"), 
 								 CaseService.GetCasesOwnedByPrincipal(theEmployee.PrincipalLogin)),
-					"", "CANNOT_DEACTIVATE", true);
+					"", "CANNOT_DEACTIVATE", true, AccCustomDialogIcon.Warning);
 			}
     }
     public void DeactivateSelectedEnabler(object sender, CanExecuteRoutedEventArgs e)
@@ -822,7 +822,7 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
       if (CommonDialogView.ShowDialog(
 					MyRes.Get("View_Reactivate_Text"),
         MyRes.Get("View_Reactivate_Confirmation_Text"),
-        "", "ACTIVATE_EMPLOYEE", true, MyRes.Get("View_Reactivate_Text"), MyRes.Get("Cancel")) == AccCustomDialogResult.Option1)
+        "", "ACTIVATE_EMPLOYEE", true, MyRes.Get("View_Reactivate_Text"), MyRes.Get("Cancel")) == AccCustomDialogResult.Affirmative)
       {
         this.ActivationOfSelectedEmployees(true);
       }
@@ -1091,18 +1091,18 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
         // applied filter is cleared. An open fly-out applies what was typed.
         switch (sf.FilterState)
         {
-          case FilterStateEnum.FilterNotUsed:
+          case FilterStateEnum.NoFilterApplied:
             if (!sf.IsEmpty)
             {
               FilterEmployeeDeptMemberships(false);
             }
             break;
 
-          case FilterStateEnum.FilterApplied:
+          case FilterStateEnum.FilterAppliedOrCleared:
             ResetFilterEmployeeDeptMemberships();
             break;
 
-          case FilterStateEnum.FilterFlyOutExpanded:
+          case FilterStateEnum.FilteredThenModified:
             FilterEmployeeDeptMemberships(false);
             break;
         }
@@ -1127,18 +1127,18 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
 
         switch (sf.FilterState)
         {
-          case FilterStateEnum.FilterNotUsed:
+          case FilterStateEnum.NoFilterApplied:
             if (!sf.IsEmpty)
             {
               FilterEmployeeGroupMemberships(false);
             }
             break;
 
-          case FilterStateEnum.FilterApplied:
+          case FilterStateEnum.FilterAppliedOrCleared:
             ResetFilterEmployeeGroupMemberships();
             break;
 
-          case FilterStateEnum.FilterFlyOutExpanded:
+          case FilterStateEnum.FilteredThenModified:
             FilterEmployeeGroupMemberships(false);
             break;
         }
@@ -1163,18 +1163,18 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
 
         switch (sf.FilterState)
         {
-          case FilterStateEnum.FilterNotUsed:
+          case FilterStateEnum.NoFilterApplied:
             if (!sf.IsEmpty)
             {
               FilterEmployeeDeptHistory(false);
             }
             break;
 
-          case FilterStateEnum.FilterApplied:
+          case FilterStateEnum.FilterAppliedOrCleared:
             ResetFilterEmployeeDeptHistory();
             break;
 
-          case FilterStateEnum.FilterFlyOutExpanded:
+          case FilterStateEnum.FilteredThenModified:
             FilterEmployeeDeptHistory(false);
             break;
         }
@@ -1199,18 +1199,18 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
 
         switch (sf.FilterState)
         {
-          case FilterStateEnum.FilterNotUsed:
+          case FilterStateEnum.NoFilterApplied:
             if (!sf.IsEmpty)
             {
               FilterEmployeePermissionHistory(false);
             }
             break;
 
-          case FilterStateEnum.FilterApplied:
+          case FilterStateEnum.FilterAppliedOrCleared:
             ResetFilterEmployeePermissionHistory();
             break;
 
-          case FilterStateEnum.FilterFlyOutExpanded:
+          case FilterStateEnum.FilteredThenModified:
             FilterEmployeePermissionHistory(false);
             break;
         }
@@ -1233,18 +1233,18 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
         // This uses the same toggle rules as the detail filters, but applied to the main list.
         switch (empGrpCri.FilterState)
         {
-          case FilterStateEnum.FilterNotUsed:
+          case FilterStateEnum.NoFilterApplied:
             if (!empGrpCri.IsEmpty)
             {
               FilterEmployeeAndGroupList(false);
             }
             break;
 
-          case FilterStateEnum.FilterApplied:
+          case FilterStateEnum.FilterAppliedOrCleared:
             ResetFilterEmployeeAndGroupList();
             break;
 
-          case FilterStateEnum.FilterFlyOutExpanded:
+          case FilterStateEnum.FilteredThenModified:
             FilterEmployeeAndGroupList(false);
             break;
         }
@@ -1389,16 +1389,16 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
 				/// 
 				bool needDeptMembership = !employeeDetailed.DeptMembershipSet &&
 					((this.EmployeeManagementSummaryVDM.EmpInfoToFetch.Data &
-					EmployeeManagementSummaryDataModel.EmployeeDependency.DeptMembership) > 0);
+					EmployeeManagementSummaryDataModel.EmployeeInfoToFetch.Employee_DeptMembership) > 0);
 				bool needGroupMembership = !employeeDetailed.GroupMembershipSet &&
 					((this.EmployeeManagementSummaryVDM.EmpInfoToFetch.Data &
-					EmployeeManagementSummaryDataModel.EmployeeDependency.GroupMembership) > 0);
+					EmployeeManagementSummaryDataModel.EmployeeInfoToFetch.Employee_GroupMembership) > 0);
 				bool needDeptHistory = !employeeDetailed.DeptHistorySet &&
 					((this.EmployeeManagementSummaryVDM.EmpInfoToFetch.Data &
-					EmployeeManagementSummaryDataModel.EmployeeDependency.DeptHistory) > 0);
+					EmployeeManagementSummaryDataModel.EmployeeInfoToFetch.Employee_DeptHistory) > 0);
 				bool needPermissionHistory = !employeeDetailed.PermissionHistorySet &&
 					((this.EmployeeManagementSummaryVDM.EmpInfoToFetch.Data &
-					EmployeeManagementSummaryDataModel.EmployeeDependency.PermissionHistory) > 0);
+					EmployeeManagementSummaryDataModel.EmployeeInfoToFetch.Employee_PermHistory) > 0);
 
 				/// If so, then fetch the additional information
 				/// 
@@ -1451,29 +1451,25 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
 				{
 					switch (theGroup.SyncType)
 					{
-						case ADQueryEnum.QUERY_AD_DEPT:
-						case ADQueryEnum.QUERY_AD_DEPT_USERS:
-						case ADQueryEnum.QUERY_AD_DEPT_ACTIVE_ACCTS:
-						case ADQueryEnum.QUERY_AD_DEPT_ACTIVE_USERS:
+						case ADQueryEnum.LDAPQuery:
 							this.EmployeeManagementSummaryVDM.Valid_ADFilter.Relevant = true;
 							this.EmployeeManagementSummaryVDM.Valid_ADRoot.Relevant = true;
 							break;
 
-            case ADQueryEnum.QUERY_AD_ADsPATH:
+            case ADQueryEnum.LDAPContainer:
               this.EmployeeManagementSummaryVDM.Valid_ADsPath.Relevant = true;
               break;
 
-						case ADQueryEnum.QUERY_WINDOWS_GROUP:
+						case ADQueryEnum.NTGroup:
               this.EmployeeManagementSummaryVDM.Valid_WindowsGroupName.Relevant = true;
 							break;
 
-						case ADQueryEnum.QUERY_DOMINO_DEPT:
-						case ADQueryEnum.QUERY_DOMINO_DEPT_USERS:
+						case ADQueryEnum.DominoLDAPQuery:
 							this.EmployeeManagementSummaryVDM.Valid_DominoFilter.Relevant = true;
 							this.EmployeeManagementSummaryVDM.Valid_DominoRoot.Relevant = true;
 							break;
 
-						case ADQueryEnum.QUERY_DOMINO_GROUP:
+						case ADQueryEnum.DominoGroup:
               this.EmployeeManagementSummaryVDM.Valid_DominoGroupName.Relevant = true;
 							break;
 					}
@@ -1537,8 +1533,8 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
 
         // Tell Accelerator to refresh all OEs as right now we don't know which cases are being handled
         // by the employee we're activating/deactivating.
-        AccApplication.Current.AppContext.RequestOERefresh(this, LocationType.LocationMain);
-        AccApplication.Current.AppContext.RequestOERefresh(this, LocationType.LocationSidebar);
+        AccApplication.Current.AppContext.RequestOERefresh(this, LocationType.CasesDepartments);
+        AccApplication.Current.AppContext.RequestOERefresh(this, LocationType.Research);
       }
       catch (Exception ex)
       {
@@ -1658,7 +1654,7 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
         cv.Filter = pred;
         if (!ReapplyingFilter)
         {
-          sf.FilterState = FilterStateEnum.FilterApplied;
+          sf.FilterState = FilterStateEnum.FilterAppliedOrCleared;
         }
       }
     }
@@ -1797,16 +1793,16 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
 				/// 
 				bool fetchInfoDeptMembership =
 					((this.EmployeeManagementSummaryVDM.EmpInfoToFetch.Data &
-					EmployeeManagementSummaryDataModel.EmployeeDependency.DeptMembership) > 0);
+					EmployeeManagementSummaryDataModel.EmployeeInfoToFetch.Employee_DeptMembership) > 0);
 				bool fetchInfoGroupMembership =
 					((this.EmployeeManagementSummaryVDM.EmpInfoToFetch.Data &
-					EmployeeManagementSummaryDataModel.EmployeeDependency.GroupMembership) > 0);
+					EmployeeManagementSummaryDataModel.EmployeeInfoToFetch.Employee_GroupMembership) > 0);
 				bool fetchInfoDeptHistory =
 					((this.EmployeeManagementSummaryVDM.EmpInfoToFetch.Data &
-					EmployeeManagementSummaryDataModel.EmployeeDependency.DeptHistory) > 0);
+					EmployeeManagementSummaryDataModel.EmployeeInfoToFetch.Employee_DeptHistory) > 0);
 				bool fetchInfoPermissionHistory =
 					((this.EmployeeManagementSummaryVDM.EmpInfoToFetch.Data &
-					EmployeeManagementSummaryDataModel.EmployeeDependency.PermissionHistory) > 0);
+					EmployeeManagementSummaryDataModel.EmployeeInfoToFetch.Employee_PermHistory) > 0);
 				this.EmployeeManagementSummaryVDM.ActiveEmployeeAndGroup.Data =
 					EmployeeService.GetDetailedEmployee(
 					presentEmpGroup.ID,
@@ -1822,19 +1818,19 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
 				this.EmployeeManagementSummaryVDM.Employeevalidators.Validate(true);
 
         // Need to reapply filters for the criteria that weren't re-loaded from the server
-        if (this.EmployeeManagementSummaryVDM.EmployeeDeptMembershipFilterCriteria.Data.FilterState != FilterStateEnum.FilterNotUsed)
+        if (this.EmployeeManagementSummaryVDM.EmployeeDeptMembershipFilterCriteria.Data.FilterState != FilterStateEnum.NoFilterApplied)
         {
           this.FilterEmployeeDeptMemberships(true);
         }
-        if (this.EmployeeManagementSummaryVDM.EmployeeGroupMembershipFilterCriteria.Data.FilterState != FilterStateEnum.FilterNotUsed)
+        if (this.EmployeeManagementSummaryVDM.EmployeeGroupMembershipFilterCriteria.Data.FilterState != FilterStateEnum.NoFilterApplied)
         {
           this.FilterEmployeeGroupMemberships(true);
         }
-        if (this.EmployeeManagementSummaryVDM.EmployeeDeptHistoryFilterCriteria.Data.FilterState != FilterStateEnum.FilterNotUsed)
+        if (this.EmployeeManagementSummaryVDM.EmployeeDeptHistoryFilterCriteria.Data.FilterState != FilterStateEnum.NoFilterApplied)
         {
           this.FilterEmployeeDeptHistory(true);
         }
-        if (this.EmployeeManagementSummaryVDM.EmployeePermissionFilterCriteria.Data.FilterState != FilterStateEnum.FilterNotUsed)
+        if (this.EmployeeManagementSummaryVDM.EmployeePermissionFilterCriteria.Data.FilterState != FilterStateEnum.NoFilterApplied)
         {
           this.FilterEmployeePermissionHistory(true);
         }
@@ -1876,7 +1872,7 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
 
           if (!ReapplyingFilter)
           {
-            empGrpFilter.FilterState = FilterStateEnum.FilterApplied;
+            empGrpFilter.FilterState = FilterStateEnum.FilterAppliedOrCleared;
           }
         }
       }

@@ -355,17 +355,17 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
                 {
                     // Ready deliberately produces an empty string, as does a value that is not an
                     // EmployeeAndGroupBasicEntity.
-                    case SyncStatusEnum.Ready:
+                    case SyncStatusEnum.NotSynced:
                         break;
-                    case SyncStatusEnum.Synched:
+                    case SyncStatusEnum.SyncWithoutError:
                         // SyncDate is converted to local time and shown in the "g" short date/time
                         // pattern of the current thread culture.
                         returnString = string.Format(MyRes.Get("Employee_SyncLastSync_Text"), _evtz.ToLocalTime(empGrp.SyncDate).ToString("g"));
                         break;
-                    case SyncStatusEnum.NotSynched:
+                    case SyncStatusEnum.SyncNotAttempted:
                         returnString = MyRes.Get("Employee_SyncNotYetSynced_Text");
                         break;
-                    case SyncStatusEnum.Error:
+                    case SyncStatusEnum.SyncWithError:
                         returnString = string.Format(MyRes.Get("Employee_SyncError_Text"), empGrp.SyncError);
                         break;
                 }

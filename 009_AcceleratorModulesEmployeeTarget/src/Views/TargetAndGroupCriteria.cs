@@ -54,11 +54,11 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
             switch (_parsedtypeFilter)
             {
                 case TypeFilterEnum.IndividualsOnly:
-                    if (entity.Type == TargetTypeEnum.Group)
+                    if (entity.Type == TargetTypeEnum.TargetGroup)
                         return (false);
                     break;
                 case TypeFilterEnum.GroupsOnly:
-                    if (entity.Type == TargetTypeEnum.Individual)
+                    if (entity.Type == TargetTypeEnum.Target)
                         return (false);
                     break;
                 case TypeFilterEnum.IndividualsAndGroups:

@@ -5,13 +5,9 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
     using ALRIDEX.Accelerator.Common;
 
     using Accelerator.Client.Common;
-    using Accelerator.Client.Common.Dialog;
-    using Accelerator.Client.Common.Engine;
     using Accelerator.Client.Common.Application;
     using Accelerator.Client.Common.Controls;
     using Accelerator.Client.Common.Interface;
-    using Accelerator.Client.Common.Presentation;
-    using Accelerator.Client.Common.Properties;
     using Accelerator.Client.MiddleTierAccess;
 
     using System;
@@ -232,7 +228,7 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
                     "",
                     "DELETE_" + EntityType,
                     false,
-                    MyRes.Get("Delete"), MyRes.Get("Cancel")) == AccCustomDialogResult.PositiveResult)
+                    MyRes.Get("Delete"), MyRes.Get("Cancel")) == AccCustomDialogResult.Affirmative)
                 {
                     // The service takes an array, but this command deletes only the single
                     // selected entity.
@@ -284,7 +280,7 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
 
                 // Refresh creates a new list, and the view filter belongs to the old one. Any
                 // filter in a non-Default state is therefore reapplied to the new list.
-                if (this.TargetManagementSummaryVDM.TargetAndTargetGroupCriteria.Data.FilterState != FilterStateEnum.Default)
+                if (this.TargetManagementSummaryVDM.TargetAndTargetGroupCriteria.Data.FilterState != FilterStateEnum.NoFilterApplied)
                 {
                     this.FilterTargetAndGroupList(true);
                 }
@@ -468,7 +464,7 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
                 // Remove all the members that have just been added, since these should not appear in the list.
                 foreach (TargetAndGroupBasicEntity targetAndGroupBasicEntity in activeTargetGroup.Members)
                 {
-                    if (targetAndGroupBasicEntity.AddedRemovedState == AddRemoveState.ToBeAddedNew)
+                    if (targetAndGroupBasicEntity.AddedRemovedState == AddRemoveState.Added)
                     {
                         TargetGroupOnOffDS.TargetGroupMemberRow targetGroupMemberRow = targetGroupOnOffDS.TargetGroupMember.FindByAddressOwnerID(targetAndGroupBasicEntity.ID);
 
@@ -509,7 +505,7 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
                             foreach (int memberID in memberIDs)
                             {
                                 TargetAndGroupBasicEntity targetAndGroupBasicEntity = new TargetAndGroupBasicEntity();
-                                targetAndGroupBasicEntity.AddedRemovedState = AddRemoveState.ToBeAddedNew;
+                                targetAndGroupBasicEntity.AddedRemovedState = AddRemoveState.Added;
                                 // FindByAddressOwnerID must find a row here, because every ID
                                 // returned by the picker came from this table.
                                 targetAndGroupBasicEntity.DisplayName = targetGroupOnOffDS.TargetGroupMember.FindByAddressOwnerID(memberID).DisplayName;
@@ -584,7 +580,7 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
 
                                 break;
 
-                            case AddRemoveState.ToBeAddedNew:
+                            case AddRemoveState.Added:
 
                                 // This target was just added, so it will be excluded from database changes
                                 newTargetGroupMembers.RemoveAt(index);
@@ -625,7 +621,7 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
 
                 switch (criteria.FilterState)
                 {
-                    case FilterStateEnum.Default:
+                    case FilterStateEnum.NoFilterApplied:
 
                         // In the Default state, empty criteria do nothing, so pressing the filter
                         // button with nothing entered leaves the list as it is.
@@ -636,13 +632,13 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
 
                         break;
 
-                    case FilterStateEnum.Cleared:
+                    case FilterStateEnum.FilterAppliedOrCleared:
 
                         this.ResetFilterTargetAndGroupList();
 
                         break;
 
-                    case FilterStateEnum.Filtered:
+                    case FilterStateEnum.FilteredThenModified:
 
                         this.FilterTargetAndGroupList(false);
 
@@ -769,7 +765,7 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
             // the open case changed. Other screens keep their data.
             if (IsActive &&
                 AccApplication.Current.AccUseCaseModuleService.CurrentUseCase == "UC_Cases_AddressManager" &&
-                args.ObjectType == ActiveObjectType.Case)
+                args.ObjectType == ActiveObjectType.DeptCase)
             {
                 this.PopulateDataModel(true);
             }
@@ -947,7 +943,7 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
                     {
                         // Once applied, the state becomes Cleared, so the next press of the same
                         // command removes the filter. The command toggles between the two.
-                        criteria.FilterState = FilterStateEnum.Cleared;
+                        criteria.FilterState = FilterStateEnum.FilterAppliedOrCleared;
                     }
                 }
             }

@@ -7,6 +7,10 @@ namespace ALRIDEX.Accelerator.Interfaces
         /// </summary>
         Removed = 0,
         Unchanged = 1,
-        Added = 2
+        Added = 2,
+        /// <summary>
+        /// A member that stays in the group but whose add is sent again on save.
+        /// </summary>
+        ToBeAdded = 3
     }
 }
