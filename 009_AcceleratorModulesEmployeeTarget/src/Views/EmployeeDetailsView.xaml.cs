@@ -79,7 +79,8 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
 
             switch (this._EmployeeDetailsTabControl.SelectedIndex)
             {
-                case 0: EmployeeSummaryVDM.EmpInfoToFetch.Data = EmployeeManagementSummaryDataModel.EmployeeInfoToFetch.Employee_General; break;
+                // The general tab lists the employee's department and group memberships.
+                case 0: EmployeeSummaryVDM.EmpInfoToFetch.Data = EmployeeManagementSummaryDataModel.EmployeeInfoToFetch.Employee_DeptMembership | EmployeeManagementSummaryDataModel.EmployeeInfoToFetch.Employee_GroupMembership; break;
                 case 1: EmployeeSummaryVDM.EmpInfoToFetch.Data = EmployeeManagementSummaryDataModel.EmployeeInfoToFetch.Employee_DeptHistory; break;
                 case 2: EmployeeSummaryVDM.EmpInfoToFetch.Data = EmployeeManagementSummaryDataModel.EmployeeInfoToFetch.Employee_PermHistory; break;
             }
