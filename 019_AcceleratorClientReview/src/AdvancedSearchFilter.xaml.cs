@@ -77,7 +77,7 @@ namespace Accelerator.Client.Review
         public AdvancedFilter()
         {
             InitializeComponent();            
-            txtRuleName.AccValidation = new AccValidation(string.Empty, string.Empty, ValidateSeverity.Information, string.Empty);
+            txtRuleName.AccValidation = new AccValidation(string.Empty, string.Empty, ValidateSeverity.Info, string.Empty);
             CanMinimize = false;
         }
 
@@ -306,7 +306,7 @@ namespace Accelerator.Client.Review
 
             // Add Emails and Display Names
             custodianOption = new CustodianOption();
-            custodianOption.ID = (int)CustodianManagerAddressOption.Emails_And_DisplayName;
+            custodianOption.ID = (int)CustodianManagerAddressOption.Both;
             custodianOption.Option = RRes.Get("emails_and_displayname");
             optionsCollection.Add(custodianOption);
 
@@ -581,10 +581,10 @@ namespace Accelerator.Client.Review
                                                         message, null, null, true,
                                                         RRes.Get("Ok_Button_Text"), null,
                                                         RRes.Get("Command_Cancel_Text"),
-                                                        AccCustomDialogButton.OK_CANCEL, AccCustomDialogResult.CANCEL,
+                                                        AccCustomDialogButton.AffirmAbort, AccCustomDialogResult.Abort,
                                                         AccCustomDialogIcon.Warning, WPFUtils.GetParentWindow(this));
 
-                if (result == AccCustomDialogResult.OK)
+                if (result == AccCustomDialogResult.Affirmative)
                 {
                     RuleEntity entity = DataContext as RuleEntity;
                     // Once confirmed, the rule becomes an advanced query and the conditions grid

@@ -103,7 +103,7 @@ namespace Accelerator.Client.Review
         {
             List<MarkingEntity> markEntities = new List<MarkingEntity>(ViewModel.Marks);
             if (ViewModel.IsCompliance)
-                markEntities.RemoveAll(mark => mark.StatusID == (int)MarkingStatus.Checked);
+                markEntities.RemoveAll(mark => mark.StatusID == (int)Accelerator.Client.Common.MarkStatusEnum.Reviewed);
 
             // A synthetic none entry with ID -1 goes at index 0, so the XAML SelectedIndex of 0
             // selects it by default.

@@ -102,7 +102,7 @@ namespace Accelerator.Client.Review
             }
             else
             {
-                total = m_viewModel.TotalItemCount;
+                total = m_viewModel.ItemSetCount;
             }
 
             try

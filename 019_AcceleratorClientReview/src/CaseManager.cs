@@ -256,7 +256,7 @@ namespace Accelerator.Client.Review
             newCase.ExportSeqNum = parentCase.ExportSeqNum;
             newCase.ExportSeqNumSize = parentCase.ExportSeqNumSize;
             newCase.ExportDirectory = parentCase.ExportDirectory;
-            newCase.CaseStatus = CaseStatus.Enabled;
+            newCase.CaseStatus = CaseStatus.Open;
             newCase.ParentID = parentCase.ID;
 
             int newCaseID = -1;
@@ -278,7 +278,7 @@ namespace Accelerator.Client.Review
             newCase.Name = folderName;
             newCase.ID = -1;
             newCase.ExportDirectory = m_context.AppConfig.DefaultExportFolder;
-            newCase.CaseStatus = CaseStatus.Enabled;
+            newCase.CaseStatus = CaseStatus.Open;
             newCase.ParentID = m_model.GetSystemCase();
 
             int newCaseID = -1;
@@ -376,7 +376,7 @@ namespace Accelerator.Client.Review
                         caseID = -999;
                     }
 
-                    MarkingEntity[] marks = m_model.RBOMarks.GetReviewerMarkings(caseID, MarkingTypeEnum.Standard);
+                    MarkingEntity[] marks = m_model.RBOMarks.GetReviewerMarkings(caseID, MarkingTypeEnum.Mark);
                     if (marks != null)
                     {
                         Array.Sort(marks, MarkingEntityCompareName);
@@ -488,7 +488,7 @@ namespace Accelerator.Client.Review
             List<CaseEntity> cases = new List<CaseEntity>();
             IList<CaseEntity> caseEntities = null;
 
-            CaseRole role = escalationMode == ReviewEscalationMode.EscalationReview ? CaseRole.EscalationReviewer : CaseRole.Reviewer;
+            CaseRole role = escalationMode == ReviewEscalationMode.EscalationReview ? CaseRole.EscalationReview : CaseRole.Review;
 
             // A proxy ID of -1 means the current user. Any other value fetches cases the caller
             // handles as that principal's delegate.
@@ -501,7 +501,7 @@ namespace Accelerator.Client.Review
                         ALRIDEX.Accelerator.Case.FolderType.NotFolder,
                         false,
                         false,
-                        CaseTypeFilter.None);
+                        CaseTypeFilter.All);
                 }
             }
             else
@@ -523,7 +523,7 @@ namespace Accelerator.Client.Review
                         FolderType.Folder,
                         false, 
                         false, 
-                        CaseTypeFilter.None);
+                        CaseTypeFilter.All);
                 }
             }
             else if (m_context.AppConfig.ShowSharedFoldersToDelegates)

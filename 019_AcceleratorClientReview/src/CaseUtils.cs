@@ -33,7 +33,7 @@ namespace Accelerator.Client.Review
             if ((int)copyCase.FolderType == (int)ALRIDEX.Accelerator.Case.FolderType.Folder || (int)copyCase.FolderType == (int)ALRIDEX.Accelerator.Case.FolderType.Folder)
                 parentID = copyCase.ParentID;
 
-            foreach (CaseEntity i in CaseService.GetCasesSummary(CaseRole.IsAssociated, ALRIDEX.Accelerator.Case.FolderType.Folder, false, false, CaseTypeFilter.None))
+            foreach (CaseEntity i in CaseService.GetCasesSummary(CaseRole.Any, ALRIDEX.Accelerator.Case.FolderType.Folder, false, false, CaseTypeFilter.All))
             {
                 if (i.ID == copyCase.ID) //Can't copy folder to itself
                     continue;

@@ -14,7 +14,7 @@ using Accelerator.Client.Common.Interface;
 using Accelerator.Client.MiddleTierAccess;
 using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Interfaces.Review;
-using static ALRIDEX.Accelerator.Items.DiscoveryItemDS;
+using ALRIDEX.Accelerator.Items;
 
 #endregion
 

@@ -144,7 +144,7 @@ namespace Accelerator.Client.Review
                 if (DestinationFolderComboBox.IsEditable)
                 {
                     // Enforce a reasonable SecurityGroup name limit
-                    TextBox ctrlTextBox = DestinationFolderComboBox.TextBoxFromEditableComboBox();
+                    TextBox ctrlTextBox = WPFUtils.TextBoxFromEditableComboBox(DestinationFolderComboBox);
                     if (ctrlTextBox != null)
                         ctrlTextBox.MaxLength = 250;
                 }
@@ -237,34 +237,34 @@ namespace Accelerator.Client.Review
                 // the remove-after checkbox, and setting it twice is harmless.
                 OptionType optionType = 0;
                 if (ViewModel.Mode == ReviewMode.SearchPreview)
-                    optionType |= OptionType.FromReconSearch;
+                    optionType |= OptionType.FromSearch;
 
                 // The commit content flags are sent only for commit, escalate and delete. For copy
                 // they are ignored even if the boxes are checked.
                 if (m_operation == FolderOperation.Commit || m_operation == FolderOperation.EscalateFromFolder || m_operation == FolderOperation.Delete)
                 {
                     if (CommitCommentsCheckBox.IsChecked == true)
-                        optionType |= OptionType.Comments;
+                        optionType |= OptionType.CommitCommented;
 
                     if (CommitAppraisalMarksCheckBox.IsChecked == true)
-                        optionType |= OptionType.AppraisalMarks;
+                        optionType |= OptionType.CommitAppraised;
 
                     if (CommitReviewMarksCheckBox.IsChecked == true)
-                        optionType |= OptionType.ReviewerMarks;
+                        optionType |= OptionType.CommitReviewed;
                 }
 
                 if (m_operation == FolderOperation.Copy)
                     optionType |= OptionType.Copy;
                 else if (m_operation == FolderOperation.EscalateFromFolder)
-                    optionType |= OptionType.EscalateFromFolder;
+                    optionType |= OptionType.Escalate;
                 else if (m_operation == FolderOperation.Delete)
-                    optionType |= OptionType.Delete;
+                    optionType |= OptionType.Remove;
 
                 if (SelectedItems.IsChecked == true)
-                    optionType |= OptionType.SelectedItemsOnly;
+                    optionType |= OptionType.SelectedItems;
 
                 if (RemoveItemsAfterCheckBox.IsChecked == true)
-                    optionType |= OptionType.Delete;
+                    optionType |= OptionType.Remove;
 
                 options.OptionType = optionType;
 

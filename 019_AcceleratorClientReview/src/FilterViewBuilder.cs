@@ -23,7 +23,7 @@ namespace Accelerator.Client.Review
             FilterViewCollection filterViews = new FilterViewCollection();
             if (!bDiscovery)
             {
-                AddFilterView(filterViews, "allUnreviewed", RRes.Get("Review_AllUnreviewed"), true, MessageType.Undefined, bDiscovery);
+                AddFilterView(filterViews, "allUnreviewed", RRes.Get("Review_AllUnreviewed"), true, MessageType.NotSpecified, bDiscovery);
 
                 // Built by hand instead of through AddFilterView because it combines the
                 // capture-date facet with the unreviewed facet. It uses "markingid", matching the
@@ -37,16 +37,16 @@ namespace Accelerator.Client.Review
                 filterViews.Add(todayView);
 
                 AddFilterView(filterViews, "allUnreviewedExchange", RRes.Get("Review_AllUnreviewedExchange"), true, MessageType.Exchange, bDiscovery);
-                AddFilterView(filterViews, "allUnreviewedInstant", RRes.Get("Review_AllUnreviewedIM"), true, MessageType.InstantMessage, bDiscovery);
+                AddFilterView(filterViews, "allUnreviewedInstant", RRes.Get("Review_AllUnreviewedIM"), true, MessageType.InstantMessaging, bDiscovery);
                 AddFilterView(filterViews, "allUnreviewedBloomberg", RRes.Get("Review_AllUnreviewedBloomberg"), true, MessageType.Bloomberg, bDiscovery);
                 AddFilterView(filterViews, "allUnreviewedFax", RRes.Get("Review_AllUnreviewedFax"), true, MessageType.Fax, bDiscovery);
                 AddFilterView(filterViews, "allUnreviewedLotus", RRes.Get("Review_AllUnreviewedDomino"), true, MessageType.Lotus, bDiscovery);
             }
             else
             {
-                AddFilterView(filterViews, "allUnreviewed", RRes.Get("Review_AllUnreviewedMessages"), true, MessageType.Undefined, bDiscovery);
+                AddFilterView(filterViews, "allUnreviewed", RRes.Get("Review_AllUnreviewedMessages"), true, MessageType.NotSpecified, bDiscovery);
             }
-            AddFilterView(filterViews, "all", RRes.Get("Review_AllMessages"), false, MessageType.Undefined, bDiscovery);
+            AddFilterView(filterViews, "all", RRes.Get("Review_AllMessages"), false, MessageType.NotSpecified, bDiscovery);
 
             return filterViews;
         }
@@ -65,7 +65,7 @@ namespace Accelerator.Client.Review
                 FacetValueID unreviewedFacetValueID = new FacetValueID(bDiscovery ? "markstatusid" : "markingid", "1", null);    // Magic number: "1" is the Unreviewed MarkStatusID
                 facetValues.Add(unreviewedFacetValueID);
             }
-            if (type != MessageType.Undefined)
+            if (type != MessageType.NotSpecified)
             {
                 // The facet value is the enum's numeric value as a string, so renumbering
                 // MessageType changes which items a saved view matches.

@@ -101,7 +101,7 @@ namespace Accelerator.Client.Review
                 fontFamily = SystemFonts.MessageFontFamily.Source;
             }
 
-            sm_cssFile = m_model.CSSFilefromMsgType(MessageType.Document, RendererHelper.RenderType.HTML);
+            sm_cssFile = m_model.CSSFilefromMsgType(MessageType.NotSpecified, RendererHelper.RenderType.View);
             // The installed CSS for the Document type is the template, and "CONFIGUREDFONT" in it
             // is replaced by the font name.
             sm_cssFile = System.IO.Path.Combine(sm_htmlResourceDir, sm_cssFile);
@@ -203,7 +203,7 @@ namespace Accelerator.Client.Review
                 Diag.LogEx(this, e.Error, "Failed to display item in reading pane");
                 // Only exceptions that escape FetchItem reach here; retrieval failures inside
                 // FetchItem become an error page as the HTML body.
-                m_viewModel.ReadingPaneError = new ReadingPaneError(Interfaces.Review.EReadingPaneTab.Content, e.Error);
+                m_viewModel.ReadingPaneError = new ReadingPaneError(ALRIDEX.Accelerator.Interfaces.Review.EReadingPaneTab.Preview, e.Error);
                 return;
             }
             
@@ -244,7 +244,7 @@ namespace Accelerator.Client.Review
                     if (bShowAnalyticsContent)
                     {
                         // Offset 0 and int.MaxValue ask for the whole content with no size limit.
-                        ItemContent content = m_model.RBOContent.GetContent(m_viewModel.OnBehalfOfID, EFormat.AdaptivaData, ItemIDType, data.ItemRow.DiscoveredItemID, data.AttachmentID, 0, int.MaxValue);
+                        ItemContent content = m_model.RBOContent.GetContent(m_viewModel.OnBehalfOfID, EFormat.AnalyticsContent, ItemIDType, data.ItemRow.DiscoveredItemID, data.AttachmentID, 0, int.MaxValue);
 
                         body = content.HTML;
                         if (string.IsNullOrEmpty(body))
@@ -304,7 +304,7 @@ namespace Accelerator.Client.Review
                 {
                     int attachmentID = data.AttachmentID;
                     // This is a safety measure in case we didn't fix something correctly
-                    if (data.AttachmentID == 1 && data.ItemRow.Type == (int)BaseServiceDS.MessageType.File && data.ItemRow.NumAttachments == 0)
+                    if (data.AttachmentID == 1 && data.ItemRow.Type == (int)MessageType.FSA && data.ItemRow.NumAttachments == 0)
                     {
                         ATrace.Low(this, "Attachment 1 requested for FSA item with no attachments. Retrieving attachment 0 instead.");
                         attachmentID = 0;
@@ -368,7 +368,7 @@ namespace Accelerator.Client.Review
         {
             // The XSL file depends on the item's message type, while the CSS file was chosen once
             // for the Document type.
-            string xslFile = m_model.XSLFilefromMsgType((MessageType)itemRow.Type, RendererHelper.RenderType.HTML);
+            string xslFile = m_model.XSLFilefromMsgType((MessageType)itemRow.Type, RendererHelper.RenderType.View);
 
             string xslFilePath = System.IO.Path.Combine(sm_htmlResourceDir, xslFile);
 
@@ -404,7 +404,7 @@ namespace Accelerator.Client.Review
         {
             get
             {
-                return m_viewModel.Mode == ReviewMode.SearchPreview ? ItemIDType.Search : ItemIDType.Discovered;
+                return m_viewModel.Mode == ReviewMode.SearchPreview ? ItemIDType.Search : ItemIDType.Discovery;
             }
         }
 
@@ -418,7 +418,7 @@ namespace Accelerator.Client.Review
             {
                 // Work out whether we are configured for highlighting, and what type
                 return m_viewModel.ReviewPreferences.HighlightSearchTermsInReadingPane &&
-                    (m_context.AppConfig.HitHighlightingType != EHitHighlightingType.None); 
+                    ((EHitHighlightingType)m_context.AppConfig.HitHighlightingType != EHitHighlightingType.None); 
             }
         }
 

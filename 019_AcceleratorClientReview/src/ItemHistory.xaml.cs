@@ -111,7 +111,7 @@ namespace Accelerator.Client.Review
                 if (caseEntity != null)
                 {
                     bIsUnlinkedFolder = caseEntity.IsUnLinkedFolder;
-                    bIsFolder = caseEntity.FolderType == CaseManagementFolder.SMART;
+                    bIsFolder = caseEntity.FolderType == ALRIDEX.Accelerator.Case.FolderType.Folder;
                     bIsException = caseEntity.IsException;
                 }
 

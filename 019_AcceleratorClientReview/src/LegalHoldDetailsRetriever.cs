@@ -81,7 +81,7 @@ namespace Accelerator.Client.Review
                     }
 
                     // Get the legal hold item details through the RBO layer
-                    LegalHoldDetails legalHoldDetails = m_model.RBOItems.GetLegalHoldDetails(itemsIdsToDisplay.ToArray());
+                    LegalHoldItemDetailDS legalHoldDetails = m_model.RBOItems.GetLegalHoldDetails(itemsIdsToDisplay.ToArray());
 
                     // Note: we don't use the server side paging here
                     // because we cannot Link Reference <-> Subreference.
@@ -137,7 +137,7 @@ namespace Accelerator.Client.Review
             if (e.Error != null)
             {
                 Diag.LogEx(this, e.Error, "Failed to get legal hold details");
-                m_viewModel.ReadingPaneError = new ReadingPaneError(EReadingPaneTab.LegalHold, e.Error);
+                m_viewModel.ReadingPaneError = new ReadingPaneError(EReadingPaneTab.LegalHolds, e.Error);
 
                 return;
             }

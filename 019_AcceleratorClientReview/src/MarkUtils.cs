@@ -97,7 +97,7 @@ namespace Accelerator.Client.Review
                 // select group the result is null even if a later duplicate is.
                 if (tagWithGroup.Tag.ID == tagID)
                 {
-                    return (tagWithGroup.Group.GroupBehaviour == ItemGroup.SingleSelect) ? tagWithGroup.Group : null;
+                    return (tagWithGroup.Group.GroupBehaviour == ALRIDEX.Accelerator.Marking.TagGroupBehavior.SingleSelection) ? tagWithGroup.Group : null;
                 }
             }
 

@@ -127,7 +127,7 @@ namespace Accelerator.Client.Review
             if (e.Error != null)
             {
                 Diag.LogEx(this, e.Error, "Failed to get printable view");
-                m_viewModel.ReadingPaneError = new ReadingPaneError(EReadingPaneTab.PrintableView, e.Error);                
+                m_viewModel.ReadingPaneError = new ReadingPaneError(EReadingPaneTab.Printable, e.Error);                
                 return;
             }
 

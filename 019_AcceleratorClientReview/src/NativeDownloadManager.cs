@@ -232,7 +232,7 @@ namespace Accelerator.Client.Review
             Int64 itemId = (Int64)context;
             try
             {
-                string filepath = DownloadOriginal(m_viewModel.OnBehalfOfID, m_viewModel.Mode == ReviewMode.SearchPreview ? ItemIDType.ProxySearchHit : ItemIDType.Normal, itemId, 0);
+                string filepath = DownloadOriginal(m_viewModel.OnBehalfOfID, m_viewModel.Mode == ReviewMode.SearchPreview ? ItemIDType.Search : ItemIDType.Discovery, itemId, 0);
                 // For Notes mail the item was already shown through the NSF, so there is no file
                 // to launch.
                 if (String.Compare(Path.GetExtension(filepath), ".nsf", true) == 0)

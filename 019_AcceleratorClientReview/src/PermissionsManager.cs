@@ -67,7 +67,7 @@ namespace Accelerator.Client.Review
                     }
                     var casePerms = caseOps[caseID];
 
-                    bool itemMarkedProtected = item.MarkStatusID == (int)DiscoveredItemsMarkStatusType.Protected;
+                    bool itemMarkedProtected = item.MarkStatusID == (int)Accelerator.Client.Common.MarkStatusEnum.Produced;
 
                     if (items.Count == 1 || casePerms.CanApplyBulkReviewActions)
                     {

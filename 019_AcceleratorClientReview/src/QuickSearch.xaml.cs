@@ -129,7 +129,7 @@ namespace Accelerator.Client.Review
             if ((e.Key == Key.Enter) && (Keyboard.Modifiers == ModifierKeys.None))
             {
                 // Marked handled so the combo box does not also act on the same Enter key.
-                this.RaiseReviewEvent(ReviewEvent.ApplyFilter);
+                this.RaiseReviewEvent(Command.ApplyFilter);
                 e.Handled = true;
             }
         }

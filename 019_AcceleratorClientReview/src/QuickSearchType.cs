@@ -21,7 +21,7 @@ namespace Accelerator.Client.Review
     {
         get
         {
-            // Key uses the enum member's name, e.g. "Review_QuickSearchType_Subject"; renaming a
+            // Key uses the enum member's name, e.g. "Review_QuickSearchType_AnyOf"; renaming a
             // member needs a matching resource entry.
             return RRes.Get("Review_QuickSearchType_" + m_type);
         }
@@ -31,7 +31,7 @@ namespace Accelerator.Client.Review
     /// </summary>
     public static IList<QuickSearchType> NewSearchTypeCollection()
     {
-      return new List<QuickSearchType>()  { new QuickSearchType(EQuickSearchType.Subject), new QuickSearchType(EQuickSearchType.CurrentResearcher), new QuickSearchType(EQuickSearchType.Investigator) };
+      return new List<QuickSearchType>()  { new QuickSearchType(EQuickSearchType.AnyOf), new QuickSearchType(EQuickSearchType.AllOf), new QuickSearchType(EQuickSearchType.Boolean) };
     }
   }       
 }

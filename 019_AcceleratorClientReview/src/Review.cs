@@ -162,7 +162,7 @@ namespace Accelerator.Client.Review
 				string newFolder = options.NewDestinationFolderName == null ? null : options.NewDestinationFolderName.Trim();
 
 				//if user has chosen to create folder then we need create in this case
-				if (options.OptionType.HasFlag(FolderOperationFolderOptions.NewFolder))
+				if (options.OptionType.HasFlag(OptionType.Copy))
 				{
 					//skip if there is neither an existing destination nor a new folder name
 					if (options.DestinationFolderOrCase == -1 && String.IsNullOrEmpty(newFolder))
@@ -227,7 +227,7 @@ namespace Accelerator.Client.Review
 		private bool IsUserSureAboutLosingUncommittedChanges(FolderOperationOptions options, DiscoveryItemCollection items)
 		{
             // If the user wants to delete only committed stuff then we don't have to ask them.
-			if (options.OptionType.HasFlag(FolderOperationItemOptions.OnlyCommitted))
+			if (options.OptionType.HasFlag(OptionType.CommitReviewed))
             {
                 foreach (DiscoveryItemDS.DiscoveryItemRow row in items)
                 {

@@ -146,7 +146,7 @@ namespace Accelerator.Client.Review
             if ((e.Key == Key.Enter) && (Keyboard.Modifiers == ModifierKeys.None))
             {
                 // Marked handled so the combo box does not also use Enter to commit its selection.
-                RaiseReviewEvent(ReviewEvent.AddComment);
+                RaiseReviewEvent(Command.AddComment);
                 e.Handled = true;
             }
         }

@@ -16,6 +16,10 @@ namespace Accelerator.Client.Review
         /// Upper bound on how many saved comments are kept, matching the quick search limit.
         /// </summary>
         public const int MaximumCommentsToSave = 20;        
+        /// <summary>
+        /// The ID of the "none" entry that ReviewGroupByBuilder puts first in the group-by list.
+        /// </summary>
+        public const int NoGroupBy = 0;
     }
 
     public enum ReviewMode
@@ -26,7 +30,12 @@ namespace Accelerator.Client.Review
         ConversationView
     }
 
-    public enum TagSelectionMode { Standard, MarkByFacetValue };
+    /// <summary>
+    /// The HitHighlightingType setting: None (0) switches the reading pane's highlighting off.
+    /// </summary>
+    public enum EHitHighlightingType { None = 0 };
+
+    public enum TagSelectionMode { Standard, MarkByFacetValue, FlaggingOld };
 
     [FlagsAttribute]
     public enum ItemActionType

@@ -164,7 +164,7 @@ namespace Accelerator.Client.Review
             string strTooltip = "";
             // Export folders are checked first. An export folder that is also an exception
             // therefore gets the folder tooltip.
-            if (c.FolderType == CaseFolders.CaseFolderType.Export)
+            if (c.FolderType == ALRIDEX.Accelerator.Case.FolderType.Folder)
             {
                 strTooltip = String.Format(RRes.Get("Review_CaseFolderTooltip"), c.Name, c.ParentName);
             }
@@ -213,25 +213,25 @@ namespace Accelerator.Client.Review
             // Format actions for presentation
             switch (nAuditType)
             {
-                case AuditType.None:
+                case AuditType.Unspecified:
                     actionDescription = RRes.Get("Review_None");
                     break;
-                case AuditType.ItemTag:
+                case AuditType.Tag:
                     actionDescription = RRes.Get("Review_Tag");
                     break;
-                case AuditType.ItemMark:
+                case AuditType.Mark:
                     actionDescription = RRes.Get("Review_Mark");
                     break;
-                case AuditType.SearchTag:
+                case AuditType.Search:
                     actionDescription = RRes.Get("Review_Search");
                     break;
-                case AuditType.RuleTag:
+                case AuditType.Rule:
                     actionDescription = RRes.Get("Review_Rule");
                     break;
-                case AuditType.ItemRestore:
+                case AuditType.Item:
                     actionDescription = RRes.Get("Review_Item");
                     break;
-                case AuditType.ItemProduce:
+                case AuditType.Production:
                     actionDescription = RRes.Get("Review_Produced");
                     break;
                 case AuditType.ItemMarkAccepted:

@@ -31,7 +31,7 @@ namespace Accelerator.Client.Review
                 return "icons/icn_ExceptionReviewer_16.png";
             else if (caseEntity.ID == CaseConstants.DepartmentsCaseID)
                 return "Icons/icn_AllDepartments_16.png";
-            else if ((FolderType)caseEntity.FolderType == ALRIDEX.Accelerator.Case.FolderType.Folder)
+            else if (caseEntity.FolderType == ALRIDEX.Accelerator.Case.FolderType.Folder)
             {
                 if (!caseEntity.IsUnLinkedFolder)
                     return "Icons/icn_Folders_rollovr_16.png";

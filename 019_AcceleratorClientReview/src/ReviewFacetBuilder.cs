@@ -79,7 +79,7 @@ namespace Accelerator.Client.Review
 					// The fixed -999 principal is passed to fetch the full marking list for the
 					// status values rather than one reviewer's own markings.
 					int principalId = -999;
-					MarkingEntity[] markings = model.RBOMarks.GetReviewerMarkings(principalId, MarkingTypeEnum.MARK);
+					MarkingEntity[] markings = model.RBOMarks.GetReviewerMarkings(principalId, MarkingTypeEnum.Mark);
 					foreach (MarkingEntity marking in markings)
 					{
 						markingFacetValues.Add(new FacetValue(markingFacet, marking.ID.ToString(), marking.Name, marking.ID));

@@ -137,7 +137,7 @@ namespace Accelerator.Client.Review
         private void PopulateFacetValues(Facet facet)
         {
             // Only for self-assignment is the reviewer tag applied during population.
-            bool assignReviewerTag = m_viewModel.AssignmentOptions != null && m_viewModel.AssignmentOptions.AssignmentModel == ReviewAssignmentModel.SelfAssignment;
+            bool assignReviewerTag = m_viewModel.AssignmentOptions != null && m_viewModel.AssignmentOptions.AssignmentModel == ALRIDEX.Accelerator.Interfaces.Review.ReviewAssignmentModel.SelfAssignment;
 
             // Without an item set, values come from the search criteria; otherwise they are taken
             // from the existing item set.
@@ -180,7 +180,7 @@ namespace Accelerator.Client.Review
                             TagWithGroup tagWithGroup = tagsWithGroupsList.Find(p_twg => p_twg.Tag.ID == tagID);
                             if (tagWithGroup != null)
                             {
-                                if ((int)tagWithGroup.Group.GroupBehaviour == (int)TagGroupBehaviour.SingleSelectAssignableTag)
+                                if ((int)tagWithGroup.Group.GroupBehaviour == (int)ALRIDEX.Accelerator.Marking.TagGroupBehavior.SingleSelection)
                                 {
                                     facetValue.DisplayName = string.Format(RRes.Get("Review_SingleSelectTagSummaryDisplayFormat"), tagWithGroup.Group.Name, tagWithGroup.Tag.Name);
                                 }

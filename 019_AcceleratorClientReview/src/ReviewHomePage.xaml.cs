@@ -123,12 +123,12 @@ namespace Accelerator.Client.Review
             // Clicking on the total unreviewed items should switch to standard unreviewed filter
             ViewModel.ReviewPreferences.EscalationMode = ALRIDEX.Accelerator.Interfaces.Review.ReviewEscalationMode.StandardReview;
             ViewModel.SelectedFilterView = ViewModel.FilterViews.GetFilterView("allUnreviewed");
-            RaiseReviewEvent(ReviewEvent.ApplyFilter);
+            RaiseReviewEvent(Command.ApplyFilter);
         }
 
         private void EscalatedItems_Click(object sender, RoutedEventArgs e)
         {
-            RaiseReviewEvent(ReviewEvent.LoadEscalatedItemsForEscalationReview);
+            RaiseReviewEvent(Command.LoadEscalatedItemsForEscalationReview);
         }
 
         private void SwitchToEscalationReview_Click(object sender, RoutedEventArgs e)
@@ -147,7 +147,7 @@ namespace Accelerator.Client.Review
 
         private void ReviewHomePageRefreshButton_Click(object sender, RoutedEventArgs e)
         {
-            RaiseReviewEvent(ReviewEvent.SoftRefresh);
+            RaiseReviewEvent(Command.SoftRefresh);
         }
     }
 }

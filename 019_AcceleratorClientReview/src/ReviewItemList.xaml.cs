@@ -946,11 +946,11 @@ namespace Accelerator.Client.Review
             // two-line view, MultiColumnList always forces the multi-column view, and any other
             // display type switches on width, so 500 or less gives two lines and 501 or more gives
             // columns.
-            bool bWideEnough = dt != ReviewItemListDisplayType.TwoLineList &&
-                               (dt == ReviewItemListDisplayType.MultiColumnList || width > cutoff);
+            bool bWideEnough = dt != ReviewItemListDisplayType.TwoLine &&
+                               (dt == ReviewItemListDisplayType.OneLine || width > cutoff);
 
-            bool bNotWideEnough = dt == ReviewItemListDisplayType.TwoLineList ||
-                                  (dt != ReviewItemListDisplayType.MultiColumnList && width <= cutoff);
+            bool bNotWideEnough = dt == ReviewItemListDisplayType.TwoLine ||
+                                  (dt != ReviewItemListDisplayType.OneLine && width <= cutoff);
 
             //
             // If we need to switch to the multi-column view...

@@ -311,22 +311,22 @@ namespace Accelerator.Client.Review
             // Switch on reading pane picking what layout to do on the list + reading pane
             switch (readingPaneLayout)
             {
-                case EReadingPaneLayout.ListBelow:
+                case EReadingPaneLayout.Bottom:
                     {
                         SwitchToHorizontal();
                         break;
                     }
-                case EReadingPaneLayout.ListSide:
+                case EReadingPaneLayout.Right:
                     {
                         SwitchToVertical();
                         break;
                     }
-                case EReadingPaneLayout.Hidden:
+                case EReadingPaneLayout.Hide:
                     {
                         HideReadingPane();
                         break;
                     }
-                case EReadingPaneLayout.ListOnly:
+                case EReadingPaneLayout.HideList:
                     {
                         HideList();
                         break;
@@ -361,7 +361,7 @@ namespace Accelerator.Client.Review
             else
             {
                 // this was also detached... so go with the default
-                ViewModel.ReviewPreferences.ReviewLayout.ReadingPaneLayout = EReadingPaneLayout.ListSide;
+                ViewModel.ReviewPreferences.ReviewLayout.ReadingPaneLayout = EReadingPaneLayout.Right;
             }
         }
     }

@@ -147,7 +147,7 @@ namespace Accelerator.Client.Review
 				foreach(MarkingEntity mark in markings)
 				{
 					// Compliance reviews never offer a mark whose status is Restored.
-					if (ViewModel.IsCompliance && (mark.StatusID == (int) ItemStatus.Restored))
+					if (ViewModel.IsCompliance && (mark.StatusID == (int) MarkStatusEnum.Produced))
 						continue;
 
 					Button button = MakeActionButton

@@ -95,3 +95,48 @@ namespace Accelerator.Client.Review
         public const long DiscoveredItemIDNotSet = -1;
     }
 }
+
+namespace Accelerator.Client.Review
+{
+    /// <summary>
+    /// The property names that ReviewPreferences sends in its change notifications.
+    /// </summary>
+    public static class ReviewPreferencesPropertyNames
+    {
+        public const string OnBehalfOfID = "OnBehalfOfID";
+        public const string EscalationMode = "EscalationMode";
+        public const string HighlightSearchTermsInReadingPane = "HighlightSearchTermsInReadingPane";
+    }
+
+    /// <summary>
+    /// The property names that ReviewLayout sends in its change notifications.
+    /// </summary>
+    public static class ReviewLayoutPropertyNames
+    {
+        public const string PageSize = "PageSize";
+        public const string ReadingPaneFontFamily = "ReadingPaneFontFamily";
+        public const string FontSize = "FontSize";
+    }
+
+    /// <summary>
+    /// The property names that DebugOptions sends in its change notifications.
+    /// </summary>
+    public static class DebugOptionPropertyNames
+    {
+        public const string UseTestRBOs = "UseTestRBOs";
+        public const string ShowContentAsXML = "ShowContentAsXML";
+        public const string DebugShowAnalyticsContent = "DebugShowAnalyticsContent";
+    }
+}
+
+namespace Accelerator.Client.Review
+{
+    /// <summary>
+    /// The kinds of attachment link that the reading pane's item HTML carries in its
+    /// "AttachmentType" argument.
+    /// </summary>
+    public static class AttachmentTypes
+    {
+        public const string Message = "Message";
+    }
+}

@@ -288,7 +288,7 @@ namespace Accelerator.Client.Review
 				case ReviewPreferencesPropertyNames.HighlightSearchTermsInReadingPane:
 					// Highlighting and font only change the content tab, so other tabs are not
 					// reloaded.
-					if (m_viewModel.ReviewPreferences.ReviewLayout.ReadingPaneTab == EReadingPaneTab.Content)
+					if (m_viewModel.ReviewPreferences.ReviewLayout.ReadingPaneTab == EReadingPaneTab.Preview)
 						OnItemSelectionChanged();
 					break;
 			}
@@ -302,7 +302,7 @@ namespace Accelerator.Client.Review
 					OnPageSizeChanged();
 					break;
 				case ReviewLayoutPropertyNames.ReadingPaneFontFamily:
-					if (m_viewModel.ReviewPreferences.ReviewLayout.ReadingPaneTab == EReadingPaneTab.Content)
+					if (m_viewModel.ReviewPreferences.ReviewLayout.ReadingPaneTab == EReadingPaneTab.Preview)
 						OnItemSelectionChanged();
 					break;
 				case ReviewLayoutPropertyNames.FontSize:
@@ -314,7 +314,7 @@ namespace Accelerator.Client.Review
 
 		void PrintableViewOptionSelection_PropertyChanged(object sender, PropertyChangedEventArgs e)
 		{
-			if (m_viewModel.ReviewPreferences.ReviewLayout.ReadingPaneTab == EReadingPaneTab.PrintableView)
+			if (m_viewModel.ReviewPreferences.ReviewLayout.ReadingPaneTab == EReadingPaneTab.Printable)
 				OnItemSelectionChanged();
 		}
 
@@ -1155,7 +1155,7 @@ namespace Accelerator.Client.Review
 				try 
 				{
 					// Search preview refers to items by item ID. Review modes use the vault form.
-					string filename = m_nativeDownloadManager.DownloadOriginal(m_viewModel.OnBehalfOfID, m_viewModel.Mode==ReviewMode.SearchPreview?ItemIDType.ItemID:ItemIDType.Vault, itemID, attachmentID);
+					string filename = m_nativeDownloadManager.DownloadOriginal(m_viewModel.OnBehalfOfID, m_viewModel.Mode==ReviewMode.SearchPreview?ItemIDType.Search:ItemIDType.Discovery, itemID, attachmentID);
 					ViewItemContent vic = new ViewItemContent();
 					vic.FileName = filename;
 					vic.AttachmentID = attachmentID;
@@ -1232,22 +1232,22 @@ namespace Accelerator.Client.Review
 
 				switch (view)
 				{
-					case EReadingPaneTab.Content:
+					case EReadingPaneTab.Preview:
 						// The pane is blanked first, so the previous item's body is not shown
 						// while the new one loads.
 						m_viewModel.ItemContent = null;		// blank the reading pane while we wait for new item's contents
 						m_itemDisplayManager.DisplayItemAsync(item);
 						break;
-					case EReadingPaneTab.ItemHistory:
-					case EReadingPaneTab.Admin:
+					case EReadingPaneTab.History:
+					case EReadingPaneTab.Comments:
 						m_viewModel.ItemHistoryCollection = null;
 						m_itemHistoryRetriever.GetItemHistoryAsync(m_viewModel.SelectedItems);
 						break;
-					case EReadingPaneTab.LegalHold:
+					case EReadingPaneTab.LegalHolds:
 						m_viewModel.ItemLegalHoldDetailsCollection = null;
 						m_legalHoldsRetriever.GetLegalHoldDetailsAsync(m_viewModel.SelectedItems);
 						break;
-					case EReadingPaneTab.PrintableView:
+					case EReadingPaneTab.Printable:
 						m_viewModel.PrintableViewHTML = null;
 						m_printableViewRetriever.GetPrintableViewAsync(m_viewModel.SelectedItems);
 						break;
@@ -1293,8 +1293,8 @@ namespace Accelerator.Client.Review
 				EReadingPaneTab view = m_viewModel.ReviewPreferences.ReviewLayout.ReadingPaneTab;
 				switch (view)
 				{
-					case EReadingPaneTab.ItemHistory:
-					case EReadingPaneTab.Admin:
+					case EReadingPaneTab.History:
+					case EReadingPaneTab.Comments:
 						m_viewModel.ItemHistoryCollection = null;
 						m_itemHistoryRetriever.GetItemHistoryAsync(m_viewModel.SelectedItems);
 						break;
@@ -2312,7 +2312,7 @@ namespace Accelerator.Client.Review
 				// single items, so we navigate by items.  An exception to this is if user has 
 				// reading pane maximised (in detached mode), because maximised mode means
 				// single item view.
-				bool isSingleItemView = m_viewModel.ReviewPreferences.ReviewLayout.ReadingPaneLayout == EReadingPaneLayout.RightOfList
+				bool isSingleItemView = m_viewModel.ReviewPreferences.ReviewLayout.ReadingPaneLayout == EReadingPaneLayout.Right
 					|| (m_viewModel.ReviewPreferences.ReviewLayout.ReadingPaneLayout == EReadingPaneLayout.Detached 
 							&& m_viewModel.IsDetachedReadingPaneActive);
 
@@ -2410,14 +2410,14 @@ namespace Accelerator.Client.Review
 				{
 					foreach (TagWithGroup tagWithGroup in m_viewModel.Tags)
 					{
-						TagEntity tag = tagWithGroup.Tag;
+						MarkingEntity tag = tagWithGroup.Tag;
 						KeyWithModifier tagKey = 
 							KeyParser.Parse(tag.AccessKey.ToUpperInvariant(), shortcutModifier);
 
 						if (keyAndModifiers.Equals(tagKey))
 						{
 							TagOperationCollection ops = new TagOperationCollection();
-							ops.Add(new TagOperation(tag.ID, TagOperationType.TagItem));
+							ops.Add(new TagOperation(tag.ID, TagOperationType.Add));
 							TagSelectedItems(ops);
 							e.Handled = true;
 							break;
@@ -2514,7 +2514,7 @@ namespace Accelerator.Client.Review
 			{
 				foreach (TagWithGroup tagWithGroup in m_viewModel.Tags)
 				{
-					TagEntity tag = tagWithGroup.Tag;
+					MarkingEntity tag = tagWithGroup.Tag;
 					if (tag != null && !String.IsNullOrEmpty(tag.AccessKey))
 						itemActionShortCutKeys.Add(
 							KeyParser.Parse(tag.AccessKey.ToUpperInvariant(), shortcutModifier));
@@ -2983,9 +2983,9 @@ namespace Accelerator.Client.Review
 		{
 			bool isValid = true;
 
-			// Only boolean quick searches are validated, by generating the query once. The
+			// Only quick searches are validated, by generating the query once. The
 			// exception type picks a localised message, and any other error shows its own text.
-			if (m_viewModel.ReviewPreferences.ReviewLayout.SearchType == ReviewSearchType.Boolean &&
+			if (m_viewModel.ReviewPreferences.ReviewLayout.SearchType == ReviewSearchType.Simple &&
 				!string.IsNullOrEmpty(m_viewModel.QuickSearchText))
 			{
 				try 
@@ -3033,7 +3033,7 @@ namespace Accelerator.Client.Review
 		private int GetUnreviewedCount()
 		{
 			// Need to set the filter to the current selection
-			int unreviewedCount = m_model.RBOItems.GetStatusCount(ItemSetID, StatusType.Unreviewed);
+			int unreviewedCount = m_model.RBOItems.GetStatusCount(ItemSetID, (int)MarkStatusEnum.Unreviewed);
 			return unreviewedCount;
 		}
 

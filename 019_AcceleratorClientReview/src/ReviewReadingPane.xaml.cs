@@ -79,11 +79,11 @@ namespace Accelerator.Client.Review
         private void PrintButton_Click(object sender, RoutedEventArgs e) {
             // A tab without a case here makes Print do nothing.
             switch(ViewModel.ReviewPreferences.ReviewLayout.ReadingPaneTab) {
-                case EReadingPaneTab.Document:
+                case EReadingPaneTab.Preview:
                 Browser.ShowPrintDialog();
                 break;
 
-                case EReadingPaneTab.Details:
+                case EReadingPaneTab.History:
                 ItemHistory.Print();
                 break;
 
@@ -327,7 +327,7 @@ namespace Accelerator.Client.Review
 
                 //special case, if mark is visible (not empty) and reviewer is auto cat, then append indicator that 
                 // the mark was applied by autotagging rule
-                if (MarkLabel.Visibility == Visibility.Visible && item.ReviewerID == ALRIDEX.Accelerator.Utils.MarkUtils.AutoCatPrincipalID) {
+                if (MarkLabel.Visibility == Visibility.Visible && item.ReviewerID == MarkUtils.AutoCatPrincipalID) {
                     MarkLabel.Text = MarkLabel.Text + RRes.Get("Review_TagAppliedByRuleIndicator");
                     MarkLabel.FontStyle = FontStyles.Italic;
                     MarkLabel.FontWeight = FontWeights.Bold;
@@ -420,7 +420,7 @@ namespace Accelerator.Client.Review
 
                     // Tags that belong to a single-select group are shown with their group name
                     // through the format resource.
-                    MarkingGroupEntity markingGroup = ALRIDEX.Accelerator.Utils.MarkUtils.SingleSelectGroupForTag(tag.MarkingID, ViewModel.Tags);
+                    MarkingGroupEntity markingGroup = MarkUtils.SingleSelectGroupForTag(tag.MarkingID, ViewModel.Tags);
                     Inline summaryIcon = null;
                     if(markingGroup == null) {
                         // this is a normal tag
@@ -433,7 +433,7 @@ namespace Accelerator.Client.Review
 
                     // autotag indicator in messages in batch
                     // tag applied by rule - text indicates item is not an attachment, and actual autocat
-                    if (!tag.IsRuleIDNull() && tag.RuleID != -1 && tag.ReviewerID == ALRIDEX.Accelerator.Utils.MarkUtils.AutoCatPrincipalID) {
+                    if (!tag.IsRuleIDNull() && tag.RuleID != -1 && tag.ReviewerID == MarkUtils.AutoCatPrincipalID) {
                         summaryIcon = new Italic(new Bold(summaryIcon));
                         summaryIcon.ToolTip = new WrappingToolTip(RRes.Get("Review_TagAppliedByRule"));
                         bAutoCategorizedTag = true;
@@ -475,7 +475,7 @@ namespace Accelerator.Client.Review
                 try {
                     RaiseReviewEvent("ReadingPaneHyperlinkClicked", e.Url);
                 } catch(Exception ex) {
-                    Diag.DisplayErrorDialog(ex);
+                    Diag.DisplayErrorDialog(ex, "Failed to open the reading pane link");
                 }
 
                 // cancel navigation in the browser

@@ -195,9 +195,9 @@ namespace Accelerator.Client.Review
 
             // Each hotword tag is replaced by the numeric search-text type followed by a colon,
             // the namespace form the parser expects.
-            string custodianNameSpace = System.Convert.ToInt32(SearchTextType.CustodianName) + ":";
+            string custodianNameSpace = System.Convert.ToInt32(SearchTextType.Custodian) + ":";
             string custodianGroupNameSpace = System.Convert.ToInt32(SearchTextType.CustodianGroup) + ":";
-            string targetNameSpace = System.Convert.ToInt32(SearchTextType.TargetName) + ":";
+            string targetNameSpace = System.Convert.ToInt32(SearchTextType.Target) + ":";
             string targetGroupNameSpace = System.Convert.ToInt32(SearchTextType.TargetGroup) + ":";
 
             // Replacements run in this order, so a tag that is a substring of a later one is

@@ -291,7 +291,7 @@ namespace Accelerator.Client.Review
                 case Alerts.PerCaseUserInputRequired:
                     {
                         AccCustomDialog.ShowDialog(RRes.Get("Review_ActionSpansDepartmentsDialogHeading"), RRes.Get("Review_ActionSpansDepartmentsDialogMessage"),
-                            null, "ActionSpansDepartments", false, AccCustomDialogIcon.Info);
+                            null, "ActionSpansDepartments", false, AccCustomDialogIcon.Information);
                         break;
                     }
 				case Alerts.FolderPromotedToCase:

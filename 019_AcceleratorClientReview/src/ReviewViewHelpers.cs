@@ -78,7 +78,7 @@ namespace Accelerator.Client.Review
         /// <summary>
         /// Provide a standard way of initialising dialogs shown from ReviewUserControl.
         /// </summary>
-        public static void InitDialog(Accelerator.Client.Common.Controls.AccWindow dlg, Object dataContext)
+        public static void InitDialog(Window dlg, Object dataContext = null)
         {
             dlg.Owner = Accelerator.Client.Common.Application.AccApplication.Current.MainWindow;
             // A null data context leaves the dialog's inherited or existing context in place.
@@ -115,7 +115,7 @@ namespace Accelerator.Client.Review
                 true,
                 RRes.Get("Review_OK"),
                 RRes.Get("Review_Cancel"));
-            return (res == Accelerator.Client.Common.Interface.AccCustomDialogResult.OK);
+            return (res == Accelerator.Client.Common.Interface.AccCustomDialogResult.Affirmative);
         }
 
         public static void DisplayInformationMessage(string title, string message)
@@ -196,7 +196,7 @@ namespace Accelerator.Client.Review
             if ((viewModel.Mode == ReviewMode.Review) && (keyArgs.Key == System.Windows.Input.Key.F3))
             {
                 viewModel.ReviewPreferences.ReviewLayout.SearchSectionOpen = true;
-                viewModel.ReviewPreferences.ReviewLayout.SearchType = ReviewSearchType.QuickSearch;
+                viewModel.ReviewPreferences.ReviewLayout.SearchType = ReviewSearchType.Simple;
                 bFocusSet = ReviewViewHelpers.SetFocus(view, "QuickSearchesComboBox");
             }
             // SystemKey carries the key when a modifier such as Alt is held, so this matches

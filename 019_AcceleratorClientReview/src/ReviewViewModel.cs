@@ -19,6 +19,16 @@ namespace Accelerator.Client.Review
 {
     public class ReviewViewModel : AccViewDataModel
     {
+        // The names this model sends in its change notifications, for the presenter's switch.
+        public const string CaseIDPropertyName = "CaseID";
+        public const string CasePropertyName = "Case";
+        public const string ItemNumberPropertyName = "ItemNumber";
+        public const string PageNumberPropertyName = "PageNumber";
+        public const string SearchPreviewDataPropertyName = "SearchPreviewData";
+        public const string TagsPropertyName = "Tags";
+        public const string ReviewPreferencesPropertyName = "ReviewPreferences";
+        public const string InitialisationDataPropertyName = "InitialisationData";
+
         #region Fields
 
         ReviewModel m_model;
@@ -726,7 +736,7 @@ namespace Accelerator.Client.Review
                     // This asks the model for every case on each read of the property, so callers
                     // should read it once and keep the result.
                     CaseCollection allCases = m_model.GetCasesSummary(
-                        CaseRole.NotSet, ALRIDEX.Accelerator.Case.FolderType.NotFolder, false, false, CaseTypeFilter.All );
+                        CaseRole.Any, ALRIDEX.Accelerator.Case.FolderType.NotFolder, false, false, CaseTypeFilter.All );
 
                     // User must have the search capture permission in the case
                     foreach ( CaseEntity c in allCases )
@@ -1260,7 +1270,7 @@ namespace Accelerator.Client.Review
 
                 // If the chosen type has no usable query, the criteria are returned with nothing
                 // set rather than falling back to the other search type.
-                if ( type == ReviewSearchType.Quick && this.QuickSearchQuery != null )
+                if ( type == ReviewSearchType.Simple && this.QuickSearchQuery != null )
                     rsc.SimpleSearch = this.QuickSearchQuery;
 
                 else if ( type == ReviewSearchType.Advanced && this.SelectedAdvancedSearch != null )
@@ -1477,7 +1487,7 @@ namespace Accelerator.Client.Review
                 {
                     // The service is called with the CaseID current at the first read after the
                     // cache was cleared.
-                    m_rules = Accelerator.Client.MiddleTierAccess.RulesService.GetRules(CaseID, RuleType.All);
+                    m_rules = Accelerator.Client.MiddleTierAccess.RulesService.GetRules(CaseID, RuleType.Unspecified);
                 }
 
                 // A loaded list is returned as is. When nothing is loaded, for example because
@@ -1518,7 +1528,7 @@ namespace Accelerator.Client.Review
                     bool isSuccess;
                     // isSuccess is not examined. On an ignored failure m_rules takes whatever the
                     // service returns, and a null result falls through to the empty list below.
-                    m_rules = Accelerator.Client.MiddleTierAccess.RulesService.GetRules(CaseID, RuleType.All, out isSuccess, exceptions);
+                    m_rules = Accelerator.Client.MiddleTierAccess.RulesService.GetRules(CaseID, RuleType.Unspecified, out isSuccess, exceptions);
                 }
 
                 if (m_rules != null)

@@ -5,6 +5,7 @@ using System.Windows.Input;
 using System.Windows.Media.Animation;
 using System.Windows.Controls;
 using ALRIDEX.Accelerator.Interfaces;
+using ALRIDEX.Accelerator.Client;
 using ALRIDEX.Accelerator.Security;
 using Accelerator.Client.Common;
 using Accelerator.Client.MiddleTierAccess;
@@ -120,12 +121,12 @@ namespace Accelerator.Client.Review
             // status disables the view.
             switch (this.Search.SearchStatus)
             {
-                case SearchStatus.CompleteSuccess:
-                case SearchStatus.CompleteTruncated:
+                case SearchStatus.Pending:
+                case SearchStatus.Sampled:
                     bIsComplete = true;
                     break;
                 default:
-                    bIsComplete = (this.Search.SearchStatus == SearchStatus.CompleteDestructed);
+                    bIsComplete = (this.Search.SearchStatus == SearchStatus.InMaintenance);
                     break;
             }
             this.IsEnabled = bIsComplete;

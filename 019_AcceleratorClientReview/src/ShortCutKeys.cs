@@ -25,12 +25,12 @@ namespace Accelerator.Client.Review
 
 		public string AccessKeyNext
 		{
-			get { return GetAccessKey(m_bDiscovery ? ShortCutKeyType.Discovery_NextDocument : ShortCutKeyType.Review_NextMessage).ToUpperInvariant(); }
+			get { return GetAccessKey(m_bDiscovery ? ShortCutKeyType.NextDiscovery : ShortCutKeyType.NextCompliance).ToUpperInvariant(); }
 		}
 
 		public string AccessKeyPrevious
 		{
-			get { return GetAccessKey(m_bDiscovery ? ShortCutKeyType.Discovery_PreviousDocument : ShortCutKeyType.Review_PreviousMessage).ToUpperInvariant(); }
+			get { return GetAccessKey(m_bDiscovery ? ShortCutKeyType.PreviousDiscovery : ShortCutKeyType.PreviousCompliance).ToUpperInvariant(); }
 		}
 
 		#endregion

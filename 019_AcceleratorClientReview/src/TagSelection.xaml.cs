@@ -100,7 +100,7 @@ namespace Accelerator.Client.Review
                                 if (!alreadyExists) // we haven't recorded any operation for this tag yet
                                 {
                                     TagOperation tagOp = new TagOperation(tagid,
-                                        (bool)tag.AppliedToCurrentItem ? TagOperationType.Add : TagOperationType.Delete);
+                                        (bool)tag.AppliedToCurrentItem ? TagOperationType.Add : TagOperationType.Remove);
 
                                     ops.Add(tagOp);
                                 }
@@ -141,7 +141,7 @@ namespace Accelerator.Client.Review
                             }
                             tagsAdded.Append(tagName);
                         }
-                        else if (op.Operation == TagOperationType.Delete)
+                        else if (op.Operation == TagOperationType.Remove)
                         {
                             if (tagsDeleted.Length > 0)
                             {

@@ -7,8 +7,9 @@ namespace ALRIDEX.Accelerator.Common
         Clean = 2,
         Alert = 3,
         AdHoc = 4,
+        ConversationIndexing = 5,
         /// <summary>
-        /// No member takes 5, and Policy sits apart at 99.
+        /// Policy sits apart at 99.
         /// </summary>
         GuaranteedSearch = 6,
         Policy = 99

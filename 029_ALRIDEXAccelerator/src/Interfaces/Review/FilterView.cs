@@ -56,7 +56,7 @@ namespace ALRIDEX.Accelerator.Interfaces.Review
 		{
 		}
 
-		public FilterView( FilterViewType type, string id, string displayName, List<FacetValueID> facetValues )
+		public FilterView( FilterViewType type, string id, string displayName, List<FacetValueID> facetValues = null )
 		{
 			m_id = id;
 			m_displayName = displayName;

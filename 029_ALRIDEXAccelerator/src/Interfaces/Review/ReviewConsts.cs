@@ -4,7 +4,7 @@ namespace ALRIDEX.Accelerator.Interfaces.Review
     /// These enums have no explicit values, so reordering members changes their stored and
     /// serialized numbers.
     /// </summary>
-    public enum EReadingPaneLayout { Right, Bottom, Hide, HideList, Detached };
+    public enum EReadingPaneLayout { Right, Bottom, Hide, HideList, Detached, Classic, TreeAndTagAndReadingPaneAndPager, TreeAndTagAndReadingPagerAndPane };
     /// <summary>
     ///   Enumerates the tabs the reading pane can display.
     /// </summary>

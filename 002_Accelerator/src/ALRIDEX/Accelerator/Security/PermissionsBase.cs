@@ -2514,6 +2514,14 @@ namespace ALRIDEX.Accelerator.Security
 		{
 			return CanManageException(AnyCase, AnyProxyOrMe);
 		}
+		public static bool CanReviewMessages()
+		{
+			return CanReviewMessages(AnyCase, AnyProxyOrMe);
+		}
+		public static bool CanReviewEscalations()
+		{
+			return CanReviewEscalations(AnyCase, AnyProxyOrMe);
+		}
 
 		#endregion
 

@@ -31,7 +31,7 @@ namespace Accelerator.Modules.ReviewModule
 
 		public override bool IsUseCaseAvailable(string useCase)
 		{
-            return Permissions.CanReviewMessages() || Permissions.CanReviewEscalations();
+            return PermissionsBase.CanReviewMessages() || PermissionsBase.CanReviewEscalations();
 		}
 	}
 }
