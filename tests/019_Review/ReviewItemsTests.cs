@@ -1,0 +1,67 @@
+using Accelerator.Client.Review;
+using ALRIDEX.Accelerator.Case;
+using ALRIDEX.Accelerator.Interfaces;
+using ALRIDEX.Accelerator.Marking;
+using ALRIDEX.Accelerator.Security;
+using Xunit;
+
+namespace Accelerator.Tests
+{
+    /// <summary>
+    /// The review model's calls to the server, made through ServerFake as the alternative broker.
+    /// (The view model, the bulk operation worker and the edition check load WPF types, so they
+    /// are not run here.)
+    /// </summary>
+    [Collection("RBOClient")]
+    public class ReviewItemsTests
+    {
+        [Fact]
+        public void CannedCommentsAreAskedForOnceForAllCases()
+        {
+            using (var server = new ServerFake())
+            {
+                var comments = new CannedCommentsDS();
+                server.Answers["GetCannedComments"] = args => comments;
+                var model = new ReviewModel();
+
+                Assert.Same(comments, model.GetCannedComments());
+                Assert.Same(comments, model.GetCannedComments());
+                Assert.Equal(new object[] { -1 }, server.Args("GetCannedComments"));
+            }
+        }
+
+        class CaseModel : ReviewModel
+        {
+            public override CaseEntity GetCaseSummary(int caseID)
+            {
+                return caseID == 40 ? new CaseEntity { ID = 40, ParentID = 4, FolderType = FolderType.HiddenFolder } : null;
+            }
+        }
+
+        [Fact]
+        public void EscalationReviewersOfAnEscalationCaseAreThoseOfItsParentFetchedOnce()
+        {
+            using (var server = new ServerFake())
+            {
+                var reviewers = new Principals();
+                server.Answers["GetUsersWithPermissionsInCase"] = args => reviewers;
+                var model = new CaseModel();
+
+                Assert.Same(reviewers, model.GetEscalationReviewers(40, 7));
+                Assert.Same(reviewers, model.GetEscalationReviewers(4, 8));
+
+                Assert.Equal(new object[] { 4, 7, 255 }, server.Args("GetUsersWithPermissionsInCase"));
+            }
+        }
+
+        [Fact]
+        public void PagesEndOnAMultipleOfThePageSize()
+        {
+            Assert.Equal(2, PageUtils.GetPageForItem(10, 20));
+            Assert.Equal(3, PageUtils.GetPageForItem(10, 21));
+            Assert.Equal(0, PageUtils.GetItemPositionOnPage(10, 21));
+            Assert.Equal(9, PageUtils.GetItemPositionOnPage(10, 20));
+            Assert.Equal(21, PageUtils.GetItemNumberFromPageOffset(10, 3, 0));
+        }
+    }
+}
