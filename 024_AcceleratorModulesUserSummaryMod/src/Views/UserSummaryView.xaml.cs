@@ -6,6 +6,7 @@ using System.Windows.Markup;
 using Accelerator.Client.MiddleTierAccess;
 using Accelerator.Client.Common;
 using Accelerator.Client.Common.Controls;
+using Accelerator.Client.Common.DragDropManager;
 
 namespace Accelerator.Modules.UserSummaryModule.Views
 {
@@ -48,6 +49,11 @@ namespace Accelerator.Modules.UserSummaryModule.Views
             Presenter = _typedPresenter;
             Presenter.CommonDialogView = this;
             InitializeComponent();
+
+            // One advisor is both the drag source and the drop target of the tree.
+            UserSummaryDragDropAdvisor advisor = new UserSummaryDragDropAdvisor();
+            DragDropManager.SetDragSourceAdvisor(_vTreeView, advisor);
+            DragDropManager.SetDropTargetAdvisor(_vTreeView, advisor);
         }
 
         #region Methods
