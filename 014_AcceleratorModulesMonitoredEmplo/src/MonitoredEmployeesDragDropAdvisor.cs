@@ -86,8 +86,8 @@ namespace Accelerator.Modules.MonitoredEmployeesModule.Views
 
             switch (node.NodeType)
             {
-                case NodeObjectType.CPT:
-                case NodeObjectType.CPTGroup:
+                case NodeObjectType.MonitoredEmployee:
+                case NodeObjectType.MonitoredGroup:
                     // Employees and employee groups can only be dragged by users who may add
                     // monitored employees in the node's parent case department.
                     if (!ALRIDEX.Accelerator.Security.PermissionsBase.CanAddMonitoredEmployees(node.ParentCaseDeptID))
@@ -96,7 +96,7 @@ namespace Accelerator.Modules.MonitoredEmployeesModule.Views
                     }
                     break;
                 //Drag CPT OE node. Can drag only the user who have permission to manage exceptions 
-                case NodeObjectType.CPTException:
+                case NodeObjectType.MonitoredException:
                     if (!ALRIDEX.Accelerator.Security.PermissionsBase.CanManageException(node.ParentCaseDeptID))
                     {                        
                         return false;

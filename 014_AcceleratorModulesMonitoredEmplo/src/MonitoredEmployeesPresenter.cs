@@ -4,14 +4,11 @@ using System.Windows.Input;
 using System.Windows.Threading;
 using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Common;
-using ALRIDEX.Accelerator.Common.Enum;
 using ALRIDEX.Accelerator.Security;
 using Accelerator.Client.Common;
 using Accelerator.Client.Common.Application;
-using Accelerator.Client.Common.Controller;
 using Accelerator.Client.Common.Interface;
 using Accelerator.Client.Common.ObjectExplorerCommon;
-using Accelerator.Client.UIInteraction;
 using Accelerator.Client.MiddleTierAccess;
 
 namespace Accelerator.Modules.MonitoredEmployeesModule.Views
@@ -34,7 +31,7 @@ namespace Accelerator.Modules.MonitoredEmployeesModule.Views
 		{
 			_mainView = mainView;
 			_mainThreadDispatcher = Dispatcher.CurrentDispatcher;
-			_casesIDs = AccApplication.Current.AppContext.ActiveObjectIDs[LocationType.Left];
+			_casesIDs = AccApplication.Current.AppContext.ActiveObjectIDs[LocationType.CasesDepartments];
 
 			// Subscribe to Permission Changes
 			MyPermissions.Refreshed += delegate { _mainThreadDispatcher.BeginInvoke(DispatcherPriority.Normal, new EventHandler(MyPermissions_Refreshed), this, null); };
@@ -48,7 +45,7 @@ namespace Accelerator.Modules.MonitoredEmployeesModule.Views
 				&& MonitoredEmployeesVDM.CurrentActivity != MonitoredEmployeesViewActivity.EditMonitoringPercentage)
 			{
 				ActiveObjectType activeType = _casesIDs.ActiveObjectType;
-				if (activeType == ActiveObjectType.Case)
+				if (activeType == ActiveObjectType.DeptCase)
 				{
 					// Initial load
 					PopulateDataModel(_casesIDs.CaseID, 0, false);
@@ -114,14 +111,14 @@ namespace Accelerator.Modules.MonitoredEmployeesModule.Views
 		{
 			// Only changes in the left location concern this screen, which matches the object
 			// group captured in the constructor.
-			if (args.Location != LocationType.Left)
+			if (args.Location != LocationType.CasesDepartments)
 			{
 				return;
 			}
 
 			if (IsActive)
 			{
-				if (args.ObjectType == ActiveObjectType.Case)
+				if (args.ObjectType == ActiveObjectType.DeptCase)
 				{
 					PopulateDataModel(args.ObjectID, 0, false);
 				}
@@ -168,7 +165,7 @@ namespace Accelerator.Modules.MonitoredEmployeesModule.Views
 				return;
 			}
 
-			if (_casesIDs.ActiveObjectType != ActiveObjectType.Case)
+			if (_casesIDs.ActiveObjectType != ActiveObjectType.DeptCase)
 			{
 				args.CanExecute = false;
 				return;
@@ -264,7 +261,7 @@ namespace Accelerator.Modules.MonitoredEmployeesModule.Views
 			switch (selectedNode.NodeType)
 			{
 				case NodeObjectType.MonitoredEmployee:
-				case NodeObjectType.RevieweeException:
+				case NodeObjectType.MonitoredException:
 					args.CanExecute = true;
 					return;
 			}
@@ -318,7 +315,7 @@ namespace Accelerator.Modules.MonitoredEmployeesModule.Views
 			}
 
 			// Reviewers can be added only to nodes that are already reviewee exceptions.
-			if (selectedNode.NodeType != NodeObjectType.RevieweeException)
+			if (selectedNode.NodeType != NodeObjectType.MonitoredException)
 			{
 				args.CanExecute = false;
 				return;
@@ -377,8 +374,8 @@ namespace Accelerator.Modules.MonitoredEmployeesModule.Views
 					if (ex.Message == "Validation_AllOrNothing")
 					{
 						// "All numeric input or nothing"
-						ex.Data[ALRIDEX.Accelerator.Common.AccServerValidationFailedException.DataKeys.Validation_AllOrNothing_FieldList] =
-							"Bloomberg ExchExtIn ExchExtOut ExchInternal FaxExtIn FaxExtOut FaxInternal IM LotusExtIn LotusExtOut LotusInternal";
+						ex.Data[ALRIDEX.Accelerator.Common.AccServerValidationFailedException.DataKeys.FieldIDs] =
+							"Bloomberg,ExchExtIn,ExchExtOut,ExchInternal,FaxExtIn,FaxExtOut,FaxInternal,IM,LotusExtIn,LotusExtOut,LotusInternal";
 					}
 					// Errors the validators cannot map to fields fall through to the general
 					// exception handling.
@@ -442,7 +439,7 @@ namespace Accelerator.Modules.MonitoredEmployeesModule.Views
 					false,
 					MyRes.Get("Confirmation_ClearPolicyAffirmButtonText"),
 					MyRes.Get("Confirmation_CancelButtonText")
-					) != AccCustomDialogResult.Affirm)
+					) != AccCustomDialogResult.Affirmative)
 				{
 					return;
 				}
@@ -611,7 +608,7 @@ namespace Accelerator.Modules.MonitoredEmployeesModule.Views
 			{
 				groupNode = Node.NodeFromEntity(entity);
 
-				groupNode.NodeType = NodeObjectType.MonitoredEmployeeGroup;
+				groupNode.NodeType = NodeObjectType.MonitoredGroup;
 				groupNode.IconPath = "Data_NodeObject_Icon_RevieweeGroup";
 
 				MonitoredEmployeesVDM.MonitoredEmployees.Data.Add(groupNode);
@@ -660,7 +657,7 @@ namespace Accelerator.Modules.MonitoredEmployeesModule.Views
 
 			Node tempNode;
 			IEnumerable<DeptCasePersonEntity> exceptionReviewers = ObjectExplorerService.GetDepartmentReviewers(
-				RoleType.RevieweeExceptionReviewSupervisor, parentNode.ExceptionCaseID, -1);
+				RoleType.Exception, parentNode.ExceptionCaseID, -1);
 			foreach (DeptCasePersonEntity entity in exceptionReviewers)
 			{
 				tempNode = Node.NodeFromEntity(entity, new Node());
@@ -674,8 +671,8 @@ namespace Accelerator.Modules.MonitoredEmployeesModule.Views
 					: "Data_NodeObject_Icon_ReviewerException";
 
 				tempNode.NodeType = entity.IsGroup
-					? NodeObjectType.RevieweeExceptionReviewerGroup
-					: NodeObjectType.RevieweeExceptionReviewer;
+					? NodeObjectType.ExceptionReviewerGroup
+					: NodeObjectType.ExceptionReviewer;
 
 				parentNode.Nodes.Add(tempNode);
 			}
@@ -684,9 +681,9 @@ namespace Accelerator.Modules.MonitoredEmployeesModule.Views
 		private Boolean RemoveExceptionStatusConfirmed(Node selectedNode, Int32 caseID, Int32 exceptionAddressOwnerID)
 		{
 			// Confirm
-			AccCustomDialogResult result = AccCustomDialogResult.Third;
+			AccCustomDialogResult result = AccCustomDialogResult.Abort;
 			// The question about keeping reviewers is asked only when unreviewed items remain.
-			// Otherwise result stays Third, and the service is called with false.
+			// Otherwise result stays Abort, and the service is called with false.
 			if (selectedNode.UnreviewedItemsCount > 0)
 			{
 				result = CommonDialogView.ShowDialog(
@@ -698,13 +695,13 @@ namespace Accelerator.Modules.MonitoredEmployeesModule.Views
 					MyRes.Get("Confirmation_RemoveException_RetainReviewersAffirmButtonText"),
 					MyRes.Get("Confirmation_RemoveException_RetainReviewersNegativeButtonText"),
 					MyRes.Get("Confirmation_CancelButtonText"),
-					AccCustomDialogButton.Third,
-					AccCustomDialogResult.Third,
-					AccCustomDialogIcon.Third);
+					AccCustomDialogButton.AffirmNegativeAbort,
+					AccCustomDialogResult.Abort,
+					AccCustomDialogIcon.Question);
 
-				// Third here is the cancel button, so the exception status is left unchanged and
+				// Abort here is the cancel button, so the exception status is left unchanged and
 				// false is returned.
-				if (result == AccCustomDialogResult.Third)
+				if (result == AccCustomDialogResult.Abort)
 				{
 					return false;
 				}
@@ -712,7 +709,7 @@ namespace Accelerator.Modules.MonitoredEmployeesModule.Views
 
 			// Affirm means the reviewers are retained; the negative button removes the exception
 			// with false.
-			MonitoredEmployeesService.RemoveExceptionStatus(caseID, exceptionAddressOwnerID, result == AccCustomDialogResult.Affirm);
+			MonitoredEmployeesService.RemoveExceptionStatus(caseID, exceptionAddressOwnerID, result == AccCustomDialogResult.Affirmative);
 			return true;
 		}
 
@@ -726,7 +723,7 @@ namespace Accelerator.Modules.MonitoredEmployeesModule.Views
 				_removeExceptionReviewerCategory,
 				false,
 				MyRes.Get("Confirmation_RemoveEmployeeAffirmButtonText"),
-				MyRes.Get("Confirmation_CancelButtonText")) != AccCustomDialogResult.Affirm)
+				MyRes.Get("Confirmation_CancelButtonText")) != AccCustomDialogResult.Affirmative)
 			{
 				return;
 			}
@@ -734,7 +731,7 @@ namespace Accelerator.Modules.MonitoredEmployeesModule.Views
 			ObjectExplorerService.RemoveExceptionReviewerSupervisor(
 				parentNode.ExceptionCaseID,
 				selectedNode.AddressOwnerTargetGroupID,
-				RoleType.RevieweeExceptionReviewSupervisor,
+				RoleType.Exception,
 				selectedNode.IsGroup);
 
 			LoadExceptionReviewers(parentNode);
@@ -787,7 +784,7 @@ namespace Accelerator.Modules.MonitoredEmployeesModule.Views
 			{
 				switch (node.NodeType)
 				{
-					case NodeObjectType.RevieweeException:
+					case NodeObjectType.MonitoredException:
 						if (MonitoredEmployeesVDM.CanManageExceptionsInDepartment)
 						{
 							if (node.IsChecked)
@@ -803,15 +800,15 @@ namespace Accelerator.Modules.MonitoredEmployeesModule.Views
 							}
 						}
 						break;
-					case NodeObjectType.RevieweeExceptionReviewer:
-					case NodeObjectType.RevieweeExceptionReviewerGroup:
+					case NodeObjectType.ExceptionReviewer:
+					case NodeObjectType.ExceptionReviewerGroup:
 						if (MonitoredEmployeesVDM.CanManageExceptionsInDepartment && node.IsChecked)
 						{
 							return true;
 						}
 						break;
 					case NodeObjectType.MonitoredEmployee:
-					case NodeObjectType.MonitoredEmployeeGroup:
+					case NodeObjectType.MonitoredGroup:
 						if (MonitoredEmployeesVDM.CanAddMonitoredEmployeesInDepartment && node.IsChecked)
 						{
 							return true;
@@ -836,7 +833,7 @@ namespace Accelerator.Modules.MonitoredEmployeesModule.Views
 			{
 				switch (node.NodeType)
 				{
-					case NodeObjectType.RevieweeException:
+					case NodeObjectType.MonitoredException:
 						if (node.IsChecked)
 						{
 							// Remove exception status
@@ -863,18 +860,18 @@ namespace Accelerator.Modules.MonitoredEmployeesModule.Views
 							}
 						}
 						break;
-					case NodeObjectType.RevieweeExceptionReviewer:
-					case NodeObjectType.RevieweeExceptionReviewerGroup:
+					case NodeObjectType.ExceptionReviewer:
+					case NodeObjectType.ExceptionReviewerGroup:
 						if (node.IsChecked && MonitoredEmployeesVDM.CanManageExceptionsInDepartment)
 						{
 							// Remove exception reviewer
 							ObjectExplorerService.RemoveExceptionReviewerSupervisor(
-								node.Parent.ExceptionCaseID, node.AddressOwnerTargetGroupID, RoleType.RevieweeExceptionReviewSupervisor, node.IsGroup);
+								node.Parent.ExceptionCaseID, node.AddressOwnerTargetGroupID, RoleType.Exception, node.IsGroup);
 							changesMade = true;
 						}
 						break;
 					case NodeObjectType.MonitoredEmployee:
-					case NodeObjectType.MonitoredEmployeeGroup:
+					case NodeObjectType.MonitoredGroup:
 						if (node.IsChecked && MonitoredEmployeesVDM.CanAddMonitoredEmployeesInDepartment)
 						{
 							// Remove group or monitored employee

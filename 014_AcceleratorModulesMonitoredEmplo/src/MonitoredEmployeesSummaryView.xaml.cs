@@ -7,6 +7,7 @@ using ALRIDEX.Accelerator.Interfaces;
 using Accelerator.Client.Common;
 using Accelerator.Client.Common.Application;
 using Accelerator.Client.Common.Controls;
+using Accelerator.Client.Common.DragDropManager;
 using Accelerator.Client.Common.ObjectExplorerCommon;
 
 namespace Accelerator.Modules.MonitoredEmployeesModule.Views
@@ -35,6 +36,11 @@ namespace Accelerator.Modules.MonitoredEmployeesModule.Views
 			Presenter.CommandBindingElement = this;
 
 			MonitoredEmployeesDetails.TypedPresenter = _typedPresenter;
+
+			// One advisor is both the drag source and the drop target of the tree.
+			MonitoredEmployeesDragDropAdvisor advisor = new MonitoredEmployeesDragDropAdvisor();
+			DragDropManager.SetDragSourceAdvisor(_VMonitoredEmployeesTreeListView, advisor);
+			DragDropManager.SetDropTargetAdvisor(_VMonitoredEmployeesTreeListView, advisor);
 
 			Presenter.CommonDialogView = this;
 

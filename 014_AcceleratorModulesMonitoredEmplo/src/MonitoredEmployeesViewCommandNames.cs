@@ -6,7 +6,6 @@ using Accelerator.Client.Common;
 using Accelerator.Client.Common.Application;
 using Accelerator.Client.Common.ObjectExplorerCommon;
 
-using AcceleratorMessages.Options;
 using ALRIDEX.Accelerator.Interfaces;
 
 namespace Accelerator.Modules.MonitoredEmployeesModule.Views

@@ -64,17 +64,17 @@ namespace Accelerator.Modules.MonitoredEmployeesModule.Views
 			// Every channel validation starts at Ok with an empty message, so a fresh model
 			// reports no errors until a value is checked; the first argument is the key the
 			// validation is matched by and the second its display header.
-			Valid_Bloomberg = new AccValidation("Bloomberg", MyRes.Get("View_HeaderBloomberg"), ValidateSeverity.Ok, string.Empty);
-			Valid_ExchExtIn = new AccValidation("ExchExtIn", MyRes.Get("View_HeaderExchangeInbound"), ValidateSeverity.Ok, string.Empty);
-			Valid_ExchExtOut = new AccValidation("ExchExtOut", MyRes.Get("View_HeaderExchangeOutbound"), ValidateSeverity.Ok, string.Empty);
-			Valid_ExchInternal = new AccValidation("ExchInternal", MyRes.Get("View_HeaderExchangeInternal"), ValidateSeverity.Ok, string.Empty);
-			Valid_FaxExtIn = new AccValidation("FaxExtIn", MyRes.Get("View_HeaderFaxInbound"), ValidateSeverity.Ok, string.Empty);
-			Valid_FaxExtOut = new AccValidation("FaxExtOut", MyRes.Get("View_HeaderFaxOutbound"), ValidateSeverity.Ok, string.Empty);
-			Valid_FaxInternal = new AccValidation("FaxInternal", MyRes.Get("View_HeaderFaxInternal"), ValidateSeverity.Ok, string.Empty);
-			Valid_IM = new AccValidation("IM", MyRes.Get("View_HeaderIM"), ValidateSeverity.Ok, string.Empty);
-			Valid_LotusExtIn = new AccValidation("LotusExtIn", MyRes.Get("View_HeaderDominoInbound"), ValidateSeverity.Ok, string.Empty);
-			Valid_LotusExtOut = new AccValidation("LotusExtOut", MyRes.Get("View_HeaderDominoOutbound"), ValidateSeverity.Ok, string.Empty);
-			Valid_LotusInternal = new AccValidation("LotusInternal", MyRes.Get("View_HeaderDominoInternal"), ValidateSeverity.Ok, string.Empty);
+			Valid_Bloomberg = new AccValidation("Bloomberg", MyRes.Get("View_HeaderBloomberg"), ValidateSeverity.None, string.Empty);
+			Valid_ExchExtIn = new AccValidation("ExchExtIn", MyRes.Get("View_HeaderExchangeInbound"), ValidateSeverity.None, string.Empty);
+			Valid_ExchExtOut = new AccValidation("ExchExtOut", MyRes.Get("View_HeaderExchangeOutbound"), ValidateSeverity.None, string.Empty);
+			Valid_ExchInternal = new AccValidation("ExchInternal", MyRes.Get("View_HeaderExchangeInternal"), ValidateSeverity.None, string.Empty);
+			Valid_FaxExtIn = new AccValidation("FaxExtIn", MyRes.Get("View_HeaderFaxInbound"), ValidateSeverity.None, string.Empty);
+			Valid_FaxExtOut = new AccValidation("FaxExtOut", MyRes.Get("View_HeaderFaxOutbound"), ValidateSeverity.None, string.Empty);
+			Valid_FaxInternal = new AccValidation("FaxInternal", MyRes.Get("View_HeaderFaxInternal"), ValidateSeverity.None, string.Empty);
+			Valid_IM = new AccValidation("IM", MyRes.Get("View_HeaderIM"), ValidateSeverity.None, string.Empty);
+			Valid_LotusExtIn = new AccValidation("LotusExtIn", MyRes.Get("View_HeaderDominoInbound"), ValidateSeverity.None, string.Empty);
+			Valid_LotusExtOut = new AccValidation("LotusExtOut", MyRes.Get("View_HeaderDominoOutbound"), ValidateSeverity.None, string.Empty);
+			Valid_LotusInternal = new AccValidation("LotusInternal", MyRes.Get("View_HeaderDominoInternal"), ValidateSeverity.None, string.Empty);
 
 			// Each validation must be added here as well as exposed as a property; one left out of
 			// Validators would not take part in checks run over the whole collection.

@@ -41,7 +41,8 @@ namespace Accelerator.Client.Common.ObjectExplorerCommon
         Case = 26,
         Folder = 27,
         FoldersContainer = 28,
-        UnlinkedFoldersContainer = 29
+        UnlinkedFoldersContainer = 29,
+        RevieweeExceptionReviewee = 30
     }
 
     /// <summary>

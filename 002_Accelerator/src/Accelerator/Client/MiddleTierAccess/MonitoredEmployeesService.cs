@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 using ALRIDEX.Accelerator.Interfaces;
 
@@ -45,6 +46,16 @@ namespace Accelerator.Client.MiddleTierAccess
         public static IEnumerable<DeptCasePersonEntity> GetBaseTargets(bool getGroups)
         {
             return MonitoredEmployeesRBO.GetBaseTargets(getGroups);
+        }
+
+        public static void AddEmployees(int caseID, ICollection selectedEntities)
+        {
+            MonitoredEmployeesRBO.AddEmployees(caseID, selectedEntities);
+        }
+
+        public static void MakeException(int addressOwnerID, int caseID, string reviewersXML)
+        {
+            MonitoredEmployeesRBO.MakeException(addressOwnerID, caseID, reviewersXML);
         }
 
         static IRBO_MonitoredEmployees MonitoredEmployeesRBO

@@ -63,7 +63,7 @@ namespace Accelerator.Modules.MonitoredEmployeesModule
             {
                 switch (type)
                 {
-                    case ActiveObjectType.Node:
+                    case ActiveObjectType.DeptCase:
                         // Only a node with a positive ID is a valid target; zero, negative IDs and
                         // every other object type are rejected.
                         return objectID > 0;
@@ -87,7 +87,7 @@ namespace Accelerator.Modules.MonitoredEmployeesModule
             {
                 switch (type)
                 {
-                    case ActiveObjectType.Node:
+                    case ActiveObjectType.DeptCase:
                         if (objectID > 0)
                         {
                             // The node itself must be allowed to contain monitored employees
