@@ -4,18 +4,15 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Data;
-using System.Windows.Effects;
 using System.Windows.Media;
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Items;
 using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Interfaces.Review;
 using ALRIDEX.Accelerator.Marking;
-using ALRIDEX.Accelerator.ReviewModelEntities;
 using Accelerator.Client.Common;
 using System.Windows.Threading;
 using Microsoft.Windows.Themes;
-using ALRIDEX.Accelerator.CommonUIControls.TreeForm;
 using System.Collections;
 using System.ComponentModel;
 
@@ -192,7 +189,7 @@ namespace Accelerator.Client.Review
 			{
 				// Without a matching status row the button keeps the resource text and an empty
 				// tooltip.
-				var statusRow = ViewModel.EscalationStatuses.Statuses.FindByEscalationID((int) EscalationStatus.Escalated);
+				var statusRow = ViewModel.EscalationStatuses.Statuses.FindByEscalationID((int) EscalationStatus.Open);
 				string escalateTextToolTip = "";
 				string escalateText = RRes.Get("Review_EscalateButtonText");
 				if (statusRow != null)
@@ -234,13 +231,13 @@ namespace Accelerator.Client.Review
 
 			// Assign, Close
 
-			if (ViewModel.EscalationMode == ReviewEscalationMode.Escalation)
+			if (ViewModel.EscalationMode == ReviewEscalationMode.EscalationReview)
 			{
 				if (ViewModel.CasePermissions.CanAssign)
 				{
 					string text = RRes.Get("Review_AssignButtonText");
 					string toolTip = "";
-					var statusRow = ViewModel.EscalationStatuses.Statuses.FindByEscalationID((int) EscalationStatus.Assigned);
+					var statusRow = ViewModel.EscalationStatuses.Statuses.FindByEscalationID((int) EscalationStatus.None);
 					if (statusRow != null)
 					{
 						toolTip = MakeButtonTooltip(statusRow.Name, statusRow.Description, statusRow.AccessKey);
@@ -535,7 +532,7 @@ namespace Accelerator.Client.Review
 
 		void btnEscalate_Click(object sender, RoutedEventArgs e)
 		{
-			RaiseReviewEvent("EscalateSelectedItems", EscalationStatus.Escalated);
+			RaiseReviewEvent("EscalateSelectedItems", EscalationStatus.Open);
 		}
 
 		void btnAppraise_Click(object sender, RoutedEventArgs e)

@@ -42,7 +42,13 @@ namespace Accelerator.Client.Common.ObjectExplorerCommon
         Folder = 27,
         FoldersContainer = 28,
         UnlinkedFoldersContainer = 29,
-        RevieweeExceptionReviewee = 30
+        // Draggable kinds the explorer's drag advisors name.
+        PersonContact = 30,
+        VehicleContact = 31,
+        Vehicle = 32,
+        Citation = 33,
+        // The monitored employees tree names it.
+        RevieweeExceptionReviewee = 34
     }
 
     /// <summary>

@@ -86,7 +86,7 @@ namespace Accelerator.Modules.RuleBuilder
                         ((RuleEntity)lv.SelectedItems[lv.SelectedItems.Count - 1]).IsMaxPriority = true;
                     }
 
-                    if (rules[0].RuleType == AccRuleType.Tag)
+                    if (rules[0].RuleType == RuleType.TagOnly)
                     {
                         //TFS # 3489 & 3490
                         activeList = CurrentlyActiveList.TagingRulesList;
