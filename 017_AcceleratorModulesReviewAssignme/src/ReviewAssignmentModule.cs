@@ -40,7 +40,7 @@ namespace Accelerator.Modules.ReviewAssignmentModule
 			{
 				case "UC_Cases_ReviewAssignment":
 					// Only a real case object with a positive ID can host this use case.
-					return type == ActiveObjectType.Case && objectID > 0;
+					return type == ActiveObjectType.DeptCase && objectID > 0;
 			}
 			return base.IsUseCaseValid(useCase, type, objectID);
 		}

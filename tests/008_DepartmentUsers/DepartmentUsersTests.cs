@@ -33,7 +33,7 @@ namespace Accelerator.Tests
                 var list = arg as ICollection;
                 if (list == null) { args.Add(Convert.ToString(arg)); continue; }
                 var names = new List<string>();
-                foreach (IPickable pick in list) names.Add(pick.Name);
+                foreach (object item in list) names.Add(item is IPickable ? ((IPickable)item).Name : Convert.ToString(item));
                 args.Add("[" + string.Join(",", names) + "]");
             }
             Calls.Add(call.MethodName + "(" + string.Join(",", args) + ")");

@@ -11,8 +11,6 @@ using ALRIDEX.Accelerator.Case;
 using Accelerator.Client.Common;
 using Accelerator.Client.Common.Application;
 using Accelerator.Client.Common.Controls;
-using Accelerator.Client.Common.PropertySheet;
-using Accelerator.Client.Common.TagDialog;
 
 namespace Accelerator.Modules.ReviewAssignmentModule.Views
 {

@@ -1,5 +1,6 @@
 using ALRIDEX.Accelerator.Interfaces;
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -8,7 +9,9 @@ using System.Windows.Data;
 using System.Windows.Input;
 using Accelerator.Client.Common;
 using Accelerator.Client.Common.Application;
+using Accelerator.Client.Common.Controls;
 using Accelerator.Client.Common.Interface;
+using Accelerator.Client.Common.ObjectExplorerCommon;
 using Accelerator.Client.MiddleTierAccess;
 using ALRIDEX.Accelerator.Case;
 using ALRIDEX.Accelerator.Common;
@@ -87,7 +90,7 @@ namespace Accelerator.Modules.ReviewAssignmentModule.Views
 			//
 			// Get the initial active Case
 			//
-			_caseID = AccApplication.Current.AppContext.ActiveObjectIDs[LocationType.Left].CaseID;
+			_caseID = AccApplication.Current.AppContext.ActiveObjectIDs[LocationType.CasesDepartments].CaseID;
 
 			//
 			// Get to work
@@ -106,7 +109,7 @@ namespace Accelerator.Modules.ReviewAssignmentModule.Views
 		/// </summary>
 		protected override void OnActiveObjectChanged(object sender, ActiveObjectChangedEventArgs args)
 		{
-			if (IsActive && args.Location == LocationType.Left && args.ObjectType == ActiveObjectType.Case)
+			if (IsActive && args.Location == LocationType.CasesDepartments && args.ObjectType == ActiveObjectType.DeptCase)
 			{
 				_caseID = args.ObjectID;
 
@@ -179,7 +182,7 @@ namespace Accelerator.Modules.ReviewAssignmentModule.Views
 			// number of unassigned items.
 			if (DataModel.CaseSummary[2].Total == 0)
 			{
-				CommonDialogView.ShowDialog(MyRes.Get("AutoAssignTitle"), MyRes.Get("NoItemsToAssign"));
+				CommonDialogView.ShowDialog(MyRes.Get("AutoAssignTitle"), MyRes.Get("NoItemsToAssign"), null, string.Empty, true, AccCustomDialogIcon.Information);
 			}
 			else
 			{
@@ -211,10 +214,11 @@ namespace Accelerator.Modules.ReviewAssignmentModule.Views
 																				, MyRes.Get("AssignItems")
 																				, null
 																				, MyRes.Get("Command_Cancel")
-																				, AccCustomDialogButton.SecondaryButton
-																				, AccCustomDialogResult.NegativeResult);
+																				, AccCustomDialogButton.AffirmAbort
+																				, AccCustomDialogResult.Abort
+																				, AccCustomDialogIcon.Question);
 
-				if (result == AccCustomDialogResult.PositiveResult)
+				if (result == AccCustomDialogResult.Affirmative)
 				{
 					// Do it
 					using (new BusyFeedback(true))
@@ -251,10 +255,10 @@ namespace Accelerator.Modules.ReviewAssignmentModule.Views
 																			, MyRes.Get("RemoveItems")
 																			, null
 																			, MyRes.Get("Command_Cancel")
-																			, AccCustomDialogButton.SecondaryButton
-																			, AccCustomDialogResult.NegativeResult
+																			, AccCustomDialogButton.AffirmAbort
+																			, AccCustomDialogResult.Abort
 																			, AccCustomDialogIcon.Warning);
-			if (result == AccCustomDialogResult.PositiveResult)
+			if (result == AccCustomDialogResult.Affirmative)
 			{
 				// Do it
 				using (new BusyFeedback(true))
@@ -326,7 +330,7 @@ namespace Accelerator.Modules.ReviewAssignmentModule.Views
 			// The item set holds the items that match the chosen attribute, the mark filter and
 			// the principal filter, sorted by mail date. The ID it returns has to be passed to
 			// Dispose afterwards.
-			ID = _rboItems.BuildItemSet(new ItemFilterCriteria(-1, ReviewEscalationMode.Any, new int[] { _caseID }, -1, filterXML, null, null)
+			ID = _rboItems.BuildItemSet(new ItemFilterCriteria(-1, ReviewEscalationMode.StandardReview, new int[] { _caseID }, -1, filterXML, null, null)
 													, false
 													, unchecked(Int32.MaxValue)
 													, new SortOrder[1] { new SortOrder("MailDate", true) }
@@ -423,7 +427,7 @@ namespace Accelerator.Modules.ReviewAssignmentModule.Views
 		/// </summary>
 		private Facet GetMarkStatusFacet(AssignMarkFilter markFilter)
 		{
-			Facet markStatusFacet = new Facet("markstatusid", (string)null, FacetValueType.Integer, FacetPopulation.Parent);
+			Facet markStatusFacet = new Facet("markstatusid", (string)null, FacetValueType.Integer, FacetPopulation.FixedStatic);
 			FacetValue fvUnmarked = new FacetValue(markStatusFacet, "1", (string)null, 1);
 			FacetValue fvMarked = new FacetValue(markStatusFacet, "2", (string)null, 2);
 			FacetValue fvDistilled = new FacetValue(markStatusFacet, "5", (string)null, 5);
@@ -468,7 +472,7 @@ namespace Accelerator.Modules.ReviewAssignmentModule.Views
 		/// </summary>
 		private Facet GetPrincipalFacet()
 		{
-			Facet principalFacet = new Facet("principalid", null, FacetValueType.Integer, FacetPopulation.AllItems);
+			Facet principalFacet = new Facet("principalid", null, FacetValueType.Integer, FacetPopulation.VariableDynamic);
 			FacetValue principalFV = new FacetValue(principalFacet, "-1", null, -1);
 			principalFV.Selected = true;
 
@@ -479,7 +483,7 @@ namespace Accelerator.Modules.ReviewAssignmentModule.Views
 
 		private Facet GetTagCountsForReviewAssignment()
 		{
-			Facet facetTags = new Facet("tagid", "Tag", FacetValueType.Integer, FacetPopulation.AnyItem);
+			Facet facetTags = new Facet("tagid", "Tag", FacetValueType.Integer, FacetPopulation.VariableDynamic);
 			// Int32.MaxValue removes the limit, so every tag is returned with its count of
 			// matching unassigned items.
 			facetTags.MaxValuesToDisplay = Int32.MaxValue; // Infinite tags: return every single one
@@ -494,7 +498,7 @@ namespace Accelerator.Modules.ReviewAssignmentModule.Views
 			FacetFilter filter = new FacetFilter(facets);
 			string filterXML = filter.GetFilterXML();
 
-			FacetValueCountsDS.FacetValueCountsDataTable ds = _rboItems.GetFacetValues(new ItemFilterCriteria(-1, ReviewEscalationMode.Any, new int[] { _caseID }, -1, filterXML, null, null)
+			FacetValueCountsDS.FacetValueCountsDataTable ds = _rboItems.GetFacetValues(new ItemFilterCriteria(-1, ReviewEscalationMode.StandardReview, new int[] { _caseID }, -1, filterXML, null, null)
 																			, facetTags.ID
 																			, facetTags.MaxValuesToDisplay
 																			, new SortOrder("DisplayName", true)
@@ -517,7 +521,7 @@ namespace Accelerator.Modules.ReviewAssignmentModule.Views
 
 		private Facet GetDateRangeCountsForReviewAssignment()
 		{
-			Facet facetMailDate = new Facet("maildate", "Date", FacetValueType.Date, FacetPopulation.FirstChild);
+			Facet facetMailDate = new Facet("maildate", "Date", FacetValueType.DateRange, FacetPopulation.VariableStatic);
 			facetMailDate.MaxValuesToDisplay = Int32.MaxValue; // Infinite tags: return every single one
 
 			int currentYear = DateTime.Today.Year;
@@ -595,7 +599,7 @@ namespace Accelerator.Modules.ReviewAssignmentModule.Views
 			string rangesXML = ranges.GetXML();
 
 			FacetValueCountsDS.FacetValueCountsDataTable ds = _rboItems.GetFacetRangeCounts(
-																						new ItemFilterCriteria(-1, ReviewEscalationMode.Any, new int[] { _caseID }, -1, filterXML, null, null)
+																						new ItemFilterCriteria(-1, ReviewEscalationMode.StandardReview, new int[] { _caseID }, -1, filterXML, null, null)
 																						, facetMailDate.ID
 																						, rangesXML
 																						, "datetime"
@@ -724,6 +728,52 @@ namespace Accelerator.Modules.ReviewAssignmentModule.Views
 				}
 			}
 		}
+
+		#region Object explorer context menu
+		// These are called from the client's use case module service for the object explorer's
+		// "ExceptionDelete" and "FolderDelete" context menu actions.
+		public static void OEContextMenu_DeleteExceptions(Object param)
+		{
+			DeleteCases(param, true, "DeleteExceptions");
+		}
+
+		public static void OEContextMenu_DeleteFolders(Object param)
+		{
+			DeleteCases(param, false, "DeleteFolders");
+		}
+
+		/// <summary>
+		/// Deletes the exceptions or folders of the object explorer nodes in param, one node or a
+		/// list of them, once the user confirms, and has the object explorer reload.
+		/// </summary>
+		private static void DeleteCases(Object param, bool exceptions, string resourcePrefix)
+		{
+			List<int> caseIDs = new List<int>();
+			IEnumerable nodes = param as IEnumerable ?? new Object[] { param };
+			foreach (Object item in nodes)
+			{
+				Node node = item as Node;
+				if (node != null)
+				{
+					caseIDs.Add(exceptions ? node.ExceptionCaseID : node.NodeID);
+				}
+			}
+			if (caseIDs.Count == 0)
+			{
+				return;
+			}
+
+			if (AccCustomDialog.ShowDialog(MyRes.Get(resourcePrefix + "Title"),
+					string.Format(MyRes.Get(resourcePrefix + "_Confirm"), caseIDs.Count), null, null, false,
+					MyRes.Get("Command_Delete"), MyRes.Get("Command_Cancel")) != AccCustomDialogResult.Affirmative)
+			{
+				return;
+			}
+
+			CaseService.DeleteCases(caseIDs);
+			AccApplication.Current.AppContext.RequestOERefresh(null, LocationType.CasesDepartments);
+		}
+		#endregion
 
 	}
 }

@@ -117,6 +117,8 @@ namespace ALRIDEX.Accelerator.Case {
                 return rowAssignmentRow;
             }
 
+            public AssignmentRow FindByPrincipalID(int PrincipalID) { return ((AssignmentRow)(this.Rows.Find(new object[] { PrincipalID }))); }
+
             public virtual global::System.Collections.IEnumerator GetEnumerator() { return this.Rows.GetEnumerator(); }
 
             public override global::System.Data.DataTable Clone() {
@@ -152,6 +154,7 @@ namespace ALRIDEX.Accelerator.Case {
                 base.Columns.Add(this.columnQuestioned);
                 this.columnTotal = new global::System.Data.DataColumn("Total", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnTotal);
+                this.Constraints.Add(new global::System.Data.UniqueConstraint("AssignmentKey1", new global::System.Data.DataColumn[] { this.columnPrincipalID }, true));
             }
 
             public AssignmentRow NewAssignmentRow() { return ((AssignmentRow)(this.NewRow())); }
