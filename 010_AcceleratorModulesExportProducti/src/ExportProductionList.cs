@@ -3,7 +3,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 
-namespace Accelerator.Modules.ExportProductionModule
+namespace Accelerator.Modules.ExportProductionModule.UserControls
 {
     /// <summary>
     /// Filter settings for the export list; all four status groups start checked and the status and
@@ -219,7 +219,7 @@ namespace Accelerator.Modules.ExportProductionModule
                     // Yesterday's range ending today at midnight, without Today's extra day.
                     switch (FilterDateRelativeType)
                     {
-                        case ALRIDEX.Accelerator.Interfaces.SearchDateRelativeType.Custom:
+                        case ALRIDEX.Accelerator.Interfaces.SearchDateRelativeType.NotSpecified:
                             toDate = ToDate;
                             fromDate = FromDate;
                             break;
@@ -241,7 +241,7 @@ namespace Accelerator.Modules.ExportProductionModule
                     }
                     // Relative ranges end at today's midnight, e.g. Last7Days with today 20 May
                     // gives after 13 May and before 20 May, so today's own exports are excluded.
-                    if (FilterDateRelativeType != ALRIDEX.Accelerator.Interfaces.SearchDateRelativeType.Custom)
+                    if (FilterDateRelativeType != ALRIDEX.Accelerator.Interfaces.SearchDateRelativeType.NotSpecified)
                     {
                         toDate = ALRIDEX.Accelerator.Common.CurrentTimeZoneConversion.UtcNow.Date;
                         fromDate = toDate.Subtract(new TimeSpan(minusDays, 0, 0, 0, 0));

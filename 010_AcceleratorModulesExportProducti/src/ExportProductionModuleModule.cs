@@ -4,8 +4,6 @@ using Accelerator.Client.Common.Application;
 using Accelerator.Modules.ExportProductionModule.Views;
 using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Security;
-using ALRIDEX.Accelerator.MiddleTierAccess.Services;
-using ALRIDEX.Accelerator.WorkFlow;
 using Accelerator.Client.MiddleTierAccess;
 
 namespace Accelerator.Modules.ExportProductionModule
@@ -40,9 +38,9 @@ namespace Accelerator.Modules.ExportProductionModule
                         var presenter = AccApplication.Current.AppContext.ActivePresenter as CaseExportProductionSummaryPresenter;
                         // A location that is already set is kept, so reopening the view does not
                         // overwrite it.
-                        if( presenter != null && presenter.MyLocation == LocationType.NotSpecified )
+                        if( presenter != null && presenter.MyLocation == LocationType.Undefined )
                         {
-                            presenter.MyLocation = LocationType.CaseReview;
+                            presenter.MyLocation = LocationType.CasesDepartments;
                         }
                     }
                     break;
@@ -58,9 +56,9 @@ namespace Accelerator.Modules.ExportProductionModule
                         }
 
                         var presenter = AccApplication.Current.AppContext.ActivePresenter as CaseExportProductionSummaryPresenter;
-                        if( presenter != null && presenter.MyLocation == LocationType.NotSpecified )
+                        if( presenter != null && presenter.MyLocation == LocationType.Undefined )
                         {
-                            presenter.MyLocation = LocationType.ResearchReview;
+                            presenter.MyLocation = LocationType.Research;
                         }
                     }
                     break;
@@ -74,11 +72,11 @@ namespace Accelerator.Modules.ExportProductionModule
                 case "UC_Cases_ExportProduction":
                     // This is checked at the Cases root node; whether a particular case is allowed
                     // is decided in IsUseCaseEnabled.
-                    return PermissionsBase.CanProduceMessages( ALRIDEX.Accelerator.Common.NodeId.CasesNodeId, -1      ) ||
-                           PermissionsBase.CanExportEscalations( ALRIDEX.Accelerator.Common.NodeId.CasesNodeId, -1  );
+                    return PermissionsBase.CanProduceMessages( PermissionsBase.AnyNonFolderCase, -1      ) ||
+                           PermissionsBase.CanExportEscalations( PermissionsBase.AnyNonFolderCase, -1  );
                 case "UC_Research_ExportProduction":
-                    return PermissionsBase.CanProduceMessages( ALRIDEX.Accelerator.Common.NodeId.ResearchNodeId, -1 ) ||
-                           PermissionsBase.CanExportEscalations( ALRIDEX.Accelerator.Common.NodeId.ResearchNodeId, -1 );
+                    return PermissionsBase.CanProduceMessages( PermissionsBase.AnyFolder, -1 ) ||
+                           PermissionsBase.CanExportEscalations( PermissionsBase.AnyFolder, -1 );
             }
             return base.IsUseCaseAvailable( useCase );
         }
@@ -89,8 +87,8 @@ namespace Accelerator.Modules.ExportProductionModule
             case "UC_Cases_ExportProduction":
                 switch (type)
                 {
-                case ActiveObjectType.Case:
-                case ActiveObjectType.VirtualFolder:
+                case ActiveObjectType.DeptCase:
+                case ActiveObjectType.Folder:
                     // Only positive IDs are valid objects; any other type or ID gives false
                     // without asking the base.
                     if (objectID > 0) {
@@ -102,7 +100,7 @@ namespace Accelerator.Modules.ExportProductionModule
             case "UC_Research_ExportProduction":
                 switch (type)
                 {
-                    case ActiveObjectType.Research:
+                    case ActiveObjectType.Folder:
                         if (objectID > 0) {
                             return true;
                         }
@@ -119,8 +117,8 @@ namespace Accelerator.Modules.ExportProductionModule
             case "UC_Cases_ExportProduction":
                 switch (type)
                 {
-                case ActiveObjectType.Case:
-                case ActiveObjectType.VirtualFolder:
+                case ActiveObjectType.DeptCase:
+                case ActiveObjectType.Folder:
                     // Enabled takes a valid object and either permission on that object itself.
                     if (objectID > 0 && (PermissionsBase.CanProduceMessages(objectID, -1) ||
                                          PermissionsBase.CanExportEscalations(objectID, -1)))  {
@@ -132,7 +130,7 @@ namespace Accelerator.Modules.ExportProductionModule
             case "UC_Research_ExportProduction":
                 switch (type)
                 {
-                case ActiveObjectType.Research:
+                case ActiveObjectType.Folder:
                     if (objectID > 0 && (PermissionsBase.CanProduceMessages(objectID, -1) || 
                                          PermissionsBase.CanExportEscalations(objectID, -1)))
                     {

@@ -1,5 +1,4 @@
 using System.Data;
-using AcceleratorMessages.MessageObjects;
 using Accelerator.Client.Common;
 
 namespace Accelerator.Modules.ExportProductionModule

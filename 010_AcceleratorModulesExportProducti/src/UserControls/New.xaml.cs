@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using Accelerator.Modules.ExportProductionModule.Views;
 using Accelerator.Client.Common;
 using System.ComponentModel;
-using Accelerator.Client.Common.DynamicFilters;
 
 namespace Accelerator.Modules.ExportProductionModule.UserControls
 {
@@ -85,19 +84,19 @@ namespace Accelerator.Modules.ExportProductionModule.UserControls
                 }
                 else if (rb == _ExportType)
                 {
-                    DataModel.NewExportProduction.Type = (int)Parameters.ExportProductionTypes.Export;
+                    DataModel.NewExportProduction.Type = (int)ALRIDEX.Accelerator.Production.ProductionType.Export;
                 }
                 else if (rb == _ProductionType)
                 {
-                    DataModel.NewExportProduction.Type = (int)Parameters.ExportProductionTypes.Production;
+                    DataModel.NewExportProduction.Type = (int)ALRIDEX.Accelerator.Production.ProductionType.Production;
                 }
                 else if (rb == _PSTCodingAnsi)
                 {
-                    DataModel.NewExportProduction.PSTVersion = (byte)Parameters.ExportProductionPSTVersion.Ansi;
+                    DataModel.NewExportProduction.PSTVersion = (byte)ALRIDEX.Accelerator.Production.ProductionPSTVersion.ANSI;
                 }
                 else if (rb == _PSTCodingUnicode)
                 {
-                    DataModel.NewExportProduction.PSTVersion = (byte)Parameters.ExportProductionPSTVersion.Unicode;
+                    DataModel.NewExportProduction.PSTVersion = (byte)ALRIDEX.Accelerator.Production.ProductionPSTVersion.Unicode;
                 }
 
                 // Re-syncs the other groups too. For example, choosing HTML clears ExportToPST, so
@@ -136,19 +135,19 @@ namespace Accelerator.Modules.ExportProductionModule.UserControls
 
                 _ProductionType.Checked -= RadioButtonChecked;
                 // If Type matches neither enum value, both buttons are set unchecked.
-                _ProductionType.IsChecked = (DataModel.NewExportProduction.Type == (int)Parameters.ExportProductionTypes.Production);
+                _ProductionType.IsChecked = (DataModel.NewExportProduction.Type == (int)ALRIDEX.Accelerator.Production.ProductionType.Production);
                 _ProductionType.Checked += RadioButtonChecked;
                 _ExportType.Checked -= RadioButtonChecked;
-                _ExportType.IsChecked = (DataModel.NewExportProduction.Type == (int)Parameters.ExportProductionTypes.Export);
+                _ExportType.IsChecked = (DataModel.NewExportProduction.Type == (int)ALRIDEX.Accelerator.Production.ProductionType.Export);
                 _ExportType.Checked += RadioButtonChecked;
 
                 _PSTCodingAnsi.Checked -= RadioButtonChecked;
                 // If PSTVersion matches neither value, neither coding button is checked.
-                _PSTCodingAnsi.IsChecked = DataModel.NewExportProduction.PSTVersion == (byte)Parameters.ExportProductionPSTVersion.Ansi;
+                _PSTCodingAnsi.IsChecked = DataModel.NewExportProduction.PSTVersion == (byte)ALRIDEX.Accelerator.Production.ProductionPSTVersion.ANSI;
                 _PSTCodingAnsi.Checked += RadioButtonChecked;
 
                 _PSTCodingUnicode.Checked -= RadioButtonChecked;
-                _PSTCodingUnicode.IsChecked = DataModel.NewExportProduction.PSTVersion == (byte)Parameters.ExportProductionPSTVersion.Unicode;
+                _PSTCodingUnicode.IsChecked = DataModel.NewExportProduction.PSTVersion == (byte)ALRIDEX.Accelerator.Production.ProductionPSTVersion.Unicode;
                 _PSTCodingUnicode.Checked += RadioButtonChecked;
             }
         }

@@ -3,12 +3,7 @@ using System.Windows.Controls;
 using System.ComponentModel;
 using Accelerator.Client.Common;
 using Accelerator.Client.Common.Controls;
-using AcceleratorMessages.MessageObjects; 
-using AcceleratorMessages.MessageOperations;
-using AcceleratorMessages.MessageTypes;
 using Accelerator.Client.Common.Interface;
-using Accelerator.Client.Common.DynamicFilters;
-using Accelerator.Parameters;
 using Accelerator.Modules.ExportProductionModule.UserControls;
 
 namespace Accelerator.Modules.ExportProductionModule.Views

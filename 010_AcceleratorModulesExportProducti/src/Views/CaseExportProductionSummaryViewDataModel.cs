@@ -9,7 +9,6 @@ using System.Windows.Data;
 using System.Windows.Documents;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using ALRIDEX.Accelerator.Bundles;
 using ALRIDEX.Accelerator.Common;
 using Accelerator.Client.Common;
 using Accelerator.Client.Common.Application;
@@ -955,8 +954,8 @@ namespace Accelerator.Modules.ExportProductionModule.Views
                     return false;
                 }
                 var caseSummary = CaseService.GetCaseSummary(this.CaseID);
-                // Every folder type other than Virtual counts as a folder.
-                return !(caseSummary.FolderType == ALRIDEX.Accelerator.WorkFlow.FolderType.Virtual);
+                // Every folder type other than Folder (a virtual folder) counts as a folder.
+                return !(caseSummary.FolderType == ALRIDEX.Accelerator.Case.FolderType.Folder);
 
             }
         }

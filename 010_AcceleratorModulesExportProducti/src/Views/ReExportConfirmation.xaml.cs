@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using Accelerator.Client.Common;
-using Accelerator.Parameters;
 using Accelerator.Client.Common.Controls;
  
 

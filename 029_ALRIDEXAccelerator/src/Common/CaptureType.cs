@@ -11,6 +11,12 @@ namespace ALRIDEX.Accelerator.Common
         /// No member takes 5, and Policy sits apart at 99.
         /// </summary>
         GuaranteedSearch = 6,
-        Policy = 99
+        Policy = 99,
+        /// <summary>
+        /// The items an export or production takes: collected data, messages, or all of them.
+        /// </summary>
+        CollectedData = 100,
+        Messages = 101,
+        All = 102
     }
 }

@@ -53,7 +53,10 @@ namespace ALRIDEX.Accelerator.Interfaces
 		ScheduleRun = 113,
 		GuaranteedSample = 600,
 		GuaranteedSampleRun = 601,
-		StubbySimpleCondPolicy
+		StubbySimpleCondPolicy,
+		CollectedData,
+		MessageFullTextArchiveSearch,
+		MessageSQLSearch
 	}
 
 	/// <summary>

@@ -73,6 +73,7 @@ namespace ALRIDEX.Accelerator.Production {
             private global::System.Data.DataColumn columnXmlParameters;
             private global::System.Data.DataColumn columnHTMLSetup;
             private global::System.Data.DataColumn columnCreateDate;
+            private global::System.Data.DataColumn columnStatusId;
 
             public ProductionDataTable() {
                 this.TableName = "Production";
@@ -106,6 +107,7 @@ namespace ALRIDEX.Accelerator.Production {
             public global::System.Data.DataColumn XmlParametersColumn { get { return this.columnXmlParameters; } }
             public global::System.Data.DataColumn HTMLSetupColumn { get { return this.columnHTMLSetup; } }
             public global::System.Data.DataColumn CreateDateColumn { get { return this.columnCreateDate; } }
+            public global::System.Data.DataColumn StatusIdColumn { get { return this.columnStatusId; } }
 
             [global::System.ComponentModel.Browsable(false)]
             public int Count { get { return this.Rows.Count; } }
@@ -141,6 +143,7 @@ namespace ALRIDEX.Accelerator.Production {
                 this.columnXmlParameters = base.Columns["XmlParameters"];
                 this.columnHTMLSetup = base.Columns["HTMLSetup"];
                 this.columnCreateDate = base.Columns["CreateDate"];
+                this.columnStatusId = base.Columns["StatusId"];
             }
 
             private void InitClass() {
@@ -172,6 +175,8 @@ namespace ALRIDEX.Accelerator.Production {
                 base.Columns.Add(this.columnHTMLSetup);
                 this.columnCreateDate = new global::System.Data.DataColumn("CreateDate", typeof(global::System.DateTime), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnCreateDate);
+                this.columnStatusId = new global::System.Data.DataColumn("StatusId", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnStatusId);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("ProductionKey1", new global::System.Data.DataColumn[] { this.columnProductionID }, true));
                 this.columnProductionID.AllowDBNull = false;
             }

@@ -12,6 +12,7 @@ using ALRIDEX.Accelerator.Interfaces.Review;
 using ALRIDEX.Accelerator.LegalHold;
 using ALRIDEX.Accelerator.Common;
 using ALRIDEX.Accelerator.Application;
+using ALRIDEX.Accelerator.Production;
 using System.Text;
 using System.Linq;
 
@@ -974,6 +975,133 @@ namespace Accelerator.Client.MiddleTierAccess
                 }
             }
             return Sb.ToString();
+        }
+
+        private static IRBO_ExportProduction exportProductionRbo
+        {
+            get { return RBOClientInstance.GetRBO<IRBO_ExportProduction>("ExportProduction"); }
+        }
+
+        /// <summary>
+        /// Every export and production of the case; null if the call fails.
+        /// </summary>
+        public static ProductionDS GetExportProductions(int caseID)
+        {
+            ProductionDS productions = null;
+            try
+            {
+                long newUsn, newUsnDeleted;
+                productions = exportProductionRbo.Get(caseID, 0, 0, out newUsn, out newUsnDeleted);
+            }
+            catch (Exception ex)
+            {
+                HandleException(ex);
+            }
+            return productions;
+        }
+
+        /// <summary>
+        /// The choices a new export or production of the case offers (searches, marks, dates...).
+        /// </summary>
+        public static ExportProductionCreationData GetExportProductionCreationData(int caseID)
+        {
+            ExportProductionCreationData data = null;
+            try
+            {
+                data = exportProductionRbo.GetExportProductionCreationData(caseID);
+            }
+            catch (Exception ex)
+            {
+                HandleException(ex);
+            }
+            return data;
+        }
+
+        /// <summary>
+        /// Starts the export or production in the data set's row. A validation failure of the
+        /// server reaches the caller.
+        /// </summary>
+        public static ProductionDS AddExportProduction(ProductionDS newOne)
+        {
+            ProductionDS added = null;
+            try
+            {
+                added = exportProductionRbo.Add(newOne);
+            }
+            catch (AccServerValidationFailedException)
+            {
+                throw;
+            }
+            catch (Exception ex)
+            {
+                HandleException(ex);
+            }
+            return added;
+        }
+
+        /// <summary>
+        /// Runs the whole export or production again, to the location given.
+        /// </summary>
+        public static ProductionDS ReExportProduction(int caseID, int productionID, string location)
+        {
+            ProductionDS production = null;
+            try
+            {
+                production = exportProductionRbo.RetryAll(caseID, productionID, location);
+            }
+            catch (Exception ex)
+            {
+                HandleException(ex);
+            }
+            return production;
+        }
+
+        /// <summary>
+        /// Runs again the items that failed.
+        /// </summary>
+        public static ProductionDS RetryExportProductionErrors(int caseID, int productionID)
+        {
+            ProductionDS production = null;
+            try
+            {
+                production = exportProductionRbo.RetryErrors(caseID, productionID);
+            }
+            catch (Exception ex)
+            {
+                HandleException(ex);
+            }
+            return production;
+        }
+
+        public static ProductionDS StopExportProduction(int caseID, int productionID)
+        {
+            ProductionDS production = null;
+            try
+            {
+                production = exportProductionRbo.Stop(caseID, productionID);
+            }
+            catch (Exception ex)
+            {
+                HandleException(ex);
+            }
+            return production;
+        }
+
+        /// <summary>
+        /// The items of an export or production, each with the result of its run.
+        /// </summary>
+        public static ProductionItemDS GetExportProductionItems(int caseID, int productionID)
+        {
+            ProductionItemDS items = null;
+            try
+            {
+                items = exportProductionRbo.GetItems(caseID, productionID);
+            }
+            catch (Exception ex)
+            {
+                HandleException(ex);
+            }
+            return items;
         }
     }
 }
