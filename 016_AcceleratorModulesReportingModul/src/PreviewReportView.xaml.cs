@@ -116,7 +116,7 @@ namespace Accelerator.Modules.ReportingModule.Views
                         {
                             // don't reload if this snapshot wasn't previously rendered
                             if (reportSnapshot.Equals(instance.LastRenderedSnapshot)
-                                && (reportSnapshot.Status == ReportStatusEnum.Rendered))
+                                && (reportSnapshot.Status == ReportStatusEnum.Ready))
                             {
                                 // A refresh only reloads a report that is already on screen;
                                 // otherwise refresh is a no-op.
@@ -136,14 +136,14 @@ namespace Accelerator.Modules.ReportingModule.Views
                             // Failed and any unknown status both go to the failure page.
                             switch (reportSnapshot.Status)
                             {					            
-                                case ReportStatusEnum.InProgress:
+                                case ReportStatusEnum.Processing:
                                     instance.ReportFrame.Navigate(new Uri("pack://application:,,,/Accelerator.Modules.ReportingModule;component/views/reportprogresspage.xaml"));
                                     instance.ReportFrame.Visibility = Visibility.Visible;
                                     instance.BrowserHost.Visibility = Visibility.Hidden;                    
                                     break;
 
 
-                                case ReportStatusEnum.Rendered:
+                                case ReportStatusEnum.Ready:
                                     instance.ReportBrowser.Navigate(reportSnapshot.SnapshotUrl);
                                     instance.ReportFrame.Visibility = Visibility.Hidden;
                                     instance.BrowserHost.Visibility = Visibility.Visible;
@@ -163,7 +163,7 @@ namespace Accelerator.Modules.ReportingModule.Views
                     }
                     //We have a valid report from an .rdl/.rpt file i.e the SnapshotID wont exist, show a waiting
                     //for report response page, if the report is IN PROGRESS.
-                    else if (reportSnapshot != null && String.IsNullOrEmpty(reportSnapshot.SnapshotID) && reportSnapshot.Status == ReportStatusEnum.InProgress)
+                    else if (reportSnapshot != null && String.IsNullOrEmpty(reportSnapshot.SnapshotID) && reportSnapshot.Status == ReportStatusEnum.Processing)
                     {
                         // This path leaves LastRenderedSnapshot unchanged, so a later ID-bearing
                         // snapshot is compared against the previous one.

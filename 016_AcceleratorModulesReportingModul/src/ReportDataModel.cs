@@ -78,12 +78,12 @@ namespace Accelerator.Modules.ReportingModule.Views
                                                       "ActiveReportSnapshot.Data.Name",
                                                       "tblReports.Name",
                                                       MyRes.Get("View_ReportName_Text"), 
-                                                      ValidateSeverity.Mandatory, 
+                                                      ValidateSeverity.Error, 
                                                       "", 
                                                       new AccValidationPredicate(RegExpressions.ValidReportName, MyRes.Get("View_NameValidation_Text"), false));
-            // The description has severity OK, so it may be left blank. Any text that is entered
+            // The description has severity None, so it may be left blank. Any text that is entered
             // must still match RegExpressions.ValidDescription.
-            ValidReportDescription = new AccStringValidation(this, "ActiveReportSnapshot.Data.Description", "", MyRes.Get("View_ReportDescription_Text"), ValidateSeverity.OK, "", 
+            ValidReportDescription = new AccStringValidation(this, "ActiveReportSnapshot.Data.Description", "", MyRes.Get("View_ReportDescription_Text"), ValidateSeverity.None, "", 
                 new AccValidationPredicate(RegExpressions.ValidDescription, MyRes.Get("View_DescriptionValidation_Text"), false));
             // Only validators added to this collection take part in Validate and ContainsErrors
             // when a report is saved.

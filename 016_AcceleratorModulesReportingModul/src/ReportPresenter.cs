@@ -171,7 +171,7 @@ namespace Accelerator.Modules.ReportingModule.Views
                 {
                     // Clearing the Filter when the criteria are empty shows every item without
                     // calling FilterCallback.
-                    collectionView.Filter = ReportVDM.SelectedFilterCriteria.Data.IsEmpty ? null : FilterCallback;
+                    collectionView.Filter = ReportVDM.SelectedFilterCriteria.Data.IsEmpty ? null : new Predicate<object>(FilterCallback);
                 }
             }
             
@@ -305,7 +305,7 @@ namespace Accelerator.Modules.ReportingModule.Views
                 // This assumes at least one template exists. The enabler only allows this command
                 // while reporting is installed, which needs a non-empty template list.
                 report.Type = ReportVDM.ReportTemplateList.Data[0].Name;
-                report.Status = ReportStatusEnum.I;
+                report.Status = ReportStatusEnum.Processing;
                 report.CreationDate = DateTime.UtcNow;
                 ReportVDM.ActiveReportSnapshot.Data = report;
                 // Passing false runs validation on the fresh snapshot. Save later calls
@@ -337,7 +337,7 @@ namespace Accelerator.Modules.ReportingModule.Views
                                                                          MyRes.Get("Command_CancelNewReport_Text"));
 
                 // The left button is the Delete button passed above. Any other result cancels.
-                if (bmRet == AccCustomDialogResult.LEFT_BUTTON)
+                if (bmRet == AccCustomDialogResult.Affirmative)
                 {
                     // get a copy
                     List<ReportSnapshotEntity> reportSnapshotShot = new List<ReportSnapshotEntity>(ReportVDM.ReportSnapshotsToDelete.Data);
@@ -400,7 +400,7 @@ namespace Accelerator.Modules.ReportingModule.Views
                                                 string.Empty,
                                                 string.Empty,
                                                 true,
-                                                AccCustomDialogIcon.INFORMATION);  
+                                                AccCustomDialogIcon.Information);  
 
                     SetCurrentView(ReportActivity.View);	
                 }
@@ -647,7 +647,7 @@ namespace Accelerator.Modules.ReportingModule.Views
 				// can change between the check and the write.
 				for (int i = 0; i < ReportVDM.ReportSnapshotsCache.Data.Count; i++)
 				{						
-					if (ReportVDM.ReportSnapshotsCache.Data[i].Status == ReportStatusEnum.I)
+					if (ReportVDM.ReportSnapshotsCache.Data[i].Status == ReportStatusEnum.Processing)
 					{
 						ReportSnapshotEntity reportSnapshot = ReportingService.RefreshReportSnapshot(ReportVDM.ReportSnapshotsCache.Data[i]);
 						if (reportSnapshot != null)

@@ -3,7 +3,6 @@ using System.Windows;
 using System.ComponentModel;
 
 using Accelerator.Client.Common;
-using Accelerator.Client.ModuleServices;
 using Accelerator.Client.Common.Interface;
 using ALRIDEX.Accelerator.Interfaces;
 using Accelerator.Client.Common.Controls;
@@ -193,7 +192,7 @@ namespace Accelerator.Modules.ReportingModule.Views
             if ((!NewReportPane.IsVisible) && 
                    PreviewTab.IsSelected &&
                     ((ReportVDM.ActiveReportSnapshot.Data != null) &&
-                        (ReportVDM.ActiveReportSnapshot.Data.Status == ReportStatusEnum.Downloaded)))
+                        (ReportVDM.ActiveReportSnapshot.Data.Status == ReportStatusEnum.Ready)))
             {
                 ReportRefreshButton.Visibility = Visibility.Visible;
             }
