@@ -46,7 +46,9 @@ namespace Accelerator.Client.Common.ObjectExplorerCommon
         PersonContact = 30,
         VehicleContact = 31,
         Vehicle = 32,
-        Citation = 33
+        Citation = 33,
+        // The monitored employees tree names it.
+        RevieweeExceptionReviewee = 34
     }
 
     /// <summary>
