@@ -55,7 +55,8 @@ namespace ALRIDEX.Accelerator.Interfaces
 		Mark = 0,
 		Appraisal = 1,
 		ShortcutKey = 2,
-		Escalation = 3
+		Escalation = 3,
+		Email = 4
 	}
 
 	/// <summary>

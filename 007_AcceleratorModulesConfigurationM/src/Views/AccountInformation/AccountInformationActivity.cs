@@ -1,4 +1,3 @@
-using Accelerator.MiddleTierAccess;
 using System.Diagnostics.CodeAnalysis;
 
 namespace Accelerator.Modules.ConfigurationModule.Views.AccountInformation {

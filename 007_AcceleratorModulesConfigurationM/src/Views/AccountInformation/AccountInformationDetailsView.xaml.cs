@@ -58,7 +58,7 @@ namespace Accelerator.Modules.ConfigurationModule.Views.AccountInformation
         {
             // Runs only on the first focus of an edit session; later focus changes while already
             // editing leave the list and activity as they are.
-            if (AccountInformationVDM.CurrentActivity == AccountInformationActivity.None)
+            if (AccountInformationVDM.CurrentActivity == AccountInformationActivity.View)
             {
                 AccountInformationVDM.AccountInformationList.Enabled = false;
                 AccountInformationVDM.CurrentActivity = AccountInformationActivity.Edit;

@@ -169,7 +169,7 @@ namespace Accelerator.Modules.ConfigurationModule.Views.AccountInformation
                     "DELETE_AccountInformation",
                     false,
                     MyRes.Get("Command_Delete_Text"),
-                    MyRes.Get("Command_Cancel_Text")) == Client.Common.Interface.AccCustomDialogResult.Option1)
+                    MyRes.Get("Command_Cancel_Text")) == Client.Common.Interface.AccCustomDialogResult.Affirmative)
                 {
                     // delete the account information
                     ConfigurationService.DeleteAccountInformation(AccountInformationVDM.ActiveAccountInformation.Data);
@@ -209,7 +209,7 @@ namespace Accelerator.Modules.ConfigurationModule.Views.AccountInformation
                 AccountInformationVDM.AccountInformationValidators.Validate(true);
 
                 // perform an extra level of verification when the dummy account password text is specified
-                if (AccountInformationVDM.ValidAccountPassword.Severity == ValidateSeverity.OK &&
+                if (AccountInformationVDM.ValidAccountPassword.Severity == ValidateSeverity.None &&
                     AccountInformationVDM.ActiveAccountInformation.Data != null &&
                     AccountInformationVDM.ActiveAccountInformation.Data.UseSpecificAccount &&
                     AccountInformationVDM.ActiveAccountInformation.Data.AccountPassword == AcceleratorInterfacesResource.AccountInformation_DummyPassword_Text)
@@ -227,7 +227,7 @@ namespace Accelerator.Modules.ConfigurationModule.Views.AccountInformation
                 }
 
                 // perform an extra level of master key verification when a username and password are specified
-                if (AccountInformationVDM.ValidMasterKey.Severity == ValidateSeverity.OK &&
+                if (AccountInformationVDM.ValidMasterKey.Severity == ValidateSeverity.None &&
                     AccountInformationVDM.ActiveAccountInformation.Data != null &&
                     !AccountInformationVDM.HasMasterKey.Data &&
                     AccountInformationVDM.ActiveAccountInformation.Data.UseSpecificAccount &&
@@ -421,7 +421,7 @@ namespace Accelerator.Modules.ConfigurationModule.Views.AccountInformation
                 AccountInformationVDM.AccountInformationList.Data.Clear();
 
                 // get array of additional account informations for the current system
-                AccountInformationEntity[] array = ConfigurationService.GetAccountInformation();
+                System.Collections.Generic.IList<AccountInformationEntity> array = ConfigurationService.GetAccountInformation();
 
                 // build the additional account information list
                 foreach (AccountInformationEntity temp in array)

@@ -25,7 +25,7 @@ namespace Accelerator.Modules.ConfigurationModule.Views.ConfigurationSettings
                 ConfigurationSettingsVDM.ConfigurationSettingsList.Data = new ObservableCollection<ConfigurationSettingEntity>();
             }
             ConfigurationSettingsVDM.ConfigurationSettingsList.Data.Clear();
-            foreach (ConfigurationSettingEntity cse in ConfigurationService.GetConfigurationSettingsFull(-1, ScopeEnum.Application, false))
+            foreach (ConfigurationSettingEntity cse in ConfigurationService.GetConfigurationSettingsFull(-1, ScopeEnum.Global, false))
             {
                 ConfigurationSettingsVDM.ConfigurationSettingsList.Data.Add(cse);
                 // Subscribed after Add, so adding the entity raises no Value change and does not
@@ -40,8 +40,8 @@ namespace Accelerator.Modules.ConfigurationModule.Views.ConfigurationSettings
         #region Method DisplayRestartRequiredMessage
         /// <summary>
         /// Collects the RestartRequired flags of every changed setting and lists one line per
-        /// affected service. Example: one changed setting flagged Tasks and another flagged
-        /// Tasks|Client give modifiedValues = Tasks|Client, which produces two lines.
+        /// affected service. Example: one changed setting flagged ATM and another flagged
+        /// ATM|AnalyticCases give modifiedValues = ATM|AnalyticCases, which produces two lines.
         /// </summary>
         private void DisplayRestartRequiredMessage()
         {
@@ -64,13 +64,13 @@ namespace Accelerator.Modules.ConfigurationModule.Views.ConfigurationSettings
                     {
                         switch (value)
                         {
-                            case RestartRequiredEnum.RemotingService:
+                            case RestartRequiredEnum.AS:
                                 // The Contains check stops a text from appearing twice if more
                                 // than one enum value maps to the same resource.
                                 if (!message.Contains(MyRes.Get("View_AppType_Remoting_Text")))
                                     message = message + MyRes.Get("View_AppType_Remoting_Text") + "\r\n";
                                 break;
-                            case RestartRequiredEnum.Tasks:
+                            case RestartRequiredEnum.ATM:
                                 if (!message.Contains(MyRes.Get("View_AppType_CustomerBackgroundTasks_Text")))
                                     message = message + MyRes.Get("View_AppType_CustomerBackgroundTasks_Text") + "\r\n";
                                 break;
@@ -78,15 +78,15 @@ namespace Accelerator.Modules.ConfigurationModule.Views.ConfigurationSettings
                                 if (!message.Contains(MyRes.Get("View_AppType_JournalConnector_Text")))
                                     message = message + MyRes.Get("View_AppType_JournalConnector_Text") + "\r\n";
                                 break;
-                            case RestartRequiredEnum.ProcessManager:
+                            case RestartRequiredEnum.ServiceManager:
                                 if (!message.Contains(MyRes.Get("View_AppType_ProcessManager_Text")))
                                     message = message + MyRes.Get("View_AppType_ProcessManager_Text") + "\r\n";
                                 break;
-                            case RestartRequiredEnum.WebApplication:
+                            case RestartRequiredEnum.WebApp:
                                 if (!message.Contains(MyRes.Get("View_AppType_WebApplication_Text")))
                                     message = message + MyRes.Get("View_AppType_WebApplication_Text") + "\r\n";
                                 break;
-                            case RestartRequiredEnum.Client:
+                            case RestartRequiredEnum.AnalyticCases:
                                 if (!message.Contains(MyRes.Get("View_AppType_AnalyticCases_Text")))
                                     message = message + MyRes.Get("View_AppType_AnalyticCases_Text") + "\r\n";
                                 break;
@@ -99,7 +99,7 @@ namespace Accelerator.Modules.ConfigurationModule.Views.ConfigurationSettings
                 {
                     this.CommonDialogView.ShowDialog(MyRes.Get("View_SystemConfiguration_Text"),
                         MyRes.Get("View_RestartRequired_Text") + "\r\n\r\n" + message, String.Empty, String.Empty, true,
-                        Client.Common.Interface.AccCustomDialogIcon.None);
+                        Client.Common.Interface.AccCustomDialogIcon.Information);
                 }
             }
         }

@@ -9,10 +9,10 @@ using System.Windows.Media;
 using ALRIDEX.Accelerator.Interfaces;
 using Accelerator.Client.Common;
 using Accelerator.Client.Common.Application;
-using Accelerator.Client.Common.Command;
 using Accelerator.Client.Common.Controls;
 using Accelerator.Client.Common.Interface;
 using Accelerator.Client.MiddleTierAccess;
+using DatePicker = Microsoft.Samples.KMoore.WPFSamples.DateControls.DatePicker;
 using Accelerator.Modules.ConfigurationModule.UserControls;
 using Microsoft.Samples.KMoore.WPFSamples.DateControls;
 using Microsoft.Win32;
@@ -228,20 +228,18 @@ namespace Accelerator.Modules.ConfigurationModule.Views.ConfigurationSettings
                 // If there is an error then do not lost the focus of the current TextBox
                 if (setting != null && txtContent != null)
                 {
-                    // Only Integer, Long, String and Text are validated; any other type leaves
+                    // Only Integer and String are validated; any other type leaves
                     // e.Handled false, so focus is always allowed to move.
                     DataTypeEnum dataTypeEnum = (DataTypeEnum)setting.TypeID;
                     switch (dataTypeEnum)
                     {
                         case DataTypeEnum.Integer:
-                        case DataTypeEnum.Long:
                             // Returns true on error, and setting e.Handled on
                             // PreviewLostKeyboardFocus cancels the focus change so the user stays
                             // in the invalid box.
                             e.Handled = ValidateIntegerValue(setting, txtContent.Text);
                             break;
                         case DataTypeEnum.String:
-                        case DataTypeEnum.Text:
                             e.Handled = ValidateStringValue(setting, txtContent.Text);
                             break;
                     }

@@ -1,4 +1,3 @@
-using Accelerator.MiddleTierAccess;
 
 namespace Accelerator.Modules.ConfigurationModule.Views.DepartmentAttributes {
 	/// <summary>

@@ -67,7 +67,7 @@ namespace Accelerator.Modules.ConfigurationModule.Views.DepartmentAttributes
         {
             // The first focus on a field switches the screen into edit mode and locks the
             // attribute list. Later focus events leave the current activity as it is.
-            if (DepartmentAttributesVDM.CurrentActivity == DepartmentAttributesActivity.None)
+            if (DepartmentAttributesVDM.CurrentActivity == DepartmentAttributesActivity.View)
             {
                 DepartmentAttributesVDM.DepartmentAttributesList.Enabled = false;
                 DepartmentAttributesVDM.CurrentActivity = DepartmentAttributesActivity.Edit;
@@ -119,9 +119,9 @@ namespace Accelerator.Modules.ConfigurationModule.Views.DepartmentAttributes
                     DepartmentAttributeValueEntity attribute = new DepartmentAttributeValueEntity();
                     attribute.Name = DepartmentAttributesVDM.NewAttributeValueName.Data;
                     attribute.Description = DepartmentAttributesVDM.NewAttributeValueDescription.Data;
-                    // A value stays New even if it is edited before saving, because the edit
-                    // handler only moves Current to Changed.
-                    attribute.State = DepartmentAttributeValueStateEnum.New;
+                    // A value stays Added even if it is edited before saving, because the edit
+                    // handler only moves Unmodified to Modified.
+                    attribute.State = DepartmentAttributeValueStateEnum.Added;
 
                     DepartmentAttributesVDM.ActiveDepartmentAttribute.Data.Values.Add(attribute);
                     DepartmentAttributesVDM.CurrentActivity = DepartmentAttributesActivity.Edit;
@@ -147,11 +147,11 @@ namespace Accelerator.Modules.ConfigurationModule.Views.DepartmentAttributes
                     attribute.Name = DepartmentAttributesVDM.NewAttributeValueName.Data;
                     attribute.Description = DepartmentAttributesVDM.NewAttributeValueDescription.Data;
 
-                    // Only values that already exist in storage become Changed. New values keep
-                    // New, and Deleted values keep Deleted.
-                    if (attribute.State == DepartmentAttributeValueStateEnum.Current)
+                    // Only values that already exist in storage become Modified. Added values keep
+                    // Added, and Removed values keep Removed.
+                    if (attribute.State == DepartmentAttributeValueStateEnum.Unmodified)
                     {
-                        attribute.State = DepartmentAttributeValueStateEnum.Changed;
+                        attribute.State = DepartmentAttributeValueStateEnum.Modified;
                     }
                     DepartmentAttributesVDM.CurrentActivity = DepartmentAttributesActivity.Edit;
                 }
@@ -165,7 +165,7 @@ namespace Accelerator.Modules.ConfigurationModule.Views.DepartmentAttributes
             {
                 // The value is marked Deleted rather than removed. It stays in Values and in the
                 // list, and it still takes part in the duplicate-name check.
-                attribute.State = DepartmentAttributeValueStateEnum.Deleted;
+                attribute.State = DepartmentAttributeValueStateEnum.Removed;
                 DepartmentAttributesVDM.CurrentActivity = DepartmentAttributesActivity.Edit;
                 SetNextSelectedValue();
             }
@@ -191,7 +191,7 @@ namespace Accelerator.Modules.ConfigurationModule.Views.DepartmentAttributes
         /// </summary>
         private void ValidateAttributeValue(object sender, AccValidationCollection validators)
         {
-            if ((DepartmentAttributesVDM.ValidAttributeValueName.Severity == ValidateSeverity.Success)
+            if ((DepartmentAttributesVDM.ValidAttributeValueName.Severity == ValidateSeverity.None)
                 && (DepartmentAttributesVDM.ActiveDepartmentAttribute.Data != null)
                 && (DepartmentAttributesVDM.ActiveDepartmentAttribute.Data.Values != null))
             {
@@ -270,7 +270,7 @@ namespace Accelerator.Modules.ConfigurationModule.Views.DepartmentAttributes
                 // If C had been deleted instead, the backward loop would select B.
                 for (int i = currentSelectedIndex; i < AttributeValueList.Items.Count; i++)
                 {
-                    if (((DepartmentAttributeValueEntity)AttributeValueList.Items[i]).State != DepartmentAttributeValueStateEnum.Deleted)
+                    if (((DepartmentAttributeValueEntity)AttributeValueList.Items[i]).State != DepartmentAttributeValueStateEnum.Removed)
                     {
                         AttributeValueList.SelectedItem = AttributeValueList.Items[i];
                         return;
@@ -279,7 +279,7 @@ namespace Accelerator.Modules.ConfigurationModule.Views.DepartmentAttributes
 
                 for (int i = currentSelectedIndex; i >= 0; i--)
                 {
-                    if (((DepartmentAttributeValueEntity)AttributeValueList.Items[i]).State != DepartmentAttributeValueStateEnum.Deleted)
+                    if (((DepartmentAttributeValueEntity)AttributeValueList.Items[i]).State != DepartmentAttributeValueStateEnum.Removed)
                     {
                         AttributeValueList.SelectedItem = AttributeValueList.Items[i];
                         return;

@@ -7,8 +7,6 @@ using System.Windows.Input;
 using Accelerator.Client.Common;
 using Accelerator.Client.Common.Controls;
 using Accelerator.Client.Common.Interface;
-using Accelerator.Client.Services.CommonWindows;
-using Accelerator.Client.Services.Shell;
 using Accelerator.Client.MiddleTierAccess;
 
 using ALRIDEX.Accelerator.Interfaces;

@@ -5,8 +5,6 @@ using Accelerator.Client.Common.Controls;
 using Accelerator.Client.Common;
 using Accelerator.Client.Common.Application;
 using Accelerator.Client.Common.Interface;
-using Accelerator.Client.Services.CommonWindows;
-using Accelerator.Client.Services.Shell;
 using Accelerator.Client.MiddleTierAccess;
 
 using ALRIDEX.Accelerator.Interfaces;

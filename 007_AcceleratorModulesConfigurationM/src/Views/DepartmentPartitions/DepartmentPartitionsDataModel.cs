@@ -4,7 +4,6 @@ using Accelerator.Client.Common;
 using Accelerator.Client.Common.Application;
 using Accelerator.Client.Common.Controls;
 using Accelerator.Client.Common.Interface;
-using Accelerator.Client.Services.Workspace;
 
 using ALRIDEX.Accelerator.Interfaces;
 

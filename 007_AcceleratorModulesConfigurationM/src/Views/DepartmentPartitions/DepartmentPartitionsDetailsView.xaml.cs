@@ -26,7 +26,7 @@ namespace Accelerator.Modules.ConfigurationModule.Views.DepartmentPartitions
         /// </summary>
         private void SetCurrentActivityOnFocus(object sender, RoutedEventArgs e)
         {
-            if (DepartmentPartitionsVDM.CurrentActivity == DepartmentPartitionActivity.Read)
+            if (DepartmentPartitionsVDM.CurrentActivity == DepartmentPartitionActivity.View)
             {
                 // Locked before entering Edit, so the partition list cannot change selection
                 // mid-edit.

@@ -153,7 +153,7 @@ namespace Accelerator.Modules.ConfigurationModule.Views.DepartmentPartitions
                     MyRes.Get("Command_Cancel_Text"));
                 // The service deletes only when the first custom (Delete) button is chosen; any
                 // other result leaves the record as it is.
-                if (result == AccCustomDialogResult.CustomButtonClick1)
+                if (result == AccCustomDialogResult.Affirmative)
                 {
                     DepartmentPartitionService.Delete(DepartmentPartitionsVDM.ActiveDepartmentPartition.Data);
                     // The empty name means no partition is reselected, so the reload falls back to
@@ -374,7 +374,7 @@ namespace Accelerator.Modules.ConfigurationModule.Views.DepartmentPartitions
             dt.Columns.Add("Entity", typeof(DepartmentEntity));
             dt.Columns.Add("DisplayName", typeof(string));
 
-            var cases = CaseService.GetCasesFromServer(CaseRole.Dept, ALRIDEX.Accelerator.Case.FolderType.Department);
+            var cases = CaseService.GetCasesFromServer(CaseRole.Partitions, ALRIDEX.Accelerator.Case.FolderType.NotFolder);
             DepartmentPartitionEntity entity = DepartmentPartitionsVDM.ActiveDepartmentPartition.Data;
             if(entity != null)
             {

@@ -43,8 +43,8 @@ namespace Accelerator.Modules.ConfigurationModule.Views.DirectoryMappings
             // The validators find values by binding path relative to this model. Renaming
             // ActiveDirectoryMapping or the entity properties would break them without any compile
             // error.
-            ValidADMappingName = new AccStringValidation(this, "ActiveDirectoryMapping.Data.ActiveDirectoryMappingName", string.Empty, MyRes.Get("View_ADAttributeName_Text"));
-            ValidDominoMappingName = new AccStringValidation(this, "ActiveDirectoryMapping.Data.DominoMappingName", string.Empty, MyRes.Get("View_DominoAttributeName_Text"));
+            ValidADMappingName = new AccStringValidation(this, "ActiveDirectoryMapping.Data.ActiveDirectoryMappingName", string.Empty, MyRes.Get("View_ADAttributeName_Text"), ValidateSeverity.Error, string.Empty);
+            ValidDominoMappingName = new AccStringValidation(this, "ActiveDirectoryMapping.Data.DominoMappingName", string.Empty, MyRes.Get("View_DominoAttributeName_Text"), ValidateSeverity.Error, string.Empty);
             // Only validators added to this collection are checked when DirectoryMappingValidators
             // is used.
             _directoryMappingValidators.Add(ValidADMappingName);

@@ -62,7 +62,7 @@ namespace Accelerator.Modules.ConfigurationModule.Views.DirectoryMappings
         {
             // Only the first focus starts an edit; focusing another field during an edit leaves
             // the activity and the locked list untouched.
-            if (this.DirectoryMappingsVDM.CurrentActivity == DirectoryMappingsActivity.None)
+            if (this.DirectoryMappingsVDM.CurrentActivity == DirectoryMappingsActivity.View)
             {
                 this.DirectoryMappingsVDM.DirectoryMappingsList.Enabled = false;
                 this.DirectoryMappingsVDM.CurrentActivity = DirectoryMappingsActivity.Edit;

@@ -47,7 +47,7 @@ namespace Accelerator.Modules.ConfigurationModule.Views.ImportConfiguration
         // The path is validated by the property path string "ImportDataFile.Data", so renaming
         // that property breaks validation without any compile error.
         ValidImportPath = new AccStringValidation(this, "ImportDataFile.Data", string.Empty,
-                                                  MyRes.Get("View_ImportData_ConfigFileLabel_Text"), ValidateSeverity.Critical | ValidateSeverity.Info, string.Empty);
+                                                  MyRes.Get("View_ImportData_ConfigFileLabel_Text"), ValidateSeverity.Error | ValidateSeverity.Info, string.Empty);
         ImportDataValidators.Add(ValidImportPath);
     }
 

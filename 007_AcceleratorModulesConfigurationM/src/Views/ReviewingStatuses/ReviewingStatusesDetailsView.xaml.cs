@@ -78,7 +78,7 @@ namespace Accelerator.Modules.ConfigurationModule.Views.ReviewingStatuses
         {
             // Only the first focus in idle mode locks the list, and an activity already in
             // progress is kept. The code assumes DataContext is set.
-            if (this.ReviewingStatusesVDM.CurrentActivity == ReviewingStatusesActivity.None)
+            if (this.ReviewingStatusesVDM.CurrentActivity == ReviewingStatusesActivity.View)
             {
                 this.ReviewingStatusesVDM.ReviewingStatusesList.Enabled = false;
                 this.ReviewingStatusesVDM.CurrentActivity = ReviewingStatusesActivity.Edit;

@@ -48,7 +48,7 @@ namespace Accelerator.Modules.ConfigurationModule.Views.ReviewingStatuses
                     // entered through a change to that status.
                     switch (ReviewingStatusesVDM.ActiveReviewingStatus.Data.StatusType)
                     {
-                        case ReviewingStatusEnum.Markup:
+                        case ReviewingStatusEnum.Mark:
                             args.UnsavedItemDisplayName = string.Format(
                                 MyRes.Get("View_ReviewingStatusesMarkUnsavedChanges_Text"),
                                 ReviewingStatusesVDM.ActiveReviewingStatus.Data.Name);
@@ -58,12 +58,12 @@ namespace Accelerator.Modules.ConfigurationModule.Views.ReviewingStatuses
                                 MyRes.Get("View_ReviewingStatusesShortcutKeyUnsavedChanges_Text"),
                                 ReviewingStatusesVDM.ActiveReviewingStatus.Data.Name);
                             break;
-                        case ReviewingStatusEnum.AppraisalStatus:
+                        case ReviewingStatusEnum.Appraisal:
                             args.UnsavedItemDisplayName = string.Format(
                                 MyRes.Get("View_ReviewingStatusesAppraisalStatusUnsavedChanges_Text"),
                                 ReviewingStatusesVDM.ActiveReviewingStatus.Data.Name);
                             break;
-                        case ReviewingStatusEnum.EscalationStatus:
+                        case ReviewingStatusEnum.Escalation:
                             args.UnsavedItemDisplayName = string.Format(
                                 MyRes.Get("View_ReviewingStatusesEscalationStatusUnsavedChanges_Text"),
                                 ReviewingStatusesVDM.ActiveReviewingStatus.Data.Name);
