@@ -10,6 +10,7 @@ namespace Accelerator.Client.Common
         Review = 2,
         Search = 3,
         Production = 4,
-        Analytics = 5
+        Analytics = 5,
+        User = 6
     }
 }

@@ -129,7 +129,7 @@ namespace Accelerator.Modules.HomePageModule.UserControls
             // the check at the end stops the menu from opening.
             if ((selectedRow != null) && 
                 (selectedRow.ID != 0) && 
-                (selectedRow.ObjectType != ObjectType.Reviewer))
+                (selectedRow.ObjectType != ObjectType.User))
             {
                 // Properties, Searches, Exports and Monitored Employees are only built for
                 // positive IDs. For negative IDs the menu offers only Review.
@@ -160,11 +160,11 @@ namespace Accelerator.Modules.HomePageModule.UserControls
                             departmentProperties.ToolTip = HomeRes.Get("View_ContextMenu_Folder_ToolTip");
                             break;
 
-                        case ObjectType.ReviewException:
+                        case ObjectType.Exception:
                             icon = GetImageAsRectangle("Data_NodeObject_Icon_RevieweeException");
                             departmentProperties.ToolTip = HomeRes.Get("View_ContextMenu_Exception_ToolTip");
                             break;
-                        case ObjectType.UnLinkedFolders:
+                        case ObjectType.UnLinkedFolder:
                             icon = GetImageAsRectangle("Data_NodeObject_Icon_UnlinkedFolders");
                             departmentProperties.ToolTip = HomeRes.Get("View_ContextMenu_Folder_ToolTip");
                             break;
@@ -176,18 +176,18 @@ namespace Accelerator.Modules.HomePageModule.UserControls
                     // The header is only set for Department and Research folder types. The
                     // Research check comes last, so it wins for research rows. Any other folder
                     // type gets an item with no header.
-                    if (HomePageVDM.IsCompliance && selectedRow.ID > 0 && selectedRow.FolderType == FolderType.Department)
+                    if (HomePageVDM.IsCompliance && selectedRow.ID > 0 && selectedRow.FolderType == FolderType.NotFolder)
                     {
-                        if (selectedRow.ObjectType == ObjectType.ReviewException)
+                        if (selectedRow.ObjectType == ObjectType.Exception)
                             departmentProperties.Header = HomeRes.Get("View_ContextMenu_ExceptionProperties");
                         else
                             departmentProperties.Header = HomeRes.Get("View_ContextMenu_DeptProperties");
                     }
-                    else if (HomePageVDM.IsDiscovery && selectedRow.ID > 0 && selectedRow.FolderType == FolderType.Department)
+                    else if (HomePageVDM.IsDiscovery && selectedRow.ID > 0 && selectedRow.FolderType == FolderType.NotFolder)
                     {
                         departmentProperties.Header = HomeRes.Get("View_ContextMenu_CasetProperties");
                     }
-                    if (selectedRow.ID > 0 && selectedRow.FolderType == FolderType.Research)
+                    if (selectedRow.ID > 0 && selectedRow.FolderType == FolderType.Folder)
                     {
                         departmentProperties.Header = HomeRes.Get("View_ContextMenu_ResearchProperties");
                     }
@@ -198,7 +198,7 @@ namespace Accelerator.Modules.HomePageModule.UserControls
                     departmentProperties.IsEnabled = false;
 
                     //if its a research folder skip straight to security.
-                    if (selectedRow.FolderType != FolderType.Research)
+                    if (selectedRow.FolderType != FolderType.Folder)
                     {
                         if (PermissionsBase.CanDeleteDepartment(selectedRow.ID, -1) ||
                             PermissionsBase.CanManageLegalHolds(selectedRow.ID, -1) ||
@@ -290,7 +290,7 @@ namespace Accelerator.Modules.HomePageModule.UserControls
 
                     // Research folders get no Monitored Employees item. Only compliance mode can
                     // enable it; in discovery mode it is always added disabled.
-                    if (selectedRow.FolderType != FolderType.Research)
+                    if (selectedRow.FolderType != FolderType.Folder)
                     {
                         MenuItem monitoredEmployee = new MenuItem();
                         Rectangle icon = GetImageAsRectangle("Data_NodeObject_Icon_Reviewee");
@@ -327,7 +327,7 @@ namespace Accelerator.Modules.HomePageModule.UserControls
             DepartmentReviewSummaryEntity selectedRow = (DepartmentReviewSummaryEntity)_ReviewSummary.SelectedValue;
             if (selectedRow != null)
             {
-                ActiveObjectType activeType = ActiveObjectType.None;
+                ActiveObjectType activeType = ActiveObjectType.DeptCase;
 
                 if (selectedRow != null)
                 {
@@ -335,15 +335,15 @@ namespace Accelerator.Modules.HomePageModule.UserControls
                     filter.CaseID = selectedRow.ID;
                     // Research rows become the active research folder at the XIC location and use
                     // the research export page. All other rows keep None at the database location.
-                    if ( selectedRow.FolderType == FolderType.Research)
-                        activeType = ActiveObjectType.ResearchFolder;                    
+                    if ( selectedRow.FolderType == FolderType.Folder)
+                        activeType = ActiveObjectType.Folder;                    
 
                     string exportPage = "UC_Cases_ExportProduction"; 
-                    LocationType locationType = LocationType.DataBase;
-                    if (selectedRow.FolderType == FolderType.Research)
+                    LocationType locationType = LocationType.CasesDepartments;
+                    if (selectedRow.FolderType == FolderType.Folder)
                     {
                         exportPage = "UC_Research_ExportProduction";
-                        locationType = LocationType.XIC;
+                        locationType = LocationType.Research;
                     }
                     
                     // The active object is switched before the export page starts. If the switch
@@ -376,7 +376,7 @@ namespace Accelerator.Modules.HomePageModule.UserControls
             DepartmentReviewSummaryEntity selectedRow = (DepartmentReviewSummaryEntity) _ReviewSummary.SelectedValue;
             if (selectedRow != null)
             {
-                ActiveObjectType activeType = ActiveObjectType.None;
+                ActiveObjectType activeType = ActiveObjectType.DeptCase;
 
                 if (selectedRow != null)
                 {
@@ -384,15 +384,15 @@ namespace Accelerator.Modules.HomePageModule.UserControls
                     filter.CaseID = selectedRow.ID;
                     // The same research rule as for exports applies here, but with the search
                     // pages.
-                    if (selectedRow.FolderType == FolderType.Research)
-                        activeType = ActiveObjectType.ResearchFolder;                    
+                    if (selectedRow.FolderType == FolderType.Folder)
+                        activeType = ActiveObjectType.Folder;                    
 
                     string exportPage = "UC_Cases_Search";        
-                    LocationType locationType = LocationType.DataBase;
-                    if (selectedRow.FolderType == FolderType.Research)
+                    LocationType locationType = LocationType.CasesDepartments;
+                    if (selectedRow.FolderType == FolderType.Folder)
                     {
                         exportPage = "UC_Research_Search";
-                        locationType = LocationType.XIC;
+                        locationType = LocationType.Research;
                     }
                     
                     if (AccApplication.Current.AppContext.CanChangeActiveObject(this, activeType, selectedRow.ID, locationType))
@@ -410,13 +410,13 @@ namespace Accelerator.Modules.HomePageModule.UserControls
             DepartmentReviewSummaryEntity selectedRow = (DepartmentReviewSummaryEntity)_ReviewSummary.SelectedValue;
             if (selectedRow != null)
             {
-                ActiveObjectType activeType = ActiveObjectType.None;
+                ActiveObjectType activeType = ActiveObjectType.DeptCase;
 
                 if (selectedRow != null)
                 {
-                    if (AccApplication.Current.AppContext.CanChangeActiveObject(this, activeType, selectedRow.ID, LocationType.DataBase))
+                    if (AccApplication.Current.AppContext.CanChangeActiveObject(this, activeType, selectedRow.ID, LocationType.CasesDepartments))
                     {
-                        AccApplication.Current.AppContext.ChangeActiveObject(this, activeType, selectedRow.ID, LocationType.DataBase, true);
+                        AccApplication.Current.AppContext.ChangeActiveObject(this, activeType, selectedRow.ID, LocationType.CasesDepartments, true);
                         AccApplication.Current.AccUseCaseModuleService.StartUseCase("UC_Cases_MonitoredEmployees");
                     }
                 }
@@ -434,44 +434,44 @@ namespace Accelerator.Modules.HomePageModule.UserControls
             {
                 // The folder type is taken from the server summary, not from the grid row.
                 CaseEntity summary = CaseService.GetCaseSummary(selectedRow.ID);
-                ActiveObjectType activeType = ActiveObjectType.None;
+                ActiveObjectType activeType = ActiveObjectType.DeptCase;
                 switch (summary.FolderType)
                 {
-                    case FolderType.Department:
+                    case FolderType.NotFolder:
                         {
                             // A department folder that is an exception becomes an Exception active
                             // object. Any other department folder keeps None.
                             if (summary.IsException)
-                                activeType = ActiveObjectType.Exception;
+                                activeType = ActiveObjectType.DeptException;
                             break;
                         }
-                    case FolderType.Research:
+                    case FolderType.Folder:
                         {
-                            activeType = ActiveObjectType.ResearchFolder;
+                            activeType = ActiveObjectType.Folder;
                             break;
                         }
                 }
 
                 string exportPage = "UC_Cases_CaseManage";
-                LocationType locationType = LocationType.DataBase;
+                LocationType locationType = LocationType.CasesDepartments;
 
                 // Page choice: ID -1 with Department opens the case summary, and ID -1 with
                 // Research opens the research summary. A positive ID with Research opens the
                 // research properties. Everything else opens case management at the database
                 // location.
-                if (selectedRow.ID == -1 && summary.FolderType == FolderType.Department)
+                if (selectedRow.ID == -1 && summary.FolderType == FolderType.NotFolder)
                 {
                     exportPage = "UC_Cases_CaseSummary";
                 }
-                else if (selectedRow.ID == -1 && summary.FolderType == FolderType.Research)
+                else if (selectedRow.ID == -1 && summary.FolderType == FolderType.Folder)
                 {
                     exportPage = "UC_Research_Summary";
-                    locationType = LocationType.XIC;
+                    locationType = LocationType.Research;
                 }
-                else if (selectedRow.ID > 0 && summary.FolderType == FolderType.Research)
+                else if (selectedRow.ID > 0 && summary.FolderType == FolderType.Folder)
                 {
                     exportPage = "UC_Research_Properties";
-                    locationType = LocationType.XIC;
+                    locationType = LocationType.Research;
                 }
 
                 // The page is only started once the active object has changed. If
@@ -548,7 +548,7 @@ namespace Accelerator.Modules.HomePageModule.UserControls
                     reviewFilter.ObjectType = source.FolderType;
 
                     // Reviewer rows also narrow the review to that reviewer's items.
-                    if (source.ObjectType == ObjectType.Reviewer)
+                    if (source.ObjectType == ObjectType.User)
                     {
                         reviewFilter.ReviewerID = source.ReviewerID;
                         reviewFilter.ReviewerName = source.Name;
@@ -606,7 +606,7 @@ namespace Accelerator.Modules.HomePageModule.UserControls
                                 reviewFilter.MarkingID = (int)MarkingType.Exception;
                             break;
                         case "EscalationClosed":
-                            reviewFilter.EscalationID = EscalationStatus.UserClosed;
+                            reviewFilter.EscalationID = EscalationStatus.Closed;
                             reviewFilter.EscalationOwnerName = WindowsIdentity.GetCurrent().Name;
                             break;
                         default:

@@ -6,6 +6,7 @@ using Accelerator.Client.Common.Controls;
 using Accelerator.Client.Common;
 using Accelerator.Client.MiddleTierAccess;
 using Accelerator.Modules.HomePageModule.Views;
+using ALRIDEX.Accelerator.Case;
 using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Interfaces.ClientEntities;
 using ALRIDEX.Accelerator.Security;
@@ -104,24 +105,24 @@ namespace Accelerator.Modules.HomePageModule.UserControls
 
                 filter.CaseID = analytics.CaseID;
 
-                ActiveObjectType objType = ActiveObjectType.Case;
+                ActiveObjectType objType = ActiveObjectType.DeptCase;
                 ALRIDEX.Accelerator.Interfaces.CaseEntity caseE = CaseService.GetCaseSummary(analytics.CaseID);
 
                 if (caseE != null)
                 {
-                    if (caseE.FolderType == (int)FolderType.Investigation)
+                    if (caseE.FolderType == FolderType.Folder)
                     {
                         //Turn it into research
-                        objType = ActiveObjectType.Research;
+                        objType = ActiveObjectType.Folder;
 
                     }
 
                     // Investigation folders map to the research segment and breadcrumb; every
                     // other folder type uses the case workspace.
                     string segmentKey = "UC_Cases_Analytics";
-                    Accelerator.Client.Common.Application.LocationType onSiteBreadCrumb = LocationType.Cases;
+                    Accelerator.Client.Common.Application.LocationType onSiteBreadCrumb = LocationType.CasesDepartments;
 
-                    if (caseE.FolderType == (int)FolderType.Investigation)
+                    if (caseE.FolderType == FolderType.Folder)
                     {
                         //Turn it into research
                         segmentKey = "UC_Research_Analytics";
@@ -238,24 +239,24 @@ namespace Accelerator.Modules.HomePageModule.UserControls
                 filter.ObjectID = export.TaskID;
 
                 //Assume it is case
-                ActiveObjectType objType = ActiveObjectType.Case;
+                ActiveObjectType objType = ActiveObjectType.DeptCase;
                 // A null case summary ends the command with no active-object change and no use
                 // case.
                 ALRIDEX.Accelerator.Interfaces.CaseEntity caseE = CaseService.GetCaseSummary(export.CaseID);
 
                 if (caseE != null)
                 {
-                    if (caseE.FolderType == (int)FolderType.Investigation)
+                    if (caseE.FolderType == FolderType.Folder)
                     {
                         //Turn it into research
-                        objType = ActiveObjectType.Research;
+                        objType = ActiveObjectType.Folder;
 
                     }
 
                     string segmentKey = "UC_Cases_ExportProduction";
-                    Accelerator.Client.Common.Application.LocationType onSiteBreadCrumb = LocationType.Cases;
+                    Accelerator.Client.Common.Application.LocationType onSiteBreadCrumb = LocationType.CasesDepartments;
 
-                    if (caseE.FolderType == (int)FolderType.Investigation)
+                    if (caseE.FolderType == FolderType.Folder)
                     {
                         // treat this as research
                         segmentKey = "UC_Research_ExportProduction";
@@ -268,7 +269,7 @@ namespace Accelerator.Modules.HomePageModule.UserControls
                     // still follow the folder type alone.
                     if (caseE.IsException)
                     {
-                        objType = ActiveObjectType.Escalation;
+                        objType = ActiveObjectType.DeptException;
 
                     }
 
@@ -326,7 +327,7 @@ namespace Accelerator.Modules.HomePageModule.UserControls
                  {
                      // Review needs both a review permission and an open search with at least one
                      // item; a search with zero items stays greyed out even for a permitted user.
-                     if (search.NumItems > 0 && search.TaskStatusID == (int)SearchStatus.Open)
+                     if (search.NumItems > 0 && search.TaskStatusID == (int)SearchStatus.Pending)
                      {
                          showReviewMI = true;
                      }
@@ -390,8 +391,8 @@ namespace Accelerator.Modules.HomePageModule.UserControls
                 ALRIDEX.Accelerator.Interfaces.CaseEntity caseSummary = CaseService.GetCaseSummary(search.CaseID);
 
                 string segmentKey = "UC_Cases_Search";
-                LocationType onSiteBreadCrumb = LocationType.Cases;
-                ActiveObjectType aot = ActiveObjectType.Case;
+                LocationType onSiteBreadCrumb = LocationType.CasesDepartments;
+                ActiveObjectType aot = ActiveObjectType.DeptCase;
                 if (caseSummary != null)
                 {
 
@@ -406,14 +407,14 @@ namespace Accelerator.Modules.HomePageModule.UserControls
                     }
                     else
                     {
-                        if (caseSummary.FolderType == (int)FolderType.Investigation)
+                        if (caseSummary.FolderType == FolderType.Folder)
                         {
                             // treat this as research
-                            aot = ActiveObjectType.Research;
+                            aot = ActiveObjectType.Folder;
 
                         }
 
-                        if (caseSummary.FolderType == (int)FolderType.Investigation)
+                        if (caseSummary.FolderType == FolderType.Folder)
                         {
                             // treat this as research
                             segmentKey = "UC_Research_Search";

@@ -17,11 +17,9 @@ using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Security;
 using ALRIDEX.Accelerator.Interfaces.ClientEntities;
 using ALRIDEX.Accelerator.Interfaces.TypedDatasets;
-using ALRIDEX.Accelerator.Common.Accelerator.Common;
 using Accelerator.Client.MiddleTierAccess;
 using ALRIDEX.Accelerator.Interfaces.UserPreferences;
 using ALRIDEX.Accelerator.Case;
-using ALRIDEX.Accelerator.MiddleTier.Services.Common.CommonExceptions;
 using ALRIDEX.Accelerator.Messages;
 using Accelerator.Client.Common.Application;
 using Accelerator.Client.Entities;
@@ -316,7 +314,7 @@ namespace Accelerator.Modules.HomePageModule.Views
                             List<AnalyticsSummaryEntity> analytics = (List<AnalyticsSummaryEntity>)task.GenericList;
                             PopulateAnalyticsDM(analytics, task.TaskEntity);
                             break;
-                        case TaskSummaryType.Exports:
+                        case TaskSummaryType.Export:
                             // With 2 failed and 7 completed this gives " ( 2 <failed text> / 7
                             // <completed text> )". With no failures only the completed part is
                             // shown.
@@ -329,7 +327,7 @@ namespace Accelerator.Modules.HomePageModule.Views
                                 HomePageVDM.ExportsStatus = string.Format(" ( {0} {1} )",  task.TaskEntity.NumCompleted,  HomeRes.Get("View_Completed"));
                             }
                             break;
-                        case TaskSummaryType.Productions:
+                        case TaskSummaryType.Production:
 
                             if (task.TaskEntity.NumFailed > 0)
                             {
@@ -340,7 +338,7 @@ namespace Accelerator.Modules.HomePageModule.Views
                                 HomePageVDM.ProductionsStatus = string.Format(" ( {0} {1} )", task.TaskEntity.NumCompleted, HomeRes.Get("View_Completed"));
                             }
                             break;
-                        case TaskSummaryType.Searches:                                                     
+                        case TaskSummaryType.Search:                                                     
                             if (task.TaskEntity.NumFailed > 0)
                             {
                                 HomePageVDM.SearchesStatus = string.Format(" ( {0} {1} / {2} {3} )", task.TaskEntity.NumFailed, HomeRes.Get("View_NumFailed"), task.TaskEntity.NumCompleted, HomeRes.Get("View_Completed"));
@@ -516,7 +514,7 @@ namespace Accelerator.Modules.HomePageModule.Views
                 
                 DepartmentReviewSummaryEntity ReviewSummary = new DepartmentReviewSummaryEntity();
 
-                SummariesDS summaries = SummariesService.GetDepartmentReviewSummariesDS(CaseRole.Administrator, "", MaxNumItems, AppConfig.MaximumNumberOfDaysToShowForTasksOnHomePage, xml);
+                SummariesDS summaries = SummariesService.GetDepartmentReviewSummariesDS(CaseRole.Admin, "", MaxNumItems, AppConfig.MaximumNumberOfDaysToShowForTasksOnHomePage, xml);
                 
                 int ReviewingCount = 0;
                 foreach (SummariesDS.DeptReviewSummariesRow item in summaries.DeptReviewSummaries.Rows)
@@ -665,8 +663,8 @@ namespace Accelerator.Modules.HomePageModule.Views
                                 AllDepartmentsTotal += item.NumItems;
                             }
                         }
-                        TopLevelItem.ObjectType = ALRIDEX.Accelerator.Interfaces.ClientEntities.ObjectType.None;
-                        TopLevelItem.FolderType = FolderType.None;
+                        TopLevelItem.ObjectType = ALRIDEX.Accelerator.Interfaces.ClientEntities.ObjectType.Undefined;
+                        TopLevelItem.FolderType = FolderType.Undefined;
                         TopLevelItem.IsHyperlinkEnabled = false;
                         TopLevelItem.TotalItems = AllDepartmentsTotal;
                         TopLevelItem.Name = HomeRes.Get("View_Total_MyOverall");
@@ -757,22 +755,22 @@ namespace Accelerator.Modules.HomePageModule.Views
                         newEntity.IsExpandable = CanShowReviewersOnHomePage(newEntity.ID);
                         if (cEntity.IsException)
                         {
-                            newEntity.ObjectType = ALRIDEX.Accelerator.Interfaces.ClientEntities.ObjectType.Compliance;
+                            newEntity.ObjectType = ALRIDEX.Accelerator.Interfaces.ClientEntities.ObjectType.Exception;
                         }
-                        else if (cEntity.FolderType == FolderType.CaseFolder)
+                        else if (cEntity.FolderType == FolderType.Folder)
                         {
                             if (cEntity.ParentID == CaseService.GetSystemCase())
                             {
-                                newEntity.ObjectType = ALRIDEX.Accelerator.Interfaces.ClientEntities.ObjectType.Archive;
+                                newEntity.ObjectType = ALRIDEX.Accelerator.Interfaces.ClientEntities.ObjectType.UnLinkedFolder;
                             }
                             else
                             {
                                 newEntity.ObjectType = ALRIDEX.Accelerator.Interfaces.ClientEntities.ObjectType.Folder;
                             }
                         }
-                        else if (cEntity.FolderType == FolderType.VirtualCase)
+                        else if (cEntity.FolderType == FolderType.NotFolder)
                         {
-                            newEntity.ObjectType = ALRIDEX.Accelerator.Interfaces.ClientEntities.ObjectType.Case;
+                            newEntity.ObjectType = ALRIDEX.Accelerator.Interfaces.ClientEntities.ObjectType.Department;
                         }
                         newEntities.Add(newEntity);
                     }
@@ -793,7 +791,7 @@ namespace Accelerator.Modules.HomePageModule.Views
                 task.TaskName = HomeRes.Get("Task_Type_Analytics");                
                 task.Icon = "Menu_Icon_Analytics";
 
-                List<AnalyticsSummaryEntity> analyticsCasesList = GetAnalyticsCasesList(CaseRole.Administrator);
+                List<AnalyticsSummaryEntity> analyticsCasesList = GetAnalyticsCasesList(CaseRole.Admin);
 
 
                 Task t = new Task();
@@ -832,7 +830,7 @@ namespace Accelerator.Modules.HomePageModule.Views
                 {
                     switch (item.TaskStatus)
                     {
-                        case TransactionStatus.Success:
+                        case TransactionStatus.Completed:
                             Tasks.NumCompleted += 1;
                             break;
                         case TransactionStatus.Failed:
@@ -884,7 +882,7 @@ namespace Accelerator.Modules.HomePageModule.Views
             if (Auth.CanExportEscalations(-1407) || Auth.CanExportResearchItems() || Auth.CanProduceMessages(-1407) || Auth.CanProduceMessages(-2003))
             {
                 HomePageVDM.CanShowExportTab = true;
-                PopulateExportsDM(TaskSummaryType.Exports, e);
+                PopulateExportsDM(TaskSummaryType.Export, e);
             }
             // Production and analytics are only evaluated in discovery mode; in compliance mode
             // their flags keep whatever value they already had.
@@ -892,7 +890,7 @@ namespace Accelerator.Modules.HomePageModule.Views
             {
                 if (Auth.CanProduceMessages(-1407))
                 {
-                    PopulateExportsDM(TaskSummaryType.Productions, e);
+                    PopulateExportsDM(TaskSummaryType.Production, e);
                     HomePageVDM.CanShowProductionTab = true;
                 }
                 else
@@ -957,13 +955,13 @@ namespace Accelerator.Modules.HomePageModule.Views
         private void PopulateExportsDM(TaskSummaryType Type, BackgroundWorker worker)
         {
             SectionPermission section = SectionPermission.Exports;
-            if (Type == TaskSummaryType.Productions)
+            if (Type == TaskSummaryType.Production)
             {
                 section = SectionPermission.Exports;
             }
             List<int> casesList = GetCasesList(section, -1);// Get cases
             string xml = ConvertCasesListToXML(casesList);// convert the list of cases to XML
-            TaskSummaryDS taskDS = SummariesService.GetExportSummariesDS(CaseRole.Reviewer, (int)Type, AppConfig.MaximumNumberOfDaysToShowForTasksOnHomePage, xml);
+            TaskSummaryDS taskDS = SummariesService.GetExportSummariesDS(CaseRole.Review, (int)Type, AppConfig.MaximumNumberOfDaysToShowForTasksOnHomePage, xml);
             ObservableCollection<TasksEntity> exports = new ObservableCollection<TasksEntity>();
             foreach (TaskSummaryDS.TaskSummariesRow row in taskDS.TaskSummaries.Rows)
             {
@@ -1011,13 +1009,13 @@ namespace Accelerator.Modules.HomePageModule.Views
 
             switch (Type)
             {
-                case TaskSummaryType.Exports:
+                case TaskSummaryType.Export:
                     miscTasks.TaskName = HomeRes.Get("Task_Type_Exports");
                     miscTasks.Icon = "Menu_Icon_Export";
                     HomePageVDM.ExportTasks = exports;
                     
                     break;
-                case TaskSummaryType.Productions:
+                case TaskSummaryType.Production:
                     miscTasks.TaskName = HomeRes.Get("Task_Type_Productions");
                     miscTasks.Icon = "Menu_Icon_Production";
                     HomePageVDM.ProductionTasks = exports;
@@ -1035,7 +1033,7 @@ namespace Accelerator.Modules.HomePageModule.Views
         {
             List<int> casesList = GetCasesList(SectionPermission.Search, -1);// Get cases
             string xml = ConvertCasesListToXML(casesList);// convert the list of cases to XML
-            TaskSummaryDS taskDS = SummariesService.GetSearchSummariesDS(CaseRole.Reviewer, AppConfig.MaximumNumberOfDaysToShowForTasksOnHomePage, xml);
+            TaskSummaryDS taskDS = SummariesService.GetSearchSummariesDS(CaseRole.Review, AppConfig.MaximumNumberOfDaysToShowForTasksOnHomePage, xml);
             ObservableCollection<TasksEntity> searches = new ObservableCollection<TasksEntity>();
             bool folders = AppConfig.ShowFoldersOnHomePage;
             foreach (TaskSummaryDS.TaskSummariesRow row in taskDS.TaskSummaries.Rows)
@@ -1044,7 +1042,7 @@ namespace Accelerator.Modules.HomePageModule.Views
 
                 CaseEntity cEntity = CaseService.GetCaseSummary(row.CaseID);
                 // Searches in a personal case folder are shown with an empty department name.
-                if(cEntity != null && cEntity.FolderType == FolderType.PersonalCaseFolder)
+                if(cEntity != null && cEntity.FolderType == FolderType.HiddenFolder)
                 {
                     task.Department = "";
                 }
@@ -1057,14 +1055,14 @@ namespace Accelerator.Modules.HomePageModule.Views
                 task.NumItems = Convert.ToInt32(row.TotalItems);
                 task.TaskStatus = row.Status;
                 task.ExtendedStatus = row.ExtendedStatus;
-                task.TaskType = TaskSummaryType.Searches;
+                task.TaskType = TaskSummaryType.Search;
                 task.CaseID = Convert.ToInt32(row.CaseID);
                 task.TaskStatusID = Convert.ToInt32(row.StatusID);
                 searches.Add(task);
             }
             HomePageVDM.SearchTasks = searches;
             MiscTasksEntity miscTasks = new MiscTasksEntity();
-            miscTasks.TaskID = (int)TaskSummaryType.Searches;
+            miscTasks.TaskID = (int)TaskSummaryType.Search;
             miscTasks.TaskName = HomeRes.Get("Task_Type_Searches");
             miscTasks.Icon = "Menu_Icon_Search";
             foreach (TaskSummaryDS.TotalForUserTaskRow row in taskDS.TotalForUserTask.Rows)
@@ -1094,7 +1092,7 @@ namespace Accelerator.Modules.HomePageModule.Views
             miscTasks.Description = string.Format("{0} Completed / {1} Failed", miscTasks.NumCompleted, miscTasks.NumFailed);
             Task t = new Task();
             t.TaskEntity = miscTasks;
-            t.Type = TaskSummaryType.Searches;
+            t.Type = TaskSummaryType.Search;
             e.ReportProgress(0, t);
         }
 
@@ -1169,8 +1167,8 @@ namespace Accelerator.Modules.HomePageModule.Views
 
             if (reviewersCol.Count > 0)
             {
-                int pos = col.GetPosition(CaseID, ALRIDEX.Accelerator.Interfaces.ClientEntities.ObjectType.Case, ALRIDEX.Accelerator.Interfaces.ClientEntities.ObjectType.Compliance,
-                    ALRIDEX.Accelerator.Interfaces.ClientEntities.ObjectType.Folder, ALRIDEX.Accelerator.Interfaces.ClientEntities.ObjectType.Archive) + 1;
+                int pos = col.GetPosition(CaseID, ALRIDEX.Accelerator.Interfaces.ClientEntities.ObjectType.Department, ALRIDEX.Accelerator.Interfaces.ClientEntities.ObjectType.Exception,
+                    ALRIDEX.Accelerator.Interfaces.ClientEntities.ObjectType.Folder, ALRIDEX.Accelerator.Interfaces.ClientEntities.ObjectType.UnLinkedFolder) + 1;
                 if (pos == -1)
                 {
                     throw new Exception("Invalid case id specified");
@@ -1241,7 +1239,7 @@ namespace Accelerator.Modules.HomePageModule.Views
                         ent.ID = caseID;
                         ent.LastActivity = DateTime.MinValue;
                         ent.Name = row.PrincipalName;
-                        ent.ObjectType = ALRIDEX.Accelerator.Interfaces.ClientEntities.ObjectType.Reviewer;
+                        ent.ObjectType = ALRIDEX.Accelerator.Interfaces.ClientEntities.ObjectType.User;
                         ent.ReviewerID = row.PrincipalID;
                         ent.PercentComplete = 0;
                         col.Add(ent);
@@ -1291,7 +1289,7 @@ namespace Accelerator.Modules.HomePageModule.Views
             // Remove.
             for (int i = HomePageVDM.Departments.Data.Count - 1; i >= 0; i--)
             {
-                if (HomePageVDM.Departments.Data[i].ObjectType == ALRIDEX.Accelerator.Interfaces.ClientEntities.ObjectType.Reviewer && HomePageVDM.Departments.Data[i].ID == CaseID)
+                if (HomePageVDM.Departments.Data[i].ObjectType == ALRIDEX.Accelerator.Interfaces.ClientEntities.ObjectType.User && HomePageVDM.Departments.Data[i].ID == CaseID)
                 {
                     HomePageVDM.Departments.Data.Remove(HomePageVDM.Departments.Data[i]);
                 }
@@ -1527,7 +1525,7 @@ namespace Accelerator.Modules.HomePageModule.Views
             {
                 AnalyticsStatusEntity analyticsStatus = null;
 
-                CaseCollection cases = CaseService.GetCasesSummary(role, FolderType.None, false, false);
+                CaseCollection cases = CaseService.GetCasesSummary(role, FolderType.Undefined, false, false, CaseTypeFilter.All);
 
                 
 
@@ -1539,7 +1537,7 @@ namespace Accelerator.Modules.HomePageModule.Views
 
                         // Only cases where the user can manage analytics and analytics is not
                         // Absent are listed.
-                        if (item != null && PermissionsBase.CanManageAnalytics(item.ID) && item.AnalyticsStatusID != AnalyticsStates.Absent)
+                        if (item != null && PermissionsBase.CanManageAnalytics(item.ID) && item.AnalyticsStatusID != JobStatus.None)
                         {
                             entity = new AnalyticsSummaryEntity();
                             entity.CaseID = item.ID;
@@ -1573,7 +1571,7 @@ namespace Accelerator.Modules.HomePageModule.Views
         private string GetStatusMessageText(AnalyticsStatusEntity analyticsStatus, CaseEntity entity)
         {
 
-            // The resource key is built from the enum name, e.g. "TransactionStatus_Success".
+            // The resource key is built from the enum name, e.g. "TransactionStatus_Completed".
             string translateMe = string.Format("TransactionStatus_{0}", analyticsStatus.IngestionTaskStatus.TaskStatus);// Transaction related state
             string statusText = HomeRes.Get(translateMe);
             if (analyticsStatus.AnalyticsState != null)
@@ -1617,11 +1615,11 @@ namespace Accelerator.Modules.HomePageModule.Views
             {
                 showExceptions = AppConfig.ListExceptionsOnHomePage;
             }
-            CaseRole role = CaseRole.Reviewer;
-            FolderType type = FolderType.None;
+            CaseRole role = CaseRole.Review;
+            FolderType type = FolderType.Undefined;
             if (!showFolders)
             {
-                type = FolderType.VirtualCase;// hide the cases
+                type = FolderType.NotFolder;// hide the cases
             }
 
             try
@@ -1636,7 +1634,7 @@ namespace Accelerator.Modules.HomePageModule.Views
                 if (HomePageVDM.Mode == SummaryMode.User)// MSA
                 {
                     var y = HomePageVDM.CasesList;
-                    role = CaseRole.Producee;
+                    role = CaseRole.Any;
                     if (HomePageVDM.CasesList.Count > 0)
                     {
                         foreach (int item in HomePageVDM.CasesList)
@@ -1655,7 +1653,7 @@ namespace Accelerator.Modules.HomePageModule.Views
                 CaseAccessCollection lastAccessedCases = HomePageVDM.AdminPreferences.LastAccessedCases;                    
 
                 // Add cases the user has accessed
-                colCaseDetail = CaseService.GetCasesSummary(role, type, false, false);
+                colCaseDetail = CaseService.GetCasesSummary(role, type, false, false, CaseTypeFilter.All);
 
                 if(lastAccessedCases != null && lastAccessedCases.Count > 0)
                 {
@@ -1670,7 +1668,7 @@ namespace Accelerator.Modules.HomePageModule.Views
                             {
                                 // Soft-deleted and locked cases are collected for removal from the
                                 // preferences rather than shown.
-                                if (c.CaseStatus != CaseStatus.SoftDeleted && c.CaseStatus != CaseStatus.Locked)
+                                if (c.CaseStatus != CaseStatus.Deleted && c.CaseStatus != CaseStatus.Close)
                                 {
 
                                     if (!casesList.Contains(entity.CaseID))
@@ -1678,16 +1676,16 @@ namespace Accelerator.Modules.HomePageModule.Views
                                         // A last-accessed case is kept if it is a case folder and
                                         // folders are shown, an exception case and the exception
                                         // menu is shown, or a virtual case.
-                                        if ((c.FolderType == FolderType.CaseFolder && AppConfig.ShowFoldersOnHomePage) ||
+                                        if ((c.FolderType == FolderType.Folder && AppConfig.ShowFoldersOnHomePage) ||
                                            (c.IsException && AppConfig.ShowExceptionMenuOnHomePage) ||
-                                           (c.FolderType == FolderType.VirtualCase))
+                                           (c.FolderType == FolderType.NotFolder))
                                         {
                                             casesList.Add(entity.CaseID);
                                         }
 
                                     }
                                 }
-                                else if (c.CaseStatus == CaseStatus.SoftDeleted || c.CaseStatus == CaseStatus.Locked)
+                                else if (c.CaseStatus == CaseStatus.Deleted || c.CaseStatus == CaseStatus.Close)
                                 {
                                   
                                     if (c != null)
@@ -1719,18 +1717,18 @@ namespace Accelerator.Modules.HomePageModule.Views
                             // case folders qualify only for the Search section, and only when
                             // folders are shown.
                             if (
-                                (showFolders && (cse.FolderType == FolderType.CaseFolder || (cse.FolderType == FolderType.PersonalCaseFolder && section == SectionPermission.Search))) ||
-                                (!cse.IsException && cse.FolderType == FolderType.VirtualCase) ||
+                                (showFolders && (cse.FolderType == FolderType.Folder || (cse.FolderType == FolderType.HiddenFolder && section == SectionPermission.Search))) ||
+                                (!cse.IsException && cse.FolderType == FolderType.NotFolder) ||
                                 (cse.IsException && showExceptions != false)
                                 )
                             {
-                                if (cse.CaseStatus == CaseStatus.Active)
+                                if (cse.CaseStatus == CaseStatus.Open)
                                 {
                                     casesList.Add(cse.ID);
                                 }
                             }
                         }
-                        else if (existsInCasesList && !showFolders && cse.FolderType == FolderType.CaseFolder || (!showExceptions && cse.IsException))
+                        else if (existsInCasesList && !showFolders && cse.FolderType == FolderType.Folder || (!showExceptions && cse.IsException))
                         {
                             casesList.Remove(cse.ID);
                         }

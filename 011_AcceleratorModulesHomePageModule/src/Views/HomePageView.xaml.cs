@@ -9,13 +9,7 @@ using Accelerator.Client.Common;
 using Accelerator.Client.Common.Controls;
 using Accelerator.Client.Common.Application;
 using ALRIDEX.Accelerator.Interfaces.ClientEntities;
-using ALRIDEX.Accelerator.Server.Common;
 using ALRIDEX.Accelerator.Configuration;
-using ALRIDEX.Accelerator.Tracing.LogCache;
-using ALRIDEX.Accelerator.Common.BAL.ClientBAL;
-using ALRIDEX.Accelerator.Common.BAL.ClientBAL.ClientBALClass;
-using ALRIDEX.Accelerator.Common.AppContext;
-using ALRIDEX.Accelerator.MiddleTierAccess;
 using ALRIDEX.Accelerator.Interfaces;
 
 namespace Accelerator.Modules.HomePageModule.Views
@@ -68,7 +62,7 @@ namespace Accelerator.Modules.HomePageModule.Views
 
             // Collapsed takes no space in the DockPanel, so the other panels close the gap for RR
             // customers.
-            if (AccApplication.Current.AppContext.CustomerType == CustomerType.RR)
+            if (AccApplication.Current.AppContext.CustomerType == CustomerType.Discovery)
             {
                 _Escalations.Visibility = System.Windows.Visibility.Collapsed;
             }

@@ -5,7 +5,6 @@ using Accelerator.Client.Common.Application;
 using Accelerator.Client.Common;
 using ALRIDEX.Accelerator.Interfaces;
 using ALRIDEX.Accelerator.Interfaces.ClientEntities;
-using Accelerator.MessageLibrary;
 
 
 namespace Accelerator.Modules.HomePageModule.Views
