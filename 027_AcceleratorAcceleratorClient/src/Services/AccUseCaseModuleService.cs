@@ -316,12 +316,12 @@ namespace Accelerator.AcceleratorClient.Services
                     {
                         // Deleting exceptions and deleting folders are both handled by the review
                         // assignment presenter.
-                        Modules.ReviewAssignmentModule.Presenters.ReviewAssignmentPresenter.OEContextMenu_DeleteExceptions(param);
+                        Modules.ReviewAssignmentModule.Views.ReviewAssignmentPresenter.OEContextMenu_DeleteExceptions(param);
                     }
                     break;
                 case "FolderDelete":
                     {
-                        Modules.ReviewAssignmentModule.Presenters.ReviewAssignmentPresenter.OEContextMenu_DeleteFolders(param);
+                        Modules.ReviewAssignmentModule.Views.ReviewAssignmentPresenter.OEContextMenu_DeleteFolders(param);
                     }
                     break;
                 default:
