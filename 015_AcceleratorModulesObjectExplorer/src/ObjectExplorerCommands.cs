@@ -33,6 +33,8 @@ namespace Accelerator.Modules.ObjectExplorerModule
     static RoutedCommand _exceptionAddReviewers = new RoutedCommand("ObjectExplorer_ExceptionAddReviewers", typeof(ObjectExplorerCommands));
     static RoutedCommand _reviewerAssignDelegate = new RoutedCommand("ObjectExplorer_ReviewerAssignDelegate", typeof(ObjectExplorerCommands));
     static RoutedCommand _reviewerRemove = new RoutedCommand("ObjectExplorer_ReviewerRemove", typeof(ObjectExplorerCommands));
+    static RoutedCommand _exceptionDelete = new RoutedCommand("ObjectExplorer_ExceptionDelete", typeof(ObjectExplorerCommands));
+    static RoutedCommand _folderDelete = new RoutedCommand("ObjectExplorer_FolderDelete", typeof(ObjectExplorerCommands));
     /// <summary>
     /// Filter commands take any parameter the invoking control passes; the type is not checked
     /// here.
@@ -92,6 +94,16 @@ namespace Accelerator.Modules.ObjectExplorerModule
     public static RoutedCommand ReviewerRemove
     {
       get { return _reviewerRemove; }
+    }
+
+    public static RoutedCommand ExceptionDelete
+    {
+      get { return _exceptionDelete; }
+    }
+
+    public static RoutedCommand FolderDelete
+    {
+      get { return _folderDelete; }
     }
     public static RoutedCommand FilterAction
     {

@@ -445,6 +445,7 @@ namespace Accelerator.Modules.ObjectExplorerModule
           break;
         case NodeObjectType.ExceptionDepartment:
           AddMenuItem(node, dm.CanGrantUserAccessInAnyException, ObjectExplorerCommands.ExceptionAddReviewers, "Presenter_ContextMenu_AddExcReviewers");
+          AddMenuItem(node, dm.CanManageExceptionsAtAll, ObjectExplorerCommands.ExceptionDelete, "Presenter_ContextMenu_Delete");
           break;
         case NodeObjectType.Case:
           AddMenuItem(node, dm.CanCreateDepartments, ObjectExplorerCommands.DepartmentCaseCreateNew, "Presenter_ContextMenu_NewCase");
@@ -453,6 +454,7 @@ namespace Accelerator.Modules.ObjectExplorerModule
           break;
         case NodeObjectType.Folder:
           AddMenuItem(node, dm.CanSearchCaptureAtAll, ObjectExplorerCommands.DepartmentCaseFolderCreateSearch, "Presenter_ContextMenu_CreateSearch");
+          AddMenuItem(node, dm.CanCreateDepartments, ObjectExplorerCommands.FolderDelete, "Presenter_ContextMenu_Delete");
           break;
       }
       return node;
@@ -724,7 +726,9 @@ namespace Accelerator.Modules.ObjectExplorerModule
         ObjectExplorerCommands.DepartmentCaseAddReviewers,
         ObjectExplorerCommands.DepartmentCaseFolderCreateSearch,
         ObjectExplorerCommands.ExceptionAddReviewers,
-        ObjectExplorerCommands.ReviewerAssignDelegate
+        ObjectExplorerCommands.ReviewerAssignDelegate,
+        ObjectExplorerCommands.ExceptionDelete,
+        ObjectExplorerCommands.FolderDelete
       };
       foreach (RoutedCommand command in dispatchedCommands)
       {
