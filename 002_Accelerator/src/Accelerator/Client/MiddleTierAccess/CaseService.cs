@@ -303,7 +303,7 @@ namespace Accelerator.Client.MiddleTierAccess
                         (role == CaseRole.Review && PermissionsBase.CanReviewMessages(candidateCase.ID, proxyID)) ||
                         (role == CaseRole.EscalationReview && PermissionsBase.CanReviewEscalations(candidateCase.ID, proxyID)) ||
                         (role == CaseRole.Admin && PermissionsBase.HasAdminRoles(candidateCase.ID, proxyID)) ||
-                        (role == CaseRole.Any);
+                        (role == CaseRole.Any || role == CaseRole.None);
 
                     if (addCase)
                     {
