@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Runtime.Remoting.Messaging;
-using System.Runtime.Remoting.Proxies;
 using Accelerator.Client.Entities;
 using Accelerator.Client.MiddleTierAccess;
 using Accelerator.Modules.CaseAdministrationModule;
@@ -23,44 +21,6 @@ namespace Accelerator.Tests
     [Collection("RBOClient")]
     public class CaseAdministrationTests
     {
-        /// <summary>
-        /// Server object of any interface: records each call's method and arguments and answers
-        /// from Answer, setting out arguments from Outs by position.
-        /// </summary>
-        class Server : RealProxy, IRBOBroker
-        {
-            public readonly List<string> Calls = new List<string>();
-            public object[] LastArgs;
-            public Func<string, object> Answer = m => null;
-            public Dictionary<int, object> Outs = new Dictionary<int, object>();
-            readonly Server owner;
-
-            public Server() : base(typeof(IRBOBroker)) { owner = this; }
-            Server(Type type, Server owner) : base(type) { this.owner = owner; }
-
-            public I GetRBO<I>(string name) where I : class
-            {
-                return (I)new Server(typeof(I), this).GetTransparentProxy();
-            }
-
-            public override IMessage Invoke(IMessage msg)
-            {
-                var call = (IMethodCallMessage)msg;
-                object[] args = call.Args;
-                owner.Calls.Add(call.MethodName);
-                owner.LastArgs = args;
-                foreach (var o in owner.Outs) args[o.Key] = o.Value;
-                return new ReturnMessage(owner.Answer(call.MethodName), args, args.Length, call.LogicalCallContext, call);
-            }
-        }
-
-        static T With<T>(Server server, Func<T> call)
-        {
-            RBOClient.AlternativeBroker = server;
-            try { return call(); }
-            finally { RBOClient.AlternativeBroker = null; }
-        }
-
         static CaseEntity Case(int id, string name, CaseStatus status, LegalHoldState hold)
         {
             return new CaseEntity { ID = id, Name = name, CaseStatus = status, HoldState = hold };
@@ -69,7 +29,7 @@ namespace Accelerator.Tests
         [Fact]
         public void CaseList_ComesFromTheServer_AndIsFilteredByStatusHoldAndName()
         {
-            var server = new Server
+            var server = new RecordingServer
             {
                 Answer = m => new[]
                 {
@@ -83,7 +43,7 @@ namespace Accelerator.Tests
             long usn = 0, usnDeleted = 0;
 
             // As the case summary lists the cases of the departments view.
-            CaseCollection cases = With(server, () => CaseService.GetCasesFromServer(CaseRole.Any, FolderType.NotFolder, true, false,
+            CaseCollection cases = RecordingServer.With(server, () => CaseService.GetCasesFromServer(CaseRole.Any, FolderType.NotFolder, true, false,
                 CaseTypeFilter.CaseDepartments, -1, out usn, -1, out usnDeleted));
 
             Assert.Equal(new[] { "GetCases" }, server.Calls);
@@ -115,11 +75,11 @@ namespace Accelerator.Tests
         [Fact]
         public void SavingACase_SendsItWithItsNewAttributes_AndItsOwnerAsARoleTarget()
         {
-            var server = new Server { Answer = m => m == "UpdateCase" ? (object)42 : m == "UpdateRoleTarget" ? (object)7 : null };
+            var server = new RecordingServer { Answer = m => m == "UpdateCase" ? (object)42 : m == "UpdateRoleTarget" ? (object)7 : null };
             var entity = new CaseEntity { ID = -1, Name = "Merger", CaseStatus = CaseStatus.Open };
             var attributes = new Dictionary<int, string> { { 1, "Region" } };
 
-            int saved = With(server, () => CaseService.SaveCase(entity, attributes));
+            int saved = RecordingServer.With(server, () => CaseService.SaveCase(entity, attributes));
 
             Assert.Equal(42, saved);
             Assert.Equal("UpdateCase", server.Calls[0]);
@@ -127,7 +87,7 @@ namespace Accelerator.Tests
             // The owner picked in the directory is added to the case as a role target first.
             server.Calls.Clear();
             var owner = new RoleTargetEntity { PrincipalType = EmployeeTypeEnum.Employee, PrincipalLogin = @"corp\jdoe", TargetState = RoleTargetState.Added };
-            int principal = With(server, () => RolesService.UpdateRoleTarget(42, owner));
+            int principal = RecordingServer.With(server, () => RolesService.UpdateRoleTarget(42, owner));
 
             Assert.Equal(7, principal);
             Assert.Equal(new[] { "UpdateRoleTarget" }, server.Calls);
@@ -149,17 +109,17 @@ namespace Accelerator.Tests
                 row.Include = id != 3;
                 vaults.Vault.AddVaultRow(row);
             }
-            var server = new Server { Answer = m => m == "GetVaults" ? vaults : null };
+            var server = new RecordingServer { Answer = m => m == "GetVaults" ? vaults : null };
 
             // As the archives presenter loads the case's archives and remembers their flags.
-            List<VaultEntity> archives = With(server, () => CaseService.GetVaults(5, true));
+            List<VaultEntity> archives = RecordingServer.With(server, () => CaseService.GetVaults(5, true));
             Dictionary<int, bool> loaded = TreeHelper.GetVaultsList(archives);
             Assert.Equal("<ROOT></ROOT>", TreeHelper.GetArchivesChangesList(archives, loaded));
 
             archives[1].Include = false;
             archives[2].Include = true;
             string changes = TreeHelper.GetArchivesChangesList(archives, loaded);
-            With(server, () => { CaseService.SaveArchives(changes, 5, true); return 0; });
+            RecordingServer.With(server, () => { CaseService.SaveArchives(changes, 5, true); return 0; });
 
             Assert.Equal("SaveArchives", server.Calls[server.Calls.Count - 1]);
             Assert.Equal(new object[] { 5, true, "<ROOT><Vault VaultID='2' Include='0' /><Vault VaultID='3' Include='1' /></ROOT>" }, server.LastArgs);
