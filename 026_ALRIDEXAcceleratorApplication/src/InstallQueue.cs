@@ -240,7 +240,7 @@ namespace ALRIDEX.Accelerator.Application
             {
                 if (row.State == (int)CustomerState.Installing ||
                     row.State == (int)CustomerState.Upgrading ||
-                     row.State == (int)CustomerState.Upgrading)
+                     row.State == (int)CustomerState.AnalyticsUpgrading)
                 {
                     CustomerState previousState = (CustomerState)row.State;
                     CustomerState newState = CustomerState.InstallFailed;
@@ -249,10 +249,10 @@ namespace ALRIDEX.Accelerator.Application
                     // are left as they are.
                     if (row.ServerID == iServerID)
                     {
-                        // A schema update goes back to UpgradeReady so it is picked up again; an
-                        // interrupted install or upgrade becomes Error.
-                        if (previousState == CustomerState.Upgrading ) //need to go back to the update state
-                            newState = CustomerState.Upgrade;
+                        // A schema update goes back to AnalyticsUpgrade so it is picked up again; an
+                        // interrupted install or upgrade becomes InstallFailed.
+                        if (previousState == CustomerState.AnalyticsUpgrading ) //need to go back to the update state
+                            newState = CustomerState.AnalyticsUpgrade;
                         else 
                             newState = CustomerState.InstallFailed; //install state
                         
@@ -347,9 +347,8 @@ namespace ALRIDEX.Accelerator.Application
 						else
 						{
 
-                            // Stays UpgradeError when the customer row can't be read; only the
-                            // archiving, schema-update or upgrade-ready states switch it to
-                            // ArchiveError.
+                            // Stays UpgradeFailed when the customer row can't be read; only the
+                            // schema-update states switch it to AnalyticsUpgradeFailed.
                             CustomerState newState = CustomerState.UpgradeFailed;
                             CustomerDS custtmpDS = cust.GetCustomerDS(ItemID);
                             CustomerDS.CustomerRow custrow = null;
@@ -357,12 +356,11 @@ namespace ALRIDEX.Accelerator.Application
                             {
                                 custrow = custtmpDS.Customer.Rows[0] as CustomerDS.CustomerRow;
 
-                                //if archiving, updating schema or upgrade ready state -- set to archive error
-                                if (custrow.State == (int)CustomerState.Upgrading ||
-                                     custrow.State == (int)CustomerState.Upgrading ||
-                                     custrow.State == (int)CustomerState.Upgrade)
+                                //if updating schema or upgrade ready state -- set to analytics upgrade failed
+                                if (custrow.State == (int)CustomerState.AnalyticsUpgrading ||
+                                     custrow.State == (int)CustomerState.AnalyticsUpgrade)
                                 {
-                                    newState = CustomerState.UpgradeFailed;
+                                    newState = CustomerState.AnalyticsUpgradeFailed;
                                 }
                             }
 

@@ -43,7 +43,10 @@ namespace LanneBex
         unsafe public Boolean DoLicenseCheck(LicLogModeEnum logMode, string sCheckType, ref string sError)
         {
             if (m_pLicense == null)
+            {
+                sError = string.Format("{0}: no licence is held.", sCheckType);
                 return false;
+            }
             string error;
             bool licensed = LicenseWrapper.DoLicenseCheck(m_pLicense, (int)logMode, sCheckType, out error);
             if (!licensed)

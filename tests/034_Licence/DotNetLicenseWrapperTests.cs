@@ -22,6 +22,9 @@ namespace Accelerator.Tests
 
             licence.ReleaseLicense();
             Assert.False(licence.IsLicensed());
+            error = "";
+            Assert.False(licence.DoLicenseCheck(mode, "Licence check", ref error));
+            Assert.Equal("Licence check: no licence is held.", error);
             Assert.True(licence.IsDemo());
         }
     }

@@ -1,3 +1,6 @@
+// Stand-in for the report server's web service proxy, part of stubs/ReportService: it stands here
+// because it takes this assembly's proxy type Policy. No report server runs here, so every call
+// fails as a call to an unreachable server does.
 namespace ALRIDEX.Accelerator.Application.ReportService
 {
     /// <summary>
