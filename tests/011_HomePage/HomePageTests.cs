@@ -55,7 +55,7 @@ namespace Accelerator.Tests
                 TaskSummaryDS read = SummariesService.GetSearchSummariesDS(CaseRole.Review, 7, Cases);
                 SummariesService.GetExportSummariesDS(CaseRole.Review, (int)TaskSummaryType.Production, 7, Cases);
 
-                Assert.Equal(new[] { "Search_ExtendedStatusWarningTextFormat Ready", "Ready" },
+                Assert.Equal(new[] { "The current search status is Ready.", "Ready" },
                     read.TaskSummaries.Cast<TaskSummaryDS.TaskSummariesRow>().Select(r => r.Status));
                 Assert.Equal(new object[] { CaseRole.Review, 180, 7, Cases }, server.Args("GetExportSummaries"));
             }
