@@ -175,6 +175,7 @@ namespace Accelerator.Modules.HomePageModule.Views
             {
                 HomePageVDM.CanSelectNumCases = false;
                 NumCasesOptionsList.Add(1, 5);
+                HomePageVDM.NumCasesOptionsList = NumCasesOptionsList;
                 return;
             }
             HomePageVDM.CanSelectNumCases = true;
