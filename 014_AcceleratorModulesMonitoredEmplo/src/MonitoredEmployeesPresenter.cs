@@ -621,6 +621,9 @@ namespace Accelerator.Modules.MonitoredEmployeesModule.Views
 				}
 			}
 
+			// Exception reviewers are shown under their exceptions, as the user summary shows them.
+			MonitoredEmployeesVDM.MonitoredEmployees.Data.ShowReviewers = true;
+
 			Node effectiveNode;
 			foreach (MonitoredEmployeeEntity entity in MonitoredEmployeesService.GetEffectiveMonitoringPolicy(deptID))
 			{

@@ -522,7 +522,7 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
                                 {
                                     // Even though it already is in the target group, the user may have deleted it
                                     // so an add must go through to ensure that the target is added
-                                    newTargetGroupMembers[index].AddedRemovedState = AddRemoveState.ToBeAdded;
+                                    newTargetGroupMembers[index].AddedRemovedState = AddRemoveState.Added;
                                 }
 
                             }
@@ -570,13 +570,6 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
                         switch (newTargetGroupMembers[index].AddedRemovedState)
                         {
                             case AddRemoveState.Unchanged:
-
-                                break;
-
-                            case AddRemoveState.ToBeAdded:
-
-                                // Target is already flagged to be added, so restore to unchanged excluding from database changes
-                                newTargetGroupMembers[index].AddedRemovedState = AddRemoveState.Unchanged;
 
                                 break;
 

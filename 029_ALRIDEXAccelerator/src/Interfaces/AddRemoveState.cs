@@ -7,10 +7,6 @@ namespace ALRIDEX.Accelerator.Interfaces
         /// </summary>
         Removed = 0,
         Unchanged = 1,
-        Added = 2,
-        /// <summary>
-        /// A member that stays in the group but whose add is sent again on save.
-        /// </summary>
-        ToBeAdded = 3
+        Added = 2
     }
 }
