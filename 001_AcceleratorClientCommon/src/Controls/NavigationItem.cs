@@ -214,11 +214,12 @@ namespace Accelerator.Client.Common.Controls
         #endregion
         #region Override methods
         /// <summary>
-        /// The base OnInitialized is not called, so the Initialized event is not raised for this
-        /// item.
+        /// The base call fetches the default style from the theme, which gives the item its
+        /// template; the skin's style is set over it.
         /// </summary>
         protected override void OnInitialized(EventArgs e)
         {
+            base.OnInitialized(e);
             Style = (Style)TryFindResource("PrimaryNavTabItem");
         }
         #endregion
@@ -255,11 +256,12 @@ namespace Accelerator.Client.Common.Controls
         
         #region Override methods
         /// <summary>
-        /// The base OnInitialized is not called, so the Initialized event is not raised for this
-        /// item.
+        /// The base call fetches the default style from the theme, which gives the item its
+        /// template; the skin's style is set over it.
         /// </summary>
         protected override void OnInitialized(EventArgs e)
         {
+            base.OnInitialized(e);
             Style = (Style)TryFindResource("SecondaryNavTabItem");
         }
         #endregion
