@@ -6,8 +6,10 @@ using Accelerator.Client.Common;
 using Accelerator.Client.MiddleTierAccess;
 using Accelerator.Modules.ConfigurationModule.UserControls;
 using Accelerator.Modules.ConfigurationModule.Views.AccountInformation;
+using Accelerator.Modules.ConfigurationModule.Views.DepartmentAttributes;
 using Accelerator.Modules.ConfigurationModule.Views.DepartmentPartitions;
 using Accelerator.Modules.ConfigurationModule.Views.ImportConfiguration;
+using Accelerator.Modules.ConfigurationModule.Views.ReviewingStatuses;
 using ALRIDEX.Accelerator.Application;
 using ALRIDEX.Accelerator.Case;
 using ALRIDEX.Accelerator.Common;
@@ -86,6 +88,24 @@ namespace Accelerator.Tests
         }
 
         [Fact]
+        public void ADepartmentAttributeNeedsANameWhileABlankDescriptionOnlyInforms()
+        {
+            var model = new DepartmentAttributesDataModel();
+            model.ActiveDepartmentAttribute.Data = new DepartmentAttributeEntity();
+            model.DepartmentAttributeValidators.Validate(true);
+            Assert.True(model.DepartmentAttributeValidators.ContainsErrors);
+
+            model.ActiveDepartmentAttribute.Data.Name = "Region";
+            model.DepartmentAttributeValidators.Validate(true);
+            Assert.Equal(ValidateSeverity.Info, model.ValidDepartmentAttributeDescription.Severity);
+            Assert.False(model.DepartmentAttributeValidators.ContainsErrors);
+
+            model.ActiveDepartmentAttribute.Data.Description = "<b>north</b>";
+            model.DepartmentAttributeValidators.Validate(true);
+            Assert.True(model.DepartmentAttributeValidators.ContainsErrors);
+        }
+
+        [Fact]
         public void PartitionsTravelAsOneRowEachWithARowPerDepartment()
         {
             var stored = new PartitionDS();
@@ -160,6 +180,22 @@ namespace Accelerator.Tests
                 ConfigurationService.UpdateReviewingStatus(status);
             });
             Assert.Same(status, config.Calls[1].Value[0]);
+        }
+
+        [Fact]
+        public void AReviewingStatusNameIsCheckedAndARefusedAccessKeyIsShownOnItsField()
+        {
+            var model = new ReviewingStatusesDataModel();
+            model.ActiveReviewingStatus.Data = new ReviewingStatusEntity { Name = "Re:viewed" };
+            model.ReviewingStatusValidators.Validate(true);
+            Assert.Equal(ValidateSeverity.Error, model.ValidReviewingStatusName.Severity);
+
+            model.ActiveReviewingStatus.Data.Name = "Reviewed";
+            model.ReviewingStatusValidators.Validate(true);
+            Assert.False(model.ReviewingStatusValidators.ContainsErrors);
+            Assert.True(model.ReviewingStatusValidators.HandleServerException(Refusal("tblReviewingStatuses.AccessKey"), "in use"));
+            Assert.Equal(new object[] { ValidateSeverity.Error, "in use" },
+                new object[] { model.ValidReviewingStatusAccessKey.Severity, model.ValidReviewingStatusAccessKey.Description });
         }
 
         [Fact]
