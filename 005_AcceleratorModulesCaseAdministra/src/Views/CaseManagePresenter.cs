@@ -253,7 +253,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
             unlinked.Name = CasesRes.Get("Folder_Type_Unlinked");                
             unlinked.ID= CaseService.GetSystemCase();
             unlinked.IsUnLinkedFolder = true;
-            unlinked.FolderType = FolderType.HiddenFolder;
+            unlinked.FolderType = FolderType.Folder;
             
 
             if (this.CaseManageVDM.Cases.Data.Count > 0)
@@ -687,7 +687,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
 
             //Setup default values
             emptyCase.CaseStatus = CaseStatus.Open;
-            emptyCase.FolderType = FolderType.HiddenFolder;
+            emptyCase.FolderType = FolderType.Folder;
 
             string ExportFolderDefault = String.IsNullOrEmpty(AppConfig.DefaultExportFolder) ? @"C:\" : AppConfig.DefaultExportFolder;
             emptyCase.ExportDirectory = ExportFolderDefault;
@@ -1132,7 +1132,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                 {
                     this.CaseManageVDM.IsEditingCaseOrFolder = true;
 
-                    if (this.CaseManageVDM.ActiveCase.Data.FolderType != FolderType.HiddenFolder)
+                    if (this.CaseManageVDM.ActiveCase.Data.FolderType != FolderType.Folder)
                     {
                         this.CaseManageVDM.CanShowHistoryTab = true;
                     }
@@ -1544,7 +1544,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                             }
                         }
                         break;
-                    case FolderType.HiddenFolder:
+                    case FolderType.Folder:
                         
                         if(this.CaseManageVDM.CanShowExportPanel == false)
                         {
@@ -1588,7 +1588,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                 this.CaseManageVDM.CaseValidators.Validate(true);
                 this.MarkIrrelevantFieldsForValidation();
 
-                if (this.CaseManageVDM.ActiveCase.Data.FolderType == FolderType.HiddenFolder)
+                if (this.CaseManageVDM.ActiveCase.Data.FolderType == FolderType.Folder)
                 {
                     // unlinked folder always has parent (untracked case) when saved
                     if (this.CaseManageVDM.ActiveCase.Data.ParentID == -1)
@@ -1965,7 +1965,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                 return false;
             }
             //Compliance
-            else if (c.FolderType == FolderType.HiddenFolder && c.ParentID == -1)
+            else if (c.FolderType == FolderType.Folder && c.ParentID == -1)
             {
                 return false;
             }
@@ -2018,7 +2018,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
             {
                 if (entity.ID > 0)
                 {
-                    if (entity.FolderType == FolderType.HiddenFolder && PermissionsBase.CanDeleteFolder(entity.ID, -1))
+                    if (entity.FolderType == FolderType.Folder && PermissionsBase.CanDeleteFolder(entity.ID, -1))
                     {
                         return true;
                     }
@@ -2240,7 +2240,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                 if ((CurrentCase.FolderType == FolderType.NotFolder
                   && PermissionsBase.CanReviewMessages(CurrentCase.ID, -1)
                   && CurrentCase.CaseStatus ==  CaseStatus.Open)
-                  || (CurrentCase.FolderType == FolderType.HiddenFolder && PermissionsBase.CanReviewMessages(CurrentCase.ID, -1))
+                  || (CurrentCase.FolderType == FolderType.Folder && PermissionsBase.CanReviewMessages(CurrentCase.ID, -1))
                   || PermissionsBase.CanReviewEscalations(CurrentCase.ID, -1))
                 {
                     return true;
