@@ -211,7 +211,13 @@ namespace Accelerator.Modules.ObjectExplorerModule
       ObjectExplorerDataModel dm = ObjectExplorerDM;
       foreach (ModelTab modelTab in new ModelTab[] { dm.TreeTab, dm.FlatTab, dm.UsersTab })
       {
-        modelTab.NotificationText = modelTab.RootNode.Nodes.Count == 0 ? MyRes.Get("Data_NoItems") : string.Empty;
+        // The tree's items hang below its one root node.
+        NodeCollection nodes = modelTab.RootNode.Nodes;
+        if (nodes.Count == 1 && nodes[0].NodeType == NodeObjectType.RootNode)
+        {
+          nodes = nodes[0].Nodes;
+        }
+        modelTab.NotificationText = nodes.Count == 0 ? MyRes.Get("Data_NoItems") : string.Empty;
       }
       dm.IsModelPopulated = true;
       dm.IsDataModelPopulating = false;
@@ -229,9 +235,16 @@ namespace Accelerator.Modules.ObjectExplorerModule
 
     #region Building the tabs
 
+    /// <summary>
+    /// Everything hangs below one root node with the ID -1, which stands for all the explorer
+    /// holds: selecting it makes the summary's active object active again (see GetActiveObjectType).
+    /// </summary>
     private void BuildHierarchy()
     {
       ObjectExplorerDataModel dm = ObjectExplorerDM;
+      Node root = AddContainer(dm.TreeTab.RootNode, NodeObjectType.RootNode, -1, Node.SortFormatStringFirst);
+      root.Name = MyRes.Get(GetHeaderKey(dm.CurrentMode));
+      root.IsExpanded = true;
       switch (dm.CurrentMode)
       {
         case ObjectExplorerMode.CA_Depts:
@@ -242,17 +255,17 @@ namespace Accelerator.Modules.ObjectExplorerModule
           }
           foreach (CaseEntity department in topDepartments)
           {
-            AddDepartment(dm.TreeTab.RootNode, department);
+            AddDepartment(root, department);
           }
-          AddDepartmentsContainer(NodeObjectType.UnreviewedDeptContainer, true);
-          AddDepartmentsContainer(NodeObjectType.UnsupervisedDeptContainer, false);
+          AddDepartmentsContainer(root, NodeObjectType.UnreviewedDeptContainer, true);
+          AddDepartmentsContainer(root, NodeObjectType.UnsupervisedDeptContainer, false);
           AddFlat(dm.Buffer_CasesDeptsExceptions);
           break;
 
         case ObjectExplorerMode.DA_Cases:
           foreach (CaseEntity caseEntity in dm.Buffer_CasesDeptsExceptions)
           {
-            Node caseNode = AddCaseNode(dm.TreeTab.RootNode, caseEntity, NodeObjectType.Case);
+            Node caseNode = AddCaseNode(root, caseEntity, NodeObjectType.Case);
             AddFolders(caseNode, caseEntity.ID, true);
           }
           AddFlat(dm.Buffer_CasesDeptsExceptions);
@@ -262,7 +275,7 @@ namespace Accelerator.Modules.ObjectExplorerModule
         case ObjectExplorerMode.CADA_Research:
           foreach (CaseEntity folder in GetTopLevel(dm.Buffer_Folders))
           {
-            Node folderNode = AddCaseNode(dm.TreeTab.RootNode, folder, NodeObjectType.Folder);
+            Node folderNode = AddCaseNode(root, folder, NodeObjectType.Folder);
             AddFolders(folderNode, folder.ID, false);
           }
           AddFlat(dm.Buffer_Folders);
@@ -277,7 +290,7 @@ namespace Accelerator.Modules.ObjectExplorerModule
         {
           if (unlinked == null)
           {
-            unlinked = AddContainer(dm.TreeTab.RootNode, NodeObjectType.UnlinkedFoldersContainer, -1, Node.SortFormatStringLast);
+            unlinked = AddContainer(root, NodeObjectType.UnlinkedFoldersContainer, -1, Node.SortFormatStringLast);
           }
           AddCaseNode(unlinked, folder, NodeObjectType.Folder);
         }
@@ -351,7 +364,7 @@ namespace Accelerator.Modules.ObjectExplorerModule
     /// <summary>
     /// Copies of the departments that lack a reviewer (or a supervisor), at the end of the tree.
     /// </summary>
-    private void AddDepartmentsContainer(NodeObjectType containerType, bool unreviewed)
+    private void AddDepartmentsContainer(Node root, NodeObjectType containerType, bool unreviewed)
     {
       Node container = null;
       foreach (CaseEntity department in ObjectExplorerDM.Buffer_DeptsTree)
@@ -360,7 +373,7 @@ namespace Accelerator.Modules.ObjectExplorerModule
         {
           if (container == null)
           {
-            container = AddContainer(ObjectExplorerDM.TreeTab.RootNode, containerType, -1, Node.SortFormatStringOneButLast);
+            container = AddContainer(root, containerType, -1, Node.SortFormatStringOneButLast);
           }
           AddCaseNode(container, department, NodeObjectType.Department);
         }
@@ -454,7 +467,7 @@ namespace Accelerator.Modules.ObjectExplorerModule
           break;
         case NodeObjectType.Folder:
           AddMenuItem(node, dm.CanSearchCaptureAtAll, ObjectExplorerCommands.DepartmentCaseFolderCreateSearch, "Presenter_ContextMenu_CreateSearch");
-          AddMenuItem(node, dm.CanCreateDepartments, ObjectExplorerCommands.FolderDelete, "Presenter_ContextMenu_Delete");
+          AddMenuItem(node, PermissionsBase.CanDeleteFolder(entity.ID, -1), ObjectExplorerCommands.FolderDelete, "Presenter_ContextMenu_Delete");
           break;
       }
       return node;
@@ -481,34 +494,8 @@ namespace Accelerator.Modules.ObjectExplorerModule
       node.NodeType = type;
       node.IconPath = "Data_NodeObject_Icon_" + type;
       node.Parent = parent;
-      SetTeleport(node, parent);
       parent.Nodes.Add(node);
       return node;
-    }
-
-    /// <summary>
-    /// With ctrl held, selecting a case, department, folder or person goes straight to its
-    /// summary screen.
-    /// </summary>
-    private static void SetTeleport(Node node, Node parent)
-    {
-      switch (GetActiveObjectType(node.NodeType))
-      {
-        case ActiveObjectType.DeptCase:
-        case ActiveObjectType.DeptException:
-          node.TeleportPath = "UC_Cases_CaseSummary";
-          break;
-        case ActiveObjectType.Folder:
-          node.TeleportPath = "UC_Research_Summary";
-          break;
-        case ActiveObjectType.User:
-        case ActiveObjectType.UserGroup:
-          node.TeleportPath = "UC_Cases_UserSummary";
-          break;
-        default:
-          return;
-      }
-      node.IsTeleport = true;
     }
 
     private static void AddMenuItem(Node node, bool allowed, RoutedCommand command, string textKey)
@@ -525,12 +512,15 @@ namespace Accelerator.Modules.ObjectExplorerModule
 
     /// <summary>
     /// The kind of active object a node stands for; null for nodes that stand for none (the lists
-    /// of delegates, for instance).
+    /// of delegates, for instance). The root node (ID -1) stands for the summary's active object:
+    /// all cases and departments, or in research all folders.
     /// </summary>
-    internal static ActiveObjectType? GetActiveObjectType(NodeObjectType nodeType)
+    internal static ActiveObjectType? GetActiveObjectType(NodeObjectType nodeType, LocationType location)
     {
       switch (nodeType)
       {
+        case NodeObjectType.RootNode:
+          return location == LocationType.Research ? ActiveObjectType.Folder : ActiveObjectType.DeptCase;
         case NodeObjectType.Department:
         case NodeObjectType.Case:
           return ActiveObjectType.DeptCase;
@@ -588,7 +578,7 @@ namespace Accelerator.Modules.ObjectExplorerModule
       }
 
       LocationType location = ObjectExplorerDM.Location;
-      ActiveObjectType? objectType = GetActiveObjectType(selectedNode.NodeType);
+      ActiveObjectType? objectType = GetActiveObjectType(selectedNode.NodeType, location);
       if (objectType.HasValue && _activeObjectChanger != null)
       {
         if (!_activeObjectChanger.IsOKToChangeActiveObject(this, objectType.Value, selectedNode.NodeID, location))
@@ -616,7 +606,12 @@ namespace Accelerator.Modules.ObjectExplorerModule
 
     private void SelectNode(ActiveObjectType objectType, int objectID)
     {
-      Node node = ObjectExplorerDM.ActiveTab.RootNode.FindNode(objectType, objectID);
+      Node tabRoot = ObjectExplorerDM.ActiveTab.RootNode;
+      Node node = tabRoot.FindNode(objectType, objectID);
+      if (node == null && objectType == GetActiveObjectType(NodeObjectType.RootNode, ObjectExplorerDM.Location))
+      {
+        node = tabRoot.FindNode(NodeObjectType.RootNode, objectID, false);
+      }
       if (node == null || node.IsSelected)
       {
         return;

@@ -5,6 +5,7 @@ using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
 using System.Runtime.Serialization;
 using ALRIDEX.Accelerator.Common;
+using Accelerator.Client.Common.ObjectExplorerCommon;
 using Accelerator.Modules.ObjectExplorerModule;
 using ALRIDEX.Accelerator.Interfaces;
 using Xunit;
@@ -119,6 +120,18 @@ namespace Accelerator.Tests
             Assert.Equal(new[] { 2, 9 }, dm.GetChildrenForParent(buffer, 1).Select(c => c.ID));
             Assert.Equal(new[] { 6 }, dm.GetChildrenForParent(buffer, 5).Select(c => c.ID));
             Assert.Empty(dm.GetChildrenForParent(null, 1));
+        }
+
+        [Fact]
+        public void TheUnlinkedFoldersContainerIsNamedByItsNodeType()
+        {
+            // Built without its constructor, whose child list is a WPF view; a container has no
+            // name of its own and shows the text the module's resources hold for its node type.
+            var node = (Node)FormatterServices.GetUninitializedObject(typeof(Node));
+            node.SortingFormat = Node.SortFormatStringLast;
+            node.NodeType = NodeObjectType.UnlinkedFoldersContainer;
+
+            Assert.Equal("Data_NodeObject_Name_UnlinkedFoldersContainer", node.DisplayName);
         }
     }
 }

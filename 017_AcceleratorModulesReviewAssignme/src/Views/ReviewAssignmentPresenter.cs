@@ -772,6 +772,11 @@ namespace Accelerator.Modules.ReviewAssignmentModule.Views
 
 			CaseService.DeleteCases(caseIDs);
 			AccApplication.Current.AppContext.RequestOERefresh(null, LocationType.CasesDepartments);
+			if (!exceptions)
+			{
+				// Folders are shown in the research explorer too.
+				AccApplication.Current.AppContext.RequestOERefresh(null, LocationType.Research);
+			}
 		}
 		#endregion
 
