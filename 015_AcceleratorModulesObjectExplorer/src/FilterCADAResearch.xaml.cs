@@ -8,7 +8,7 @@ namespace Accelerator.Modules.ObjectExplorerModule
         // Constructors
         public FilterCADAResearch()
         {
-            // Loads the markup, which holds only an empty Grid.
+            // Loads the markup: the name filter, _VFilterText.
             this.InitializeComponent();
         }
     }

@@ -8,7 +8,7 @@ namespace Accelerator.Modules.ObjectExplorerModule
 		// Constructors
 		public FilterCADepts()
 		{
-			// Loads the markup, which holds only an empty Grid.
+			// Loads the markup: the departments filter switches and the name filter, _VFilterText.
 			this.InitializeComponent();
 		}
 	}

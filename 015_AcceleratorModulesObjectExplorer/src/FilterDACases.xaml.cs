@@ -8,7 +8,7 @@ namespace Accelerator.Modules.ObjectExplorerModule
         // Constructors
         public FilterDACases()
         {
-            // Loads the markup, which holds only an empty Grid.
+            // Loads the markup: the show folders switch and the name filter, _VFilterText.
             this.InitializeComponent();
         }
     }

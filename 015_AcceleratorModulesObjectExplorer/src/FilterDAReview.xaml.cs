@@ -3,7 +3,7 @@ namespace Accelerator.Modules.ObjectExplorerModule
 	public partial class FilterDAReview
 	{
 		/// <summary>
-		/// Loads the XAML markup, which defines only an empty grid.
+		/// Loads the XAML markup, which defines the _VFilterText name filter field.
 		/// </summary>
 		public FilterDAReview()
 		{

@@ -18,8 +18,12 @@ namespace Accelerator.Modules.ObjectExplorerModule
 		public Content()
 		{
 			this.InitializeComponent();
-			_VFilterCAReview._VFilterText.ApplyFilter += FilterText_ApplyFilter;
-			_VFilterCAReview._VFilterText.ClearFilter += FilterText_ClearFilter;
+			foreach (FilterName filterName in new FilterName[] { _VFilterCADepts._VFilterText, _VFilterDACases._VFilterText,
+				_VFilterCADAResearch._VFilterText, _VFilterCAReview._VFilterText, _VFilterDAReview._VFilterText })
+			{
+				filterName.ApplyFilter += FilterText_ApplyFilter;
+				filterName.ClearFilter += FilterText_ClearFilter;
+			}
 		}
 
         public ObjectExplorerPresenter Presenter
