@@ -80,6 +80,8 @@ namespace Accelerator.Modules.ExportProductionModule.Views
                 _newExportProductionValidators.Add(Valid_NewPrefix);
             }
 
+            // The searches offered follow the capture type of the arguments being edited.
+            _ActiveProductionArguments.PropertyChanged += ActiveProductionArgumentsChanged;
         }
 
         public AccStringValidation Valid_NewName { get; set; }
@@ -192,6 +194,27 @@ namespace Accelerator.Modules.ExportProductionModule.Views
         {
             SendPropertyChanged("ViewSearches");
             SendPropertyChanged("ActiveProductionArguments");
+        }
+
+        /// <summary>
+        /// New arguments (a new export) announce their searches, and so does every later change of
+        /// their capture type.
+        /// </summary>
+        private void ActiveProductionArgumentsChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == "Data" && _ActiveProductionArguments.Data != null)
+            {
+                _ActiveProductionArguments.Data.Table.ColumnChanged += CaptureTypeChanged;
+                SendNotificationOfCaptureTypeChanged();
+            }
+        }
+
+        private void CaptureTypeChanged(object sender, DataColumnChangeEventArgs e)
+        {
+            if (e.Column.ColumnName == "CaptureType")
+            {
+                SendNotificationOfCaptureTypeChanged();
+            }
         }
 
         public Accelerator.Client.Common.SummaryFilter InitialisationData

@@ -61,6 +61,8 @@ namespace ALRIDEX.Accelerator.Production {
         public partial class ProductionItemDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
             private global::System.Data.DataColumn columnProductionID;
             private global::System.Data.DataColumn columnDiscoveredItemID;
+            private global::System.Data.DataColumn columnStatusName;
+            private global::System.Data.DataColumn columnInfo;
 
             public ProductionItemDataTable() {
                 this.TableName = "ProductionItem";
@@ -103,6 +105,8 @@ namespace ALRIDEX.Accelerator.Production {
             internal void InitVars() {
                 this.columnProductionID = base.Columns["ProductionID"];
                 this.columnDiscoveredItemID = base.Columns["DiscoveredItemID"];
+                this.columnStatusName = base.Columns["StatusName"];
+                this.columnInfo = base.Columns["Info"];
             }
 
             private void InitClass() {
@@ -110,6 +114,10 @@ namespace ALRIDEX.Accelerator.Production {
                 base.Columns.Add(this.columnProductionID);
                 this.columnDiscoveredItemID = new global::System.Data.DataColumn("DiscoveredItemID", typeof(long), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnDiscoveredItemID);
+                this.columnStatusName = new global::System.Data.DataColumn("StatusName", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnStatusName);
+                this.columnInfo = new global::System.Data.DataColumn("Info", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnInfo);
             }
 
             public ProductionItemRow NewProductionItemRow() { return ((ProductionItemRow)(this.NewRow())); }
