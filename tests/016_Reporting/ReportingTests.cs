@@ -50,6 +50,15 @@ namespace Accelerator.Tests
         }
 
         [Fact]
+        public void TheLastDayOfTheFilterDateRangeCountsWhole()
+        {
+            var filter = new ReportsFilterCriteria { FromDate = new DateTime(2024, 3, 1), ToDate = new DateTime(2024, 3, 2) };
+
+            Assert.True(filter.Matches(new DateTime(2024, 3, 2, 17, 30, 0)));
+            Assert.False(filter.Matches(new DateTime(2024, 3, 3)));
+        }
+
+        [Fact]
         public void AReportNeedsAValidNameAndRunsFromItsTemplateWithTheParameterValuesChosen()
         {
             using (var server = new ServerFake())

@@ -72,12 +72,13 @@ namespace Accelerator.Modules.ReportingModule.UserControls
         }
 
         /// <summary>
-        /// Both bounds are inclusive.
+        /// Both bounds are inclusive. The range is picked in whole days, so a report made at any
+        /// time of the last day is in.
         /// </summary>
         public bool Matches(DateTime creationDate)
         {
             return (_fromDate == null || creationDate >= _fromDate.Value) &&
-                   (_toDate == null || creationDate <= _toDate.Value);
+                   (_toDate == null || creationDate < _toDate.Value.Date.AddDays(1));
         }
     }
 }
