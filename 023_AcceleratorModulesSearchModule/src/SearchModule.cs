@@ -83,7 +83,8 @@ namespace Accelerator.Modules.SearchModule
                 case "UC_Research_Search":
                     switch (type)
                     {
-                        case ActiveObjectType.FoldersContainer:
+                        // The research tree holds Folder nodes; its root is the folder -1.
+                        case ActiveObjectType.Folder:
                             return true;
                         default:
                             return false;
@@ -132,7 +133,7 @@ namespace Accelerator.Modules.SearchModule
                 case "UC_Research_Search":
                     switch (type)
                     {
-                        case ActiveObjectType.FoldersContainer:
+                        case ActiveObjectType.Folder:
                             // A positive ID means a particular folder; -1 means the research root,
                             // which uses the same rule as availability; any other value is
                             // disabled.
