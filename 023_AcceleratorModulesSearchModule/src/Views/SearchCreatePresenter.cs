@@ -683,9 +683,9 @@ namespace Accelerator.Modules.SearchModule.Views
         {
             FreeFormSearchAttributeEntity freeFormAttribute = new FreeFormSearchAttributeEntity();
 
-            // Free-form attributes are stored as rows named "First" or "Second" with FreeForm =
-            // True. The first match provides the name, the value, the data type and the first
-            // operator.
+            // Free-form attributes are stored as rows named "FirstFreeFormAttribute" or
+            // "SecondFreeFormAttribute" with FreeForm = True. The first match provides the name,
+            // the value, the data type and the first operator.
             if (myCreateViewdata.IsDiscovery && myCreateViewdata.Criteria.CustomAttributeSet != null)
             {
                 CustomAttributeDS.CustomAttributeRow[] rows = (CustomAttributeDS.CustomAttributeRow[])
@@ -3195,7 +3195,10 @@ namespace Accelerator.Modules.SearchModule.Views
         /// <summary>
         /// A search made from all research: a new folder the user names is created as an unlinked
         /// folder, and "decide later" (-1) keeps the results in a hidden folder named after the
-        /// search until they are accepted. Either folder is then also the search's case.
+        /// search until they are accepted. Both hang off the system case, so, as
+        /// HandleResultsDestinationChanged does for an unlinked destination, the folder is also
+        /// the search's case; browsing, examining, accepting and rejecting research searches read
+        /// a search's case as its folder.
         /// </summary>
         private void ProcessAllResearchDestination()
         {
