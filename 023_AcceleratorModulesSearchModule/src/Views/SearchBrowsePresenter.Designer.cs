@@ -647,7 +647,8 @@ namespace Accelerator.Modules.SearchModule.Views
                         this.FetchSearchVaults.WorkerSupportsCancellation = true;
                     }
 
-                    if (this.VaultSearchListView != null && this.StyleAccGridViewColumnHeader != null)
+                    // The archives list has no sort column until one of its headers is clicked.
+                    if (this.VaultSearchListView != null && this.VaultSearchListView.SortColumn != null && this.StyleAccGridViewColumnHeader != null)
                         this.VaultSearchListView.SortColumn.HeaderContainerStyle = StyleAccGridViewColumnHeader;
 
                     this.myBrowseViewdata.VaultSearchesDS = null;
