@@ -63,8 +63,9 @@ namespace Accelerator.Modules.SearchModule.UserControls
         private void cbDataType1_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             // Nothing is reset until the entity is bound; a selection change before binding leaves
-            // no value to update.
-            if (FirstFreeFormAttribute != null)
+            // no value to update. The first selection, which the binding makes when the entity is
+            // shown, only reflects its stored type and keeps its value.
+            if (FirstFreeFormAttribute != null && e.RemovedItems.Count > 0)
             {
                 switch (FirstFreeFormAttribute.DataType)
                 {
@@ -98,7 +99,7 @@ namespace Accelerator.Modules.SearchModule.UserControls
         /// </summary>
         private void cbDataType2_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            if (SecondFreeFormAttribute != null)
+            if (SecondFreeFormAttribute != null && e.RemovedItems.Count > 0)
             {
                 switch (SecondFreeFormAttribute.DataType)
                 {
