@@ -149,6 +149,54 @@ namespace Accelerator.Tests
             Assert.Equal("FormatSchedule3 1 15 00:00 00:00", model.RecurringSentence);
         }
 
+        static ScheduleViewDataModel NewScheduleBeingCreated()
+        {
+            var model = new ScheduleViewDataModel();
+            model.CurrentSchedule.Data = new ScheduleEntity(-1, "Weekly", "", true, DateTime.Today, null, ScheduleFreqType.Once, 1, 1,
+                ScheduleRelativeInterval.First, ScheduleFreqSubDayType.Time, 1, false);
+            model.CurrentActivity = ScheduleActivity.CreateNewSchedule;
+            model.IsFreqTypeRecurring = true;
+            return model;
+        }
+
+        [Fact]
+        public void TheEditorsWeekdayBoxesAndWeeksFieldMakeAWeeklySchedule()
+        {
+            var model = NewScheduleBeingCreated();
+
+            // As the edit view's Weekly option, Monday and Friday boxes and "every 2 weeks" set them.
+            model.IsFreqTypeWeekly = true;
+            model.IsFreqIntervalMonday = true;
+            model.IsFreqIntervalFriday = true;
+            model.EveryXWeeksString = "2";
+
+            ScheduleEntity schedule = model.CurrentSchedule.Data;
+            Assert.Equal(ScheduleFreqType.Weekly, schedule.FreqType);
+            Assert.Equal(ScheduleFreqIntervalWeekDay.Monday | ScheduleFreqIntervalWeekDay.Friday, schedule.FreqIntervalWeekDay);
+            Assert.Equal(2, schedule.RecurrenceFactor);
+            Assert.Equal("FormatSchedule4 2 FreqRelativeMonthlyMonday, FreqRelativeMonthlyFriday 01:00", model.RecurringSentence);
+        }
+
+        [Fact]
+        public void TheEditorsRelativeDayListsReplaceTheFirstSundayDefault()
+        {
+            var model = NewScheduleBeingCreated();
+
+            // The monthly options, then the two lists' items: the old item is unselected, the new one selected.
+            model.IsFreqTypeMonthlyInGeneral = true;
+            model.IsFreqTypeMonthlyRelative = true;
+            model.IsFreqRelativeIntervalFirst = false;
+            model.IsFreqRelativeIntervalLast = true;
+            model.IsFreqRelativeMonthlySunday = false;
+            model.IsFreqRelativeMonthlyWeekday = true;
+
+            ScheduleEntity schedule = model.CurrentSchedule.Data;
+            Assert.Equal(ScheduleFreqType.MonthlyRelativeToFreqInterval, schedule.FreqType);
+            Assert.Equal(ScheduleRelativeInterval.Last, schedule.RelativeInterval);
+            Assert.Equal(ScheduleFreqIntervalMonthlyRelative.Weekday, schedule.FreqRelativeMonthly);
+            Assert.Equal("FormatSchedule7 1 DayOfMonthLast FreqRelativeMonthlyWeekDay 01:00", model.RecurringSentence);
+        }
+
         [Fact]
         public void TheSearchListFilterMatchesNamesInAnyCaseAndAnOpenEndedDateRange()
         {
