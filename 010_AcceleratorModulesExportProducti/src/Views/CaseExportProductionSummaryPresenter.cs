@@ -51,7 +51,9 @@ namespace Accelerator.Modules.ExportProductionModule.Views
             AddCommand(CaseExportProductionViewCommandNames.CaseExportProductionView_Stop, "CommandExportProduction_Stop_Text", OnStop, ActiveExportProductionEnabler);
             AddCommand(CaseExportProductionViewCommandNames.CaseExportProductionView_ReTry, "CommandExportProduction_ReTry_Text", OnReTry, ActiveExportProductionEnabler);
             AddCommand(CaseExportProductionViewCommandNames.CaseExportProductionView_ReExport, "CommandExportProduction_ReExport_Text", OnReExport, ActiveExportProductionEnabler);
-            AddCommand(CaseExportProductionViewCommandNames.CaseExportProductionView_Resume, "CommandExportProduction_Resume_Text", OnResume, ActiveExportProductionEnabler);
+            // The server offers no resume call of its own: a stopped export resumes through the retry
+            // of its errors, as ReTry does, rather than the re-export, which would produce every item again.
+            AddCommand(CaseExportProductionViewCommandNames.CaseExportProductionView_Resume, "CommandExportProduction_Resume_Text", OnReTry, ActiveExportProductionEnabler);
             AddCommand(CaseExportProductionViewCommandNames.CaseExportProductionView_SelectItems, "CommandExportProduction_SelectItems_Text", OnSelectItems, ActiveExportProductionEnabler);
             AddCommand(CaseExportProductionViewCommandNames.CaseExportProductionView_Filter, "CommandExportProduction_Filter_Text", OnFilter, FilterEnabler);
 
@@ -272,24 +274,6 @@ namespace Accelerator.Modules.ExportProductionModule.Views
         }
 
         public void OnReTry(object sender, ExecutedRoutedEventArgs e)
-        {
-            try
-            {
-                CaseService.RetryExportProductionErrors(DataModel.CaseID, DataModel.ActiveExportProduction.ProductionID);
-                RefreshExportProductions();
-            }
-            catch (Exception ex)
-            {
-                HandleException(ex);
-            }
-        }
-
-        /// <summary>
-        /// Sets the selected (stopped) export to work again. The server offers no resume call of
-        /// its own, so it goes through the retry of the export, as ReTry does, rather than the
-        /// re-export, which would produce every item again.
-        /// </summary>
-        public void OnResume(object sender, ExecutedRoutedEventArgs e)
         {
             try
             {
