@@ -441,6 +441,7 @@ namespace Accelerator.Client.Common.ObjectExplorerCommon
                     node.Nodes.ShowExceptions = ShowExceptions;
                     node.Nodes.ShowFolders = ShowFolders;
                     node.Nodes.ShowReviewers = ShowReviewers;
+                    node.Nodes.DeptsFilter = DeptsFilter;
                 }
             }
         }
