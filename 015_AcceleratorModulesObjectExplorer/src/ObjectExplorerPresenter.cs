@@ -28,7 +28,6 @@ namespace Accelerator.Modules.ObjectExplorerModule
     /// </summary>
     private const string CommandNamePrefix = "ObjectExplorer_";
 
-    private readonly IOETeleportHost _teleportHost;
     private readonly IOEActiveObjectChanger _activeObjectChanger;
     private readonly BackgroundLoaderCollection _loaders = new BackgroundLoaderCollection();
     private bool _updateCache;
@@ -36,13 +35,12 @@ namespace Accelerator.Modules.ObjectExplorerModule
     private int _topDepartmentParentID = -1;
 
     /// <summary>
-    /// Either host may be null: without a teleport host selections never jump, without a changer
-    /// they change no active object, and without command bindings the context menu items stay
-    /// disabled.
+    /// Either host may be null: without a changer selections change no active object, and without
+    /// command bindings the context menu items stay disabled. Selections never jump to the teleport
+    /// host's screens (no node names one).
     /// </summary>
     public ObjectExplorerPresenter(IOETeleportHost teleportHost, IOEActiveObjectChanger activeObjectChanger, CommandBindingCollection commandBindings)
     {
-      _teleportHost = teleportHost;
       _activeObjectChanger = activeObjectChanger;
       ObjectExplorerDM = new ObjectExplorerDataModel();
       ObjectExplorerDM.TreeTab.NodeSelectedInTab += OnNodeSelectedInTab;
@@ -571,12 +569,6 @@ namespace Accelerator.Modules.ObjectExplorerModule
       {
         return;
       }
-      if (_teleportHost != null && selectedNode.IsTeleport && _teleportHost.IsTeleportActive())
-      {
-        _teleportHost.Teleport(selectedNode.TeleportPath);
-        return;
-      }
-
       LocationType location = ObjectExplorerDM.Location;
       ActiveObjectType? objectType = GetActiveObjectType(selectedNode.NodeType, location);
       if (objectType.HasValue && _activeObjectChanger != null)
