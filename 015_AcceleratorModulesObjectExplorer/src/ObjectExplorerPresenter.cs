@@ -828,8 +828,23 @@ namespace Accelerator.Modules.ObjectExplorerModule
       switch (draggedNode.NodeType)
       {
         case NodeObjectType.Department:
-          if (targetNode.NodeType != NodeObjectType.Department
-              || Ask("DnD_MoveDepartmentHeadline", "DnD_MoveDepartmentMessage", "DnD_AffirmButtonStringMove", null, "DnD_NegativeButtonString",
+          if (targetNode.NodeType != NodeObjectType.Department)
+          {
+            // Dropped on a person, the person is given the department as if dropped on it; on a
+            // department's reviewers, each of them is.
+            bool added = false;
+            foreach (Node person in targetNode.NodeType == NodeObjectType.ReviewersContainer || targetNode.NodeType == NodeObjectType.SupervisorsContainer
+                                    ? (IEnumerable<Node>)targetNode.Nodes : new Node[] { targetNode })
+            {
+              added |= AddPerson(person, draggedNode);
+            }
+            if (!added)
+            {
+              return false;
+            }
+            break;
+          }
+          if (Ask("DnD_MoveDepartmentHeadline", "DnD_MoveDepartmentMessage", "DnD_AffirmButtonStringMove", null, "DnD_NegativeButtonString",
                      OEDragDropQuestionCategories.DragDropOpsDepartment, draggedNode.Name, targetNode.Name) != AccCustomDialogResult.Affirmative)
           {
             return false;
@@ -852,7 +867,8 @@ namespace Accelerator.Modules.ObjectExplorerModule
                                                 targetNode.NodeID, answer == AccCustomDialogResult.Negative);
             break;
           }
-          if (!AddPerson(draggedNode, targetNode))
+          // Dropped on a person, the person becomes its reviewer as if dropped on it.
+          if (!AddPerson(targetNode, draggedNode))
           {
             return false;
           }
@@ -878,9 +894,9 @@ namespace Accelerator.Modules.ObjectExplorerModule
     }
 
     /// <summary>
-    /// A person dropped on a department or an exception becomes its reviewer (a group its
-    /// supervisor), added to the others or as the sole one; dropped on a delegates list it becomes
-    /// a delegate.
+    /// A person dropped on a department or an exception becomes its reviewer (a group a
+    /// department's supervisor), added to the others or as the sole one; dropped on a delegates
+    /// list it becomes a delegate.
     /// </summary>
     private bool AddPerson(Node person, Node target)
     {
@@ -902,7 +918,7 @@ namespace Accelerator.Modules.ObjectExplorerModule
           }
           return ObjectExplorerService.AddReviewerSupervisor(isDepartment ? target.NodeID : target.ExceptionCaseID, person.PrincipalID,
                                                              person.AddressOwnerTargetGroupID,
-                                                             person.IsGroup ? RoleType.ComplianceSupervisor : RoleType.DepartmentReviewer,
+                                                             !isDepartment ? RoleType.Exception : person.IsGroup ? RoleType.ComplianceSupervisor : RoleType.DepartmentReviewer,
                                                              person.IsGroup, answer == AccCustomDialogResult.Negative);
 
         case NodeObjectType.HasTheseDelegatesList:
