@@ -55,6 +55,20 @@ namespace Accelerator.Modules.ObjectExplorerModule
 				Presenter.UpdateCacheAndRefreshData();
 			}
 		}
+
+		/// <summary>
+		/// The users list's name filter goes to the presenter as its user filter command; a cleared
+		/// filter as an empty text.
+		/// </summary>
+		private void UserFilter_Apply(object sender, OEFilterEventArgs args)
+		{
+			ObjectExplorerCommands.UserFilterAction.Execute(args.NewFilterString, this);
+		}
+
+		private void UserFilter_Clear(object sender, RoutedEventArgs args)
+		{
+			ObjectExplorerCommands.UserFilterAction.Execute(string.Empty, this);
+		}
 		
 	}
 }
