@@ -64,6 +64,7 @@ namespace Accelerator.Modules.HomePageModule.UserControls
                 }
                 else if (HomePageVDM.IsCompliance)
                 {
+                    _Name.Header = HomeRes.Get("View_Department_Reviewer_Name");
                     _reviewSummaryGV.Columns.Remove(_revProduced);
                 }
             }
