@@ -113,6 +113,15 @@ namespace Accelerator.Tests
         }
 
         [Fact]
+        public void ANameTheServerRefusesIsShownAgainstTheRoleNameField()
+        {
+            var model = new RolesDataModel();
+            var refusal = new AccServerValidationFailedException("Role_NameInUse", "tblRoles.RoleName", "Reviewers");
+            Assert.True(model.RoleValidators.HandleServerException(refusal, "taken"));
+            Assert.Equal(new object[] { ValidateSeverity.Error, "taken" }, new object[] { model.ValidRoleName.Severity, model.ValidRoleName.Description });
+        }
+
+        [Fact]
         public void TheRolesFilterMatchesNameOrDescriptionWhateverTheCase()
         {
             var filter = new RolesFilterCriteria();
