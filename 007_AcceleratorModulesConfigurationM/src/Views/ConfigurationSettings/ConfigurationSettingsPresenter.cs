@@ -115,15 +115,15 @@ namespace Accelerator.Modules.ConfigurationModule.Views.ConfigurationSettings
 
         #region Method FilterReports
         /// <summary>
-        /// Installs the filter on the default collection view, which the bound controls share.
-        /// Reassigning Filter makes WPF re-evaluate every item, so this also serves as a refresh
-        /// after criteria or data change.
+        /// Installs the filter on the grouped view that the settings list shows (the view's
+        /// GroupedConfigurationSettings, not the collection's default view). Reassigning Filter makes
+        /// WPF re-evaluate every item, so this also serves as a refresh after criteria or data change.
         /// </summary>
         private void FilterReports()
         {
             try
             {
-                ICollectionView view = CollectionViewSource.GetDefaultView(ConfigurationSettingsVDM.ConfigurationSettingsList.Data);
+                ICollectionView view = ((CollectionViewSource)CommandBindingElement.FindResource("GroupedConfigurationSettings")).View;
                 if (view != null)
                     view.Filter = item => { return FilterCallback(item); };
             }

@@ -18,7 +18,7 @@ namespace Accelerator.Modules.ConfigurationModule.Views.ConfigurationSettings
         {
             ConfigurationSettingsVDM.CurrentActivity = ConfigurationSettingsViewActivity.View;
             ConfigurationSettingsVDM.CanModify.Data = PermissionsBase.CanModifySystemConfiguration();
-            // The collection is created once and then cleared and refilled, so the default view
+            // The collection is created once and then cleared and refilled, so the list's view
             // and its filter stay tied to the same instance.
             if (ConfigurationSettingsVDM.ConfigurationSettingsList.Data == null)
             {
