@@ -13,7 +13,8 @@ namespace Accelerator.Client.Review
     /// Sends one review operation (mark, comment, escalate, tag...) for many items to the server in
     /// batches, reporting progress after each batch and stopping between batches when cancelled.
     /// The items are either those listed in the data set's TheItem rows, or those of an item set:
-    /// the given one, or one built for a facet value within the current filter.
+    /// the given one, or one built for a facet value within the current filter (for no facet value,
+    /// from the current filter alone).
     /// </summary>
     public class BulkOperationBackgroundWorker : BackgroundWorker
     {
@@ -172,10 +173,13 @@ namespace Accelerator.Client.Review
         }
 
         /// <summary>
-        /// The filter now applied, with the facet of the value narrowed to that value alone.
+        /// The filter now applied, with the facet of the value narrowed to that value alone; with
+        /// no facet value (the entire set), the filter now applied.
         /// </summary>
         string GetFacetValueFilterXML()
         {
+            if (m_facetValue == null)
+                return new FacetFilter(m_viewModel.Facets).GetFilterXMLForAppliedFilter();
             Facet facet = m_facetValue.Facet;
             Facet single = new Facet(facet.ID, facet.DisplayName, facet.ValueType, facet.Population);
             FacetValue value = new FacetValue(single, m_facetValue.ID, m_facetValue.DisplayName, m_facetValue.FilterValue);

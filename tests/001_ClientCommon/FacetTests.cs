@@ -51,6 +51,18 @@ namespace Accelerator.Tests
         }
 
         [Fact]
+        public void AppliedFilter_HoldsTheValuesTheItemSetWasBuiltWith_NotThoseTickedSince()
+        {
+            Facet markStatus = MarkStatus();
+            markStatus.FacetValues[0].PartOfItemSetFilter = true;
+            markStatus.SelectValue("5");
+
+            XElement filter = XDocument.Parse(new FacetFilter(new FacetCollection { markStatus }).GetFilterXMLForAppliedFilter()).Root;
+
+            Assert.Equal(new[] { "1" }, new List<XElement>(filter.Descendants("facetValue")).ConvertAll(e => (string)e.Attribute("value")));
+        }
+
+        [Fact]
         public void SavedFilterView_SelectsItsValues_AndSelectionSurvivesRepopulating()
         {
             FacetCollection facets = new FacetCollection { MarkStatus() };
