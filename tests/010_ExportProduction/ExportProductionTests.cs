@@ -75,6 +75,20 @@ namespace Accelerator.Tests
         }
 
         [Fact]
+        public void ANewExportsChoicesAreKeptInItsArgumentsUnderTheNamesTheServerCountsItemsBy()
+        {
+            var arguments = new ProductionArgumentDS();
+            var args = arguments.Args.NewArgsRow();
+            arguments.Args.AddArgsRow(args);
+            args["MarkID"] = new DropDownListData("Privileged", 7).Value;
+            args["MessageDirection"] = new DropDownListData("Internal", (int)MessageDirection.Internal).Value;
+
+            string xml = arguments.GetXml();
+            Assert.Contains("<MarkID>7</MarkID>", xml);
+            Assert.Contains("<MessageDirection>1</MessageDirection>", xml);
+        }
+
+        [Fact]
         public void AServerValidationFailureOfANewExportReachesTheCaller()
         {
             using (var server = new ServerFake())

@@ -190,6 +190,10 @@ namespace ALRIDEX.Accelerator.Production {
                 base.Columns.Add(this.columnPolicyActionNoAction);
                 this.columnPolicyActionNotSpecified = new global::System.Data.DataColumn("PolicyActionNotSpecified", typeof(bool), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnPolicyActionNotSpecified);
+                // The item filters chosen on the new export's form, under the names the server's item count takes them.
+                foreach (string filter in new string[] { "MessageDirection", "MarkID", "ReviewerID", "StatusID", "EscalationID", "EscalationOwnerID", "EscalatedByID", "AppraisalID", "AppraiserID", "PolicyID" }) {
+                    base.Columns.Add(new global::System.Data.DataColumn(filter, typeof(int), null, global::System.Data.MappingType.Element));
+                }
                 this.columnSearchID.DefaultValue = ((int)(-1));
                 this.columnCaptureType.DefaultValue = ((int)(0));
                 this.columnMessageTypeExchange.DefaultValue = ((bool)(false));
