@@ -74,6 +74,10 @@ namespace ALRIDEX.Accelerator.Production {
             private global::System.Data.DataColumn columnHTMLSetup;
             private global::System.Data.DataColumn columnCreateDate;
             private global::System.Data.DataColumn columnStatusId;
+            private global::System.Data.DataColumn columnStatusName;
+            private global::System.Data.DataColumn columnNumItemsToProduce;
+            private global::System.Data.DataColumn columnNumItemsProduced;
+            private global::System.Data.DataColumn columnInfo;
 
             public ProductionDataTable() {
                 this.TableName = "Production";
@@ -144,6 +148,10 @@ namespace ALRIDEX.Accelerator.Production {
                 this.columnHTMLSetup = base.Columns["HTMLSetup"];
                 this.columnCreateDate = base.Columns["CreateDate"];
                 this.columnStatusId = base.Columns["StatusId"];
+                this.columnStatusName = base.Columns["StatusName"];
+                this.columnNumItemsToProduce = base.Columns["NumItemsToProduce"];
+                this.columnNumItemsProduced = base.Columns["NumItemsProduced"];
+                this.columnInfo = base.Columns["Info"];
             }
 
             private void InitClass() {
@@ -177,6 +185,14 @@ namespace ALRIDEX.Accelerator.Production {
                 base.Columns.Add(this.columnCreateDate);
                 this.columnStatusId = new global::System.Data.DataColumn("StatusId", typeof(int), null, global::System.Data.MappingType.Element);
                 base.Columns.Add(this.columnStatusId);
+                this.columnStatusName = new global::System.Data.DataColumn("StatusName", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnStatusName);
+                this.columnNumItemsToProduce = new global::System.Data.DataColumn("NumItemsToProduce", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNumItemsToProduce);
+                this.columnNumItemsProduced = new global::System.Data.DataColumn("NumItemsProduced", typeof(int), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnNumItemsProduced);
+                this.columnInfo = new global::System.Data.DataColumn("Info", typeof(string), null, global::System.Data.MappingType.Element);
+                base.Columns.Add(this.columnInfo);
                 this.Constraints.Add(new global::System.Data.UniqueConstraint("ProductionKey1", new global::System.Data.DataColumn[] { this.columnProductionID }, true));
                 this.columnProductionID.AllowDBNull = false;
             }
