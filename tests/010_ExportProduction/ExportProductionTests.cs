@@ -89,6 +89,19 @@ namespace Accelerator.Tests
         }
 
         [Fact]
+        public void TheArgumentsOfAnFsaExportAsWrittenShowTheReadOnlyFilesOptionInItsDetails()
+        {
+            var arguments = new ProductionArgumentDS();
+            var args = arguments.Args.NewArgsRow();
+            args.MessageTypeFSA = true;
+            arguments.Args.AddArgsRow(args);
+
+            string xml = args.Table.DataSet.GetXml();
+            Assert.Contains("<MessageTypeFSA>true</MessageTypeFSA>", xml);
+            Assert.DoesNotContain("<MessageTypeLotus>true</MessageTypeLotus>", xml);
+        }
+
+        [Fact]
         public void AServerValidationFailureOfANewExportReachesTheCaller()
         {
             using (var server = new ServerFake())

@@ -52,7 +52,7 @@ namespace Accelerator.Modules.ExportProductionModule.UserControls
         
         /// <summary>
         /// Hides the read-only files option first, then shows it and loads its value only when the
-        /// export's XML parameters contain FSA or Lotus message type set to 1.
+        /// export's XML parameters contain FSA or Lotus message type set to true.
         /// </summary>
         public void SetScreenLayoutForActiveExportProduction()
         {
@@ -65,7 +65,7 @@ namespace Accelerator.Modules.ExportProductionModule.UserControls
 
                     // This is a plain text match, so it depends on the exact element spelling with
                     // no spaces or attributes.
-                    if (DataModel.ActiveExportProduction.XmlParameters.Contains("<MessageTypeFSA>1</MessageTypeFSA>") || DataModel.ActiveExportProduction.XmlParameters.Contains("<MessageTypeLotus>1</MessageTypeLotus>"))
+                    if (DataModel.ActiveExportProduction.XmlParameters.Contains("<MessageTypeFSA>true</MessageTypeFSA>") || DataModel.ActiveExportProduction.XmlParameters.Contains("<MessageTypeLotus>true</MessageTypeLotus>"))
                     {
                         _readOnlyFilesLabel.Visibility = _readOnlyFiles.Visibility = Visibility.Visible;
                         _readOnlyFiles.IsChecked = DataModel.ActiveExportProduction.SetFilesReadOnly;
