@@ -197,8 +197,17 @@ namespace Accelerator.Modules.ExportProductionModule.Views
         }
 
         /// <summary>
-        /// New arguments (a new export) announce their searches, and so does every later change of
-        /// their capture type.
+        /// The native options and the read-only files option follow the message types checked.
+        /// </summary>
+        public void SendNotificationOfMessageTypeChanged()
+        {
+            SendPropertyChanged("HasAnyExchangeMessagesSelected");
+            SendPropertyChanged("HasNonExchangeMessagesSelected");
+        }
+
+        /// <summary>
+        /// New arguments (a new export) announce their searches and message types, and so does every
+        /// later change of their capture type or message types.
         /// </summary>
         private void ActiveProductionArgumentsChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
@@ -206,6 +215,7 @@ namespace Accelerator.Modules.ExportProductionModule.Views
             {
                 _ActiveProductionArguments.Data.Table.ColumnChanged += CaptureTypeChanged;
                 SendNotificationOfCaptureTypeChanged();
+                SendNotificationOfMessageTypeChanged();
             }
         }
 
@@ -214,6 +224,10 @@ namespace Accelerator.Modules.ExportProductionModule.Views
             if (e.Column.ColumnName == "CaptureType")
             {
                 SendNotificationOfCaptureTypeChanged();
+            }
+            else if (e.Column.ColumnName.StartsWith("MessageType"))
+            {
+                SendNotificationOfMessageTypeChanged();
             }
         }
 
