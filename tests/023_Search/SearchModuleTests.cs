@@ -198,6 +198,22 @@ namespace Accelerator.Tests
         }
 
         [Fact]
+        public void TypedSearchTermsKeepTheirSpacesWhileTermsAreSplitAndPickedTermsShowJoined()
+        {
+            var part = new SearchPart(FieldsToSearch.SubjectOrContent);
+            part.DisplayTerms = "bribe ";
+            Assert.Equal("bribe ", part.DisplayTerms);
+
+            part.DisplayTerms = "bribe  fraud";
+            Assert.Equal("bribe  fraud", part.DisplayTerms);
+            Assert.Equal(new[] { "bribe", "fraud" }, part.Terms);
+
+            // A picker adds to Terms itself, and the box then shows the terms joined.
+            part.Terms.Add("target:5");
+            Assert.Equal("bribe fraud target:5", part.DisplayTerms);
+        }
+
+        [Fact]
         public void TheSearchListFilterMatchesNamesInAnyCaseAndAnOpenEndedDateRange()
         {
             var filter = new SearchFilterCriteria { searchName = "rep", StartDate = new DateTime(2020, 1, 1) };

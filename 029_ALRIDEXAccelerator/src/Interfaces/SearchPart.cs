@@ -1,13 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Runtime.Serialization;
 
 namespace ALRIDEX.Accelerator.Interfaces
 {
     /// <summary>
     /// One part of a search: the terms to look for and the fields to look in. DisplayTerms is
-    /// the terms as one text, separated by spaces.
+    /// the text as typed while it still holds the terms, else the terms separated by spaces.
     /// </summary>
     [Serializable]
     [DataContract]
@@ -16,6 +17,7 @@ namespace ALRIDEX.Accelerator.Interfaces
         [DataMember] private FieldsToSearch myFields;
         [DataMember] private List<string> myTerms = new List<string>();
         private string mySearchPartJoinText;
+        private string myDisplayTerms;
 
         public SearchPart()
         {
@@ -40,13 +42,19 @@ namespace ALRIDEX.Accelerator.Interfaces
 
         public string DisplayTerms
         {
-            get { return string.Join(" ", myTerms.ToArray()); }
+            get { return myDisplayTerms != null && SplitTerms(myDisplayTerms).SequenceEqual(myTerms) ? myDisplayTerms : string.Join(" ", myTerms.ToArray()); }
             set
             {
-                myTerms = new List<string>((value ?? string.Empty).Split(new char[] { ' ', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries));
+                myDisplayTerms = value;
+                myTerms = SplitTerms(value);
                 SendPropertyChanged("Terms");
                 SendPropertyChanged("DisplayTerms");
             }
+        }
+
+        private static List<string> SplitTerms(string text)
+        {
+            return new List<string>((text ?? string.Empty).Split(new char[] { ' ', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries));
         }
 
         /// <summary>
