@@ -4,11 +4,14 @@ namespace Accelerator.Modules.SearchModule.UserControls
     using System.ComponentModel;
     using System.Windows;
     using System.Windows.Controls;
+    using System.Windows.Data;
 
     using ALRIDEX.Accelerator.Common;
+    using ALRIDEX.Accelerator.Interfaces;
 
 
     using Accelerator.Client.Common.Controls;
+    using Accelerator.Modules.SearchModule.Views;
 
     /// <summary>
     /// Interaction logic for SearchFilterControl.xaml
@@ -27,6 +30,15 @@ namespace Accelerator.Modules.SearchModule.UserControls
                 ATrace.WriteLine(exc);
                 throw;
             }
+        }
+
+        /// <summary>
+        /// A picked date is the filter's own range: the middle tier sends FromDate and ToDate
+        /// as they are only when no relative date is set.
+        /// </summary>
+        private void drc_SourceUpdated(object sender, DataTransferEventArgs e)
+        {
+            ((SearchBrowseViewDataModel)DataContext).ServerFilterCriteria.FilterDateRelativeType = SearchDateRelativeType.NotSpecified;
         }
     }
 
