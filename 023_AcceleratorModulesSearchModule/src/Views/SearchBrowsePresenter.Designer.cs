@@ -418,6 +418,13 @@ namespace Accelerator.Modules.SearchModule.Views
                 case "Activity":
                 {
                     this.HandleActivityChanged();
+                    this.ProcessCommandButtons();
+                    return;
+                }
+
+                case "CurrentCaseOrFolder":
+                {
+                    this.ProcessCommandButtons();
                     return;
                 }
 
@@ -1007,6 +1014,7 @@ namespace Accelerator.Modules.SearchModule.Views
                     isResubmitSearchButtonVisible = false;
                     isRefreshCommandVisible = false;
                     isVaultSearchTabVisible = false;
+                    isNewSearchButtonVisible = false;
                     break;
 
                 case SearchActivity.BrowseMonitorSearches:
