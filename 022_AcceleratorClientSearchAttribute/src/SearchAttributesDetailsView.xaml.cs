@@ -206,6 +206,8 @@ namespace Accelerator.Client.SearchAttributes
 	public class QuotedFieldConverter : System.Windows.Data.IMultiValueConverter
 	{
 		private SearchAttributesViewDataModel m_vm;
+		private object m_typedRow;
+		private string m_typed, m_typedStored;
 		public object Convert(object[] values, Type targetType, object parameter, System.Globalization.CultureInfo culture)
 		{
 			if (values == null || values.Length != 2 || !(values[0] is SearchAttributesViewDataModel) || !(values[1] is string)) return null;
@@ -215,6 +217,9 @@ namespace Accelerator.Client.SearchAttributes
 			var row = m_vm.SelectedAttribute;
 			if (row == null) return null;
 			var rawVal = (string)values[1];
+			// The box updates the row at each key, so the text stays as typed while the row holds
+			// what it stored; shown in display form it would lose spaces and partial dates.
+			if (row == m_typedRow && rawVal == m_typedStored) return m_typed;
 			var localiazedValAsUserSees = CustomAttributeValidator.DisplayQuotes(CustomAttributeValidator.ToLocal(row.DataType, rawVal));
 			return localiazedValAsUserSees;
 		}
@@ -240,6 +245,9 @@ namespace Accelerator.Client.SearchAttributes
 				// throwing.
 				outvals[1] = "[[INVALID]]";
 			}
+			m_typed = (string)value;
+			m_typedRow = m_vm.SelectedAttribute;
+			m_typedStored = (string)outvals[1];
 			return outvals;
 		}
 	}
