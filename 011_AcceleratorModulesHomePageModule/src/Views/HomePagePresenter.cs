@@ -1882,7 +1882,7 @@ namespace Accelerator.Modules.HomePageModule.Views
         /// </summary>
         public void ShowHideTasksPods()
         {
-            HomePageVDM.CanShowSecurityPod = HomePageVDM.CanManageRoleAssignment || HomePageVDM.CanManageRoles;
+            HomePageVDM.CanShowSecurityPod = HomePageVDM.CanManageRoleAssignment || HomePageVDM.CanManageRoles || HomePageVDM.CanManageDepartmentUsers;
             HomePageVDM.CanShowReviewPod = HomePageVDM.CanManageReviewComments || HomePageVDM.CanManageReviewStatuses || HomePageVDM.CanManageMarksAndTags;
             HomePageVDM.CanShowConfigurationPod = HomePageVDM.CanManageSytemSettings || Auth.CanViewSystemConfiguration() || HomePageVDM.CanImportConfigData;
             HomePageVDM.CanShowSearchesPod = HomePageVDM.CanManageArchives || HomePageVDM.CanManageApplicationSearches || HomePageVDM.CanManageSchedules || HomePageVDM.CanManageHotwords ||
