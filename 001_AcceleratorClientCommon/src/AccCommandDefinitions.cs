@@ -19,7 +19,7 @@ namespace Accelerator.Client.Common
         {
             // Every call makes a new command, so adding the same name twice gives two commands and
             // lookups return the first.
-            RoutedUICommand cmd = new RoutedUICommand(cmdText, cmdName, ownerType);
+            RoutedUICommand cmd = new RoutedUICommand(cmdText, cmdName, ownerType, inputGesture);
            
                 _cmdColl.Add(cmd);
                 // The binding must be registered, for example on a window, for the handlers to
