@@ -201,6 +201,13 @@ namespace Accelerator.Client.Common
             // The flag lets repeated Dispose calls unsubscribe only once.
             if (!_isDisposed)
             {
+                if (AccApplication.Current.MainWindow != null && CommandDefinitions.Commandbindings != null)
+                {
+                    foreach (CommandBinding binding in CommandDefinitions.Commandbindings)
+                    {
+                        AccApplication.Current.MainWindow.CommandBindings.Remove(binding);
+                    }
+                }
                 this.CommandBindingElement = null;
                 // A new delegate works for removal because delegates compare equal by target and
                 // method.
