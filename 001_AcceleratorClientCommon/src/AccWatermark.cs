@@ -36,6 +36,7 @@ namespace Accelerator.Client.Common
             // These are the events that affect the watermark's
             // visibility.
             targetControl.Loaded += targetControl_Loaded;
+            targetControl.Unloaded += targetControl_Unloaded;
             targetControl.GotFocus += targetControl_GotFocus;
             targetControl.LostFocus += targetControl_LostFocus;
             targetControl.IsVisibleChanged += targetControl_IsVisibleChanged;
@@ -185,8 +186,54 @@ namespace Accelerator.Client.Common
         private static void targetControl_Loaded(object sender,
           RoutedEventArgs e)
         {
+            // Listen to the value changes again after an unload.
+            DetachValueChangedHandlers((Control)sender);
+            AttachValueChangedHandlers((Control)sender);
             // Display the watermark if appropriate.
             ShowWaterMarkIfAppropriate((Control)sender);
+        }
+
+        private static void targetControl_Unloaded(object sender,
+          RoutedEventArgs e)
+        {
+            // The descriptors keep the control alive while the handlers are attached.
+            DetachValueChangedHandlers((Control)sender);
+        }
+
+        private static void AttachValueChangedHandlers(Control targetControl)
+        {
+            ComboBox targetComboBox = targetControl as ComboBox;
+            if (targetComboBox != null)
+            {
+                DependencyPropertyDescriptor.FromProperty(ComboBox.TextProperty, typeof(ComboBox))
+                    .AddValueChanged(targetComboBox, TargetTextChanged);
+                DependencyPropertyDescriptor.FromProperty(ComboBox.IsEditableProperty, typeof(ComboBox))
+                    .AddValueChanged(targetComboBox, TargetIsEditableChanged);
+            }
+            TextBox targetTextBox = targetControl as TextBox;
+            if (targetTextBox != null)
+            {
+                DependencyPropertyDescriptor.FromProperty(TextBox.TextProperty, typeof(TextBox))
+                    .AddValueChanged(targetTextBox, TargetTextChanged);
+            }
+        }
+
+        private static void DetachValueChangedHandlers(Control targetControl)
+        {
+            ComboBox targetComboBox = targetControl as ComboBox;
+            if (targetComboBox != null)
+            {
+                DependencyPropertyDescriptor.FromProperty(ComboBox.TextProperty, typeof(ComboBox))
+                    .RemoveValueChanged(targetComboBox, TargetTextChanged);
+                DependencyPropertyDescriptor.FromProperty(ComboBox.IsEditableProperty, typeof(ComboBox))
+                    .RemoveValueChanged(targetComboBox, TargetIsEditableChanged);
+            }
+            TextBox targetTextBox = targetControl as TextBox;
+            if (targetTextBox != null)
+            {
+                DependencyPropertyDescriptor.FromProperty(TextBox.TextProperty, typeof(TextBox))
+                    .RemoveValueChanged(targetTextBox, TargetTextChanged);
+            }
         }
 
         #endregion
