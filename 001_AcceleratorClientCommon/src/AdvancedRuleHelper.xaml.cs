@@ -190,9 +190,8 @@ namespace Accelerator.Client.Common
 
             currentRuleCondition.SelectedAttribute = selectedAttribute;
 
-            // Throws if no attribute is selected, because InternalName is read without a null
-            // check.
-            if (selectedAttribute.InternalName.ToUpper() == AdvancedRuleHelper.CUSTOM_ATTRIBUTE)
+            // The custom text is taken only when the custom attribute is selected.
+            if (selectedAttribute != null && selectedAttribute.InternalName.ToUpper() == AdvancedRuleHelper.CUSTOM_ATTRIBUTE)
             {
                 currentRuleCondition.CustomAttribute = txtCustomAttribute.Text.Trim();
             }
@@ -476,15 +475,14 @@ namespace Accelerator.Client.Common
                 //multiple values seperated by commas. 
                 else if (selectedAttribute != null)
                 {
-                    if (selectedAttribute.Type.ToUpper() == "MULTICUSTODIANCOLUMN" || selectedAttribute.Type.ToUpper() == "CUSTODIAN")
+                    if (selectedAttribute.Type != null && (selectedAttribute.Type.ToUpper() == "MULTICUSTODIANCOLUMN" || selectedAttribute.Type.ToUpper() == "CUSTODIAN"))
                     {
                         this.custodianManagerText.AcceptsEnter = true;
                     }
                 }
 
-                // Throws if no attribute is selected or its Type is null, because the null check
-                // above does not cover this line.
-                if (selectedAttribute.Type.ToUpper() == DATE_DATATYPE)
+                // Only a selected DATE attribute switches the date pickers.
+                if (selectedAttribute != null && selectedAttribute.Type != null && selectedAttribute.Type.ToUpper() == DATE_DATATYPE)
                 {
                     // The date operators are matched on DisplayName, but the other operators are
                     // matched on InternalName.
@@ -505,7 +503,7 @@ namespace Accelerator.Client.Common
                 {
                     if (selectedAttribute != null)
                     {
-                        if (selectedAttribute.Type.ToUpper() == ENUM_DATATYPE)
+                        if (selectedAttribute.Type != null && selectedAttribute.Type.ToUpper() == ENUM_DATATYPE)
                         {
                             this.multiValueCombo.Visibility = Visibility.Visible;
                             this.cmbValue.Visibility = Visibility.Hidden;
@@ -516,7 +514,7 @@ namespace Accelerator.Client.Common
                 {
                     if (selectedAttribute != null)
                     {
-                        if (selectedAttribute.Type.ToUpper() == ENUM_DATATYPE)
+                        if (selectedAttribute.Type != null && selectedAttribute.Type.ToUpper() == ENUM_DATATYPE)
                         {
                             if (string.Compare(selectedAttribute.InternalName, "tag", true) == 0)
                             {
