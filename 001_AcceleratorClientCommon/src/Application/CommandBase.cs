@@ -134,7 +134,7 @@ namespace Accelerator.Client.Common.Application
                         // Control is always the modifier, and an unknown key name makes Enum.Parse
                         // throw.
                         cmdHotKey = new KeyGesture((Key) (Enum.Parse(typeof (Key), inputGesture, true)),
-                                                   ModifierKeys.Control, "DisplayString");
+                                                   ModifierKeys.Control);
                         collection.Add(cmdHotKey);
                     }
 
