@@ -88,7 +88,7 @@ namespace Accelerator.Client.Common
                     LogEntry logEntry = null;
                     // Without inserts the entry uses CategoryNames; with inserts it is formatted
                     // and always logged under the "Client" category instead.
-                    if (inserts == null)
+                    if (inserts == null || inserts.Length == 0)
                         logEntry = new LogEntry(format, CategoryNames, 10, 101, System.Diagnostics.TraceEventType.Information, Title, null);
                     else
                         logEntry = new LogEntry(string.Format(format, inserts), "Client", 10, 101, System.Diagnostics.TraceEventType.Information, Title, null);
