@@ -24,7 +24,7 @@ namespace Accelerator.Client.Common.Controls
         /// DepedencyProperty for the command paramenter
         /// </summary>
         public static readonly DependencyProperty CommandParamaterProperty =
-            DependencyProperty.Register("CommandParamater", typeof(object), typeof(AccCommandTabItem), new UIPropertyMetadata(null));
+            DependencyProperty.Register("CommandParameter", typeof(object), typeof(AccCommandTabItem), new UIPropertyMetadata(null));
 
         /// <summary>
         /// DependencyProperty for the flag CommandEnabled
