@@ -220,7 +220,7 @@ namespace Accelerator.Client.Common.Controls
           // insert a blank at text element's caret position
           if (provider.InsertAt(" ", position))
           {
-            this.RefreshText(provider, position);
+            this.RefreshText(provider, position + 1);
           }
 
           e.Handled = true;
