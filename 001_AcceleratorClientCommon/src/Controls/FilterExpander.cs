@@ -207,6 +207,7 @@ namespace Accelerator.Client.Common.Controls
             // The toggle button tooltip is refreshed on every expand and collapse so that it
             // describes the current state.
             SetToggleButtonToolTip();
+            base.OnExpanded();
         }
 
         /// <summary>
@@ -215,6 +216,7 @@ namespace Accelerator.Client.Common.Controls
         protected override void OnCollapsed()
         {
             SetToggleButtonToolTip();
+            base.OnCollapsed();
         }
 
         /// <summary>
