@@ -228,9 +228,16 @@ namespace Accelerator.Client.Common
                 }
                 else
                 {
-                    // Throws for an unknown culture name, which escapes the static constructor and
-                    // makes the whole type unusable.
-                    currentCulture = new CultureInfo(defaultCulture, true);
+                    // An unknown culture name leaves the culture unset so that mapping falls back
+                    // to another choice.
+                    try
+                    {
+                        currentCulture = new CultureInfo(defaultCulture, true);
+                    }
+                    catch (ArgumentException)
+                    {
+                        currentCulture = null;
+                    }
                 }
 
                 ATrace.WriteLine(this, ATraceLevel.Low, "Derived default culture: '{0}' ({1})",
