@@ -157,13 +157,13 @@ namespace Accelerator.Client.Common
 		public static readonly DependencyProperty PopupTextBoxStyleProperty =
 			DependencyProperty.Register("PopupTextBoxStyle", typeof(Style), typeof(PopupHintTextBoxExtender), new UIPropertyMetadata(null));
 		public static readonly DependencyProperty AcceptsEnterProperty =
-			DependencyProperty.Register("AcceptsEnter", typeof(bool), typeof(PopupHintTextBoxExtender), new UIPropertyMetadata(null));
+			DependencyProperty.Register("AcceptsEnter", typeof(bool), typeof(PopupHintTextBoxExtender), new UIPropertyMetadata(false));
 		public static readonly DependencyProperty NoteProperty =
 			DependencyProperty.Register("Note", typeof(string), typeof(PopupHintTextBoxExtender), new UIPropertyMetadata(null));
 		public static readonly DependencyProperty NoteTextBlockStyleProperty =
 			DependencyProperty.Register("NoteTextBlockStyle", typeof(Style), typeof(PopupHintTextBoxExtender), new UIPropertyMetadata(null));
 		public static readonly DependencyProperty ShowHintProperty =
-			DependencyProperty.Register("ShowHint", typeof(bool), typeof(PopupHintTextBoxExtender), new UIPropertyMetadata(null));
+			DependencyProperty.Register("ShowHint", typeof(bool), typeof(PopupHintTextBoxExtender), new UIPropertyMetadata(false));
 		public static readonly DependencyProperty PopupAlignmentProperty =
 			DependencyProperty.Register("PopupAlignment", typeof(PopupAlignmentEnum), typeof(PopupHintTextBoxExtender), new UIPropertyMetadata(PopupAlignmentEnum.ExtendsUp));
 		#endregion Dependency Properties
@@ -239,7 +239,7 @@ namespace Accelerator.Client.Common
 			m_popupTextBox.AcceptsReturn = AcceptsEnter;
 
             // The note expander, its scroll viewer and the stack panel exist only when Note is
-            // non-empty at creation. Otherwise the border's Child stays unset.
+            // non-empty at creation. Otherwise the text box alone is the border's Child.
             if (!string.IsNullOrEmpty(Note))
             {
 				m_popupTextBox.TextWrapping = TextWrapping.Wrap;
@@ -310,6 +310,10 @@ namespace Accelerator.Client.Common
                 editorBorder.Child = container_StackPanel;	
 			}
             
+			if (container_StackPanel == null)
+			{
+				editorBorder.Child = m_popupTextBox;
+			}
 			m_popup.Child = container_SystemDropShadowChrome;
 
             Binding b2 = null;
