@@ -293,6 +293,7 @@ namespace Accelerator.Client.Common
                         return;
                     }
                 }
+                ResetIdleTimer();
             }
             else
             {
