@@ -1363,7 +1363,7 @@ namespace Accelerator.Client.Common
 
                     // Operands are assumed to be ordered AND at 0 and OR at 1, matching
                     // OnNewRowLoaded.
-                    if (!string.IsNullOrEmpty(ruleConNode.Attributes[CONDITION].Value))
+                    if (currentRuleConditionEntity.SelectedAttribute != null && !string.IsNullOrEmpty(ruleConNode.Attributes[CONDITION].Value))
                     {
                         if (String.Compare(ruleConNode.Attributes[CONDITION].Value, "AND", true) == 0)
                         {
@@ -1381,7 +1381,7 @@ namespace Accelerator.Client.Common
                         }
                     }
                     
-                    if (!string.IsNullOrEmpty(ruleConNode.Attributes[STEMMINGOPTION].Value))
+                    if (currentRuleConditionEntity.SelectedAttribute != null && !string.IsNullOrEmpty(ruleConNode.Attributes[STEMMINGOPTION].Value))
                     {
                         // "true" selects stemming option 1 and "false" selects option 0, so option
                         // order must match the boolean.
@@ -1625,9 +1625,9 @@ namespace Accelerator.Client.Common
                     
                 }
                 RDL = VisualConditionHelper.ConvertRuleToRDL(ruleConditionEntities, string.Empty);
-                // Setting XMLRepresentation also re-parses the XML and replaces the bound
-                // collection, which recreates all row entities.
-                XMLRepresentation = VisualConditionHelper.ConvertRuleConditionsToXML(ruleConditionEntities, rdl);
+                // The field is set directly so the bound collection and its row entities are
+                // kept as they are.
+                xmlRepresentation = VisualConditionHelper.ConvertRuleConditionsToXML(ruleConditionEntities, rdl);
                 RaiseNewRuleEvent(ruleCondEntity);
             }
         }
