@@ -42,6 +42,7 @@ namespace Accelerator.Client.Common
 
             // Each entry is either "Group.Tag" or a bare tag name, matching the format
             // ModifyInputVal writes.
+            selectedValues.Clear();
             string[] tagNames = cmb.Text.Split(',');
             string groupName;
             MarkingHelperEntity mark;
