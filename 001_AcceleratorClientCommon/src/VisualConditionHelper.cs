@@ -621,7 +621,7 @@ namespace Accelerator.Client.Common
                                     string.Compare(currentRuleCondition.SelectedAttribute.Type, MULTICUSTODIAN_TYPE, true) == 0)
                                 {
                                     ConditionList.Append(VALUE);
-                                    ConditionList.Append(currentRuleCondition.InputValue);
+                                    ConditionList.Append(System.Security.SecurityElement.Escape(currentRuleCondition.InputValue));
                                     ConditionList.Append(VALUE_ENDTAG);
                                 }
                                 else
@@ -707,7 +707,7 @@ namespace Accelerator.Client.Common
             {
                 if(tempStr.InternalName.Trim() == NOTBETWEEN)
                 {
-                    operatorstring[i] = LESSTHAN_IL;
+                    operatorstring[i] = tempStr.InternalName;
                 }
                 else
                 {
