@@ -516,7 +516,7 @@ namespace Accelerator.Client.MiddleTierAccess
                     // default min/max dates, replace them with the SQL min/max dates.
                     if (criteria.DateType == SearchDateType.Absolute &&
                         CurrentTimeZoneConversion.IsMinDate(criteria.FromDate) &&
-                        CurrentTimeZoneConversion.IsMinDate(criteria.ToDate))
+                        CurrentTimeZoneConversion.IsMaxDate(criteria.ToDate))
                     {
                         criteria.FromDate = CurrentTimeZoneConversion.SQLMinDate;
                         criteria.ToDate = CurrentTimeZoneConversion.SQLMaxDate;
