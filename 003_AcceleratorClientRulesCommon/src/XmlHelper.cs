@@ -68,9 +68,9 @@ namespace Accelerator.Client.RulesCommon
             bool intRetVal;
 
             XmlNode actionNode = elementNode;
-            // A missing attribute throws NullReferenceException here instead of returning null.
+            // A missing attribute returns null.
             // The value is not trimmed, although bool.TryParse tolerates surrounding whitespace.
-            if (!string.IsNullOrEmpty(actionNode.Attributes[attributName].Value)
+            if (actionNode.Attributes[attributName] != null && !string.IsNullOrEmpty(actionNode.Attributes[attributName].Value)
                 && bool.TryParse(actionNode.Attributes[attributName].Value, out intRetVal))
             {
                 boolVal = intRetVal;
@@ -185,9 +185,9 @@ namespace Accelerator.Client.RulesCommon
             string stringVal = string.Empty;
 
             XmlNode node = elementNode;
-            // A missing attribute throws NullReferenceException; a present but empty one returns
+            // A missing attribute or a present but empty one returns
             // an empty string.
-            if (!string.IsNullOrEmpty(node.Attributes[attributName].Value.ToString()))
+            if (node.Attributes[attributName] != null && !string.IsNullOrEmpty(node.Attributes[attributName].Value.ToString()))
             {
                 stringVal = node.Attributes[attributName].Value.ToString().Trim();
             }
@@ -296,8 +296,8 @@ namespace Accelerator.Client.RulesCommon
             XmlNode actionNode = elementNode;
             // Unlike the element reader, the attribute value is passed untrimmed, so " 42 " still
             // parses, because int.TryParse allows surrounding whitespace. Overflow or non-numeric
-            // text gives null, and a missing attribute throws NullReferenceException.
-            if (actionNode != null && !string.IsNullOrEmpty(actionNode.Attributes[attributName].Value.ToString())
+            // text gives null, and a missing attribute gives null.
+            if (actionNode != null && actionNode.Attributes[attributName] != null && !string.IsNullOrEmpty(actionNode.Attributes[attributName].Value.ToString())
                                 && int.TryParse(actionNode.Attributes[attributName].Value.ToString(), out intRetVal))
             {
                 intVal = intRetVal;
