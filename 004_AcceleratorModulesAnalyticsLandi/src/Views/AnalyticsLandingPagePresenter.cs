@@ -424,11 +424,12 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
 
             lock (this.vdmLock)
             {
-                // Only the top-level state is replaced here. The status object and its counts keep
-                // their values from the last full refresh.
+                // Only the top-level state and the status object's state are replaced here. The
+                // counts keep their values from the last full refresh.
                 this.AnalyticsLandingPageVDM.AnalyticsState = analyticsState;
                 if (this.AnalyticsLandingPageVDM.AnayticsStatus != null)
                 {
+                    this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState = analyticsState;
                     this.AnalyticsLandingPageVDM.StatusString = this.GetAnalyticsStateString(this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState.Status);
                     this.AnalyticsLandingPageVDM.AnalyticsMessage = this.GetStatusMessageFromState(this.AnalyticsLandingPageVDM.AnayticsStatus.AnalyticsState);
 
@@ -592,10 +593,10 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                         }
 
                         // conversation analysis
-                        this.AnalyticsLandingPageVDM.ConversationAnalysisStatusString = this.GetTransactionStatusString(this.AnalyticsLandingPageVDM.AnayticsStatus.ConversationAnalysisTaskStatusEntity.TaskStatus);
+                        this.AnalyticsLandingPageVDM.ConversationAnalysisStatusString = this.AnalyticsLandingPageVDM.AnayticsStatus.ConversationAnalysisTaskStatusEntity != null ? this.GetTransactionStatusString(this.AnalyticsLandingPageVDM.AnayticsStatus.ConversationAnalysisTaskStatusEntity.TaskStatus) : string.Empty;
 
-                        // The ConversationAnalysisTaskStatusEntity is checked for null here, but
-                        // the status string above reads it without that check.
+                        // The ConversationAnalysisTaskStatusEntity is checked for null here and
+                        // for the status string above.
                         if (this.AnalyticsLandingPageVDM.AnayticsStatus.ConversationAnalysisTaskStatusEntity != null &&
                     this.AnalyticsLandingPageVDM.AnayticsStatus.ConversationAnalysisTaskStatusEntity.TaskStatus != TransactionStatus.None)
                         {
@@ -1284,6 +1285,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                 // Stop and Close stop further ticks. A tick already running can still complete.
                 this.analyticsStateRefreshTimer.Stop();
                 this.analyticsStateRefreshTimer.Close();
+                this.analyticsStateRefreshTimer = null;
             }
 
             if (this.dataRefresher != null)
@@ -1303,7 +1305,7 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
                 }
 
                 this.diskFullInfoGetter.Dispose();
-                // Only this worker field is cleared, so a reopened view creates a new one lazily.
+                // This worker field is cleared, so a reopened view creates a new one lazily.
                 this.diskFullInfoGetter = null;
             }
 
@@ -1330,8 +1332,8 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
             if (this.analyticsStateRefreshTimer == null)
             {
                 ATrace.WriteLine(this, ATraceLevel.Low, "InitialiseViewDataModel - Timer is null, creating timer");
-                // The timer is created once and reused across view activations. Closing the view
-                // stops it, and it starts again here.
+                // Closing the view disposes the timer and clears the field, so a new one is
+                // created and started here.
                 this.analyticsStateRefreshTimer = new Timer(timerInterval);
                 this.analyticsStateRefreshTimer.Elapsed += new ElapsedEventHandler(this.OnTimerElapsed);
                 ATrace.WriteLine(this, ATraceLevel.Low, "InitialiseViewDataModel - Timer is null, timer created");
