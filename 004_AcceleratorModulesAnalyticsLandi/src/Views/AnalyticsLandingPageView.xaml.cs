@@ -367,7 +367,12 @@ namespace Accelerator.Modules.AnalyticsLandingPageModule.Views
         private void DisplayAnalyticsError()
         {
             ATrace.WriteLine((object)this, ATraceLevel.Low, "DisplayAnalyticsError - Enter");
-            string statusMessage = ((AnalyticsLandingPageViewDataModel)this.DataContext).AnayticsStatus.AnalyticsState.StatusMessage;
+            AnalyticsLandingPageViewDataModel vdm = (AnalyticsLandingPageViewDataModel)this.DataContext;
+            string statusMessage = null;
+            if (vdm.AnayticsStatus != null && vdm.AnayticsStatus.AnalyticsState != null)
+            {
+                statusMessage = vdm.AnayticsStatus.AnalyticsState.StatusMessage;
+            }
 
             // A null or empty status message gives an information dialog. Only a real message is
             // shown with the error caption and icon.
