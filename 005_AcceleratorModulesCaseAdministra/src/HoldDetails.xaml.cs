@@ -21,7 +21,7 @@ namespace Accelerator.Modules.CaseAdministrationModule
         /// Defaults to true, so a panel left unconfigured presents itself as placing holds.
         /// </summary>
         public static readonly DependencyProperty IsPlacingHoldsProperty =
-          DependencyProperty.Register("IsPlacingHolds", typeof(bool), typeof(HoldDetails), new UIPropertyMetadata(true));
+          DependencyProperty.Register("IsPlacingHolds", typeof(bool), typeof(HoldDetails), new UIPropertyMetadata(true, OnIsPlacingHoldsChanged));
         /// <summary>
         /// No default is registered, so Cases is null until a caller assigns a collection.
         /// </summary>
@@ -43,11 +43,17 @@ namespace Accelerator.Modules.CaseAdministrationModule
         public HoldDetails()
         {
             InitializeComponent();
-            // The title is read only once, here, when IsPlacingHolds still holds its default of
-            // true unless a style or inherited value supplies another. No property-changed
-            // callback is registered, so setting IsPlacingHolds afterwards does not update this
-            // text.
+            // The title is first read here, when IsPlacingHolds still holds its default of
+            // true unless a style or inherited value supplies another. A property-changed
+            // callback keeps this text current when IsPlacingHolds is set afterwards.
             _Title.Text = IsPlacingHolds ? "Place items on legal hold" : "Release items from legal hold";
+        }
+
+        private static void OnIsPlacingHoldsChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        {
+            HoldDetails details = (HoldDetails)d;
+            if (details._Title != null)
+                details._Title.Text = (bool)e.NewValue ? "Place items on legal hold" : "Release items from legal hold";
         }
 
         #region Presentation Properties
