@@ -31,7 +31,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
         {
             get
             {
-                return GetCommand(CaseManageViewCommandNames.CaseManageView_DeleteCaseConfirm.ToString());
+                return GetCommand(CaseManageViewCommandNames.CaseManageView_CreateCaseConfirm.ToString());
             }
         }
 
