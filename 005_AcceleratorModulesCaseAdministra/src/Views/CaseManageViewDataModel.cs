@@ -274,7 +274,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                 Valid_CapFax = new AccStringValidation(this, "ActiveCase.Data.DeptEntity.CapFax", "ActiveCase.Data.DeptEntity.CapFax", CasesRes.Get("Cap_Label"), ValidateSeverity.Error, CasesRes.Get("Validation_CapMaximumMessages"));
                 Valid_CapIM = new AccStringValidation(this, "ActiveCase.Data.DeptEntity.CapIM", "ActiveCase.Data.DeptEntity.CapIM", CasesRes.Get("Cap_Label"), ValidateSeverity.Error, CasesRes.Get("Validation_CapMaximumMessages"));
                 Valid_CapLotus = new AccStringValidation(this, "ActiveCase.Data.DeptEntity.CapLotus", "ActiveCase.Data.DeptEntity.CapLotus", CasesRes.Get("Cap_Label"), ValidateSeverity.Error, CasesRes.Get("Validation_CapMaximumMessages"));
-                Valid_CapTotal = new AccStringValidation(this, "ActiveCase.Data.DeptEntity.CapTotalMessages", "ActiveCase.Data.DeptEntity.Valid_CapTotal", CasesRes.Get("Cap_Label"), ValidateSeverity.Error, CasesRes.Get("Validation_CapMaximumMessages"));
+                Valid_CapTotal = new AccStringValidation(this, "ActiveCase.Data.DeptEntity.CapTotalMessages", "ActiveCase.Data.DeptEntity.CapTotalMessages", CasesRes.Get("Cap_Label"), ValidateSeverity.Error, CasesRes.Get("Validation_CapMaximumMessages"));
                 Valid_Attrib_1 = new AccValidation("Attrib_1_DefaultValue", CasesRes.Get("Validation_Attribute"), ValidateSeverity.None, string.Empty);
                 Valid_Attrib_2 = new AccValidation("Attrib_2_DefaultValue", CasesRes.Get("Validation_Attribute"), ValidateSeverity.None, string.Empty);
                 Valid_Attrib_3 = new AccValidation("Attrib_3_DefaultValue", CasesRes.Get("Validation_Attribute"), ValidateSeverity.None, string.Empty);
