@@ -1012,7 +1012,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
     }
 
     /// <summary>
-    /// Unlike OpenCase, this loop does not skip null entries before the permission check.
+    /// Like OpenCase, this loop skips null entries before the permission check.
     /// </summary>
     public void CloseCase()
     {
@@ -1026,7 +1026,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
           CaseCollection tempCases = new CaseCollection();
           foreach (CaseEntity cse in CaseSummaryVDM.SelectedCases.Data)
           {
-            if (PermissionsBase.CanConfigureDepartmentProperties(cse.ID, -1))
+            if ((cse != null) && (PermissionsBase.CanConfigureDepartmentProperties(cse.ID, -1)))
             {
               tempCases.Add(cse);
             }
