@@ -34,7 +34,7 @@ ConfigurationSettingsValueConverter : IValueConverter
 			{
                 // Stored dates are taken as UTC, and empty text becomes DateTime.MinValue, before
                 // the shared date converter runs.
-                DateTime dv = string.IsNullOrEmpty(val) ? DateTime.MinValue : DateTime.SpecifyKind(DateTime.Parse(val), DateTimeKind.Utc);
+                DateTime dv = string.IsNullOrEmpty(val) ? DateTime.MinValue : DateTime.SpecifyKind(DateTime.Parse(val, CultureInfo.CurrentCulture, DateTimeStyles.AssumeUniversal | DateTimeStyles.AdjustToUniversal), DateTimeKind.Utc);
                 return new DateTimeReadWriteConverter().Convert(dv, targetType, "", culture);
 			}
 			return value;
@@ -60,7 +60,7 @@ ConfigurationSettingsValueConverter : IValueConverter
 				}
 				return "1";
 			}
-			else if (string.Compare((string)parameter, "Time", true) == 0)
+			else if (value != null && string.Compare((string)parameter, "Time", true) == 0)
 			{
 				DateTime d = (DateTime)value;
 				// Saved as 24-hour hours and minutes; seconds and the date part are dropped.
