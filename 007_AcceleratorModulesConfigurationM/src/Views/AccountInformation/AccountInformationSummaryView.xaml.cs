@@ -49,10 +49,10 @@ namespace Accelerator.Modules.ConfigurationModule.Views.AccountInformation
             if (AccountInformationVDM != null)
             {
                 // check if we're in the middle of editing a record
-                unsavedChanges = (AccountInformationVDM.CurrentActivity == AccountInformationActivity.Edit);
+                unsavedChanges = (AccountInformationVDM.CurrentActivity == AccountInformationActivity.Edit ||
+                                  AccountInformationVDM.CurrentActivity == AccountInformationActivity.Create);
 
-                // Only Edit is reported as unsaved; a new entry still in Create mode is not
-                // reported.
+                // Both Edit and a new entry still in Create mode are reported as unsaved.
                 if (unsavedChanges)
                 {
                     // if we're editing a record, return the display name and whether we would lose changes if we cleared the
