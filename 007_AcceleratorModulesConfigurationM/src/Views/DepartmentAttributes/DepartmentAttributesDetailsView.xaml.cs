@@ -18,6 +18,8 @@ namespace Accelerator.Modules.ConfigurationModule.Views.DepartmentAttributes
 
         private bool _viewInitialized;
 
+        private DepartmentAttributeValueEntity _editedAttributeValue;
+
         /// <summary>
         /// Initializes a new instance of the <see cref="DepartmentAttributesDetailsView"/> class.
         /// </summary>
@@ -50,7 +52,8 @@ namespace Accelerator.Modules.ConfigurationModule.Views.DepartmentAttributes
 
             // This runs on every load, not just the first, so the radio buttons and menu state
             // match whatever attribute is active now.
-            SetScreenLayoutForActiveDepartmentAttribute();
+            if (DepartmentAttributesVDM != null)
+                SetScreenLayoutForActiveDepartmentAttribute();
         }
 
         private void ActiveDepartmentAttributeChanged(object sender, PropertyChangedEventArgs e)
@@ -100,6 +103,7 @@ namespace Accelerator.Modules.ConfigurationModule.Views.DepartmentAttributes
         {
             if (DepartmentAttributesVDM.ActiveDepartmentAttribute.Data != null)
             {
+                _editedAttributeValue = null;
                 DepartmentAttributesVDM.NewAttributeValueName.Data = string.Empty;
                 DepartmentAttributesVDM.NewAttributeValueDescription.Data = string.Empty;
                 // The validation state is reset before the dialog opens, so an error from the
@@ -137,6 +141,7 @@ namespace Accelerator.Modules.ConfigurationModule.Views.DepartmentAttributes
             DepartmentAttributeValueEntity attribute = AttributeValueList.SelectedItem as DepartmentAttributeValueEntity;
             if (attribute != null)
             {
+                _editedAttributeValue = attribute;
                 DepartmentAttributesVDM.NewAttributeValueName.Data = attribute.Name;
                 DepartmentAttributesVDM.NewAttributeValueDescription.Data = attribute.Description;
                 DepartmentAttributesVDM.ValidAttributeValueName.Validate(false);
@@ -195,12 +200,12 @@ namespace Accelerator.Modules.ConfigurationModule.Views.DepartmentAttributes
                 && (DepartmentAttributesVDM.ActiveDepartmentAttribute.Data != null)
                 && (DepartmentAttributesVDM.ActiveDepartmentAttribute.Data.Values != null))
             {
-                DepartmentAttributeValueEntity attributeValue = AttributeValueList.SelectedItem as DepartmentAttributeValueEntity;
+                DepartmentAttributeValueEntity attributeValue = _editedAttributeValue;
                 foreach (DepartmentAttributeValueEntity attribute in DepartmentAttributesVDM.ActiveDepartmentAttribute.Data.Values)
                 {
-                    // The selected item is matched by ID and skipped, so an edited value does not
+                    // The value being edited is skipped, so an edited value does not
                     // clash with its own name.
-                    if ((attributeValue == null) || (attributeValue.ID != attribute.ID))
+                    if (!ReferenceEquals(attributeValue, attribute))
                     {
                         // The comparison ignores case, so "Red" and "red" count as duplicates. The
                         // check stops at the first match.
