@@ -40,9 +40,10 @@ namespace Accelerator.Modules.ConfigurationModule.Views.DepartmentPartitions
             var dataModel = DataContext as DepartmentPartitionsDataModel;
             if (dataModel != null)
             {
-                // Only Edit counts as unsaved; a record in New mode is not reported. Data is
-                // assumed to be non-null while in Edit.
-                returnValue = dataModel.CurrentActivity == DepartmentPartitionActivity.Edit;
+                // Both Edit and New count as unsaved. Data is
+                // assumed to be non-null while in Edit or New.
+                returnValue = dataModel.CurrentActivity == DepartmentPartitionActivity.Edit ||
+                              dataModel.CurrentActivity == DepartmentPartitionActivity.New;
 
                 if (returnValue)
                 {
