@@ -129,9 +129,10 @@ namespace Accelerator.Modules.ConfigurationModule.Views.ImportConfiguration
           // Attempt to import the data.
           try
           {
-            // The stream is never disposed here, so the file handle stays open until the stream is
-            // finalised.
-            Stream inFile = File.OpenRead(ImportConfigurationVDM.ImportDataFile.Data);
+            // The stream is disposed when this block ends, so the file handle is released after the
+            // import.
+            using (Stream inFile = File.OpenRead(ImportConfigurationVDM.ImportDataFile.Data))
+            {
             if (AppConfig.EnforceDataloadValidation)
             {
               Validate(inFile);
@@ -179,6 +180,7 @@ namespace Accelerator.Modules.ConfigurationModule.Views.ImportConfiguration
               // Row errors are appended below the schema errors, separated by a blank line.
               ImportConfigurationVDM.ImportErrors.Data += "\r\n\r\n" + GetImportErrors(MyRes.Get("View_ImportData_InvalidXml_Text"), importData);
               ImportConfigurationVDM.ImportErrors.Visible = true;
+            }
             }
           }
           catch(Exception exceptionObject)
