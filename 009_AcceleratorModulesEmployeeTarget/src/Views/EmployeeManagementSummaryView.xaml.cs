@@ -106,9 +106,9 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
             // access level's second.
             if (values.Length != 2) throw new ArgumentException(string.Format("SyncTypeConverter Passed {0} Parameters", values.Length));
 
-            // Only the first value is null-checked; when it is null the result is Collapsed and
-            // the second value is never parsed.
-            if (values[0] != null)
+            // When either value is null, or the second is still unset, the result is Collapsed
+            // and nothing is parsed.
+            if (values[0] != null && values[1] != null && values[1] != DependencyProperty.UnsetValue)
             {
                 ADQueryEnum employeeADQueryEnum = (ADQueryEnum)ADQueryEnum.Parse(typeof(ADQueryEnum), values[0].ToString());
                 // Both values are parsed by their ToString names, so a name that is not a member
