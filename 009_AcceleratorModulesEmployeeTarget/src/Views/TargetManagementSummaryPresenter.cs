@@ -889,20 +889,27 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
                 activeEntity = TargetService.GetDetailedTarget(this.CurrentCaseID, selectedEntity.ID);
 
                 this.TargetManagementSummaryVDM.CurrentActivity.Data = TargetManagementSummaryDataModel.TargetManagementActivity.ViewTarget;
-                this.TargetManagementSummaryVDM.Targetvalidators.Validate(true);
             }
             else if (selectedEntity.Type == TargetTypeEnum.TargetGroup)
             {
                 activeEntity = TargetService.GetDetailedTargetGroup(this.CurrentCaseID, selectedEntity.ID);
 
                 this.TargetManagementSummaryVDM.CurrentActivity.Data = TargetManagementSummaryDataModel.TargetManagementActivity.ViewTargetGroup;
-                this.TargetManagementSummaryVDM.Targetgroupvalidators.Validate(true);
             }
 
             // This assignment fires ActiveTargetAndGroupChanged, which attaches
             // ActiveTargetAndGroupDataChanged to the new entity. A null selection leaves the
             // detail pane empty.
             this.TargetManagementSummaryVDM.ActiveTargetAndGroup.Data = activeEntity;
+
+            if (selectedEntity != null && selectedEntity.Type == TargetTypeEnum.Target)
+            {
+                this.TargetManagementSummaryVDM.Targetvalidators.Validate(true);
+            }
+            else if (selectedEntity != null && selectedEntity.Type == TargetTypeEnum.TargetGroup)
+            {
+                this.TargetManagementSummaryVDM.Targetgroupvalidators.Validate(true);
+            }
         }
 
         void FilterTargetAndGroupList(bool ReapplyingFilter)
