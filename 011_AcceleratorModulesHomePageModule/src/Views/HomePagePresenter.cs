@@ -477,7 +477,11 @@ namespace Accelerator.Modules.HomePageModule.Views
                     {
                         foreach (int CaseID in casesToCheck)
                         {
-                            GetReviewersData(CaseID, DataCollection);
+                            // A case that is gone after the refresh has no row to take its reviewers.
+                            if (DataCollection.GetEntity(CaseID) != null)
+                            {
+                                GetReviewersData(CaseID, DataCollection);
+                            }
                         }
                     }
 
@@ -1170,7 +1174,7 @@ namespace Accelerator.Modules.HomePageModule.Views
             {
                 int pos = col.GetPosition(CaseID, ALRIDEX.Accelerator.Interfaces.ClientEntities.ObjectType.Department, ALRIDEX.Accelerator.Interfaces.ClientEntities.ObjectType.Exception,
                     ALRIDEX.Accelerator.Interfaces.ClientEntities.ObjectType.Folder, ALRIDEX.Accelerator.Interfaces.ClientEntities.ObjectType.UnLinkedFolder) + 1;
-                if (pos == -1)
+                if (pos == 0)
                 {
                     throw new Exception("Invalid case id specified");
                 }
