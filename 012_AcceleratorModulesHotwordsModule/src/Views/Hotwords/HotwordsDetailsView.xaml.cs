@@ -38,19 +38,22 @@ namespace Accelerator.Modules.HotwordsModule.Views.Hotwords
             base.View_Loaded(sender, e);
 
             // View_Loaded can run more than once, so the category handler is attached only on the
-            // first load to avoid duplicate subscriptions.
+            // first load that has a data model to avoid duplicate subscriptions.
             if (!_viewInitialized)
             {
                 if (HotwordsVDM != null)
                 {
                     HotwordsVDM.ActiveHotwordCategory.PropertyChanged += ActiveHotwordCategoryChanged;
-                }
 
-                _viewInitialized = true;
+                    _viewInitialized = true;
+                }
             }
 
             // The layout is reapplied on every load, not only the first.
-            SetScreenLayoutForActiveHotwordCategory();
+            if (HotwordsVDM != null)
+            {
+                SetScreenLayoutForActiveHotwordCategory();
+            }
         }
 
         private void ActiveHotwordCategoryChanged(object sender, PropertyChangedEventArgs e)
