@@ -61,7 +61,7 @@ namespace Accelerator.Modules.MarkingModule.Views
       }
 
       // SIZ0034 if this is a new marking, select all the roles that are marked in the case
-      if (MarkingVDM.ActiveMarking.Data != null)
+      if (MarkingVDM != null && MarkingVDM.ActiveMarking.Data != null)
       {
         // Only Mark and Tag carry case roles here; MultiValueTag and the group types leave the
         // role list selection untouched.
