@@ -114,7 +114,7 @@ namespace Accelerator.Modules.MarkingModule.Views
                 entity.Roles = ((MarkingGroupEntity)MarkingVDM.ActiveMarking.Data).Roles;
 
                 // add the new member
-                MarkingEntity[] markingsWithAddedMember = new List<MarkingEntity>(((MarkingGroupEntity)MarkingVDM.ActiveMarking.Data).Markings) { entity }.ToArray();
+                MarkingEntity[] markingsWithAddedMember = new List<MarkingEntity>(((MarkingGroupEntity)MarkingVDM.ActiveMarking.Data).Markings ?? new MarkingEntity[0]) { entity }.ToArray();
                 ((MarkingGroupEntity)MarkingVDM.ActiveMarking.Data).Markings = markingsWithAddedMember;
                 MarkingsListBox.Items.Add(entity);
                 this.RolesListBox.IsEnabled = true;
@@ -137,7 +137,8 @@ namespace Accelerator.Modules.MarkingModule.Views
                     // Names are matched case-insensitively, the same rule the add dialog uses to
                     // reject duplicates, so at most one member should match and the loop stops at
                     // the first hit.
-                    if (String.Compare(markingEntity.Name, ((MarkingEntity)MarkingsListBox.SelectedItem).Name, true) == 0)
+                    if (markingEntity.GroupMarkingActivity != GroupMarkingActivityEnum.Remove
+                        && String.Compare(markingEntity.Name, ((MarkingEntity)MarkingsListBox.SelectedItem).Name, true) == 0)
                     {
                         // Removed members stay in the Markings array and are only flagged Remove;
                         // just the list box entry is dropped, so the group still carries the
@@ -282,7 +283,10 @@ namespace Accelerator.Modules.MarkingModule.Views
             {
                 foreach (MarkingEntity markingEntity in ((MarkingGroupEntity)MarkingVDM.ActiveMarking.Data).Markings)
                 {
-                    this.MarkingsListBox.Items.Add(markingEntity);
+                    if (markingEntity.GroupMarkingActivity != GroupMarkingActivityEnum.Remove)
+                    {
+                        this.MarkingsListBox.Items.Add(markingEntity);
+                    }
                 }
             }
 
