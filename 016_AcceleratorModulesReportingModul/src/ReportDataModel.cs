@@ -51,10 +51,10 @@ namespace Accelerator.Modules.ReportingModule.Views
         public ReportDataModel()
         {
             ReportTemplateList = new AccDataField<List<ReportTemplateEntity>>();
-            // The default start date is seven days after the current time and the end date is now,
-            // so with the defaults StartDate falls after EndDate. The two dates are passed to
+            // The default start date is seven days before the current time and the end date is now,
+            // so the defaults cover the past week. The two dates are passed to
             // report creation without being compared.
-            StartDate = new AccDataField<DateTime>(ALRIDEX.Accelerator.Common.CurrentTimeZoneConversion.UtcNow.Add(new TimeSpan(7, 0, 0, 0)));
+            StartDate = new AccDataField<DateTime>(ALRIDEX.Accelerator.Common.CurrentTimeZoneConversion.UtcNow.Subtract(new TimeSpan(7, 0, 0, 0)));
 			EndDate = new AccDataField<DateTime>(ALRIDEX.Accelerator.Common.CurrentTimeZoneConversion.UtcNow);
             ReportParameters = new AccDataField<Dictionary<int,string>>();
             // Starts as an empty dictionary rather than null because it is handed straight to
