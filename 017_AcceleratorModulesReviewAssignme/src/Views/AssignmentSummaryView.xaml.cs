@@ -119,12 +119,12 @@ namespace Accelerator.Modules.ReviewAssignmentModule.Views
 
         private void ReviewerListView_Loaded(object sender, RoutedEventArgs e)
         {
-            MessageBox.Show("ReviewerListView_Loaded");
+            System.Diagnostics.Debug.WriteLine("ReviewerListView_Loaded");
         }
 
         private void ReviewerListView_SourceUpdated(object sender, DataTransferEventArgs e)
         {
-            MessageBox.Show("ReviewerListView_SourceUpdated");
+            System.Diagnostics.Debug.WriteLine("ReviewerListView_SourceUpdated");
         }
 
 	}
