@@ -337,17 +337,16 @@ namespace Accelerator.Modules.ReviewAssignmentModule.Views
 													, out _
 													, out _ );
 
-			// The assignment call may throw. Any exception is swallowed here so the item set below
-			// is still disposed and the apply handler still reloads the data.
+			// The assignment call may throw. The item set is disposed in the finally block either
+			// way, and any exception is passed on to the caller.
 			try
 			{
 				ReviewAssignmentService.AssignItemsByItemSet(_caseID, ID, DataModel.SelectedReviewer.PrincipalID);
 			}
-			catch
+			finally
 			{
+				_rboItems.Dispose(ID);
 			}
-
-			_rboItems.Dispose(ID);
 		}
 
 		/// <summary>
