@@ -59,6 +59,8 @@ namespace Accelerator.Client.Review
 			{
 				// A name that has been set always takes precedence. Otherwise the rule's name is
 				// used.
+				if (m_name != null)
+					return m_name;
 				if (m_name == null && m_rule != null)
 					return m_rule.Name;
 
