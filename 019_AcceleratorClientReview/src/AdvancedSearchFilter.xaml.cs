@@ -344,6 +344,7 @@ namespace Accelerator.Client.Review
             {
                 // Escape closes without saving. It leaves DialogResult null rather than false, so
                 // the caller can tell it apart from Cancel.
+                ResetToOriginal();
                 currentRule = cloneRule;
                 DialogResult = null;
                 Close();
@@ -641,14 +642,14 @@ namespace Accelerator.Client.Review
 
         private void ucRuleQuery_CheckSyntax(object sender, RoutedEventArgs e)
         {
-            // Checks the rule's stored RDL rather than the live query text, and reports either
+            // Checks the live query text, and reports either
             // success or the parser's error. Empty RDL is silently ignored.
-            if ((currentRule != null) && (!string.IsNullOrEmpty(currentRule.RDL)))
+            if ((currentRule != null) && (!string.IsNullOrEmpty(RDL)))
             {
                 // validate syntax in on demand-manner
                 //Get the custodian manager options selected by user
                 ParserParams parserParams = new ParserParams();
-                parserParams.RDL = ConvertCustodianHotwords(currentRule.RDL);
+                parserParams.RDL = ConvertCustodianHotwords(RDL);
                 parserParams.TimeZone = CurrentTimeZoneConversion.StandardName;
                 parserParams.Culture = System.Globalization.CultureInfo.CurrentCulture.Name;
                 parserParams.CustodianOptions = GetCustodianOptions();
@@ -690,7 +691,7 @@ namespace Accelerator.Client.Review
         public void ucRuleBuilder_RuleConditionRemoved(object sender, RoutedEventArgs e)
         {
             ucRuleQuery.Text = ucRuleBuilder.RDL;
-            (DataContext as RuleEntity).XmlRepresentation = string.Format(ucRuleBuilder.XMLRepresentation, "False");
+            (DataContext as RuleEntity).XmlRepresentation = ucRuleBuilder.XMLRepresentation.Replace("{0}", "False");
         }
         
         public void tblCancel_LostFocus(object sender, RoutedEventArgs e)
