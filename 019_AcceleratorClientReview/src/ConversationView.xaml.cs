@@ -84,7 +84,7 @@ namespace Accelerator.Client.Review
 
             // Compared in lower case, so the name raised as "ConversationViewItemSelectionChanged"
             // matches.
-            if (e.Name.ToLower() == "conversationviewitemselectionchanged")
+            if (e.Name.ToLowerInvariant() == "conversationviewitemselectionchanged")
             {
                 DiscoveryItemCollection list = new DiscoveryItemCollection();
                 list.Add(itemRow);
