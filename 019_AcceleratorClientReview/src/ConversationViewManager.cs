@@ -34,6 +34,7 @@ namespace Accelerator.Client.Review
             bool isSuccessful = false;
             m_normalisedSubject = GetNormalisedSubject(caseId, itemId);
             m_isConversationAnalysisComplete = IsAcquisitionAndAnalysisComplete(caseId);
+            m_selectedConversationItem = m_viewModel.SelectedConversationItem;
             m_conversations = GetConversation(caseId, itemId, out isSuccessful);
             
             if (m_conversations != null && m_conversations.Count >= NUMBEROF_MAX_ITEMS)
@@ -54,6 +55,10 @@ namespace Accelerator.Client.Review
 
         private void getConversations_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                m_isGetConversationSuccessful = false;
+            }
             LoadConversationView();
         }
 
