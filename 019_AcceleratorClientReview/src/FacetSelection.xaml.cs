@@ -451,7 +451,7 @@ namespace Accelerator.Client.Review
                 // Currently-selected facet not been found, so maybe we are searching within search results, and no search term is applied, so many facet values are unspecified. If so, expand the initially expanded facets
                 foreach (Facet facet in facets)
                 {
-                    if (facet.InitiallyExpanded)
+                    if (facet.InitiallyExpanded && facet.DisplayInFilterPanel)
                     {
                         Expand(facet);
                     }
