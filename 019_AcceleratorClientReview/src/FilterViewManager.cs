@@ -31,7 +31,7 @@ namespace Accelerator.Client.Review
             string defaultPresetID = m_viewModel.ReviewPreferences.FilterOptions.DefaultPresetID;
             // A null default preset ID skips the search, and an ID with no matching preset leaves
             // the current selection as it was.
-            if (defaultPresetID != null)
+            if (defaultPresetID != null && m_viewModel.FilterViews != null)
             {
                 foreach (FilterView filterView in m_viewModel.FilterViews)
                 {
