@@ -282,7 +282,10 @@ namespace Accelerator.Client.Review
 				// We want to keep the sorted order, so just updating comment IDs and adding tag summary for now 
 
 				// Update properties on item that correspond to comment
-				originalRow.CommentID = returnRow.CommentID;
+				if( returnRow.IsCommentIDNull() == false )
+				{
+					originalRow.CommentID = returnRow.CommentID;
+				}
 
 				// Update the tags collection: Remove the item's tags and add back the ones we got from the update
 				// Keep in mind that the itemTagsData.ItemTags table has a unique constraint on the MarkingID/DiscoveredItemID field:
@@ -542,6 +545,7 @@ namespace Accelerator.Client.Review
 			itemRow.SourceID = m_viewModel.CaseID;
 			itemRow.DestID = m_viewModel.CaseID;
 			itemRow.OptionID = (int)BulkOperationOption.ASYNC_MARK_COMMENT;
+			itemRow.ProxyID = m_viewModel.OnBehalfOfID;
 			itemRow.SetEscalationIDNull();
 			itemRow.SetEscalationOwnerIDNull();
 			// The -2 marking is applied to every item in the batch, not only to auto-categorized
