@@ -158,8 +158,8 @@ namespace Accelerator.Client.Review
         /// </summary>
         public static string GetComment(ReviewViewModel viewModel, out bool bStandardReviewComment, out bool bExistingFreeformComment, out bool bNewFreeformComment)
         {
-            // Returns null when nothing is selected and no text was typed, or when a listed
-            // comment was edited; in the edited case only bNewFreeformComment is set.
+            // Returns null when nothing is selected and no text was typed; when a listed comment
+            // was edited its new text is returned and only bNewFreeformComment is set.
             string reviewComment = null;
 
             bNewFreeformComment = false;
@@ -194,6 +194,7 @@ namespace Accelerator.Client.Review
                 //       user) and not the FullComment.
                 if ((commentEntity.DisplayComment) != viewModel.Comment) // text was modified 
                 {
+                    reviewComment = viewModel.Comment;
                     bNewFreeformComment = true;
                 }
                 else
