@@ -422,7 +422,7 @@ namespace Accelerator.Client.Review
 
             // Both the extension and the MIME tag must match for Notes handling. A mismatch in
             // either one treats the item as an ordinary file.
-            if (itemContent.Extension != ".dvns" || itemContent.MimeTag != "application/x-evnotestream")
+            if (itemContent.Extension != "dvns" || itemContent.MimeTag != "application/x-evnotestream")
             {
                 result = false;
             }
