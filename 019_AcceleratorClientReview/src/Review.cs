@@ -459,6 +459,7 @@ namespace Accelerator.Client.Review
 			if (e.Error != null)
 			{
 				Diag.LogEx(this, e.Error, "Review home page population failed");
+				return;
 			}
 
 			if (e.Cancelled) return;
