@@ -462,6 +462,7 @@ namespace Accelerator.Client.Review
 			// The match is case-insensitive. A null facetID throws here.
 			switch (facetID.ToLowerInvariant())
 			{
+				case "authorname":
 				case "authoraddress":
 				case "authordomain":
 				case "recipientname":
