@@ -67,6 +67,9 @@ namespace Accelerator.Client.Review
                 facet.FailedToGetValues = dtIn == null;
 
                 UpdateFacetValues(dtOut, facetValues, false);
+
+                // The inside counts win for any value that was also returned outside the item set.
+                UpdateFacetValues(dtIn, facetValues, true);
             }
             else
             {
