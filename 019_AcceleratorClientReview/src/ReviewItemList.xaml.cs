@@ -903,7 +903,8 @@ namespace Accelerator.Client.Review
 
             // A second click on the column that is already sorted reverses the direction; a click
             // on any other column starts ascending.
-            if (string.Compare(col.SortColumn,
+            if (this.m_sortOrder != null &&
+                string.Compare(col.SortColumn,
                                this.m_sortOrder.Column,
                                StringComparison.InvariantCultureIgnoreCase) == 0)
             {
