@@ -128,10 +128,11 @@ namespace Accelerator.Client.Review
         {
             if (m_readingPaneWindow != null)
             {
+                m_readingPaneWindow.Closing -= new System.ComponentModel.CancelEventHandler(m_readingPaneWindow_Closing);
                 m_readingPaneWindow.Close();
             }
-            // The field is cleared even though Closing already clears it; Close then runs the
-            // handler, which may write ReadingPaneLayout and re-enter ConfigureReadingPane.
+            // The field is cleared here because the Closing handler is detached before Close and
+            // does not run, so the chosen ReadingPaneLayout is kept.
             m_readingPaneWindow = null;
         }
 
