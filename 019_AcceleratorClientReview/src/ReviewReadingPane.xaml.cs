@@ -185,9 +185,9 @@ namespace Accelerator.Client.Review
         /// configures the tagging interface depending on the view selected in preferences
         /// </summary>
         private void ConfigureTagInterface() {
-            // The tag column exists only in this layout. ShowHideTagInterface sizes it from the
+            // The tag column exists only in these layouts. ShowHideTagInterface sizes it from the
             // tag options.
-            if(ViewModel.ReviewPreferences.ReviewLayout.ReadingPaneLayout == EReadingPaneLayout.TreeAndTagAndReadingPaneAndPager) {
+            if(ViewModel.ReviewPreferences.ReviewLayout.ReadingPaneLayout == EReadingPaneLayout.TreeAndTagAndReadingPaneAndPager || ViewModel.ReviewPreferences.ReviewLayout.ReadingPaneLayout == EReadingPaneLayout.TreeAndTagAndReadingPagerAndPane) {
                 ReviewViewHelpers.ShowHideTagInterface(ViewModel.Tags, ViewModel.ReviewPreferences.ReviewLayout.TagInterfaceOptions, TagColumnDefinition, TagGridSplitterColumnDefinition);
             } else {
                 // Any width binding is removed first so that the zero width sticks and a bound
