@@ -336,10 +336,10 @@ namespace Accelerator.Client.Review
 
         public void Stop()
         {
-            // Elapsed adds up over runs, because the watch is never reset; after runs of 10 ms and
-            // 15 ms the second sample is 25 ms.
+            // The watch is reset after each run, so each sample covers that run alone.
             m_sw.Stop();
             m_timings.Add(m_sw.Elapsed);
+            m_sw.Reset();
         }
 
         public TimeSpan Average
