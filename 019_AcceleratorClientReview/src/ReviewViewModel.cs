@@ -1121,7 +1121,7 @@ namespace Accelerator.Client.Review
             set
             {
                 m_bFilterPaneVisible = value;
-                SendPropertyChanged( "FilterPaneVisibile" );
+                SendPropertyChanged( "FilterPaneVisible" );
             }
         }
 
