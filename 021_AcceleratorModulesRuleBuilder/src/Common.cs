@@ -26,7 +26,7 @@ namespace Accelerator.Modules.RuleBuilder
                 // Names are trimmed only for comparison; the stored internal name, including any
                 // padding, is shown for other operators.
                 if (op.InternalName.Trim() == BETWEEN || op.InternalName.Trim() == NOTBETWEEN)
-                    ops[i] = "<";
+                    ops[i] = op.InternalName.Trim();
                 else
                     ops[i] = op.InternalName;
                 i++;
