@@ -902,6 +902,9 @@ namespace Accelerator.Modules.RuleBuilder
                     case Common.Mode.Edit:
                         this.EnableForEditing(true);
                         break;
+                    case Common.Mode.ReadOnly:
+                        this.EnableForEditing(false);
+                        break;
                 }
             }
         }
