@@ -651,7 +651,7 @@ namespace Accelerator.Client.SearchAttributes
       {
         var attr = VDM.SelectedAttribute;
         var attrType = (ALRIDEX.Accelerator.Interfaces.SearchCustomAttributeType)attr.Type;
-        CustomAttributeDS.ValueRow valueRow = VDM.SearchAttributesDS.Value[e.NewIndex];
+        CustomAttributeDS.ValueRow valueRow = (CustomAttributeDS.ValueRow)((DataView)sender)[e.NewIndex].Row;
 
         // Check, Radio and single-selection List keep at most one selected value. Turning one on
         // clears the rest, then turns this one back on.
