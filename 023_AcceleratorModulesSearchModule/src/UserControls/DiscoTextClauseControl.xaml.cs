@@ -61,7 +61,7 @@ namespace Accelerator.Modules.SearchModule.UserControls {
 		/// without the field changing.
 		/// </summary>
 		private void TextBox_TextChanged( object sender, TextChangedEventArgs e ) {
-			FieldsToSearch field = ( FieldsToSearch )this.SearchFieldValueCombo.SelectedValue;
+			FieldsToSearch? field = this.SearchFieldValueCombo.SelectedValue as FieldsToSearch?;
 			this.TermCombinationValueCombo.IsEnabled = ( this.myPart.Terms.Count > 1 && field != FieldsToSearch.doc_condensed_no_handwriting )
 				? true : false;
 		}
