@@ -20,7 +20,7 @@ namespace Accelerator.Modules.SearchModule.Views
 		{
 			// parameter is for future use if we ever need two concepts.						
 
-			if (value is string && targetType == typeof(Visibility))
+			if ((value == null || value is string) && targetType == typeof(Visibility))
 			{
 				return String.IsNullOrEmpty((string)value) ?
 					Visibility.Collapsed : Visibility.Visible;
