@@ -616,6 +616,12 @@ namespace Accelerator.Modules.SearchModule.Views
 
         void FetchSearchVaults_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                this.myBrowseViewdata.IsArchiveRefreshVisible = true;
+                this.HandleException(e.Error);
+            }
+
             if (this.myBrowseViewdata.SelectedSearch == null)
             {
                 this.myBrowseViewdata.IsRefreshButtonVisible = true;
@@ -704,6 +710,8 @@ namespace Accelerator.Modules.SearchModule.Views
             VaultSearchDS.MinimalSearchVaultDataTable blankVaultDataTable = 
                 this.myModel.GetMinimalVaultSearchesDS(caseID, ((NameIDEntity<int>)this.myBrowseViewdata.SelectedSearch).ID, MaxResults, WhereClause, OrderBy, out trueCount);
 
+            System.Windows.Application.Current.Dispatcher.Invoke(new Action(() =>
+            {
             if (this.myBrowseViewdata.SelectedSearchID == searchID && this.FetchSearchVaults != null && !this.FetchSearchVaults.CancellationPending)
             {
                 this.myBrowseViewdata.VaultSearchesDS = blankVaultDataTable;
@@ -729,6 +737,7 @@ namespace Accelerator.Modules.SearchModule.Views
             {
                 blankVaultDataTable.Dispose();
             }
+            }));
         }
 
         public string GetSearchName()
