@@ -426,6 +426,7 @@ namespace Accelerator.Modules.SearchModule.Views
             DataTable archiveslist = null;
 
             int downloadID = -1;
+            bool chunkFailed = false;
             try
             {
                 string filePath = (string) args[0];
@@ -530,7 +531,8 @@ namespace Accelerator.Modules.SearchModule.Views
                         ATrace.WriteLine(this, ATraceLevel.Error, sMsg);
 
                         // Setting the error message here means the completion message below is not
-                        // applied for this download unless the temp-table delete later succeeds.
+                        // applied for this download.
+                        chunkFailed = true;
                         downloadDlg.DownloadCompletedMsg =
                             string.Format( "{0} : {1} ",
                             MyRes.Get(MyStr.Error_DownloadingFile), filePath);
@@ -551,8 +553,8 @@ namespace Accelerator.Modules.SearchModule.Views
                     ATrace.WriteLine(this, ATraceLevel.Low, "Deleted rows from tblTempDownload corresponding to downloadid = {0}", downloadID);
 
                     // A cancelled download keeps whatever message the dialog already holds. Only
-                    // an uncancelled run reports completion.
-                    if (!bStop)
+                    // an uncancelled run with no failed chunk reports completion.
+                    if (!bStop && !chunkFailed)
                     {
                         string sMsg = string.Format( "{0} : {1}",
                                                     MyRes.Get(MyStr.Download_Completed_Text),
