@@ -669,7 +669,7 @@ namespace Accelerator.Modules.SearchModule.Views
         {
             // Custom attributes show for discovery searches. In the read-only view they show only
             // if any exist.
-            if (!myCreateViewdata.IsDiscovery || (myView is SearchReadonlyView && myCreateViewdata.Criteria.CustomAttributeSet.CustomAttribute.Count==0))
+            if (!myCreateViewdata.IsDiscovery || (myView is SearchReadonlyView && (myCreateViewdata.Criteria.CustomAttributeSet == null || myCreateViewdata.Criteria.CustomAttributeSet.CustomAttribute.Count==0)))
             {
                 myCreateViewdata.IsCustomAttributesVisible = false;
             }
