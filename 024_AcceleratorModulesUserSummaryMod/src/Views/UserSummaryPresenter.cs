@@ -509,6 +509,12 @@ namespace Accelerator.Modules.UserSummaryModule.Views
 			// reset the nodes
 			UserSummaryVDM.Collection.Clear();
 
+			// No principal was found, so the summary is left empty.
+			if ( UserSummaryVDM.CurrentUser == null )
+			{
+				return;
+			}
+
 			// EnterCachedMode is paired with ExitCachedMode in finally, so cached mode is left
 			// even when a node load throws.
 			try
@@ -518,7 +524,6 @@ namespace Accelerator.Modules.UserSummaryModule.Views
 
 				// create nodes
 				DisplayNode_ReviewsTheseDepartments(UserSummaryVDM.CurrentUser.PrincipalID);
-				// From here on CurrentUser is dereferenced without a null check.
 				DisplayNode_ReviewsTheseExceptions(UserSummaryVDM.CurrentUser.PrincipalID);
 				DisplayNode_SupervisesTheseDepartments(UserSummaryVDM.CurrentUser.PrincipalID);
 				// Groups get no delegate containers and no "is reviewer of" container.
