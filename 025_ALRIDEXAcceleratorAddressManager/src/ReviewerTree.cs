@@ -84,10 +84,20 @@ namespace ALRIDEX.Accelerator.AddressManager
 					sqlDataAdapterMonitoredDepartments.SelectCommand.Parameters["@ReviewerID"].Value = ReviewerID;
 					sqlDataAdapterDepartmentReviewers.SelectCommand.Parameters["@ReviewerID"].Value = ReviewerID;
 				}
+				else
+				{
+					sqlDataAdapterReviewers.SelectCommand.Parameters["@ReviewerID"].Value = null;
+					sqlDataAdapterMonitoredDepartments.SelectCommand.Parameters["@ReviewerID"].Value = null;
+					sqlDataAdapterDepartmentReviewers.SelectCommand.Parameters["@ReviewerID"].Value = null;
+				}
 				// Only the department reviewers procedure takes a case filter.
 				if (CaseID != -1)
 				{
 					sqlDataAdapterDepartmentReviewers.SelectCommand.Parameters["@CaseID"].Value = CaseID;
+				}
+				else
+				{
+					sqlDataAdapterDepartmentReviewers.SelectCommand.Parameters["@CaseID"].Value = null;
 				}
 				DataAdapterHelper.SetTimeOut(ref sqlDataAdapterReviewers);
 				DataAdapterHelper.SetTimeOut(ref sqlDataAdapterMonitoredDepartments);
@@ -218,7 +228,7 @@ namespace ALRIDEX.Accelerator.AddressManager
 			this.sqlSelectDepartmentReviewers.CommandText = "[usp_ReviewerTree_DepartmentReviewers_Sel]";
 			this.sqlSelectDepartmentReviewers.CommandType = System.Data.CommandType.StoredProcedure;
 			this.sqlSelectDepartmentReviewers.Connection = this.sqlConnection;
-			this.sqlSelectDepartmentReviewers.Parameters.Add(new System.Data.SqlClient.SqlParameter("@RETURN_VALUE", System.Data.SqlDbType.NVarChar, 0, System.Data.ParameterDirection.ReturnValue, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Current, null));
+			this.sqlSelectDepartmentReviewers.Parameters.Add(new System.Data.SqlClient.SqlParameter("@RETURN_VALUE", System.Data.SqlDbType.Int, 0, System.Data.ParameterDirection.ReturnValue, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Current, null));
 			this.sqlSelectDepartmentReviewers.Parameters.Add(new System.Data.SqlClient.SqlParameter("@RoleType", System.Data.SqlDbType.Int, 0, "RoleType"));
 			this.sqlSelectDepartmentReviewers.Parameters.Add(new System.Data.SqlClient.SqlParameter("@CaseID", System.Data.SqlDbType.Int, 0, "CaseID"));
 			this.sqlSelectDepartmentReviewers.Parameters.Add(new System.Data.SqlClient.SqlParameter("@ReviewerID", System.Data.SqlDbType.Int, 0, "ReviewerID"));
