@@ -1462,6 +1462,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
 					{
 						sqlDataAdapterTargetAttribute.InsertCommand.Transaction = Trans;
 						sqlDataAdapterTargetAttribute.DeleteCommand.Transaction = Trans;
+						sqlDataAdapterTargetAttribute.UpdateCommand.Transaction = Trans;
 						DataAdapterHelper.SetTimeOut(ref sqlDataAdapterTargetAttribute);
 						sqlDataAdapterTargetAttribute.Update(aTargetAttributeDS.TargetAttribute);
 					}
