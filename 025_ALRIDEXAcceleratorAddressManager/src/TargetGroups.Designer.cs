@@ -176,37 +176,37 @@ namespace ALRIDEX.Accelerator.AddressManager
 		public TargetGroup_BaseDS GetBaseDS(int TargetGroupID, ALRIDEX.Accelerator.Case.CaseType aCaseType)
 		{
 			TargetGroup oTargetGroup = new TargetGroup();
-			return oTargetGroup.GetBaseDS(-1, aCaseType);    
+			return oTargetGroup.GetBaseDS(TargetGroupID, aCaseType);    
 		}
 
 		public TargetGroup_DetailDS GetDetailDS(int TargetGroupID, ALRIDEX.Accelerator.Case.CaseType aCaseType)
 		{
 			TargetGroup oTargetGroup = new TargetGroup();
-			return oTargetGroup.GetDetailDS(-1, aCaseType);    
+			return oTargetGroup.GetDetailDS(TargetGroupID, aCaseType);    
 		}
 
 		public TargetGroup_MembersDS GetMembersDS(int TargetGroupID, ALRIDEX.Accelerator.Case.CaseType aCaseType)
 		{
 			TargetGroup oTargetGroup = new TargetGroup();
-			return oTargetGroup.GetMembersDS(-1, aCaseType);    
+			return oTargetGroup.GetMembersDS(TargetGroupID, aCaseType);    
 		}
 
 		public TargetGroup_RoleDS GetRoleDS(int TargetGroupID, ALRIDEX.Accelerator.Case.CaseType aCaseType)
 		{
 			TargetGroup oTargetGroup = new TargetGroup();
-			return oTargetGroup.GetRoleDS(-1, aCaseType);    
+			return oTargetGroup.GetRoleDS(TargetGroupID, aCaseType);    
 		}
 
 		public TargetGroup_TargetGroupInCaseDS GetTargetGroupInCaseDS(int TargetGroupID, ALRIDEX.Accelerator.Case.CaseType aCaseType)
 		{
 			TargetGroup oTargetGroup = new TargetGroup();
-			return oTargetGroup.GetTargetGroupInCaseDS(-1, aCaseType);    
+			return oTargetGroup.GetTargetGroupInCaseDS(TargetGroupID, aCaseType);    
 		}
 
 		public TargetGroup_UpdateMembersDS GetUpdateMembersDS(int TargetGroupID, ALRIDEX.Accelerator.Case.CaseType aCaseType)
 		{
 			TargetGroup oTargetGroup = new TargetGroup();
-			return oTargetGroup.GetUpdateMembersDS(-1, aCaseType);    
+			return oTargetGroup.GetUpdateMembersDS(TargetGroupID, aCaseType);    
 		}
 
         public ALRIDEX.Accelerator.AddressManager.TargetGroupDS GetSynchronizationDS()
