@@ -184,14 +184,8 @@ namespace ALRIDEX.Accelerator.Application
                     {
                         if (ArchiveRegistrationThread == null)
                         {
-                            // The start-up wait happens only once per instance, and it holds the
-                            // type lock while sleeping. For example, a value of 10 blocks this
-                            // call and any run that needs the lock for 10 minutes.
-                            if (doneStartPause == false)
-                            {
-                                Thread.Sleep(TimeSpan.FromMinutes(ArchiveRegistrationServiceStartsWaitMinutes));
-                                doneStartPause = true;
-                            }
+                            // The start-up wait happens only once per instance, on the background
+                            // thread, so this call does not block on it.
 
                             // Create a default as needed to avoid null. This should not occur
                             if (StopEvent == null)
@@ -316,27 +310,38 @@ namespace ALRIDEX.Accelerator.Application
             {
                 ATrace.WriteLine(ATraceLevel.Medium, "ArchiveRegistration: Starting Archive Registration thread");
 
-                int waitReturn = 0;
+                int waitReturn = WaitHandle.WaitTimeout;
                 // Wait on the stop event for the timeout (which we
                 // now control) or a request to "hurry up" and do
                 // a sync NOW!
                 WaitHandle[] events = new WaitHandle[] { stopEvent, TriggerArchiveRegistration };
 
+                if (doneStartPause == false)
+                {
+                    waitReturn = WaitHandle.WaitAny(events, TimeSpan.FromMinutes(ArchiveRegistrationServiceStartsWaitMinutes), false);
+                    doneStartPause = true;
+                }
+
             
                 // This is the work loop, we will wait until we are told to stop
                 do
                 {
+                    if (waitReturn == 0)
+                    {
+                        break;
+                    }
+
                     // Register the archives
                     try
                     {
+                        Failed = false;
                         // Failures are caught per run so the loop carries on to the next period.
                         DoArchiveRegistration();
                     }
                     catch (Exception e)
                     {
                         FailedException = e;
-                        // Failed is never cleared, so once a run has failed, the error from that
-                        // run is logged again after every later run.
+                        // Failed is cleared before each run, so only the run that failed is logged.
                         Failed = true;
                     }
 
