@@ -51,17 +51,21 @@ namespace ALRIDEX.Accelerator.Application
         // take a connection string and extract the parts
         public ConnectionString(string connection)
         {
+            _ConnectionTimeOut = _defConnectionTimeOut;
+            _ConnectionLifeTime = _defConnectionLifeTime;
+            _MaxPoolSize = _defMaxPoolSize;
+            bool integratedSeen = false;
             string[] splitParts = System.Text.RegularExpressions.Regex.Split(connection, ";");
             foreach (string part in splitParts)
             {
                 // The key must match exactly apart from letter case, so a space around the key or
-                // the "=" stops it matching. Only the text between the first and second "=" is
-                // kept as the value.
-                string[] pair = System.Text.RegularExpressions.Regex.Split(part, "=");
+                // the "=" stops it matching. All the text after the first "=" is kept as the
+                // value, with any enclosing single quotes removed.
+                string[] pair = part.Split(new char[] { '=' }, 2);
                 if (pair.Length > 1)
                 {
                     string key = pair[0];
-                    string value = pair[1];
+                    string value = Unquote(pair[1]);
                     if (string.Compare(key, "Server", true) == 0)
                     {
                         _SQLServer = value;
@@ -70,7 +74,7 @@ namespace ALRIDEX.Accelerator.Application
                     {
                         _InitialCatalog = value;
                     }
-                    else if (string.Compare(key, "username", true) == 0)
+                    else if (string.Compare(key, "username", true) == 0 || string.Compare(key, "User Id", true) == 0)
                     {
                         _SQLUserName = value;
                     }
@@ -80,14 +84,15 @@ namespace ALRIDEX.Accelerator.Application
                     }
                     else if (string.Compare(key, "integrated security", true) == 0)
                     {
-                        // Only "true" or "false" in any letter case parse here; any other value
+                        // Only "true", "false" or "SSPI" in any letter case parse here; any other value
                         // makes bool.Parse throw a FormatException.
-                        _UsingSQLSecurity = !bool.Parse(value);
+                        integratedSeen = true;
+                        _UsingSQLSecurity = !(string.Compare(value, "sspi", true) == 0 || bool.Parse(value));
                     }
                     else if (string.Compare(key, "Connection Timeout", true) == 0)
                     {
-                        // No default is applied on this path, so a key that is absent leaves its
-                        // field at 0, and a non-numeric value throws.
+                        // A key that is absent leaves its field at the default, and a non-numeric
+                        // value throws.
                         _ConnectionTimeOut = int.Parse(value);
                     }
                     else if (string.Compare(key, "Connection Lifetime", true) == 0)
@@ -100,6 +105,10 @@ namespace ALRIDEX.Accelerator.Application
                     }
                 }
             }
+            if (!integratedSeen && !string.IsNullOrEmpty(_SQLUserName))
+            {
+                _UsingSQLSecurity = true;
+            }
         }
 
         // build up a connection string
@@ -109,19 +118,33 @@ namespace ALRIDEX.Accelerator.Application
             // needs to.
             StringBuilder retval = new StringBuilder(_defMaxPoolSize);
             // Each value is wrapped in single quotes as it is written.
-            retval.AppendFormat("server='{0}';", _SQLServer);
+            retval.AppendFormat("server='{0}';", Quote(_SQLServer));
             if (!_UsingSQLSecurity)
             {
                 retval.Append("Integrated Security=true;");
             }
             else
             {
-                retval.AppendFormat("User Id='{0}';Password='{1}';", _SQLUserName, _SQLPassword);
+                retval.AppendFormat("User Id='{0}';Password='{1}';", Quote(_SQLUserName), Quote(_SQLPassword));
             }
             // The catalog comes from DatabaseName each time, and _InitialCatalog is not used.
             retval.AppendFormat("Initial Catalog='{0}';Connection Timeout={1};Connection Lifetime={2};Max Pool Size={3}",
-                DatabaseName, _ConnectionTimeOut, _ConnectionLifeTime, _MaxPoolSize);
+                Quote(DatabaseName), _ConnectionTimeOut, _ConnectionLifeTime, _MaxPoolSize);
             return retval.ToString();
+        }
+
+        private static string Quote(string value)
+        {
+            return (value ?? "").Replace("'", "''");
+        }
+
+        private static string Unquote(string value)
+        {
+            if (value.Length >= 2 && value[0] == '\'' && value[value.Length - 1] == '\'')
+            {
+                return value.Substring(1, value.Length - 2).Replace("''", "'");
+            }
+            return value;
         }
     }
 }
