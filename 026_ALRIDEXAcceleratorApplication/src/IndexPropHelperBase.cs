@@ -151,10 +151,11 @@ namespace ALRIDEX.Accelerator.Application
                 {
                     XmlDocumentFragment xdf = m_ARCHIVEDITEM.CreateDocumentFragment();
                     xdf.InnerXml = XFrag_NewPropEmptyValue(pp_name);
-                    // The fragment's first child is used as the VALUE node, so
-                    // XFrag_NewPropEmptyValue must return markup whose first node is where the
+                    // The first child of the fragment's first node is used as the VALUE node, so
+                    // XFrag_NewPropEmptyValue must return a PROP whose first child is where the
                     // name goes.
-                    XmlNode VALUE_Node = m_EVTagPropSetInsertNode.AppendChild(xdf).FirstChild;
+                    XmlNode VALUE_Node = xdf.FirstChild.FirstChild;
+                    m_EVTagPropSetInsertNode.AppendChild(xdf);
                     VALUE_Node.InnerText = SanitisedPName;
                 }
                 else
@@ -184,13 +185,8 @@ namespace ALRIDEX.Accelerator.Application
                     foreach (XmlNode OldNode in m_ARCHIVEDITEM.SelectNodes(PolicyAction_xpath))
                     {
                         XmlNode parent = OldNode.ParentNode;
-                        // A PolicyAction prop is removed only when it is the sole child of its
-                        // PROPSET.
-                        if (parent.ChildNodes.Count == 1)
-                        {
-                            // The parent holds only this property!  Remove it.
-                            parent.RemoveChild(OldNode);
-                        }
+                        // A PolicyAction prop is removed whatever else its PROPSET holds.
+                        parent.RemoveChild(OldNode);
                     }
                 }
             }
@@ -206,7 +202,8 @@ namespace ALRIDEX.Accelerator.Application
                     // FindOrCreatePROPSETNode having created the document.
                     XmlDocumentFragment xdf = m_ARCHIVEDITEM.CreateDocumentFragment();
                     xdf.InnerXml = XFrag_NewPropEmptyValue("PolicyAction");
-                    XmlNode VALUE_Node = PropsetVault.AppendChild(xdf).FirstChild;
+                    XmlNode VALUE_Node = xdf.FirstChild.FirstChild;
+                    PropsetVault.AppendChild(xdf);
                     VALUE_Node.InnerText = ValueToSet;
                 }
                 else
@@ -225,7 +222,8 @@ namespace ALRIDEX.Accelerator.Application
                         {
                             XmlDocumentFragment xdf = m_ARCHIVEDITEM.CreateDocumentFragment();
                             xdf.InnerXml = XFrag_NewPropEmptyValue("PolicyAction");
-                            XmlNode VALUE_Node = PropsetVault.AppendChild(xdf).FirstChild;
+                            XmlNode VALUE_Node = xdf.FirstChild.FirstChild;
+                            PropsetVault.AppendChild(xdf);
                             VALUE_Node.InnerText = ValueToSet;
                         }
                         else
@@ -327,9 +325,10 @@ namespace ALRIDEX.Accelerator.Application
                 {
                     XmlDocumentFragment xdf = m_ARCHIVEDITEM.CreateDocumentFragment();
                     xdf.InnerXml = XFrag_NewPropNoValue("Department");
-                    // AppendChild returns the fragment, and its children move into the document.
-                    // AddDeptIDs then appends to that fragment and not to the new prop.
-                    PropDeptValues = xmlVaultPropSet.AppendChild(xdf);
+                    // AppendChild returns the fragment, and its children move into the document,
+                    // so the new prop is taken from the fragment before it is appended.
+                    PropDeptValues = xdf.FirstChild;
+                    xmlVaultPropSet.AppendChild(xdf);
                 }
                 // Ids are appended without checking for existing values, so a repeat call
                 // duplicates them.
@@ -344,7 +343,8 @@ namespace ALRIDEX.Accelerator.Application
                     {
                         XmlDocumentFragment xdf = m_ARCHIVEDITEM.CreateDocumentFragment();
                         xdf.InnerXml = XFrag_NewPropNoValue("DeptRecips");
-                        PropDeptRecipValues = xmlVaultPropSet.AppendChild(xdf);
+                        PropDeptRecipValues = xdf.FirstChild;
+                        xmlVaultPropSet.AppendChild(xdf);
                     }
                     AddDeptIDs(RecipDepts, PropDeptRecipValues);
                 }
@@ -358,7 +358,8 @@ namespace ALRIDEX.Accelerator.Application
                     {
                         XmlDocumentFragment xdf = m_ARCHIVEDITEM.CreateDocumentFragment();
                         xdf.InnerXml = XFrag_NewPropNoValue("DeptAuthor");
-                        PropDeptAuthValues = xmlVaultPropSet.AppendChild(xdf);
+                        PropDeptAuthValues = xdf.FirstChild;
+                        xmlVaultPropSet.AppendChild(xdf);
                     }
                     AddDeptIDs(AuthDepts, PropDeptAuthValues);
                 }
