@@ -1226,6 +1226,8 @@ namespace ALRIDEX.Accelerator.Application {
           // CREATE DATABASE. The method returns 0 at once, so none of the upgrade steps below run.
           if (vCur == 0) {
             // Force installation of customer DB
+            myTran.Commit();
+            myTran = null;
             InstallCustomerDB(theCustomerRow.CustomerID, true);
             return vCur;
           }
