@@ -171,6 +171,7 @@ namespace ALRIDEX.Accelerator.Application
 
             // changes scheme prior to call: 
             var builder = new UriBuilder(reportingService.Url);
+            bool defaultPort = builder.Uri.IsDefaultPort;
             // Methods in the secure list go over https. All other methods go over http, as does
             // every method when no list exists.
             if (secureMethods != null)
@@ -180,6 +181,11 @@ namespace ALRIDEX.Accelerator.Application
             else
             {
                 builder.Scheme = Uri.UriSchemeHttp;
+            }
+
+            if (defaultPort)
+            {
+                builder.Port = -1;
             }
 
             // The same shared instance is returned for every method, and each Exec rewrites its
