@@ -484,7 +484,7 @@ namespace ALRIDEX.Accelerator.Application
 
             // True means an item of that name already exists in the user folder, compared
             // case-insensitively.
-            if (CheckReportName(reportName))
+            if (newReport && CheckReportName(reportName))
             {
                 throw new AccServerValidationFailedException("RepEngine_SSRS_InvalidReportName_Text", "tblReports.Name", reportName);
             }
@@ -1063,7 +1063,7 @@ namespace ALRIDEX.Accelerator.Application
                 for (int i = 0; i < reportParameterValues.Length; i++)
                 {
                     EntityParamToWSParam(reportParameterValues[i], ref crParameters[n + i]);
-                    string bvalue = string.Join(", ", crParameters[n + i].DefaultValues).TrimEnd(", ".ToCharArray());
+                    string bvalue = (crParameters[n + i].DefaultValues == null) ? string.Empty : string.Join(", ", crParameters[n + i].DefaultValues).TrimEnd(", ".ToCharArray());
                     ATrace.WriteLine(this, ATraceLevel.Low, AcceleratorApplicationResource.Reporting_ReportParams_Text, crParameters[n + i].Name, bvalue);
                 }
 
