@@ -98,7 +98,7 @@ namespace ALRIDEX.Accelerator.Application
                 }
             }
 
-            return failCount > 0;
+            return failCount == 0;
         }
 
         /// <summary>
