@@ -402,6 +402,7 @@ namespace ALRIDEX.Accelerator.Application
 		{
 			MinimalVaultsDS DS = new MinimalVaultsDS();
 			DS.RemotingFormat = SerializationFormat.Binary;
+			string orgSelectCommandText = this.sqlSelectCommand1.CommandText;
 			
 			try
 			{
@@ -425,8 +426,9 @@ namespace ALRIDEX.Accelerator.Application
                                                                                                                                                                new System.Data.Common.DataColumnMapping("CopyDate", "CopyDate")})});
 				dataAdapter.UpdateCommand = this.sqlUpdateCommand1;
 
-				// sqlSelectCommand1 is shared with sqlDataAdapter1, and CommandText is changed
-				// permanently at 433. @CaseID keeps its last value when CaseID is 0 or less.
+				// sqlSelectCommand1 is shared with sqlDataAdapter1, so CommandText is put back
+				// afterwards. @CaseID is null when CaseID is 0 or less.
+				dataAdapter.SelectCommand.Parameters["@CaseID"].Value = DBNull.Value;
 				if (CaseID > 0)
 				{
 					dataAdapter.SelectCommand.Parameters["@CaseID"].Value = CaseID;
@@ -448,6 +450,7 @@ namespace ALRIDEX.Accelerator.Application
 			{
 				if (sqlConnection1 != null)
 					sqlConnection1.Close();
+				this.sqlSelectCommand1.CommandText = orgSelectCommandText;
 
 			}
 			return DS;
