@@ -103,7 +103,8 @@ namespace ALRIDEX.Accelerator.Application
                     DataAdapterHelper.SetTimeOut(ref sqlDataAdapterEmployee);
                     sqlDataAdapterEmployee.SelectCommand.Parameters["@CustID"].Value = caseRow.CustID;
                     // @AllEmployees is not set here; it is set to 1 only in the department-member
-                    // step further down, so this fill uses the parameter's earlier value.
+                    // step further down, so this fill uses the parameter's earlier value. That step
+                    // puts the earlier value back after its own fill.
                     sqlDataAdapterEmployee.Fill(myDS.Employee);
                     AddLogEntry(aLogDS, AcceleratorApplicationResource.TypeCount, 1, string.Format(AcceleratorApplicationResource.LogDS_Count_NumberofEmployees, myDS.Employee.Rows.Count));
 
@@ -111,8 +112,8 @@ namespace ALRIDEX.Accelerator.Application
                     DataAdapterHelper.SetTimeOut(ref sqlDataAdapterEmployeeGroup);
                     sqlDataAdapterEmployeeGroup.SelectCommand.Parameters["@CustID"].Value = caseRow.CustID;
                     // @AllGroups is not set here; it is set to 1 only in the department-group step
-                    // further down, so this fill uses the parameter's earlier value. Moving that
-                    // step above this one would change what this fill returns.
+                    // further down, so this fill uses the parameter's earlier value. That step puts
+                    // the earlier value back after its own fill.
                     sqlDataAdapterEmployeeGroup.Fill(myDS.EmployeeGroup);
                     AddLogEntry(aLogDS, AcceleratorApplicationResource.TypeCount, 1, string.Format(AcceleratorApplicationResource.LogDS_Count_NumberofEmployeeGroups, myDS.EmployeeGroup.Rows.Count));
 
@@ -267,9 +268,17 @@ namespace ALRIDEX.Accelerator.Application
                     AddLogEntry(aLogDS, AcceleratorApplicationResource.TypeInfo, 2, AcceleratorApplicationResource.LogDS_Info_ExportingDepartmentGroup);
                     DataAdapterHelper.SetTimeOut(ref sqlDataAdapterEmployeeGroup);
                     sqlDataAdapterEmployeeGroup.SelectCommand.Parameters["@CustID"].Value = caseRow.CustID;
-                    // From here on, @AllGroups stays at 1 for any later fill on this adapter.
+                    // @AllGroups is 1 for this fill only; its earlier value is put back afterwards.
+                    object prevAllGroups = sqlDataAdapterEmployeeGroup.SelectCommand.Parameters["@AllGroups"].Value;
                     sqlDataAdapterEmployeeGroup.SelectCommand.Parameters["@AllGroups"].Value = 1;
-                    sqlDataAdapterEmployeeGroup.Fill(myDS.DepartmentGroup);
+                    try
+                    {
+                        sqlDataAdapterEmployeeGroup.Fill(myDS.DepartmentGroup);
+                    }
+                    finally
+                    {
+                        sqlDataAdapterEmployeeGroup.SelectCommand.Parameters["@AllGroups"].Value = prevAllGroups;
+                    }
                     AddLogEntry(aLogDS, AcceleratorApplicationResource.TypeCount, 1, string.Format(AcceleratorApplicationResource.LogDS_Count_NumberofDepartmentEmployeeGroups, myDS.DepartmentGroup.Rows.Count));
 
                     AddLogEntry(aLogDS, AcceleratorApplicationResource.TypeInfo, 2, AcceleratorApplicationResource.LogDS_Info_ExportingDepartmentGroupRole);
@@ -286,9 +295,17 @@ namespace ALRIDEX.Accelerator.Application
                     AddLogEntry(aLogDS, AcceleratorApplicationResource.TypeInfo, 2, AcceleratorApplicationResource.LogDS_Info_ExportingDepartmentMembers);
                     DataAdapterHelper.SetTimeOut(ref sqlDataAdapterEmployee);
                     sqlDataAdapterEmployee.SelectCommand.Parameters["@CustID"].Value = caseRow.CustID;
-                    // From here on, @AllEmployees stays at 1 for any later fill on this adapter.
+                    // @AllEmployees is 1 for this fill only; its earlier value is put back afterwards.
+                    object prevAllEmployees = sqlDataAdapterEmployee.SelectCommand.Parameters["@AllEmployees"].Value;
                     sqlDataAdapterEmployee.SelectCommand.Parameters["@AllEmployees"].Value = 1;
-                    sqlDataAdapterEmployee.Fill(myDS.DepartmentMember);
+                    try
+                    {
+                        sqlDataAdapterEmployee.Fill(myDS.DepartmentMember);
+                    }
+                    finally
+                    {
+                        sqlDataAdapterEmployee.SelectCommand.Parameters["@AllEmployees"].Value = prevAllEmployees;
+                    }
                     AddLogEntry(aLogDS, AcceleratorApplicationResource.TypeCount, 1, string.Format(AcceleratorApplicationResource.LogDS_Count_NumberofDepartmentMembers, myDS.DepartmentMember.Rows.Count));
 
                     AddLogEntry(aLogDS, AcceleratorApplicationResource.TypeInfo, 2, AcceleratorApplicationResource.LogDS_Info_ExportingDepartmentEmployeeRole);
