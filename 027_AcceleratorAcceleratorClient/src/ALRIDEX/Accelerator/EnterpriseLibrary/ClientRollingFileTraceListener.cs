@@ -84,6 +84,10 @@ namespace ALRIDEX.Accelerator.EnterpriseLibrary
                     sw.Close();
                     sw.Dispose();
                     fs.Dispose();
+                    if (mode == FileMode.Truncate)
+                    {
+                        File.SetCreationTime(filename, DateTime.Now);
+                    }
                 }
             }
             catch (Exception)
