@@ -14,8 +14,15 @@ namespace Accelerator.AcceleratorClient
     /// Sponsor for remote leases; once registered, each lease renewal asks this object and the
     /// lease is extended again.
     /// </summary>
-    public class Keepalive : ISponsor
+    public class Keepalive : MarshalByRefObject, ISponsor
     { 
+	    // Called back from other application domains, the sponsor keeps no lease of its own,
+	    // which could otherwise end before the leases it renews.
+	    public override object InitializeLifetimeService()
+	    {
+	        return null;
+	    }
+
 	    #region ISponsor Members     
 	        public TimeSpan Renewal(ILease lease)     
 	        {       
