@@ -341,6 +341,7 @@ namespace Accelerator.AcceleratorClient.Services
         /// </summary>
         public void Initialise()
         {
+            bool updating = false;
             // All module objects are built before BeginUpdate, so a failure while constructing a
             // module happens before the collection enters its update state.
             try
@@ -373,9 +374,9 @@ namespace Accelerator.AcceleratorClient.Services
                 Accelerator.Modules.ReviewAssignmentModule.ReviewAssignmentModule module_reviewAssignment = new Accelerator.Modules.ReviewAssignmentModule.ReviewAssignmentModule(UseCaseNames.UC_Cases_ReviewAssignment);
                 
                 // The navigation items are added between BeginUpdate and EndUpdate; if any step
-                // throws, the catch below skips EndUpdate, leaves the collection in its update
-                // state and skips the permission subscription.
+                // throws, the catch below still ends the update state.
                 _useCasesCollection.BeginUpdate();
+                updating = true;
 
                 //
                 // HOME
@@ -856,6 +857,7 @@ namespace Accelerator.AcceleratorClient.Services
 
 
                 _useCasesCollection.EndUpdate();
+                updating = false;
 
 
                 //set the delegate to reconfigure the use cases avail and enable
@@ -872,9 +874,14 @@ namespace Accelerator.AcceleratorClient.Services
             }
             catch (Exception e)
             {
-                // Any setup failure is traced and swallowed, so the client may carry on with
-                // partial or missing navigation.
+                // Any setup failure is traced and the update state is ended; the error is not
+                // passed on, as the application would run this setup again on its next
+                // activation and add the navigation items twice.
                 ATrace.WriteLine(this, e);
+                if (updating)
+                {
+                    _useCasesCollection.EndUpdate();
+                }
             }
         }
 
