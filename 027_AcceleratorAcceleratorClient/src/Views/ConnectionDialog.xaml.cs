@@ -402,6 +402,7 @@ namespace Accelerator.AcceleratorClient.Views
                                  // so don't let it get here if on app start
             {
                 if (string.Compare(m_appDefaultServer, DataModel.Server.Data, true) == 0 &&
+                    DataModel.SelectedCustomer.Data != null &&
                     m_appDefaultCustomerID == DataModel.SelectedCustomer.Data.CustomerID)
                 {
                     SaveUserSettings();
