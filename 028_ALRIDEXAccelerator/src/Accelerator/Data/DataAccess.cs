@@ -133,7 +133,11 @@ namespace Accelerator.Data {
 				// must pass new parameter objects on each call.
 				cmd.Parameters.AddRange(parameters);
 				bool traceDataReader = false; // Don't try and trace the data reader here - it will be done by the client
-				return TraceDLCommand.ExecuteReader(cmd, traceDataReader);
+				using (IDataReader reader = TraceDLCommand.ExecuteReader(cmd, traceDataReader)) {
+					DataTable table = new DataTable();
+					table.Load(reader);
+					return table.CreateDataReader();
+				}
 			}
 		}
 		#endregion
