@@ -249,11 +249,11 @@ namespace ALRIDEX.Accelerator.Common
         /// <returns>object retrieved from the cache as an OBject, need to be cast before use</returns>
         public static object Get(string Key)
         {
-            // With no server cache set, Get returns null without consulting the session, even for
-            // items Add placed there.
+            // With no server cache set, Get looks only in the session, where Add places items in
+            // that state.
             if (Cache == null)
             {
-                return null;
+                return (HttpContext.Current != null && HttpContext.Current.Session != null) ? HttpContext.Current.Session[CreateKey(Key)] : null;
             }
             Check(Key);
             object retreivedObject = null;
