@@ -188,9 +188,9 @@ namespace ALRIDEX.Accelerator.Common
 			// systems is returned.
 			foreach (EventLog lg in EventLog.GetEventLogs())
 			{
-				if (lg.Log == "Enterprise Vault ")
+				if (lg.Log == "Enterprise Vault")
 				{
-					return "Enterprise Vault ";
+					return "Enterprise Vault";
 				}
 				else if (lg.Log == "Alvovio Enterprise Vault")
 				{
