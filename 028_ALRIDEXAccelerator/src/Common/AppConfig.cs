@@ -290,7 +290,7 @@ namespace ALRIDEX.Accelerator.Common
 					}
 					else
 					{
-						defaultTaggingDate.AddDays(1.0);
+						defaultTaggingDate = defaultTaggingDate.AddDays(1.0);
 					}
 				}
 			}
@@ -2214,7 +2214,7 @@ namespace ALRIDEX.Accelerator.Common
         public static TimeSpan MinimumTimeBetweenItemFetchRetriesMinutes
         {
             get { return TimeSpan.FromMinutes(GetIntValue(ConfigKeys.MinimumTimeBetweenItemFetchRetriesMinutes)); }
-            set { SetIntValue(ConfigKeys.MinimumTimeBetweenItemFetchRetriesMinutes, Convert.ToInt32(value.Minutes)); }
+            set { SetIntValue(ConfigKeys.MinimumTimeBetweenItemFetchRetriesMinutes, Convert.ToInt32(value.TotalMinutes)); }
         }
 
         /// <summary>
