@@ -199,6 +199,7 @@ namespace ALRIDEX.Accelerator.Common
                         if (++QNumOfRetry > AppConfig.MaximumNumberOfSqlBackgroundTaskRetries)
                             throw;
                     }
+                    if (!b_return) continue;
                     // Measured from dtStart, so the duration includes every attempt made so far.
                     TimeSpan tsFinish = DateTime.UtcNow - dtStart; //end
                     // Hours, Minutes and Seconds are components, not totals, so a run of 25 hours
