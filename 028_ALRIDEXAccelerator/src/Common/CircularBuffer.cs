@@ -105,6 +105,7 @@ namespace ALRIDEX.Accelerator.Common
 						_reader = null;
 					}
 					_isEmpty.Set();//unblocks subsequent writers
+					_canWrite.Set();//unblocks writers waiting for room
 				}
 			}
 			else 
@@ -252,12 +253,17 @@ namespace ALRIDEX.Accelerator.Common
                 throw new NotSupportedException();//workaround to stream limitation
 
             // With a full buffer, blockCount is 0 and the loop waits on _canWrite, which is set
-            // again only when a reader consumes bytes.
+            // again when a reader consumes bytes or the reader closes.
             while (count > 0)
 			{
 				//we must wait for clearance from the reader to proceed
 				//may block
 				_canWrite.WaitOne();
+				if( _isReadable == false )
+				{
+					_canWrite.Set();//let other waiting writers see the closed reader too
+					throw new IOException();//nothing could ever drain the buffer
+				}
 
 				//we must block others from messing with our plans
 				lock( this )
@@ -308,13 +314,18 @@ namespace ALRIDEX.Accelerator.Common
 				throw new NotSupportedException();//workaround to stream limitation
 
             // One byte at a time. With the buffer full it waits on _canWrite until a read frees
-            // space.
+            // space or the reader closes.
             int count = 1;
 			while (count > 0)
 			{
 				//we must wait for clearance from the reader to proceed
 				//may block
 				_canWrite.WaitOne();
+				if( _isReadable == false )
+				{
+					_canWrite.Set();//let other waiting writers see the closed reader too
+					throw new IOException();//nothing could ever drain the buffer
+				}
 
 				//we must block others from messing with our plans
 				lock( this )
