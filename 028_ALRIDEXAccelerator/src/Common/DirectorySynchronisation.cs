@@ -69,6 +69,11 @@ namespace ALRIDEX.Accelerator.Common
           this.sqlDataAdapterDirectorySynch.SelectCommand.Parameters["@DirectorySynchronisationID"].Value = DirectorySynchronisationID;
           this.sqlDataAdapterDirectorySynchTarget.SelectCommand.Parameters["@DirectorySynchronisationID"].Value = DirectorySynchronisationID;
         }
+        else
+        {
+          this.sqlDataAdapterDirectorySynch.SelectCommand.Parameters["@DirectorySynchronisationID"].Value = null;
+          this.sqlDataAdapterDirectorySynchTarget.SelectCommand.Parameters["@DirectorySynchronisationID"].Value = null;
+        }
 
         DataAdapterHelper.SetTimeOut(ref this.sqlDataAdapterDirectorySynch);
         DataAdapterHelper.SetTimeOut(ref this.sqlDataAdapterDirectorySynchTarget);
