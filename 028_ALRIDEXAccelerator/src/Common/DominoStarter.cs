@@ -259,6 +259,11 @@ namespace ALRIDEX.Accelerator.Common
                 {
                     try
                     {
+                        Uri evDLLUri;
+                        if (Uri.TryCreate(evDLLPath, UriKind.Absolute, out evDLLUri) && evDLLUri.IsFile)
+                        {
+                            evDLLPath = evDLLUri.LocalPath;
+                        }
                         fvi = FileVersionInfo.GetVersionInfo(evDLLPath);
                         compatitbleEVPresent = (fvi.FileMajorPart >= MIN_EV_SUPPORTED_FOR_DOMINO);
                     }
@@ -363,8 +368,18 @@ namespace ALRIDEX.Accelerator.Common
             {
                 ATrace.WriteLine(ATraceLevel.High, "DominoStarter: signalling initialized event");
                 // The signal sits in finally so that Start is released on both success and
-                // failure.
-                notesInitializedEvent.Set();
+                // failure. Start may already have stopped waiting and released the event.
+                ManualResetEvent initializedEvent = notesInitializedEvent;
+                if (initializedEvent != null)
+                {
+                    try
+                    {
+                        initializedEvent.Set();
+                    }
+                    catch (ObjectDisposedException)
+                    {
+                    }
+                }
             }
             if (!isStarted)
             {
