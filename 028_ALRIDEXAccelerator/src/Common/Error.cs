@@ -116,8 +116,8 @@ namespace ALRIDEX.Accelerator.Common
 
 		/// <summary>
 		/// -1 for an id and 0 for Type mean no filter, and a given ErrorID makes the other filters
-		/// unused. The command is shared across calls on one instance, and only StartDate and
-		/// EndDate are reset to DBNull when blank.
+		/// unused. The command is shared across calls on one instance; its filters are cleared
+		/// before each call, and StartDate and EndDate are set to DBNull when blank.
 		/// </summary>
 		public ErrorDS GetDS(Int32 ErrorID, Int32 CustomerID, Int32 ServerID, System.String StartDate, System.String EndDate
 			, string Module, ErrorType Type, System.String Identification)
@@ -126,6 +126,10 @@ namespace ALRIDEX.Accelerator.Common
 			try
 			{
 				
+				foreach (SqlParameter param in this.sqlDataAdapterError.SelectCommand.Parameters)
+				{
+					if (param.Direction == ParameterDirection.Input) param.Value = null;
+				}
 				if (ErrorID != -1)
 				{
 					this.sqlDataAdapterError.SelectCommand.Parameters["@ErrorID"].Value = ErrorID;
