@@ -236,21 +236,24 @@ namespace ALRIDEX.Accelerator.Common
 		public static void RemoveRemoteServer(string	Server, 
 											  string	Message)
 		{
-			// Server names are kept upper-cased in both collections, so every lookup must use
-			// ToUpper.
-			if(RunningServerList.Contains(Server.ToUpper()))
-				RunningServerList.Remove(Server.ToUpper());
+			lock(typeof(FailoverUtilities))
+			{
+				// Server names are kept upper-cased in both collections, so every lookup must use
+				// ToUpper.
+				if(RunningServerList.Contains(Server.ToUpper()))
+					RunningServerList.Remove(Server.ToUpper());
 
-			if(AllServers.Contains(Server.ToUpper()))
-			{
-				// The entry's value becomes the failure message. In AllServers, "OK" marks a
-				// usable server and any other text is the reason it is not.
-				AllServers[Server.ToUpper()]	= Message;
-			}
-			else
-			{
-				AllServers.Add(Server.ToUpper(), Message);
-			}// if(AllServers.ContainsKey(Server.ToUpper())) else
+				if(AllServers.Contains(Server.ToUpper()))
+				{
+					// The entry's value becomes the failure message. In AllServers, "OK" marks a
+					// usable server and any other text is the reason it is not.
+					AllServers[Server.ToUpper()]	= Message;
+				}
+				else
+				{
+					AllServers.Add(Server.ToUpper(), Message);
+				}// if(AllServers.ContainsKey(Server.ToUpper())) else
+			}// lock
 		}// public static void RemoveRemoteServer(string Server, string Message)
 
 
@@ -492,8 +495,9 @@ namespace ALRIDEX.Accelerator.Common
 							//are removed.
 							ATrace.WriteLine(ATraceLevel.Low, String.Format("Ping OK on {0}", Server));
 							// Results for servers that failed earlier in the loop are thrown away
-							// once a server answers.
-							NewServerList.Clear();
+							// once the first server answers.
+							if(RunningServerList.Count == 0)
+								NewServerList.Clear();
 
 							#region Setting valid remote servers
 
