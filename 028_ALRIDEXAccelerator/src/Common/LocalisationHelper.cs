@@ -138,7 +138,7 @@ namespace ALRIDEX.Accelerator.Common
             foreach (string column in columnPatterns)
             {
                  newColumn = column.Trim();
-                int position = table.Columns.IndexOf(column);
+                int position = table.Columns.IndexOf(newColumn);
                 if (position >= 0)
                 {                    
                     DataColumn languageColumn = new DataColumn(newColumn,position);
