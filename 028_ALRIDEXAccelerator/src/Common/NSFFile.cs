@@ -244,7 +244,22 @@ namespace ALRIDEX.Accelerator.Common
                 // mode chosen here is remembered so that TerminateNotes is later called with the
                 // same mode.
                 this.InitializeAPI(initAdditionalThread);
-                this.nsfManager.SwitchToID(notesIdFile, notesIdPassword);
+                try
+                {
+                    this.nsfManager.SwitchToID(notesIdFile, notesIdPassword);
+                }
+                catch
+                {
+                    try
+                    {
+                        this.UninitializeAPI();
+                    }
+                    catch (Exception cleanupEx)
+                    {
+                        ATrace.WriteLine(this, ATraceLevel.Medium, cleanupEx, "Exception while uninitializing Lotus Notes");
+                    }
+                    throw;
+                }
             }
             catch (Exception ex)
             {
