@@ -314,6 +314,7 @@ namespace ALRIDEX.Accelerator.Common
             {
                 if (!started)
                 {
+                    stopEvent.Reset();
                     // Built before CreateThreads so that on-demand mode, which skips CreateThreads
                     // here, still has an array that Enqueue can fill later.
                     workerThreadArray = new Thread[numWorkerThreads];
@@ -368,8 +369,8 @@ namespace ALRIDEX.Accelerator.Common
             // so stop is honoured in that case too.
             if (started || m_ManageThreadsOnDemand)
             {
-                // Manual-reset and never reset here, so once stopped, workers created later see
-                // the event already set and exit at once.
+                // Manual-reset and not reset here; Start resets it so workers created after a
+                // restart run normally.
                 stopEvent.Set();
                 if (workerThreadArray != null)
                 {
@@ -682,9 +683,20 @@ namespace ALRIDEX.Accelerator.Common
                         data = queueingDelegateScheduleData;
                     }
 
-                    // Throws NullReferenceException if QueuingDelegate was never set; that ends
-                    // this thread through the general catch below and no further passes run.
-                    queuingDelegate(this, data);
+                    // Throws NullReferenceException if QueuingDelegate was never set; that is
+                    // logged here and the pass still completes.
+                    try
+                    {
+                        queuingDelegate(this, data);
+                    }
+                    catch (ThreadAbortException)
+                    {
+                        throw;
+                    }
+                    catch (Exception exception)
+                    {
+                        AcceleratorEvent.LogError(EventMessageID.Common_Processing_MultiQueues_QueueingThread_Error, new object[] { exception });
+                    }
 
                     if (m_EnableTracing == true)
                     {
