@@ -12,8 +12,8 @@ namespace ALRIDEX.Accelerator.Common
     public class ProcessingQueue
     {
         /// <summary>
-        /// Replaced in place through ref by the queueing and worker delegates; the workers' wait
-        /// array holds the NewItemEvent of the queue present when each worker started.
+        /// Replaced in place through ref by the queueing and worker delegates; each worker's wait
+        /// array is moved to the NewItemEvent of the current queue when it changes.
         /// </summary>
         ThreadSafeQueue theQueue;
 
@@ -192,6 +192,7 @@ namespace ALRIDEX.Accelerator.Common
             {
                 if (!started)
                 {
+                    stopEvent.Reset();
                     string QueueingThreadName = "ProcessingQueue - queueing thread";
                     if (!string.IsNullOrEmpty(this.queuingThreadName))
                     {
@@ -292,7 +293,26 @@ namespace ALRIDEX.Accelerator.Common
 
                     // The delegate gets theQueue by ref and may replace it; later enqueues and
                     // dequeues then use the new queue.
-                    queuingDelegate(ref theQueue, data);
+                    ThreadSafeQueue previousQueue = theQueue;
+                    try
+                    {
+                        if (queuingDelegate != null)
+                        {
+                            queuingDelegate(ref theQueue, data);
+                        }
+                    }
+                    catch (ThreadAbortException)
+                    {
+                        throw;
+                    }
+                    catch (Exception exception)
+                    {
+                        AcceleratorEvent.LogError(EventMessageID.Common_Processing_Queueing_Queueing_Error, new object[] { exception });
+                    }
+                    if (previousQueue != theQueue)
+                    {
+                        previousQueue.NewItemEvent.Set();
+                    }
 
                     //Signal that queuing is finished
                     theQueue.QueuingFinishedEvent.Set();
@@ -314,12 +334,19 @@ namespace ALRIDEX.Accelerator.Common
         void ProcessQueueThread()
         {
             bool bExit = false;
-            WaitHandle[] waithandles = new WaitHandle[] { stopEvent, theQueue.NewItemEvent };
+            ThreadSafeQueue waitQueue = theQueue;
+            WaitHandle[] waithandles = new WaitHandle[] { stopEvent, waitQueue.NewItemEvent };
             do
             {
                 try
                 {
                     int retVal = 0;
+                    if (waitQueue != theQueue)
+                    {
+                        waitQueue.NewItemEvent.Set();
+                        waitQueue = theQueue;
+                        waithandles[1] = waitQueue.NewItemEvent;
+                    }
 
                     // Block only while the queue is empty; otherwise poll so stop is still checked
                     // before every item.
