@@ -359,7 +359,7 @@ namespace ALRIDEX.Accelerator.Common
             this.sqlInsertCommand2.Connection = this.sqlConnection1;
             this.sqlInsertCommand2.Parameters.AddRange(new System.Data.SqlClient.SqlParameter[] {
 																									 new System.Data.SqlClient.SqlParameter("@RETURN_VALUE", System.Data.SqlDbType.Int, 4, System.Data.ParameterDirection.ReturnValue, false, ((System.Byte)(0)), ((System.Byte)(0)), "", System.Data.DataRowVersion.Current, null),
-																									 new System.Data.SqlClient.SqlParameter("@SchedulerID", System.Data.SqlDbType.Int, 4),
+																									 new System.Data.SqlClient.SqlParameter("@SchedulerID", System.Data.SqlDbType.Int, 4, "SchedulerID"),
 																									 new System.Data.SqlClient.SqlParameter("@StepID", System.Data.SqlDbType.Int, 4, "StepID"),
 																									 new System.Data.SqlClient.SqlParameter("@JobDatabaseName", System.Data.SqlDbType.NVarChar, 128, "JobDatabaseName"),
 																									 new System.Data.SqlClient.SqlParameter("@JobCommand", System.Data.SqlDbType.NVarChar, 3200, "JobCommand"),
@@ -506,8 +506,7 @@ namespace ALRIDEX.Accelerator.Common
 				// Set the timeout on the command objects
 				DataAdapterHelper.SetTimeOut(ref sqlDataAdapterSteps);
 
-				// The step insert's @SchedulerID has no source column, so it is sent with whatever
-				// value the parameter already holds rather than a value from the row.
+				// The step insert's @SchedulerID is taken from each step row's SchedulerID column.
 				sqlDataAdapterSteps.Update(DS.Step);
 
 				objTransaction.Commit();
