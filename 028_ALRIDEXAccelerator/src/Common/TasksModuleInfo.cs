@@ -421,6 +421,7 @@ namespace ALRIDEX.Accelerator.Common
 		static private void DoUpdateCustomer()
 		{
 			AcceleratorEvent.LogMessage(string.Format("Start Customer Synchronisation"));			
+			lock (collectionLock)
 			lock (typeof(TasksModuleInfo))
 			{
 				Configuration.Customer CustomerBAL= new Configuration.Customer();	
@@ -927,12 +928,13 @@ namespace ALRIDEX.Accelerator.Common
         /// <param name="Args">The command line from the Main() method of the AcceleratorManager</param>
         static public void InitFromArguments(String[] Args)
         {
-            // This value is overwritten by ParseArgs and the parsed customer ID is then discarded;
-            // for console and configuration types, CustomerRef must hold a number or this line
-            // throws.
-            int CustomerID = Convert.ToInt32(CustomerRef);
+            // ParseArgs fills CustomerID; for console processes it becomes the process customer
+            // reference.
+            int CustomerID;
 
             ParseArgs(Args, out TheType, out TheServerID, out CustomerID);
+            if (TheType == ApplicationType.AT)
+                CustomerRef = CustomerID.ToString();
         }
 
 		/// <summary>
@@ -1135,6 +1137,7 @@ namespace ALRIDEX.Accelerator.Common
 
         public static SortedList GetVaultIDToCustomerMapping()
         {
+            lock (collectionLock)
             lock (typeof(TasksModuleInfo))
             {
                 if (VaultCustomerPairs.Count == 0)
