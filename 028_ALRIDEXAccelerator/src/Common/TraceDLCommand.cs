@@ -180,13 +180,14 @@ namespace ALRIDEX.Accelerator.Common
             return Fill(adapter, ds, m_retrydefault);
         }
         /// <summary>
-        /// Retries the whole Fill on deadlock. A partial fill from the failed attempt stays in ds,
-        /// so rows may already be present when the retry loads into it again.
+        /// Retries the whole Fill on deadlock. Rows added by the failed attempt are removed from
+        /// ds before the retry loads into it again.
         /// </summary>
         public static DataSet Fill(IDbDataAdapter adapter, DataSet ds, bool RetryDLs)
         {
             int nRetries = 0;
             Stopwatch sw = new Stopwatch();
+            Hashtable rowCounts = GetRowCounts(ds);
             while (true)
             {
                 try
@@ -203,6 +204,7 @@ namespace ALRIDEX.Accelerator.Common
                     sw.Stop();
                     if (RethrowSQLEx(sqlEx, RetryDLs, sw.ElapsedMilliseconds, ref nRetries, adapter.SelectCommand.CommandText, adapter.SelectCommand))
                         throw;
+                    TrimRows(ds, rowCounts);
                     continue;
                 }
 
@@ -221,6 +223,7 @@ namespace ALRIDEX.Accelerator.Common
         {
             int nRetries = 0;
             Stopwatch sw = new Stopwatch();
+            int rowCount = dt.Rows.Count;
             while (true)
             {
                 try
@@ -235,6 +238,8 @@ namespace ALRIDEX.Accelerator.Common
                     sw.Stop();
                     if (RethrowSQLEx(sqlEx, RetryDLs, sw.ElapsedMilliseconds, ref nRetries, adapter.SelectCommand.CommandText, adapter.SelectCommand))
                         throw;
+                    while (dt.Rows.Count > rowCount)
+                        dt.Rows.RemoveAt(dt.Rows.Count - 1);
                     continue;
                 }
 
@@ -317,6 +322,30 @@ namespace ALRIDEX.Accelerator.Common
             return false;
         }
     
+        /// <summary>
+        /// Record the row count of each table in the dataset
+        /// </summary>
+        private static Hashtable GetRowCounts(DataSet ds)
+        {
+            Hashtable counts = new Hashtable();
+            foreach (DataTable t in ds.Tables)
+                counts[t] = t.Rows.Count;
+            return counts;
+        }
+
+        /// <summary>
+        /// Remove rows added to the dataset since the counts were recorded
+        /// </summary>
+        private static void TrimRows(DataSet ds, Hashtable counts)
+        {
+            foreach (DataTable t in ds.Tables)
+            {
+                int n = counts.ContainsKey(t) ? (int)counts[t] : 0;
+                while (t.Rows.Count > n)
+                    t.Rows.RemoveAt(t.Rows.Count - 1);
+            }
+        }
+
         /// <summary>
         /// Get string version of params
         /// </summary>
