@@ -474,7 +474,7 @@ namespace ALRIDEX.Accelerator.Common
                 upperThreshold = value;
                 // Raising the threshold above the current count reopens the gate, but lowering it
                 // does not close it; that only happens on the next Enqueue.
-                if (upperThreshold > theQueue.Count)
+                if (upperThreshold == 0 || upperThreshold > theQueue.Count)
                     upperThreasholdNotReached.Set();
             }
         }
