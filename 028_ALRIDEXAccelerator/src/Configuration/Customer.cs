@@ -91,6 +91,13 @@ namespace ALRIDEX.Accelerator.Configuration
                 // Filter precedence: a CustomerID other than -1 wins, then a non-blank
                 // VirtualDirectory, and only then the Version, ServerID and State filters, which
                 // can be combined.
+                this.sqlDataAdapterCustomer.SelectCommand.Parameters["@CustomerID"].Value = null;
+                this.sqlDataAdapterCustomer.SelectCommand.Parameters["@VirtualDirectory"].Value = null;
+                this.sqlDataAdapterCustomer.SelectCommand.Parameters["@Version"].Value = null;
+                this.sqlDataAdapterCustomer.SelectCommand.Parameters["@ServerID"].Value = null;
+                this.sqlDataAdapterCustomer.SelectCommand.Parameters["@State"].Value = null;
+                this.sqlDataAdapterCustomerToVault.SelectCommand.Parameters["@CustomerID"].Value = null;
+                this.sqlDataAdapterCustomerFileCatalogPath.SelectCommand.Parameters["@CustomerID"].Value = null;
                 if (CustomerID != -1)
                 {
                     this.sqlDataAdapterCustomer.SelectCommand.Parameters["@CustomerID"].Value = CustomerID;
