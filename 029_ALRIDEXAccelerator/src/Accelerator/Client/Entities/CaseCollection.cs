@@ -136,6 +136,12 @@ namespace Accelerator.Client.Entities {
 				PropertyChanged( this, new PropertyChangedEventArgs( propertyName ) );
 			}
 		}
+
+		protected override void OnPropertyChanged( PropertyChangedEventArgs e ) {
+			if ( PropertyChanged != null ) {
+				PropertyChanged( this, e );
+			}
+		}
 		#endregion
 
 
