@@ -109,12 +109,15 @@ namespace Accelerator.Client.Entities {
 				// This count takes only children whose Status is false, so countCheckedNodes
 				// counts unchecked children.
 				int countCheckedNodes = GetCountCheckedNodes(Parent);
-				int countUnCheckedNodes = countChildren - countCheckedNodes;
+				int countUnCheckedNodes = 0;
+				foreach (TreeNode sibling in Parent.Collection) {
+					if (sibling.Status == true) { countUnCheckedNodes++; }
+				}
 
 				if( countChildren == countCheckedNodes || countChildren == countUnCheckedNodes ) {
 					Parent.SetStatus( value, false );
 				}
-				else if ( countCheckedNodes > 0 && Parent.NodeType != NodeType.VaultStore ) {
+				else if ( Parent.NodeType != NodeType.VaultStore ) {
 					Parent.SetStatus( null, false );
 				}
 				else {
@@ -172,9 +175,8 @@ namespace Accelerator.Client.Entities {
 					return;
 				}
 
-				// Throws when Archives is null; only OnArchiveCheckChanged and
-				// OnGlobalStatusChanged check for null.
-				foreach ( TreeNode node in Archives ) {
+				// A null Archives is treated as an empty collection.
+				foreach ( TreeNode node in Archives ?? new TreeNodeCollection() ) {
 					// Value throws when IsChecked is null, so callers must set it to true or false
 					// first.
 					node.IsChecked = this.IsChecked.Value;
