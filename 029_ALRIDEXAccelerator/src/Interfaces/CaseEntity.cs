@@ -92,10 +92,9 @@ namespace ALRIDEX.Accelerator.Interfaces
         [DataMember] private string _holdStatusName = string.Empty;
 
         /// <summary>
-        /// This field has no [DataMember], so HoldStatus is lost on a WCF round trip and arrives as
-        /// the enum default, while HoldStatusName does travel.
+        /// Carried over WCF like HoldStatusName, so both arrive in agreement.
         /// </summary>
-        private LegalHoldCaseStatus _holdStatus;
+        [DataMember] private LegalHoldCaseStatus _holdStatus;
 
         [DataMember] private Int32 _totalNumItems;
 
