@@ -137,9 +137,10 @@ namespace ALRIDEX.Accelerator.Interfaces
 
         public object Clone()
         {
-            // MemberwiseClone copies the PropertyChanged delegate, so the clone notifies the same
-            // subscribers until the list is replaced below.
+            // MemberwiseClone copies the PropertyChanged delegate, so it is cleared here and the
+            // clone starts with no subscribers of its own.
             DepartmentAttributeEntity dest = (DepartmentAttributeEntity)this.MemberwiseClone();
+            dest.PropertyChanged = null;
 
             if (this.Values != null)
             {
