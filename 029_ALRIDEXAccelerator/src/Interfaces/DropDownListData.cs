@@ -56,9 +56,8 @@ namespace ALRIDEX.Accelerator.Interfaces
         public override int GetHashCode()
         {
 
-            // Includes Text and Info although equality uses Value only, so equal entries can have
-            // different hash codes.
-            return (this.Value + "-" + this.Text + "-" + this.Info).GetHashCode();
+            // Uses Value only, matching equality, so equal entries have the same hash code.
+            return (this.Value ?? string.Empty).GetHashCode();
         }
 
         /// <summary>
@@ -91,8 +90,8 @@ namespace ALRIDEX.Accelerator.Interfaces
 
             if (!(obj is DropDownListData))
             {
-                // Comparing against any other type throws instead of returning false.
-                throw new InvalidCastException("The 'obj' argument is not a DropDownListData object.");
+                // Comparing against any other type returns false.
+                return false;
             }
             else
             {
