@@ -336,9 +336,10 @@ namespace ALRIDEX.Accelerator.Interfaces {
             // The setter copies the items into the existing list and keeps the same instance, so
             // references taken earlier from the getter still see the new contents. A null value
             // leaves the list empty but still marks it as set.
+            var items = value != null ? new List<EmployeeHistoricMemberOfDeptEntity>(value) : null;
             _DeptHistory.Clear();
-            if (value != null) {
-               _DeptHistory.AddRange(value);
+            if (items != null) {
+               _DeptHistory.AddRange(items);
             }
 
             // The flag is set on every assignment, including one with null or an empty list. The
@@ -382,9 +383,10 @@ namespace ALRIDEX.Accelerator.Interfaces {
          }
 
          set {
+            var items = value != null ? new List<EmployeeMemberOfDeptEntity>(value) : null;
             _DeptMembership.Clear();
-            if (value != null) {
-               _DeptMembership.AddRange(value);
+            if (items != null) {
+               _DeptMembership.AddRange(items);
             }
 
             DeptMembershipSet = true;
@@ -613,9 +615,10 @@ namespace ALRIDEX.Accelerator.Interfaces {
          }
 
          set {
+            var items = value != null ? new List<EmployeeMemberOfGroupEntity>(value) : null;
             _GroupMembership.Clear();
-            if (value != null) {
-               _GroupMembership.AddRange(value);
+            if (items != null) {
+               _GroupMembership.AddRange(items);
             }
 
             GroupMembershipSet = true;
@@ -690,9 +693,10 @@ namespace ALRIDEX.Accelerator.Interfaces {
          }
 
          set {
+            var items = value != null ? new List<HistoricPermissionEntity>(value) : null;
             _PermissionHistory.Clear();
-            if (value != null) {
-               _PermissionHistory.AddRange(value);
+            if (items != null) {
+               _PermissionHistory.AddRange(items);
             }
 
             PermissionHistorySet = true;
@@ -854,13 +858,30 @@ namespace ALRIDEX.Accelerator.Interfaces {
       /// <param name="other">The other.</param>
       /// <returns></returns>
       public bool Equals(EmployeeDetailedEntity other) {
-         // Only TargetID is compared, as described on the class. GetHashCode is not overridden
-         // here.
+         // Only TargetID is compared, as described on the class. GetHashCode is based on TargetID
+         // as well.
          if (other == null) {
             return false;
          }
 
          return TargetID == other.TargetID;
+      }
+
+      /// <summary>
+      /// Determines whether the specified object is equal to this instance.
+      /// </summary>
+      /// <param name="obj">The object.</param>
+      /// <returns></returns>
+      public override bool Equals(object obj) {
+         return Equals(obj as EmployeeDetailedEntity);
+      }
+
+      /// <summary>
+      /// Returns a hash code based on TargetID.
+      /// </summary>
+      /// <returns></returns>
+      public override int GetHashCode() {
+         return TargetID.GetHashCode();
       }
 
       /// <summary>
