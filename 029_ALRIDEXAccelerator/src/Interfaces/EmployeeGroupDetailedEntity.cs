@@ -161,9 +161,10 @@ namespace ALRIDEX.Accelerator.Interfaces {
          set {
             // Replaces the contents but keeps the same list instance. A null value leaves the list
             // empty.
+            List<EmployeeAndGroupBasicEntity> items = value != null ? new List<EmployeeAndGroupBasicEntity>(value) : null;
             _Members.Clear();
-            if (value != null) {
-               _Members.AddRange(value);
+            if (items != null) {
+               _Members.AddRange(items);
             }
 
             NotifyPropertyChanged("Members");
