@@ -35,36 +35,52 @@ namespace ALRIDEX.Accelerator.Interfaces
             this.ItemsMine = string.Empty;
         }
 
+        [DataMember]
         public List<DropDownListData> Items { get; set; }
 
+        [DataMember]
         public List<DropDownListData> Marks { get; set; }
 
+        [DataMember]
         public List<DropDownListData> MarkStatus { get; set; }
 
+        [DataMember]
         public List<DropDownListData> Searches { get; set; }
 
+        [DataMember]
         public List<DropDownListData> Dates { get; set; }
 
+        [DataMember]
         public List<DropDownListData> MessageType { get; set; }
 
+        [DataMember]
         public List<DropDownListData> MarkBy { get; set; }
 
+        [DataMember]
         public List<DropDownListData> Policies { get; set; }
 
+        [DataMember]
         public List<DropDownListData> AppraisalStatus { get; set; }
 
+        [DataMember]
         public List<DropDownListData> AppraisedBy { get; set; }
 
+        [DataMember]
         public List<DropDownListData> EscalationStatus { get; set; }
 
+        [DataMember]
         public List<DropDownListData> EscalatedBy { get; set; }
 
+        [DataMember]
         public List<DropDownListData> EscalationOwner { get; set; }
 
+        [DataMember]
         public List<DropDownListData> CaptureTypes { get; set; }
 
+        [DataMember]
         public List<DropDownListData> MessageDirections{ get; set; }
 
+        [DataMember]
         public string ItemsMine { get; set; }
 
         #region INotifyPropertyChanged
