@@ -39,7 +39,7 @@ namespace ALRIDEX.Accelerator.Interfaces
         [OperationContract]
         FacetValueCountsDS GetFacetRangeCountsForSet(int itemSetID, string facetName, string xmlFacetValueRanges, string facetValueType, TimeSpan timeout);
 
-        [OperationContract]
+        [OperationContract(Name = "UpdateItemsInRange")]
         void UpdateItems(int proxyID, int itemSetID, MultiDiscoveredItemDS mdiDS_OperationsOnly, TagOperationCollection tagOps, int offset, int count);
 
         [OperationContract]
