@@ -7,6 +7,7 @@ using ALRIDEX.Accelerator.Production;
 
 namespace ALRIDEX.Accelerator.Interfaces
 {
+    [ServiceContract]
     public interface IRBO_ExportProduction
     {
         [OperationContract]
