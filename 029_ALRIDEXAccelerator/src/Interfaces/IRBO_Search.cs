@@ -25,13 +25,13 @@ namespace ALRIDEX.Accelerator.Interfaces
         /// <summary>
         /// Same lookup, with a second case ID for moving or copying into another case.
         /// </summary>
-        [OperationContract]
+        [OperationContract(Name = "GetHotwordsInCaseWithDestCase")]
         List<HotwordEntity> GetHotwordsInCase(int caseID, int DestCaseID);
         [OperationContract]
         List<HotwordEntity> GetHotwordsGlobal();
         [OperationContract]
         List<HotwordCategoryEntity> GetHotwordsCategoriesInCase(int caseID);
-        [OperationContract]
+        [OperationContract(Name = "GetHotwordsCategoriesInCaseWithDestCase")]
         List<HotwordCategoryEntity> GetHotwordsCategoriesInCase(int caseID, int DestCaseID);
         [OperationContract]
         List<HotwordCategoryEntity> GetHotwordsCategoriesGlobal();
@@ -41,7 +41,7 @@ namespace ALRIDEX.Accelerator.Interfaces
         /// </summary>
         [OperationContract]
         TypedDatasets.AuthRecipDS GetDepartmentsForSearch(int caseID);
-        [OperationContract]
+        [OperationContract(Name = "GetDepartmentsForSearchWithDestCase")]
         TypedDatasets.AuthRecipDS GetDepartmentsForSearch(int caseID, int DestCaseID);
         [OperationContract]
         TypedDatasets.AuthRecipDS GetDepartmentsForAppSearch();
