@@ -42,52 +42,52 @@ namespace ALRIDEX.Accelerator.Interfaces
         /// <summary>
         /// Person name
         /// </summary>
-        public string Name { get; private set; }
+        [DataMember] public string Name { get; private set; }
         /// <summary>
         /// Principal ID
         /// </summary>
-        public int PrincipalID { get; private set;}
+        [DataMember] public int PrincipalID { get; private set;}
         /// <summary>
         /// Address owner target group ID
         /// </summary>
-        public int AddressOwnerTargetGroupID { get; private set; }
+        [DataMember] public int AddressOwnerTargetGroupID { get; private set; }
         /// <summary>
         /// Indecates if the monitored employee is an exception for its department
         /// </summary>
-        public bool IsException { get; private set; }
+        [DataMember] public bool IsException { get; private set; }
         /// <summary>
         /// Indecates if the monitored employee is the head of a group
         /// </summary>
-        public bool IsGroup { get; private set; }
+        [DataMember] public bool IsGroup { get; private set; }
         /// <summary>
         /// Indecates if the monitored employee is suspended for the currently executing surveillance
         /// </summary>
-        public bool IsSuspended { get; private set; }
+        [DataMember] public bool IsSuspended { get; private set; }
         /// <summary>
         /// Case ID for the monitored employee, valid only if IsException is true
         /// </summary>
-        public int CaseID { get; private set; }
+        [DataMember] public int CaseID { get; private set; }
         /// <summary>
         /// Department target group ID of the exception case - if IsException is true
         /// </summary>
-        public int ExceptionCaseDeptID { get; private set; }
+        [DataMember] public int ExceptionCaseDeptID { get; private set; }
         /// <summary>
         /// Indecates if the the exception case has monitored employee - if IsException is true
         /// </summary>
-        public bool ExceptionCaseHasMonitoredEmployee { get; private set; }
+        [DataMember] public bool ExceptionCaseHasMonitoredEmployee { get; private set; }
         /// <summary>
         /// Indecates if the currently loged user has exception unreviewed messages for loading - relevant if this.IsException is true
         /// </summary>
-        public int ExceptionUnreviewedMessages { get; private set; }
+        [DataMember] public int ExceptionUnreviewedMessages { get; private set; }
         /// <summary>
         /// The percentages for this monitored employee
         /// </summary>
-        public MonitoringPercentageEntity PercentageEntity { get; private set; }
+        [DataMember] public MonitoringPercentageEntity PercentageEntity { get; private set; }
         /// <summary>
         /// The effective percentage for this monitored employee
         /// PercentageEntity == null ? it's efdistiveValue is the employee percentage else it's the manager
         /// </summary>
-        public MonitoringPercentageEntity EffectivePercentageEntity { get; private set; }
+        [DataMember] public MonitoringPercentageEntity EffectivePercentageEntity { get; private set; }
 
         /// <summary>
         /// Implementation for the IPickable interface
