@@ -12,8 +12,10 @@ namespace ALRIDEX.Accelerator.Interfaces
     [Serializable]
     public class MonitoringPercentage
     {
+        [DataMember]
         public float Value { get; set; }
 
+        [DataMember]
         public string StringValue { get; set; }
 
         /// <summary>
@@ -74,28 +76,40 @@ namespace ALRIDEX.Accelerator.Interfaces
             IsCappingDisabled = isCappingDisabled;
         }
 
+        [DataMember]
         public MonitoringPercentage ReviewBloomberg { get; set; }
 
+        [DataMember]
         public MonitoringPercentage ReviewExchExtIn { get; set; }
 
+        [DataMember]
         public MonitoringPercentage ReviewExchExtOut { get; set; }
 
+        [DataMember]
         public MonitoringPercentage ReviewExchInternal { get; set; }
 
+        [DataMember]
         public MonitoringPercentage ReviewFaxExtIn { get; set; }
 
+        [DataMember]
         public MonitoringPercentage ReviewFaxExtOut { get; set; }
 
+        [DataMember]
         public MonitoringPercentage ReviewFaxInternal { get; set; }
 
+        [DataMember]
         public MonitoringPercentage ReviewIM { get; set; }
 
+        [DataMember]
         public MonitoringPercentage ReviewLotusExtIn { get; set; }
 
+        [DataMember]
         public MonitoringPercentage ReviewLotusExtOut { get; set; }
 
+        [DataMember]
         public MonitoringPercentage ReviewLotusInternal { get; set; }
 
+        [DataMember]
         public bool IsCappingDisabled { get; set; }
 
         /// <summary>
