@@ -292,8 +292,8 @@ namespace ALRIDEX.Accelerator.Interfaces
             get
             {
                 // Outside RView.aspx, each read appends the current tick count, so two reads
-                // rarely return the same text and Equals on two snapshots with the same stored URL
-                // can differ. The appended text starts with "&", so the stored URL is expected to
+                // rarely return the same text; Equals compares the stored URL instead. The
+                // appended text starts with "&", so the stored URL is expected to
                 // already hold a query string. A null stored URL throws here.
                 if (!_snapshotUrl.Contains("RView.aspx"))
                     return string.Format("{0}&rc:EmissionTime={1}", _snapshotUrl, DateTime.Now.Ticks.ToString());
@@ -361,8 +361,8 @@ namespace ALRIDEX.Accelerator.Interfaces
                 (this.ReportParameters != null && other.ReportParameters == null))
                 return false;
 
-            // SnapshotUrl is compared through its getter, so the per-read tick suffix takes part
-            // in the comparison.
+            // The stored URL is compared directly, so the per-read tick suffix added by the
+            // SnapshotUrl getter takes no part in the comparison.
             bool isEqual = this.SnapshotID == other.SnapshotID &&
                 this.HistoryID == other.HistoryID &&
                 this.Type == other.Type &&
@@ -372,7 +372,7 @@ namespace ALRIDEX.Accelerator.Interfaces
                 this.Status == other.Status &&
                 this.StatusMessage == other.StatusMessage &&
                 this.Size == other.Size &&
-                this.SnapshotUrl == other.SnapshotUrl;
+                this._snapshotUrl == other._snapshotUrl;
 
             if (!isEqual)
                 return false;
