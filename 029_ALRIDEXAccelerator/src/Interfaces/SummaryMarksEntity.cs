@@ -7,11 +7,11 @@ namespace ALRIDEX.Accelerator.Interfaces
     /// Entity containing summary data
     /// </summary>
     [Serializable]
-    public class SummaryMarksEntity
+    public class SummaryMarksEntity : INotifyPropertyChanged
     {
         /// <summary>
-        /// Declares the event without implementing INotifyPropertyChanged, so binding only picks it
-        /// up through property descriptors, not the interface.
+        /// Implements INotifyPropertyChanged, so binding picks the event up
+        /// through the interface.
         /// </summary>
         [field: NonSerialized]
         public event PropertyChangedEventHandler PropertyChanged;
