@@ -152,10 +152,11 @@ namespace ALRIDEX.Accelerator.Interfaces
             get { return _Members; }
             set
             {
+                List<TargetAndGroupBasicEntity> items = (value != null) ? new List<TargetAndGroupBasicEntity>(value) : null;
                 _Members.Clear();
-                if (value != null)
+                if (items != null)
                 {
-                    _Members.AddRange(value);
+                    _Members.AddRange(items);
                 }
                 NotifyPropertyChanged("Members");
                 // The filtered view is derived from the list, so its change is raised as well for
