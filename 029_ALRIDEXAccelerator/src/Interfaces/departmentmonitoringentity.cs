@@ -405,12 +405,14 @@ namespace ALRIDEX.Accelerator.Interfaces
         }
 
         /// <summary>
-        /// Makes a shallow copy, so the copy shares the original's field values, including the
-        /// PropertyChanged delegate and its current subscribers.
+        /// Makes a shallow copy, so the copy shares the original's field values. The copy starts
+        /// with no PropertyChanged subscribers.
         /// </summary>
         public object Clone()
         {
-            return this.MemberwiseClone();
+            DepartmentMonitoringEntity copy = (DepartmentMonitoringEntity)this.MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
     }
 }
