@@ -152,9 +152,9 @@ namespace ALRIDEX.Accelerator.QueryProcessing {
 		/// </summary>
 		/// <param name="tokens"></param>
 		void CollapseNearClauses( IList<Token> tokens ) {
-			// After a collapse the clause sits at i - 1, so the loop carries on from the token
-			// after it, and "a NEAR b NEAR c" fails because the second NEAR follows a NearClause,
-			// and NearClause is a TextToken.
+			// After a collapse the clause sits at i - 1 and i steps back, so the loop carries on
+			// from the token right after it; in "a NEAR b NEAR c" the second NEAR then takes the
+			// first NearClause, a TextToken, as its left term.
 			for (int i = 0; i < tokens.Count; i++) {
 				Operator op = tokens[i] as Operator;
 				if (op != null && op.Op == EOperator.NEAR) {
@@ -177,6 +177,7 @@ namespace ALRIDEX.Accelerator.QueryProcessing {
 					tokens.RemoveAt( i - 1 );
 					tokens.RemoveAt( i - 1 );
 					tokens.Insert( i - 1, nearClause );
+					i--;
 				}
 			}
 		}
