@@ -73,14 +73,14 @@ namespace ALRIDEX.Accelerator.QueryProcessing
         void AddMissingOperators(IList<Token> tokens, Operator op)
         {
             // After an insert at i, the second text token moves to i+1. The extra i++ steps over
-            // it, so [a,b,c] becomes [a,OP,b,OP,c]. Only two adjacent text tokens get an operator,
-            // never a pair involving a bracket.
+            // it, so [a,b,c] becomes [a,OP,b,OP,c]. An operator also goes between a term or closing
+            // bracket and a following term or opening bracket.
             for (int i = 1; i < tokens.Count; i++)
             {
                 Token prev = tokens[i - 1];
                 Token curr = tokens[i];
 
-                if (prev is TextToken && curr is TextToken)
+                if ((prev is TextToken || prev is CloseBracket) && (curr is TextToken || curr is OpenBracket))
                 {
                     tokens.Insert(i, op);
                     i++;
