@@ -33,20 +33,25 @@ namespace ALRIDEX.Accelerator.QueryProcessing {
 		/// <param name="stringToReplace"></param>
 		/// <param name="replacementString"></param>
 		public static void CaseInsensitiveReplace( StringBuilder sb, string stringToReplace, string replacementString ) {
-			// This loops until no match is left, so a replacement string that itself contains the
-			// search string would never end.
+			// Searching resumes where a match could take in text after the inserted replacement, so
+			// a replacement string that itself contains the search string is not matched again.
+			if (String.IsNullOrEmpty(stringToReplace)) {
+				return;
+			}
+			int startIndex = 0;
 			while (true) {
 				string currentValue = sb.ToString();
 
-				int theIndex = currentValue.IndexOf(stringToReplace, StringComparison.InvariantCultureIgnoreCase);
+				int theIndex = currentValue.IndexOf(stringToReplace, startIndex, StringComparison.InvariantCultureIgnoreCase);
 				if (theIndex == -1) {
 					break;
 				}
 
 				// The text found is copied with its own casing so that the case-sensitive
-				// StringBuilder.Replace can match it and every copy with the same casing.
+				// StringBuilder.Replace can match it at the position found.
 				string toReplace = currentValue.Substring(theIndex, stringToReplace.Length);
-				sb.Replace(toReplace, replacementString);
+				sb.Replace(toReplace, replacementString, theIndex, toReplace.Length);
+				startIndex = Math.Max(0, theIndex + replacementString.Length - stringToReplace.Length + 1);
 			}
 		}
 
