@@ -374,8 +374,8 @@ namespace ALRIDEX.Accelerator.Security
 
 				// The command timeout is set to the connection timeout before each fill.
 				sqlDataAdapter1.SelectCommand.CommandTimeout	= sqlDataAdapter1.SelectCommand.Connection.ConnectionTimeout;
-				// @UserType is set here and never cleared on this shared command, so a later
-				// GetAllPrincipals call on the same instance still sends "group".
+				// @UserType is set here on this shared command; GetAllPrincipals clears it again
+				// before its own fill.
 				sqlDataAdapter1.SelectCommand.Parameters["@UserType"].Value	= "group";
 				sqlDataAdapter1.SelectCommand.Parameters["@ReadUncommitted"].Value	= AppConfig.IsolationLevelReadUncommitted;
 				sqlDataAdapter1.Fill(Principals);
@@ -457,11 +457,16 @@ namespace ALRIDEX.Accelerator.Security
 				
 				sqlDataAdapter1.SelectCommand.CommandTimeout	= sqlDataAdapter1.SelectCommand.Connection.ConnectionTimeout;
 				sqlDataAdapter1.SelectCommand.Parameters["@ReadUncommitted"].Value	= AppConfig.IsolationLevelReadUncommitted;
-				// A value of -1 leaves @RowVersion unset, so the overload without arguments gets
+				sqlDataAdapter1.SelectCommand.Parameters["@UserType"].Value	= null;
+				// A value of -1 clears @RowVersion, so the overload without arguments gets
 				// every principal; any other value is passed to the procedure as given.
 				if ( RowVersion > -1 )
 				{
 					sqlDataAdapter1.SelectCommand.Parameters["@RowVersion"].Value = RowVersion;
+				}
+				else
+				{
+					sqlDataAdapter1.SelectCommand.Parameters["@RowVersion"].Value = null;
 				}
 
 				sqlDataAdapter1.Fill(Principals);
