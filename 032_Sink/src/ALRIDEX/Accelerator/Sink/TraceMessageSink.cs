@@ -117,8 +117,12 @@ namespace ALRIDEX.Accelerator.Sink
 
 				msgctrl = _NextSink.AsyncProcessMessage(msg, replySink);
 			}
-			catch(Exception)
+			catch(Exception ex)
 			{
+				if(replySink != null)
+				{
+					replySink.SyncProcessMessage(new ReturnMessage(ex,(IMethodCallMessage)msg));
+				}
 				msgctrl = null;
 			}
 			
