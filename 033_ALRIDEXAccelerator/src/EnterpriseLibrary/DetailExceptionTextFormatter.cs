@@ -104,9 +104,9 @@ namespace ALRIDEX.Accelerator.EnterpriseLibrary
                 Exception.GetType() == typeof(AcceleratorExceptionBase))
 			{
 				AcceleratorExceptionBase lException32 = (AcceleratorExceptionBase)Exception;
-			    // The product message is built only when an inner exception exists; otherwise
-			    // lMessage stays empty and WriteMessage receives an empty string.
-			    if (lException32.InnerException != null)
+			    // The product message is built whether or not an inner exception exists; without
+			    // one the exception's own message and the no-stack text are used.
+			    if (lException32 != null)
 			    {
 			        // The seven arguments are passed in this order: message, identity, customer,
 			        // server, app domain, failing method, inner stack trace. Reordering them
