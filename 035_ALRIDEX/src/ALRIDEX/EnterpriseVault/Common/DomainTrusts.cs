@@ -40,7 +40,7 @@ namespace ALRIDEX.EnterpriseVault.Common
 					string SDDL;
 					System.IntPtr StrPtr;
 					// A null SID pointer gives null without calling the conversion.
-					if (((IntPtr)this.DomainSid).ToInt32() > 0)
+					if (this.DomainSid != IntPtr.Zero)
 					{
 						if(DomainTrusts.ConvertSidToStringSid(this.DomainSid,out StrPtr) > 0)
 						{
@@ -178,7 +178,7 @@ namespace ALRIDEX.EnterpriseVault.Common
 			// always check index
 			if(index < this.dwItems)
 			{
-				IntPtr pOffSet = new IntPtr(OffSet(index));
+				IntPtr pOffSet = new IntPtr(this.pTrusts.ToInt64() + OffSet(index));
 				// m_Trust is overwritten on every lookup, so use the returned value rather than
 				// the field.
 				this.m_Trust = (DS_DOMAIN_TRUSTS)Marshal.PtrToStructure(pOffSet,typeof(DS_DOMAIN_TRUSTS));
@@ -197,7 +197,7 @@ namespace ALRIDEX.EnterpriseVault.Common
 			// always check index
 			if(index < this.dwItems)
 			{
-					IntPtr pOffSet = new IntPtr(OffSet(index));
+					IntPtr pOffSet = new IntPtr(this.pTrusts.ToInt64() + OffSet(index));
 					this.m_Trust = 
 						(DS_DOMAIN_TRUSTS)Marshal.PtrToStructure(pOffSet,typeof(DS_DOMAIN_TRUSTS));
 					return this.m_Trust.NetbiosDomainName;
@@ -217,7 +217,7 @@ namespace ALRIDEX.EnterpriseVault.Common
 			// check index
 			if(index < this.dwItems)
 			{
-				int offset = ((IntPtr)this.pTrusts).ToInt32();
+				int offset = 0;
 				// Entry i starts i struct sizes past the buffer start. For example, index 2 lies
 				// two sizes in.
 				offset += Marshal.SizeOf(this.m_Trust) * index;
@@ -237,7 +237,7 @@ namespace ALRIDEX.EnterpriseVault.Common
 			// always check index
 			if(index < this.dwItems)
 			{
-					IntPtr pOffSet = new IntPtr(OffSet(index));
+					IntPtr pOffSet = new IntPtr(this.pTrusts.ToInt64() + OffSet(index));
 					this.m_Trust = 
 						(DS_DOMAIN_TRUSTS)Marshal.PtrToStructure(pOffSet,typeof(DS_DOMAIN_TRUSTS));                       
 				return this.m_Trust.DnsDomainName;
@@ -254,7 +254,7 @@ namespace ALRIDEX.EnterpriseVault.Common
 			// always check index
 			if(index < this.dwItems)
 			{
-					IntPtr pOffSet = new IntPtr(OffSet(index));
+					IntPtr pOffSet = new IntPtr(this.pTrusts.ToInt64() + OffSet(index));
 					this.m_Trust = 
 						(DS_DOMAIN_TRUSTS)Marshal.PtrToStructure(pOffSet,typeof(DS_DOMAIN_TRUSTS));                       
 				// This is an index into the same buffer, usable with the other accessors.
@@ -284,13 +284,13 @@ namespace ALRIDEX.EnterpriseVault.Common
                            
 				for(int i = 0;i < this.dwItems;i++)
 				{                    
-					IntPtr pOffSet = new IntPtr(OffSet(i));
+					IntPtr pOffSet = new IntPtr(this.pTrusts.ToInt64() + OffSet(i));
 					this.m_Trust = 
 						(DS_DOMAIN_TRUSTS)Marshal.PtrToStructure(pOffSet,typeof(DS_DOMAIN_TRUSTS));
                        
 					// The first matching trust in buffer order wins. If nothing matches, the
 					// result is null.
-					if(SID.StartsWith(this.m_Trust.SDDLSID))
+					if(this.m_Trust.SDDLSID != null && SID.StartsWith(this.m_Trust.SDDLSID))
 							return this.m_Trust.DnsDomainName;                                        
 				}
 				return null;
@@ -311,7 +311,7 @@ namespace ALRIDEX.EnterpriseVault.Common
 			{
                 
 				// The disposed flag stops a second free, and the pointer is cleared afterwards.
-				if(((IntPtr)this.pTrusts).ToInt32() != 0)
+				if(this.pTrusts != IntPtr.Zero)
 				{
 					NetApiBufferFree(pTrusts);
 				}
@@ -367,7 +367,7 @@ namespace ALRIDEX.EnterpriseVault.Common
 
             for(int i= 0;i<this.dwItems;i++)
             {
-                IntPtr pOffSet = new IntPtr(OffSet(i));                    
+                IntPtr pOffSet = new IntPtr(this.pTrusts.ToInt64() + OffSet(i));                    
                 this.m_Trust = (DS_DOMAIN_TRUSTS)Marshal.PtrToStructure(pOffSet,typeof(DS_DOMAIN_TRUSTS));                       
                 // Unlike IsTree, this reads each entry's own Flags. The result is -1 when no entry
                 // is a tree root.
