@@ -75,7 +75,10 @@ namespace Alvovio.Accelerator.Analytics.DataAccess
                     // itself is never passed on.
                     if(strLine.Trim().ToUpper() == this.batchSeparator)
                     {
-                        scriptFound(sb.ToString());
+                        if(sb.Length > 0)
+                        {
+                            scriptFound(sb.ToString());
+                        }
                         // Resetting the length reuses the buffer so the next batch starts empty.
                         sb.Length = 0;
                     }
