@@ -88,7 +88,7 @@ namespace Alvovio.Accelerator.Analytics.DataAccess
 					if (attrib != null)
 					{
 						string columnName;
-						object Value = fi.GetValue(this);
+						object Value = fi.GetValue(this) ?? DBNull.Value;
 
 						if (attrib.TableColumnName != null)
 							columnName = attrib.TableColumnName;
@@ -156,9 +156,9 @@ namespace Alvovio.Accelerator.Analytics.DataAccess
 			{
 				if (reader != null)
 				{
-					// Output values are copied back before the reader is closed.
-					SynchOutputParameters();
+					// Output values are copied back after the reader is closed.
 					reader.Close();
+					SynchOutputParameters();
 				}
 			}
 			finally
@@ -259,7 +259,8 @@ namespace Alvovio.Accelerator.Analytics.DataAccess
 					if (attrib.Direction == ParameterDirection.Output ||
 						attrib.Direction == ParameterDirection.InputOutput)
 					{
-						fi.SetValue(this, _cmd.Parameters[paramIndex].Value);
+						object outValue = _cmd.Parameters[paramIndex].Value;
+						fi.SetValue(this, outValue == DBNull.Value ? null : outValue);
 					}
 					paramIndex++;
 				}
