@@ -84,7 +84,7 @@ namespace Alvovio.Accelerator.DynamicSchemaManager
                     context.DatabaseTransaction = transaction;
 
                     // it was needed for only V8Sp1 release for upgradation purposes
-                    if (context.InstalledVersion < (float)8.2)
+                    if (context.InstalledVersion < (float)8.02)
                     {
                         // run static SQL script
                         RunScript(DYN_SCHEMA_UPDATE);
