@@ -63,11 +63,12 @@ namespace Alvovio.Accelerator.DynamicSchemaManager
                 List<Thread> upgradeThreadList = new List<Thread>();
                 foreach (CustomerDS.CustomerCaseAnalyticsRow row in analyticsCaseTable)
                 {
-                    // A case with no details row stops the whole loop with an exception, even if
-                    // threads for earlier cases are already running.
+                    // A case with no details row stops the whole loop with an exception, once
+                    // threads for earlier cases have been waited on.
                     UpgradeDS.CaseDetailsRow caseDetailsRow = GetCaseDetailsRow((int)row.CaseId);
                     if (caseDetailsRow == null)
                     {
+                        ThreadUtils.WaitForThreadsShutdown(upgradeThreadList.ToArray(), new TimeSpan(0, databaseTimeout, 0), true);
                         throw new ApplicationException(String.Format("Could not retrieve information for case (id:{0})", row.CaseId));
                     }
 
