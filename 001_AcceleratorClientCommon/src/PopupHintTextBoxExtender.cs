@@ -515,8 +515,8 @@ namespace Accelerator.Client.Common
 				}
 			}
 
-			// Each entry is compared by Equals with the pressed key and its modifiers. The idle
-			// timer is reset only when no such list is set.
+			// Each entry is compared by Equals with the pressed key and its modifiers. Any other
+			// key resets the idle timer.
 			if ((KeysThatClosePopup != null))
 			{
 				KeyWithModifier thisKeyMod = KeyWithModifier.FromKeyEventArgs(e);
@@ -525,9 +525,10 @@ namespace Accelerator.Client.Common
 					if (thatKeyMod.Equals(thisKeyMod))
 					{
 						ClosePopup();
-						break;
+						return;
 					}
 				}
+				ResetIdleTimer();
 			}
 			else
 			{
