@@ -270,7 +270,7 @@ namespace Accelerator.Client.Common
                         stemmingCellContentPresenter.ContentTemplate = dateRangeTemplate;
                     }
 
-                    else if (rcEntity.SelectedAttribute.Type.ToLower() == DATEDATATYPE)
+                    else if (string.Compare(rcEntity.SelectedAttribute.Type, DATEDATATYPE, true) == 0)
                     {
                         rcEntity.InputValue = string.Empty;
                         rcEntity.StartDate = null;
