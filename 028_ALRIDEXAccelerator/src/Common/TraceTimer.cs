@@ -101,7 +101,7 @@ namespace ALRIDEX.Accelerator.Common
                 if (lDurationms >= m_MinDurationms)
                 {
                     string lFormatted;
-                    if (m_inserts == null)
+                    if (m_inserts == null || m_inserts.Length == 0)
                         lFormatted = m_format;
                     else
                         lFormatted = String.Format(m_format, m_inserts);
