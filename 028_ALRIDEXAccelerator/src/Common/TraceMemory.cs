@@ -136,7 +136,7 @@ namespace ALRIDEX.Accelerator.Common
           string formattedString;
           // Without inserts the format is used as it stands, so braces in it are not parsed as
           // placeholders.
-          if ( m_inserts == null )
+          if ( m_inserts == null || m_inserts.Length == 0 )
           {
             formattedString = m_format;
           }
