@@ -174,9 +174,8 @@ namespace Accelerator.Client.RulesCommon
 
                 XmlElement ruleElementtempNode = parameterDoc.DocumentElement;
 
-                // The nullable casts throw InvalidOperationException when an attribute is blank or
-                // not parseable, and a missing attribute throws NullReferenceException, so all
-                // these attributes are required.
+                // The nullable casts throw InvalidOperationException when an attribute is missing,
+                // blank or not parseable, so all these attributes are required.
                 ruleEntity.Id = (int)XmlHelper.GetIntValOfAttr(ruleElementtempNode, ID_ATTR);
                 ruleEntity.Name = XmlHelper.GetStringValOfAttribute(ruleElementtempNode, NAME_ATTR);
                 ruleEntity.Priority = (int)XmlHelper.GetIntValOfAttr(ruleElementtempNode, PRIORITY_ATTR);
@@ -243,14 +242,14 @@ namespace Accelerator.Client.RulesCommon
             {
                 ruleAction = new RuleActionEntity();
 
-                // actiontype and markid are required: a blank or non-integer value makes the
-                // nullable cast throw, and a missing attribute throws NullReferenceException.
+                // actiontype and markid are required: a missing, blank or non-integer value makes
+                // the nullable cast throw.
                 actionType = (int)XmlHelper.GetIntValOfAttr((XmlElement)actionNode, RULEACTION_ACTION_ATTR);
                 // Enum.ToObject accepts integers with no matching member without error.
                 ruleAction.Action = (RuleActionType)Enum.ToObject(typeof(RuleActionType), actionType);
 
-                // groupid is optional only when present but blank or non-numeric; a missing
-                // attribute still throws inside GetIntValOfAttr.
+                // groupid is optional: a missing, blank or non-numeric value leaves MarkGroupId
+                // unset.
                 markGroupId = XmlHelper.GetIntValOfAttr((XmlElement)actionNode, RULEACTION_GROUPID_ATTR);
                 if (markGroupId.HasValue)
                 {
