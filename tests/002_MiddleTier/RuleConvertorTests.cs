@@ -53,5 +53,24 @@ namespace Accelerator.Tests
             Assert.Null(builder.Element("ruleactions"));
             Assert.Null(builder.Element("expectedoutput"));
         }
+
+        [Fact]
+        public void ARuleActionWithoutAGroupLoads()
+        {
+            XElement stored = XElement.Parse(RuleConvertor.ConvertRuleEntityToXml(new RuleEntity
+            {
+                Id = 5, Name = "Tag all", IsEnabled = true, RuleType = RuleType.MarkTag,
+                SelectedCustodianOption = new CustodianOption { ID = (int)CustodianManagerAddressOption.DisplayNames },
+                DistributionListOption = new CustodianOption { ID = (int)CustodianManagerAddressOption.DisplayNames },
+            }));
+            stored.Name = "rule";
+            stored.Add(new XElement("conditions"), new XElement("advancedrulecondition"),
+                       new XElement("ruleactions", new XElement("ruleaction", new XAttribute("actiontype", 907), new XAttribute("markid", 31))),
+                       new XElement("expectedoutput"));
+
+            RuleEntity back = RuleConvertor.ConvertRuleNodetoEntity(stored.ToString(SaveOptions.DisableFormatting), "en-GB");
+
+            Assert.Equal(31, Assert.Single(back.Actions).TargetId);
+        }
     }
 }
