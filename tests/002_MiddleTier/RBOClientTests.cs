@@ -110,5 +110,18 @@ namespace Accelerator.Tests
             }
             finally { RBOClient.AlternativeBroker = null; }
         }
+
+        [Fact]
+        public void AStoredSearchTemplateWithTheDefaultDateRangeGetsTheSqlRange()
+        {
+            var server = new RecordingServer
+            {
+                Answer = m => new SearchTransportEntity { DateType = SearchDateType.Absolute, FromDate = DateTime.MinValue, ToDate = DateTime.MaxValue }
+            };
+
+            SearchTransportEntity template = RecordingServer.With(server, () => SearchService.GetSearchTemplate(5, 9, false));
+
+            Assert.Equal(new[] { CurrentTimeZoneConversion.SQLMinDate, CurrentTimeZoneConversion.SQLMaxDate }, new[] { template.FromDate, template.ToDate });
+        }
     }
 }
