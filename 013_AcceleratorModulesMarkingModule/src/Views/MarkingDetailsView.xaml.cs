@@ -53,11 +53,10 @@ namespace Accelerator.Modules.MarkingModule.Views
       {
         if (MarkingVDM != null)
         {
-          // Subscribed only when a MarkingDataModel is already the DataContext at first load; if
-          // it arrives later, this handler is never attached.
+          // Subscribed on the first load that finds a MarkingDataModel as the DataContext.
           MarkingVDM.ActiveMarking.PropertyChanged += ActiveMarkingChanged;
+          _viewInitialized = true;
         }
-        _viewInitialized = true;
       }
 
       // SIZ0034 if this is a new marking, select all the roles that are marked in the case
