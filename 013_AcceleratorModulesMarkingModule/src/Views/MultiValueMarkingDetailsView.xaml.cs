@@ -55,9 +55,9 @@ namespace Accelerator.Modules.MarkingModule.Views
                 if (MarkingVDM != null)
                 {
                     MarkingVDM.ActiveMarking.PropertyChanged += ActiveMarkingChanged;
-                }
 
-                _viewInitialized = true;
+                    _viewInitialized = true;
+                }
             }
 
             // The panel is refreshed only for SingleSelectionGroup markings; other marking types leave the
