@@ -46,12 +46,11 @@ namespace Accelerator.Modules.RolesModule.Views.Roles
                 if (RolesVDM != null)
                 {
                     RolesVDM.ActiveRole.PropertyChanged += ActiveRoleChanged;
+                    _viewInitialized = true;
                 }
-                _viewInitialized = true;
             }
 
-            // RolesVDM is assumed non-null here even though the block above checks it.
-            if (RolesVDM.ActiveRole.Data != null)
+            if (RolesVDM != null && RolesVDM.ActiveRole.Data != null)
             {
                 SetScreenLayoutForActiveRole();
             }
