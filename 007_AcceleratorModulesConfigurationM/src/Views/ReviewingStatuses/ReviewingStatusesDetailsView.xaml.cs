@@ -40,15 +40,15 @@ namespace Accelerator.Modules.ConfigurationModule.Views.ReviewingStatuses
 
             // The handler is attached only once, because Loaded can fire again each time the view
             // is shown and would otherwise add duplicate subscriptions. If DataContext is still
-            // null on the first load, no subscription is made later.
+            // null on the first load, the subscription is made on a later load.
             if (!this._viewInitialized)
             {
                 if (this.ReviewingStatusesVDM != null)
                 {
                     this.ReviewingStatusesVDM.ActiveReviewingStatus.PropertyChanged += ActiveReviewingStatusChanged;
-                }
 
-                this._viewInitialized = true;
+                    this._viewInitialized = true;
+                }
             }
 
             this.SetScreenLayoutForActiveReviewingStatus();
