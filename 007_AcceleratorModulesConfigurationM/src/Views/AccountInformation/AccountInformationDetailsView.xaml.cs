@@ -32,12 +32,15 @@ namespace Accelerator.Modules.ConfigurationModule.Views.AccountInformation
                     // Subscribed once per view instance; View_Loaded can run again (for example on
                     // re-attach), and the flag prevents stacking duplicate handlers.
                     AccountInformationVDM.ActiveAccountInformation.PropertyChanged += new PropertyChangedEventHandler(ActiveAccountInformationChanged);
+                    _viewInitialized = true;
                 }
-                _viewInitialized = true;
             }
 
             // Runs on every load, so the placeholder is restored each time the view is shown.
-            SetScreenLayoutForActiveAccountInformation();
+            if (AccountInformationVDM != null)
+            {
+                SetScreenLayoutForActiveAccountInformation();
+            }
         }
 
         private void ActiveAccountInformationChanged(object sender, PropertyChangedEventArgs e)
