@@ -36,14 +36,17 @@ namespace Accelerator.Modules.ConfigurationModule.Views.DirectoryMappings
                 if (this.DirectoryMappingsVDM != null)
                 {
                     this.DirectoryMappingsVDM.ActiveDirectoryMapping.PropertyChanged += this.ActiveDirectoryMappingChanged;
-                }
 
-                _viewInitialized = true;
+                    _viewInitialized = true;
+                }
             }
 
             // Runs on every load, so the combo box reflects the current mapping even when nothing
             // changed while the view was hidden.
-            SetScreenLayoutForActiveDirectoryMapping();
+            if (this.DirectoryMappingsVDM != null)
+            {
+                SetScreenLayoutForActiveDirectoryMapping();
+            }
         }
         #endregion
 
