@@ -93,6 +93,14 @@ namespace Accelerator.Tests
         }
 
         [Fact]
+        public void ANewReportCoversTheWeekBeforeNowByDefault()
+        {
+            var model = new ReportDataModel();
+
+            Assert.Equal(model.EndDate.Data.AddDays(-7), model.StartDate.Data, TimeSpan.FromMinutes(1));
+        }
+
+        [Fact]
         public void ANameTheReportServerRefusesIsShownAgainstTheNameField()
         {
             using (var server = new ServerFake())
