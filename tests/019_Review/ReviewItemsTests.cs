@@ -1,6 +1,10 @@
+using System;
+using Accelerator.Client.Common;
 using Accelerator.Client.Review;
 using ALRIDEX.Accelerator.Case;
 using ALRIDEX.Accelerator.Interfaces;
+using ALRIDEX.Accelerator.Interfaces.Review;
+using ALRIDEX.Accelerator.Interfaces.TypedDatasets;
 using ALRIDEX.Accelerator.Marking;
 using ALRIDEX.Accelerator.Security;
 using Xunit;
@@ -62,6 +66,31 @@ namespace Accelerator.Tests
             Assert.Equal(0, PageUtils.GetItemPositionOnPage(10, 21));
             Assert.Equal(9, PageUtils.GetItemPositionOnPage(10, 20));
             Assert.Equal(21, PageUtils.GetItemNumberFromPageOffset(10, 3, 0));
+        }
+
+        [Fact]
+        public void CountsInsideTheItemSetWinOverThoseOutsideIt()
+        {
+            using (var server = new ServerFake())
+            {
+                Facet facet = new Facet("markstatusid", "Status", FacetValueType.Integer, FacetPopulation.FixedStatic);
+                facet.FacetValues.Add(new FacetValue(facet, "1", "status 1", 1));
+                facet.SelectValue("1");
+                Func<int, FacetValueCountsDS> counts = n =>
+                {
+                    var ds = new FacetValueCountsDS();
+                    ds.FacetValueCounts.AddFacetValueCountsRow("1", "status 1", n, DateTime.Now);
+                    return ds;
+                };
+                server.Answers["GetFacetValuesForSet"] = args => counts(5);
+                server.Answers["GetFacetValues"] = args => counts(40);
+
+                ReviewFacetValuePopulator.Instance.UpdateCountsFromItemSet(-1, ReviewEscalationMode.StandardReview, new[] { 4 }, -1,
+                    server.GetRBO<IRBO_Items>("Items"), 7, new FacetCollection { facet }, facet.FacetValues, null, null, false);
+
+                Assert.Equal(5, facet.FacetValues[0].Count1);
+                Assert.True(facet.FacetValues[0].PartOfItemSet);
+            }
         }
     }
 }
