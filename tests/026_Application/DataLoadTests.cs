@@ -28,5 +28,12 @@ namespace Accelerator.Tests
             Assert.Equal(0, exported.Custodian.Count);
             Assert.Equal((short)4, log.DataLoadLog[log.DataLoadLog.Count - 2].LogEntryTypeID);
         }
+
+        [Fact]
+        public void ConnectionString_ReadsBackItsOwnSqlSignIn()
+        {
+            string written = new ConnectionString("sa", "pa=ss", "srv", 0, 0, 0).GetConnectionString("db");
+            Assert.Equal(written, new ConnectionString(written).GetConnectionString("db"));
+        }
     }
 }
