@@ -432,8 +432,7 @@ namespace ALRIDEX.Accelerator.Common
 
 		public ScheduleDS GetDS()
 		{
-			// -1 leaves the select parameters untouched, so they keep any ID set by an earlier
-			// GetDS(int) call on this instance.
+			// -1 clears the ID filter on the select parameters.
 			return GetDS(-1);
 		}
 
@@ -449,6 +448,11 @@ namespace ALRIDEX.Accelerator.Common
 					// Call parameterized SELECT to return valid fields only
 					sqlDataAdapterSchedule.SelectCommand.Parameters["@SchedulerID"].Value = ScheduleID;
 					sqlDataAdapterSteps.SelectCommand.Parameters["@SchedulerID"].Value = ScheduleID;
+				}
+				else
+				{
+					sqlDataAdapterSchedule.SelectCommand.Parameters["@SchedulerID"].Value = null;
+					sqlDataAdapterSteps.SelectCommand.Parameters["@SchedulerID"].Value = null;
 				}
 
 				// Reset timeout for Select command to Connection Timeout
