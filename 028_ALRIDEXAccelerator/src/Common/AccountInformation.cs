@@ -79,11 +79,12 @@ namespace ALRIDEX.Accelerator.Common
             
             try
             {
-                // An ID of zero or less leaves @AccountInformationID at its previous value. On a
-                // fresh instance that value is unset, which is the case GetDS() relies on by
+                // An ID of zero or less clears @AccountInformationID, which GetDS() relies on by
                 // passing -1.
                 if (AccountInformationID > 0)
                     sqlDataAdapterAccInfo.SelectCommand.Parameters["@AccountInformationID"].Value = AccountInformationID;
+                else
+                    sqlDataAdapterAccInfo.SelectCommand.Parameters["@AccountInformationID"].Value = null;
                 
                 DataAdapterHelper.SetTimeOut(ref sqlDataAdapterAccInfo);
                 // The command timeout is made equal to the connection timeout in seconds. For
