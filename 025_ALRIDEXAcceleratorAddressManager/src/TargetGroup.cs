@@ -614,13 +614,16 @@ namespace ALRIDEX.Accelerator.AddressManager
         {
             try
             {
-                // -1 leaves @TargetGroupID as it already is on this instance's command. On a fresh
-                // instance the value is null, which SqlClient does not send, so the procedure's
-                // own default applies. CaseType.Undefined at the next check works the same way for
-                // @CaseType.
+                // -1 sets @TargetGroupID to null, which SqlClient does not send, so the
+                // procedure's own default applies. CaseType.Undefined at the next check leaves
+                // @CaseType as it already is on this instance's command.
                 if (TargetGroupID != -1)
                 {
                     aSqlDataAdapter.SelectCommand.Parameters["@TargetGroupID"].Value = TargetGroupID;
+                }
+                else
+                {
+                    aSqlDataAdapter.SelectCommand.Parameters["@TargetGroupID"].Value = null;
                 }
                 if (aCaseType != CaseType.Undefined)
                 {
@@ -858,6 +861,13 @@ namespace ALRIDEX.Accelerator.AddressManager
                     this.sqlDataAdapterTargetMembers.SelectCommand.Parameters["@TargetGroupID"].Value = TargetGroupID;
                     this.sqlDataAdapterTargetGroupInCase.SelectCommand.Parameters["@TargetGroupID"].Value = TargetGroupID;
                     this.sqlDataAdapterRole.SelectCommand.Parameters["@TargetGroupID"].Value = TargetGroupID;
+                }
+                else
+                {
+                    this.sqlDataAdapterTargetGroupDetail.SelectCommand.Parameters["@TargetGroupID"].Value = null;
+                    this.sqlDataAdapterTargetMembers.SelectCommand.Parameters["@TargetGroupID"].Value = null;
+                    this.sqlDataAdapterTargetGroupInCase.SelectCommand.Parameters["@TargetGroupID"].Value = null;
+                    this.sqlDataAdapterRole.SelectCommand.Parameters["@TargetGroupID"].Value = null;
                 }
 
                 if (aCaseType != CaseType.Undefined)
