@@ -106,5 +106,27 @@ namespace Accelerator.Tests
                 ConfigFileAccess.UpdateDSDelegate = oldUpdate;
             }
         }
+
+        [Fact]
+        public void ZeroThresholdReopensAQueueThatReachedItsThreshold()
+        {
+            var queue = new ThreadSafeQueue { WaitWhenThresholdReached = false };
+            queue.UpperThreshold = 1;
+            Assert.Equal(EnqueueStates.Enqueued, queue.Enqueue("a"));
+            queue.UpperThreshold = 0;
+            Assert.Equal(EnqueueStates.Enqueued, queue.Enqueue("b"));
+        }
+
+        static void InitFromConsoleArguments()
+        {
+            TasksModuleInfo.InitFromArguments(new[] { "-CUSTOM:" + (int)ApplicationType.AT + "|7|12" });
+            AppDomain.CurrentDomain.SetData("customer", TasksModuleInfo.CustomerRef);
+        }
+
+        [Fact]
+        public void ConsoleArgumentsSetTheProcessCustomer()
+        {
+            InDomainWithSettings("", InitFromConsoleArguments, domain => Assert.Equal("12", domain.GetData("customer")));
+        }
     }
 }
