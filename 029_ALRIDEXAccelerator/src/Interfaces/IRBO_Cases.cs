@@ -9,6 +9,7 @@ using ALRIDEX.Accelerator.Interfaces.Review;
 
 namespace ALRIDEX.Accelerator.Interfaces
 {
+    [ServiceContract]
     public interface IRBO_Cases
     {
         [OperationContract]
@@ -23,10 +24,10 @@ namespace ALRIDEX.Accelerator.Interfaces
         /// <summary>
         /// The out USN values come back with the array in the same WCF reply message.
         /// </summary>
-        [OperationContract]
+        [OperationContract(Name = "GetCasesOfTypeSinceUsn")]
         CaseEntity[] GetCases(CaseRole role, FolderType folderType, bool includeClosed, bool includeDeleted, CaseTypeFilter TypeFilter, long usn, long usnDeleted, out long newUsn, out long newUsnDeleted);
 
-        [OperationContract]
+        [OperationContract(Name = "GetCasesSinceUsn")]
         CaseEntity[] GetCases(CaseRole role, FolderType folderType, bool includeClosed, bool includeDeleted, long usn, long usnDeleted, out long newUsn, out long newUsnDeleted);
 
         [OperationContract]
@@ -51,7 +52,7 @@ namespace ALRIDEX.Accelerator.Interfaces
         [OperationContract]
         ArrayList DeleteCases(int[] caseIDs);
 
-        [OperationContract]
+        [OperationContract(Name = "DeleteCasesWithJobStatus")]
         ArrayList DeleteCases(Dictionary<int, JobStatus> cases);
 
         /// <summary>
