@@ -43,6 +43,20 @@ namespace Accelerator.Tests
             Assert.IsType<NearClause>(tokens[5]);
         }
 
+        [Fact]
+        public void ChainedNearTermsBecomeOneNearClause()
+        {
+            IList<Token> tokens = new BooleanQueryTokeniser("a NEAR b NEAR c").Tokenise();
+            Assert.Equal(new[] { "a NEAR b NEAR c" }, new List<Token>(tokens).ConvertAll(t => t.ToString()));
+        }
+
+        [Fact]
+        public void TermBeforeBracketGetsTheSearchTypesOperator()
+        {
+            Assert.Equal("WHERE (CONTAINS(([A].subject,[A].contentdata), 'a') OR ( CONTAINS(([A].subject,[A].contentdata), 'b') OR CONTAINS(([A].subject,[A].contentdata), 'c') ) )",
+                Sql("a (b c)", EQuickSearchType.AnyOf));
+        }
+
         [Theory]
         [InlineData("\"open phrase", BooleanQueryTokeniserExceptionType.UnevenQuotes)]
         [InlineData("(a OR b", BooleanQueryTokeniserExceptionType.UnevenBrackets)]
