@@ -34,5 +34,14 @@ namespace Accelerator.Tests
             Assert.Contains("disk gone", text.ToString());
             Assert.Contains(Environment.MachineName, text.ToString());
         }
+
+        [Fact]
+        public void ExceptionWithoutInnerExceptionIsFormattedWithItsMessage()
+        {
+            var text = new StringWriter();
+            new DetailExceptionTextFormatter(text, new AcceleratorExceptionBase("Case locked")).Format();
+
+            Assert.Contains("Case locked", text.ToString());
+        }
     }
 }
