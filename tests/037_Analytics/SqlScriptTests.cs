@@ -32,6 +32,20 @@ namespace Accelerator.Tests
         }
 
         [Fact]
+        public void LeadingAndRepeatedSeparatorsRaiseNoEmptyBatch()
+        {
+            string file = Path.Combine(dir, "data.sql");
+            File.WriteAllText(file, "GO\nSELECT 1\nGO\nGO\nSELECT 2");
+            List<string> batches = new List<string>();
+            SQLScriptReader reader = new SQLScriptReader(file);
+            reader.ScriptFound += batches.Add;
+
+            reader.Parse();
+
+            Assert.Equal(new[] { "SELECT 1 \r\n", "SELECT 2 \r\n" }, batches);
+        }
+
+        [Fact]
         public void UnreadableScriptIsReportedAsScriptExecutionException()
         {
             SQLScriptReader reader = new SQLScriptReader(Path.Combine(dir, "missing.sql"));
