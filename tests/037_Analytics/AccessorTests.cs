@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Data.SqlClient;
 using Alvovio.Accelerator.Analytics.DataAccess;
@@ -32,6 +33,15 @@ namespace Accelerator.Tests
             Assert.Equal(8, cmd.Parameters["@item_id"].Size);
             Assert.Equal(ParameterDirection.InputOutput, cmd.Parameters["@PermanentFailure"].Direction);
             Assert.False(cmd.Parameters.Contains("@NotAColumn"));
+        }
+
+        [Fact]
+        public void ItemWithoutCopyRecipientsSendsSqlNull()
+        {
+            AnalyticsStoreDiscoveredItemDetails item = new AnalyticsStoreDiscoveredItemDetails(12);
+            item.EmailTo = "a@example.com";
+
+            Assert.Equal(DBNull.Value, item.Command.Parameters["@EmailCC"].Value);
         }
 
         [Fact]
