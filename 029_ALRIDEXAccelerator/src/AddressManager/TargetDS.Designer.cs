@@ -154,44 +154,44 @@ namespace ALRIDEX.Accelerator.AddressManager {
             public event MonitoredRowChangeEventHandler MonitoredRowChanging {
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.xx = ((MonitoredRowChangeEventHandler)(global::System.Delegate.Combine(this.xx, value)));
+                    this.MonitoredRowChangingEvent = ((MonitoredRowChangeEventHandler)(global::System.Delegate.Combine(this.MonitoredRowChangingEvent, value)));
                 }
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.xx = ((MonitoredRowChangeEventHandler)(global::System.Delegate.Remove(this.xx, value)));
+                    this.MonitoredRowChangingEvent = ((MonitoredRowChangeEventHandler)(global::System.Delegate.Remove(this.MonitoredRowChangingEvent, value)));
                 }
             }
             
             public event MonitoredRowChangeEventHandler MonitoredRowChanged {
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.xy = ((MonitoredRowChangeEventHandler)(global::System.Delegate.Combine(this.xy, value)));
+                    this.MonitoredRowChangedEvent = ((MonitoredRowChangeEventHandler)(global::System.Delegate.Combine(this.MonitoredRowChangedEvent, value)));
                 }
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.xy = ((MonitoredRowChangeEventHandler)(global::System.Delegate.Remove(this.xy, value)));
+                    this.MonitoredRowChangedEvent = ((MonitoredRowChangeEventHandler)(global::System.Delegate.Remove(this.MonitoredRowChangedEvent, value)));
                 }
             }
             
             public event MonitoredRowChangeEventHandler MonitoredRowDeleting {
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.xz = ((MonitoredRowChangeEventHandler)(global::System.Delegate.Combine(this.xz, value)));
+                    this.MonitoredRowDeletingEvent = ((MonitoredRowChangeEventHandler)(global::System.Delegate.Combine(this.MonitoredRowDeletingEvent, value)));
                 }
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.xz = ((MonitoredRowChangeEventHandler)(global::System.Delegate.Remove(this.xz, value)));
+                    this.MonitoredRowDeletingEvent = ((MonitoredRowChangeEventHandler)(global::System.Delegate.Remove(this.MonitoredRowDeletingEvent, value)));
                 }
             }
             
             public event MonitoredRowChangeEventHandler MonitoredRowDeleted {
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.ya = ((MonitoredRowChangeEventHandler)(global::System.Delegate.Combine(this.ya, value)));
+                    this.MonitoredRowDeletedEvent = ((MonitoredRowChangeEventHandler)(global::System.Delegate.Combine(this.MonitoredRowDeletedEvent, value)));
                 }
                 [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.ya = ((MonitoredRowChangeEventHandler)(global::System.Delegate.Remove(this.ya, value)));
+                    this.MonitoredRowDeletedEvent = ((MonitoredRowChangeEventHandler)(global::System.Delegate.Remove(this.MonitoredRowDeletedEvent, value)));
                 }
             }
             
@@ -347,32 +347,32 @@ namespace ALRIDEX.Accelerator.AddressManager {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.xy != null)) {
-                    this.xy(this, new MonitoredRowChangeEvent(((MonitoredRow)(e.Row)), e.Action));
+                if ((this.MonitoredRowChangedEvent != null)) {
+                    this.MonitoredRowChangedEvent(this, new MonitoredRowChangeEvent(((MonitoredRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.xx != null)) {
-                    this.xx(this, new MonitoredRowChangeEvent(((MonitoredRow)(e.Row)), e.Action));
+                if ((this.MonitoredRowChangingEvent != null)) {
+                    this.MonitoredRowChangingEvent(this, new MonitoredRowChangeEvent(((MonitoredRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.ya != null)) {
-                    this.ya(this, new MonitoredRowChangeEvent(((MonitoredRow)(e.Row)), e.Action));
+                if ((this.MonitoredRowDeletedEvent != null)) {
+                    this.MonitoredRowDeletedEvent(this, new MonitoredRowChangeEvent(((MonitoredRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.xz != null)) {
-                    this.xz(this, new MonitoredRowChangeEvent(((MonitoredRow)(e.Row)), e.Action));
+                if ((this.MonitoredRowDeletingEvent != null)) {
+                    this.MonitoredRowDeletingEvent(this, new MonitoredRowChangeEvent(((MonitoredRow)(e.Row)), e.Action));
                 }
             }
             

@@ -716,10 +716,10 @@ namespace ALRIDEX.Accelerator.AddressManager {
 
             public global::System.Data.DataColumn AddressOwnerIDColumn { get { return this.columnAddressOwnerID; } }
             public global::System.Data.DataColumn CaseIDColumn { get { return this.columnCaseID; } }
-            private MonitoredRowChangeEventHandler xx;
-            private MonitoredRowChangeEventHandler xy;
-            private MonitoredRowChangeEventHandler xz;
-            private MonitoredRowChangeEventHandler ya;
+            private MonitoredRowChangeEventHandler MonitoredRowChangingEvent;
+            private MonitoredRowChangeEventHandler MonitoredRowChangedEvent;
+            private MonitoredRowChangeEventHandler MonitoredRowDeletingEvent;
+            private MonitoredRowChangeEventHandler MonitoredRowDeletedEvent;
         }
 
         [global::System.Serializable()]
