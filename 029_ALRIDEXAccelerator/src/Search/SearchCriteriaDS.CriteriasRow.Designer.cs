@@ -54,12 +54,12 @@ namespace ALRIDEX.Accelerator.Search {
                 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.vo = ((SearchCustomAttributeRowChangeEventHandler)(global::System.Delegate.Combine(this.vo, value)));
+                    this.SearchCustomAttributeRowChangingEvent = ((SearchCustomAttributeRowChangeEventHandler)(global::System.Delegate.Combine(this.SearchCustomAttributeRowChangingEvent, value)));
                 }
                 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.vo = ((SearchCustomAttributeRowChangeEventHandler)(global::System.Delegate.Remove(this.vo, value)));
+                    this.SearchCustomAttributeRowChangingEvent = ((SearchCustomAttributeRowChangeEventHandler)(global::System.Delegate.Remove(this.SearchCustomAttributeRowChangingEvent, value)));
                 }
             }
             
@@ -71,12 +71,12 @@ namespace ALRIDEX.Accelerator.Search {
                 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.vp = ((SearchCustomAttributeRowChangeEventHandler)(global::System.Delegate.Combine(this.vp, value)));
+                    this.SearchCustomAttributeRowChangedEvent = ((SearchCustomAttributeRowChangeEventHandler)(global::System.Delegate.Combine(this.SearchCustomAttributeRowChangedEvent, value)));
                 }
                 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.vp = ((SearchCustomAttributeRowChangeEventHandler)(global::System.Delegate.Remove(this.vp, value)));
+                    this.SearchCustomAttributeRowChangedEvent = ((SearchCustomAttributeRowChangeEventHandler)(global::System.Delegate.Remove(this.SearchCustomAttributeRowChangedEvent, value)));
                 }
             }
             
@@ -88,12 +88,12 @@ namespace ALRIDEX.Accelerator.Search {
                 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.vq = ((SearchCustomAttributeRowChangeEventHandler)(global::System.Delegate.Combine(this.vq, value)));
+                    this.SearchCustomAttributeRowDeletingEvent = ((SearchCustomAttributeRowChangeEventHandler)(global::System.Delegate.Combine(this.SearchCustomAttributeRowDeletingEvent, value)));
                 }
                 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.vq = ((SearchCustomAttributeRowChangeEventHandler)(global::System.Delegate.Remove(this.vq, value)));
+                    this.SearchCustomAttributeRowDeletingEvent = ((SearchCustomAttributeRowChangeEventHandler)(global::System.Delegate.Remove(this.SearchCustomAttributeRowDeletingEvent, value)));
                 }
             }
             
@@ -105,12 +105,12 @@ namespace ALRIDEX.Accelerator.Search {
                 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.vr = ((SearchCustomAttributeRowChangeEventHandler)(global::System.Delegate.Combine(this.vr, value)));
+                    this.SearchCustomAttributeRowDeletedEvent = ((SearchCustomAttributeRowChangeEventHandler)(global::System.Delegate.Combine(this.SearchCustomAttributeRowDeletedEvent, value)));
                 }
                 [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.vr = ((SearchCustomAttributeRowChangeEventHandler)(global::System.Delegate.Remove(this.vr, value)));
+                    this.SearchCustomAttributeRowDeletedEvent = ((SearchCustomAttributeRowChangeEventHandler)(global::System.Delegate.Remove(this.SearchCustomAttributeRowDeletedEvent, value)));
                 }
             }
 
@@ -216,32 +216,32 @@ namespace ALRIDEX.Accelerator.Search {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.vp != null)) {
-                    this.vp(this, new SearchCustomAttributeRowChangeEvent(((SearchCustomAttributeRow)(e.Row)), e.Action));
+                if ((this.SearchCustomAttributeRowChangedEvent != null)) {
+                    this.SearchCustomAttributeRowChangedEvent(this, new SearchCustomAttributeRowChangeEvent(((SearchCustomAttributeRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.vo != null)) {
-                    this.vo(this, new SearchCustomAttributeRowChangeEvent(((SearchCustomAttributeRow)(e.Row)), e.Action));
+                if ((this.SearchCustomAttributeRowChangingEvent != null)) {
+                    this.SearchCustomAttributeRowChangingEvent(this, new SearchCustomAttributeRowChangeEvent(((SearchCustomAttributeRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.vr != null)) {
-                    this.vr(this, new SearchCustomAttributeRowChangeEvent(((SearchCustomAttributeRow)(e.Row)), e.Action));
+                if ((this.SearchCustomAttributeRowDeletedEvent != null)) {
+                    this.SearchCustomAttributeRowDeletedEvent(this, new SearchCustomAttributeRowChangeEvent(((SearchCustomAttributeRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.vq != null)) {
-                    this.vq(this, new SearchCustomAttributeRowChangeEvent(((SearchCustomAttributeRow)(e.Row)), e.Action));
+                if ((this.SearchCustomAttributeRowDeletingEvent != null)) {
+                    this.SearchCustomAttributeRowDeletingEvent(this, new SearchCustomAttributeRowChangeEvent(((SearchCustomAttributeRow)(e.Row)), e.Action));
                 }
             }
             

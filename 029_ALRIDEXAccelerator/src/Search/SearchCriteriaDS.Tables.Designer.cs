@@ -2257,10 +2257,10 @@ namespace ALRIDEX.Accelerator.Search {
             public global::System.Data.DataColumn DataTypeColumn { get { return this.columnDataType; } }
             public global::System.Data.DataColumn AssociativityColumn { get { return this.columnAssociativity; } }
             public global::System.Data.DataColumn FreeFormColumn { get { return this.columnFreeForm; } }
-            private SearchCustomAttributeRowChangeEventHandler vo;
-            private SearchCustomAttributeRowChangeEventHandler vp;
-            private SearchCustomAttributeRowChangeEventHandler vq;
-            private SearchCustomAttributeRowChangeEventHandler vr;
+            private SearchCustomAttributeRowChangeEventHandler SearchCustomAttributeRowChangingEvent;
+            private SearchCustomAttributeRowChangeEventHandler SearchCustomAttributeRowChangedEvent;
+            private SearchCustomAttributeRowChangeEventHandler SearchCustomAttributeRowDeletingEvent;
+            private SearchCustomAttributeRowChangeEventHandler SearchCustomAttributeRowDeletedEvent;
         }
 
         [global::System.Serializable()]
