@@ -14,13 +14,13 @@ namespace ALRIDEX.Accelerator.Application {
                 [global::System.Diagnostics.DebuggerNonUserCode()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.at = ((CustodianAttributeHistoryRowChangeEventHandler)(global::System.Delegate.Combine(this.at, value)));
+                    this.CustodianAttributeHistoryRowDeletingEvent = ((CustodianAttributeHistoryRowChangeEventHandler)(global::System.Delegate.Combine(this.CustodianAttributeHistoryRowDeletingEvent, value)));
                 }
 
                 [global::System.Diagnostics.DebuggerNonUserCode()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.at = ((CustodianAttributeHistoryRowChangeEventHandler)(global::System.Delegate.Remove(this.at, value)));
+                    this.CustodianAttributeHistoryRowDeletingEvent = ((CustodianAttributeHistoryRowChangeEventHandler)(global::System.Delegate.Remove(this.CustodianAttributeHistoryRowDeletingEvent, value)));
                 }
             }
 
@@ -31,13 +31,13 @@ namespace ALRIDEX.Accelerator.Application {
                 [global::System.Diagnostics.DebuggerNonUserCode()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.au = ((CustodianAttributeHistoryRowChangeEventHandler)(global::System.Delegate.Combine(this.au, value)));
+                    this.CustodianAttributeHistoryRowDeletedEvent = ((CustodianAttributeHistoryRowChangeEventHandler)(global::System.Delegate.Combine(this.CustodianAttributeHistoryRowDeletedEvent, value)));
                 }
 
                 [global::System.Diagnostics.DebuggerNonUserCode()]
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.au = ((CustodianAttributeHistoryRowChangeEventHandler)(global::System.Delegate.Remove(this.au, value)));
+                    this.CustodianAttributeHistoryRowDeletedEvent = ((CustodianAttributeHistoryRowChangeEventHandler)(global::System.Delegate.Remove(this.CustodianAttributeHistoryRowDeletedEvent, value)));
                 }
             }
 
@@ -140,32 +140,32 @@ namespace ALRIDEX.Accelerator.Application {
             [global::System.Diagnostics.DebuggerNonUserCode()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.ar != null)) {
-                    this.ar(this, new CustodianAttributeHistoryRowChangeEvent(((CustodianAttributeHistoryRow)(e.Row)), e.Action));
+                if ((this.CustodianAttributeHistoryRowChangedEvent != null)) {
+                    this.CustodianAttributeHistoryRowChangedEvent(this, new CustodianAttributeHistoryRowChangeEvent(((CustodianAttributeHistoryRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.aq != null)) {
-                    this.aq(this, new CustodianAttributeHistoryRowChangeEvent(((CustodianAttributeHistoryRow)(e.Row)), e.Action));
+                if ((this.CustodianAttributeHistoryRowChangingEvent != null)) {
+                    this.CustodianAttributeHistoryRowChangingEvent(this, new CustodianAttributeHistoryRowChangeEvent(((CustodianAttributeHistoryRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.au != null)) {
-                    this.au(this, new CustodianAttributeHistoryRowChangeEvent(((CustodianAttributeHistoryRow)(e.Row)), e.Action));
+                if ((this.CustodianAttributeHistoryRowDeletedEvent != null)) {
+                    this.CustodianAttributeHistoryRowDeletedEvent(this, new CustodianAttributeHistoryRowChangeEvent(((CustodianAttributeHistoryRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.at != null)) {
-                    this.at(this, new CustodianAttributeHistoryRowChangeEvent(((CustodianAttributeHistoryRow)(e.Row)), e.Action));
+                if ((this.CustodianAttributeHistoryRowDeletingEvent != null)) {
+                    this.CustodianAttributeHistoryRowDeletingEvent(this, new CustodianAttributeHistoryRowChangeEvent(((CustodianAttributeHistoryRow)(e.Row)), e.Action));
                 }
             }
             

@@ -1003,10 +1003,10 @@ namespace ALRIDEX.Accelerator.Application {
             private global::System.Data.DataColumn columnHistEndDate;
             private global::System.Data.DataColumn columnRemovedBy;
 
-            private CustodianAttributeHistoryRowChangeEventHandler aq;
-            private CustodianAttributeHistoryRowChangeEventHandler ar;
-            private CustodianAttributeHistoryRowChangeEventHandler at;
-            private CustodianAttributeHistoryRowChangeEventHandler au;
+            private CustodianAttributeHistoryRowChangeEventHandler CustodianAttributeHistoryRowChangingEvent;
+            private CustodianAttributeHistoryRowChangeEventHandler CustodianAttributeHistoryRowChangedEvent;
+            private CustodianAttributeHistoryRowChangeEventHandler CustodianAttributeHistoryRowDeletingEvent;
+            private CustodianAttributeHistoryRowChangeEventHandler CustodianAttributeHistoryRowDeletedEvent;
 
             public CustodianAttributeHistoryDataTable() {
                 this.TableName = "CustodianAttributeHistory";
