@@ -451,8 +451,8 @@ namespace Accelerator.Modules.ReportingModule.Views
             {
                 // Enabled on the criteria field doubles as the "filter is on" flag, so the command
                 // toggles it.
-                bool isFiltering = !ReportVDM.SelectedFilterCriteria.Enabled;
-                if (isFiltering)
+                bool turnFilterOn = !ReportVDM.SelectedFilterCriteria.Enabled;
+                if (turnFilterOn)
                 {
                     // With empty criteria the filter is not switched on, and nothing is
                     // subscribed.
