@@ -208,8 +208,8 @@ namespace ALRIDEX.Accelerator.Sink
             IMessage retMesg = null;
 
             //Ping don't perform fail over, as it will not handle exception so simply allow the error to go back.
-		    IDictionary xxx = msgReq.Properties;
-		    bool PingMethod = xxx["__MethodName"].ToString().ToUpper()=="PING";
+		    IDictionary messageProperties = msgReq.Properties;
+		    bool PingMethod = messageProperties["__MethodName"].ToString().ToUpper()=="PING";
             if (PingMethod)
             {
                 try
@@ -226,10 +226,10 @@ namespace ALRIDEX.Accelerator.Sink
             {
                 bool NoMoreServerToTry = false;
                 bool UsingNoLocalServer = false;
-                string HereServer = System.Text.RegularExpressions.Regex.Replace(xxx["__Uri"] as string, "^.*//(.*):.*$", "$1");
+                string HereServer = System.Text.RegularExpressions.Regex.Replace(messageProperties["__Uri"] as string, "^.*//(.*):.*$", "$1");
                 string NewServer = HereServer;
                 //Because ReturnMessage will process the message, change the parameter in message, so PLEASE, process message first then use other fellows
-                ProcessMessageProperties(xxx);
+                ProcessMessageProperties(messageProperties);
                 IEnumerator allServers = ((Hashtable)FailoverUtilities.AllServers.Clone()).Keys.GetEnumerator();
 
                 while (!NoMoreServerToTry)
@@ -281,7 +281,7 @@ namespace ALRIDEX.Accelerator.Sink
                    
                                 UsingNoLocalServer = true;
                                 NewServer = null;
-                                string strObjUrl = xxx["__Uri"] as string;
+                                string strObjUrl = messageProperties["__Uri"] as string;
                                 string thisRemoteServer = System.Text.RegularExpressions.Regex.Replace(strObjUrl, "^.*//(.*):.*$", "$1");
                   
                                 if (FailoverUtilities.FailOverEnabled)
@@ -326,7 +326,7 @@ namespace ALRIDEX.Accelerator.Sink
 
                                
                                     string strUri = System.Text.RegularExpressions.Regex.Replace(strObjUrl, "^(.*//).*(:.*)$", "$1" + NewServer + "$2");
-                                    xxx["__Uri"] = strUri;
+                                    messageProperties["__Uri"] = strUri;
                                 }
                                 else
                                 {
