@@ -282,7 +282,7 @@ namespace ALRIDEX.Accelerator.Common
         {
             // Get the data into a DataTable
             DataSet needslocalisation = new DataSet();
-            SqlDataAdapter smurf = new SqlDataAdapter();
+            SqlDataAdapter adapter = new SqlDataAdapter();
 
             SqlCommand selectorcommand = new SqlCommand();
             selectorcommand.Connection = connection;
@@ -294,11 +294,11 @@ namespace ALRIDEX.Accelerator.Common
             {
                 selectorcommand.Transaction = aTrans;
             }
-            smurf = new SqlDataAdapter(selectorcommand);
+            adapter = new SqlDataAdapter(selectorcommand);
             // The schema is loaded before the data so the key columns reach the command builder.
             // Without a primary key it cannot generate the UPDATE.
-            smurf.FillSchema(needslocalisation, SchemaType.Source, TableName);
-            smurf.Fill(needslocalisation, TableName);
+            adapter.FillSchema(needslocalisation, SchemaType.Source, TableName);
+            adapter.Fill(needslocalisation, TableName);
             DataTable table = needslocalisation.Tables[0];
             table.Locale = Locale;
             // one DataTable
@@ -306,8 +306,8 @@ namespace ALRIDEX.Accelerator.Common
             LocalisationHelper.ProcessDataTable(table, columnPattern, Type, Locale);
             // The builder attaches to the adapter and supplies the update command. It has to exist
             // before Update is called.
-            SqlCommandBuilder updatebuilder = new SqlCommandBuilder(smurf);
-            smurf.Update(needslocalisation, TableName);
+            SqlCommandBuilder updatebuilder = new SqlCommandBuilder(adapter);
+            adapter.Update(needslocalisation, TableName);
         }
 
 
