@@ -25,7 +25,7 @@ namespace Accelerator.Client.RulesCommon
                 throw new ArgumentNullException("childElementName", "Parameter childElementName cannot be null");
             }
             Boolean? boolVal = null;
-            bool intRetVal;
+            bool boolRetVal;
 
             // GetElementsByTagName never returns null, so a missing element is handled by the
             // index check below: indexing past the end gives null.
@@ -39,9 +39,9 @@ namespace Accelerator.Client.RulesCommon
 
             // Only "true" or "false", in any case and after trimming, parse; anything else gives
             // null.
-            if (booldNode != null && !string.IsNullOrEmpty(booldNode.InnerText) && bool.TryParse(booldNode.InnerText.Trim(), out intRetVal))
+            if (booldNode != null && !string.IsNullOrEmpty(booldNode.InnerText) && bool.TryParse(booldNode.InnerText.Trim(), out boolRetVal))
             {
-                boolVal = intRetVal;
+                boolVal = boolRetVal;
                 return boolVal;
             }
 
@@ -65,15 +65,15 @@ namespace Accelerator.Client.RulesCommon
                 throw new ArgumentNullException("attributName", "Parameter attributName cannot be null or empty");
             }
             Boolean? boolVal = null;
-            bool intRetVal;
+            bool boolRetVal;
 
             XmlNode actionNode = elementNode;
             // A missing attribute returns null.
             // The value is not trimmed, although bool.TryParse tolerates surrounding whitespace.
             if (actionNode.Attributes[attributName] != null && !string.IsNullOrEmpty(actionNode.Attributes[attributName].Value)
-                && bool.TryParse(actionNode.Attributes[attributName].Value, out intRetVal))
+                && bool.TryParse(actionNode.Attributes[attributName].Value, out boolRetVal))
             {
-                boolVal = intRetVal;
+                boolVal = boolRetVal;
                 return boolVal;
             }
 
