@@ -1190,7 +1190,7 @@ namespace ALRIDEX.Accelerator.Common
         /// </summary>
         public static bool AlternativeReviewNavigation
         {
-            // Access to this key via C# property called by XLST when displaying the item navigation.
+            // Access to this key via C# property called by XSLT when displaying the item navigation.
             get { return true; }
             set { }
         }
@@ -1210,7 +1210,7 @@ namespace ALRIDEX.Accelerator.Common
         /// </summary>
         public static bool DefaultToAllItems
         {
-            // Access to this key via C# property called by XLST when displaying the item commit buttons.
+            // Access to this key via C# property called by XSLT when displaying the item commit buttons.
             get { return true; }
             set { }
         }
