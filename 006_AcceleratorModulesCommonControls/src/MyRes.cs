@@ -43,8 +43,7 @@ namespace Accelerator.Modules.CommonControlsModule
         /// </summary>
         public static String Get(String name)
         {
-			String value = (String)((ResExtension)new ResExtension(name)).ProvideValue(null);
-            return value;
+            return (String)new ResExtension(name).ProvideValue(null);
         }
     }
 }
