@@ -252,8 +252,8 @@ namespace Accelerator.Client.MiddleTierAccess
             // StatusID is the search's own status. The remapped ID is only used to look up a
             // display name, and the row's own StatusName is the fallback when the lookup returns
             // null or empty.
-            int statusID = (int)row.SearchStatusID;
-            int searchStatusID = (int)row.StatusID;
+            int statusID = row.SearchStatusID;
+            int searchStatusID = row.StatusID;
 
             string val = string.Empty;
 
