@@ -148,7 +148,7 @@ namespace ALRIDEX.EnterpriseVault.Common
 		// reinitializes dwItems to 0 before actual call to DsEnumerateDomainTrusts 
 		public DomainTrusts(string Server,uint flags) 
 		{
-			if(((IntPtr)this.pTrusts).ToInt32() > 0)
+			if(this.pTrusts.ToInt32() > 0)
 			{					
 				NetApiBufferFree(pTrusts);
 				pTrusts = IntPtr.Zero;
