@@ -70,9 +70,7 @@ namespace Accelerator.Client.MiddleTierAccess
         public static EmployeeAndGroupBasicEntity GetBasicEmployeeAndGroup(int EmployeeorGroupID, EmployeeTypeEnum Type)
         {
             IRBO_Employee rboEmployee = RBOClientInstance.GetRBO<IRBO_Employee>("employee");
-            EmployeeAndGroupBasicEntity egbe = rboEmployee.GetBasicEmployeeAndGroup(EmployeeorGroupID, Type);
-
-            return egbe;
+            return rboEmployee.GetBasicEmployeeAndGroup(EmployeeorGroupID, Type);
         }
 
         /// <summary>
@@ -82,9 +80,7 @@ namespace Accelerator.Client.MiddleTierAccess
         public static EmployeeDetailedEntity GetDetailedEmployee(int EmployeeID, bool GetDeptMembership, bool GetGroupMembership, bool GetDepartmentHistory, bool GetPermissionHistory)
         {
             IRBO_Employee rboEmployee = RBOClientInstance.GetRBO<IRBO_Employee>("employee");
-            EmployeeDetailedEntity ede = rboEmployee.GetDetailedEmployee(EmployeeID, GetDeptMembership, GetGroupMembership, GetDepartmentHistory, GetPermissionHistory);
-
-            return ede;
+            return rboEmployee.GetDetailedEmployee(EmployeeID, GetDeptMembership, GetGroupMembership, GetDepartmentHistory, GetPermissionHistory);
         }
 
         /// <summary>
