@@ -370,7 +370,7 @@ namespace Accelerator.Modules.RuleBuilder
             {
                 // Only the first group with this type is renamed to the localised no-group name;
                 // the loop stops after it.
-                if ((int)markingGroupEntity.MarkingGroup.GroupType == 810)
+                if (markingGroupEntity.MarkingGroup.GroupType == ALRIDEX.Accelerator.Marking.TagGroupType.System)
                 {
                     markingGroupEntity.MarkingGroup.Name = MyRes.Get("View_NoGroup_Name");
                     break;
