@@ -275,7 +275,7 @@ namespace ALRIDEX.Accelerator.Application {
       foreach (CustomerDS.CustomerRow custRow in dsCustomer.Customer) {
         // Only customer rows of type 53 count. If there are several, the last one's connection
         // details are returned.
-        if (custRow.Type == 53) {
+        if (custRow.Type == (int)CustomerType.CustodianManager) {
           CustodianManagerExists = true;
           CustodianManagerDSN = TasksModuleInfo.GetCustomerDSN(custRow.CustomerID.ToString());
           String protocol=null;
