@@ -195,11 +195,11 @@ namespace Accelerator.Client.Review
 					// alone.
 					if( originalMarkStatus != itemMarkStatus )
 					{
-						if( itemMarkStatus == 1 )
+						if( itemMarkStatus == (int)Accelerator.Client.Common.MarkStatusEnum.Unreviewed )
 						{
 							m_viewModel.UnreviewedCount++;
 						}
-						else if( originalMarkStatus == 1 )
+						else if( originalMarkStatus == (int)Accelerator.Client.Common.MarkStatusEnum.Unreviewed )
 						{
 							m_viewModel.UnreviewedCount--;
 						}

@@ -113,7 +113,7 @@ namespace Accelerator.Client.Review
         {
             // Mark status 5 always blocks acceptance, whatever the ownership checks below would
             // say.
-            if (item.MarkStatusID == 5)
+            if (item.MarkStatusID == (int)Accelerator.Client.Common.MarkStatusEnum.Produced)
                 return false;
 
             //None of the item data to be accepted is owned by this reviewer - it's either unassigned or owned by someone else
