@@ -259,22 +259,22 @@ namespace Accelerator.Client.MiddleTierAccess
 
             // Under vault status 175, search statuses 17 and 18 display as status 525 and status
             // 12 displays as 177. Any other search status keeps its own ID.
-            if (statusID == 175)
+            if (statusID == (int)SearchStatus.Paused)
             {
-                if (searchStatusID == 18 || searchStatusID == 17)
+                if (searchStatusID == (int)VaultSearchStatus.Processing || searchStatusID == (int)VaultSearchStatus.Queued)
                 {
-                    searchStatusID = 525;
+                    searchStatusID = (int)VaultSearchStatus.Paused;
                 }
-                if (searchStatusID == 12)
-                    searchStatusID = 177;
+                if (searchStatusID == (int)VaultSearchStatus.Searching)
+                    searchStatusID = (int)SearchStatus.Pausing;
             }
             else
             {
                 // This branch only applies when the vault status is not 175. It needs all three
                 // conditions: vault status 2, search status 11 and at least one hit. With zero
                 // hits, status 11 is shown as it is.
-                if (statusID == 2 && searchStatusID == 11 && row.NumHits > 0)
-                    searchStatusID = 12;
+                if (statusID == (int)SearchStatus.Searching && searchStatusID == (int)VaultSearchStatus.NotStarted && row.NumHits > 0)
+                    searchStatusID = (int)VaultSearchStatus.Searching;
             }
 
             val = ConfigurationService.GetStatusNameFromStatusID(searchStatusID);
