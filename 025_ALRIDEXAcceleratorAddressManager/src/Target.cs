@@ -1950,7 +1950,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
 				{
 					// AddressTypeID 5 marks display-name addresses and 1 marks plain addresses, as
 					// in the rows added below. The match is case-insensitive after trimming.
-					if (addressRow.AddressTypeID != 5
+					if (addressRow.AddressTypeID != (int)AddressType.DisplayName
 						&& string.Compare(address.Trim(), addressRow.Address.Trim(), true) == 0)
 					{
 						// A duplicate in the input list removes only the first occurrence, so a
@@ -1964,7 +1964,7 @@ namespace ALRIDEX.Accelerator.AddressManager {
 				// add display name addresses found in collection
 				foreach (string address in formattedDisplayAddresses)
 				{
-					if (addressRow.AddressTypeID == 5
+					if (addressRow.AddressTypeID == (int)AddressType.DisplayName
 						&& string.Compare(address.Trim(), addressRow.Address.Trim(), true) == 0)
 					{
 						displayAddressNamesLeft.Remove(address);

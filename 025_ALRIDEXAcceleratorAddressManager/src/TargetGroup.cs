@@ -1297,7 +1297,7 @@ namespace ALRIDEX.Accelerator.AddressManager
                 bool deleteRow = false;
                 foreach (string address in formattedEmailAddresses)
                 {
-                    if (eRow.AddressTypeID != 5)
+                    if (eRow.AddressTypeID != (int)AddressType.DisplayName)
                     {
                         if (String.Compare(address.Trim(), eRow.Address.Trim(), true) == 0)
                         {
@@ -1313,7 +1313,7 @@ namespace ALRIDEX.Accelerator.AddressManager
                 }
                 foreach (string address in formattedDisplayAddresses)
                 {
-                    if (eRow.AddressTypeID == 5)
+                    if (eRow.AddressTypeID == (int)AddressType.DisplayName)
                     {
                         if (String.Compare(address.Trim(), eRow.Address.Trim(), true) == 0)
                         {
