@@ -70,7 +70,7 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
                 // A narrowed monitoring state forces IndividualsOnly. This cannot loop, because
                 // setting TypeFilter to IndividualsOnly leaves the state filters alone.
                 if (_monitorStatusFilter != MonitorStatusFilterEnum.All)
-                    TypeFilter = 1; //IndividualsOnly
+                    TypeFilter = (int)TypeFilterEnum.IndividualsOnly;
             }
         }
 
@@ -84,7 +84,7 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
                 NotifyPropertyChanged("ActiveStatusFilter");
                 // As with the monitoring filter, a narrowed active state forces IndividualsOnly.
                 if (_activeStatusFilter != ActiveStatusFilterEnum.All)
-                    TypeFilter = 1; //IndividualsOnly
+                    TypeFilter = (int)TypeFilterEnum.IndividualsOnly;
             }
         }
 
@@ -94,7 +94,7 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
         /// </summary>
         public override void Clear()
         {
-            TypeFilter = 3; //IndividualsAndGroups
+            TypeFilter = (int)TypeFilterEnum.IndividualsAndGroups;
             MonitorStatusFilter = 3; //All
             ActiveStatusFilter = 3; //All
             base.Clear();
@@ -106,7 +106,7 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
         /// </summary>
         public override bool IsEmpty
         {
-            get { return base.IsEmpty && TypeFilter == 3; } //IndividualsAndGroups
+            get { return base.IsEmpty && TypeFilter == (int)TypeFilterEnum.IndividualsAndGroups; }
         }
 
         /// <summary>

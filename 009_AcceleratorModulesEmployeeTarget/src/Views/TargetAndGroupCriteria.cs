@@ -36,13 +36,13 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
 
         public override void Clear()
         {
-            TypeFilter = 3; //IndividualsAndGroups
+            TypeFilter = (int)TypeFilterEnum.IndividualsAndGroups;
             base.Clear();
         }
 
         public override bool IsEmpty
         {
-            get { return base.IsEmpty && TypeFilter == 3; } //IndividualsAndGroups
+            get { return base.IsEmpty && TypeFilter == (int)TypeFilterEnum.IndividualsAndGroups; }
         }
 
         /// <summary>
