@@ -248,8 +248,8 @@ namespace Accelerator.Client.MiddleTierAccess
         /// </summary>
         private static string ChangeVaultSearchStatusForPausedSearches(VaultSearchDS.MinimalSearchVaultRow row)
         {
-            // Both IDs are read from the same row. SearchStatusID is the vault-level status and
-            // StatusID is the search's own status. The remapped ID is only used to look up a
+            // Both IDs are read from the same row. SearchStatusID is the search's own status and
+            // StatusID is the vault-level status. The remapped ID is only used to look up a
             // display name, and the row's own StatusName is the fallback when the lookup returns
             // null or empty.
             int statusID = row.SearchStatusID;
@@ -257,8 +257,8 @@ namespace Accelerator.Client.MiddleTierAccess
 
             string val = string.Empty;
 
-            // Under vault status 175, search statuses 17 and 18 display as status 525 and status
-            // 12 displays as 177. Any other search status keeps its own ID.
+            // Under search status 175, vault statuses 17 and 18 display as status 525 and status
+            // 12 displays as 177. Any other vault status keeps its own ID.
             if (statusID == (int)SearchStatus.Paused)
             {
                 if (searchStatusID == (int)VaultSearchStatus.Processing || searchStatusID == (int)VaultSearchStatus.Queued)
@@ -270,8 +270,8 @@ namespace Accelerator.Client.MiddleTierAccess
             }
             else
             {
-                // This branch only applies when the vault status is not 175. It needs all three
-                // conditions: vault status 2, search status 11 and at least one hit. With zero
+                // This branch only applies when the search status is not 175. It needs all three
+                // conditions: search status 2, vault status 11 and at least one hit. With zero
                 // hits, status 11 is shown as it is.
                 if (statusID == (int)SearchStatus.Searching && searchStatusID == (int)VaultSearchStatus.NotStarted && row.NumHits > 0)
                     searchStatusID = (int)VaultSearchStatus.Searching;
