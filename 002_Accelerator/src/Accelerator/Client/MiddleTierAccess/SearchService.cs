@@ -252,32 +252,32 @@ namespace Accelerator.Client.MiddleTierAccess
             // StatusID is the vault-level status. The remapped ID is only used to look up a
             // display name, and the row's own StatusName is the fallback when the lookup returns
             // null or empty.
-            int statusID = row.SearchStatusID;
-            int searchStatusID = row.StatusID;
+            int searchStatusID = row.SearchStatusID;
+            int vaultStatusID = row.StatusID;
 
             string val = string.Empty;
 
             // Under search status 175, vault statuses 17 and 18 display as status 525 and status
             // 12 displays as 177. Any other vault status keeps its own ID.
-            if (statusID == (int)SearchStatus.Paused)
+            if (searchStatusID == (int)SearchStatus.Paused)
             {
-                if (searchStatusID == (int)VaultSearchStatus.Processing || searchStatusID == (int)VaultSearchStatus.Queued)
+                if (vaultStatusID == (int)VaultSearchStatus.Processing || vaultStatusID == (int)VaultSearchStatus.Queued)
                 {
-                    searchStatusID = (int)VaultSearchStatus.Paused;
+                    vaultStatusID = (int)VaultSearchStatus.Paused;
                 }
-                if (searchStatusID == (int)VaultSearchStatus.Searching)
-                    searchStatusID = (int)SearchStatus.Pausing;
+                if (vaultStatusID == (int)VaultSearchStatus.Searching)
+                    vaultStatusID = (int)SearchStatus.Pausing;
             }
             else
             {
                 // This branch only applies when the search status is not 175. It needs all three
                 // conditions: search status 2, vault status 11 and at least one hit. With zero
                 // hits, status 11 is shown as it is.
-                if (statusID == (int)SearchStatus.Searching && searchStatusID == (int)VaultSearchStatus.NotStarted && row.NumHits > 0)
-                    searchStatusID = (int)VaultSearchStatus.Searching;
+                if (searchStatusID == (int)SearchStatus.Searching && vaultStatusID == (int)VaultSearchStatus.NotStarted && row.NumHits > 0)
+                    vaultStatusID = (int)VaultSearchStatus.Searching;
             }
 
-            val = ConfigurationService.GetStatusNameFromStatusID(searchStatusID);
+            val = ConfigurationService.GetStatusNameFromStatusID(vaultStatusID);
             if (!string.IsNullOrEmpty(val))
                 return val;
             return row.StatusName;
