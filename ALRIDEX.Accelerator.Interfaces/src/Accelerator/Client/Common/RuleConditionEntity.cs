@@ -332,12 +332,14 @@ namespace Accelerator.Client.Common
 
         /// <summary>
         /// Shallow copy. Referenced entities such as SelectedAttribute and SelectedValue are shared
-        /// with the original. The PropertyChanged delegate is copied too, so the original's
-        /// subscribers also hear changes made on the clone.
+        /// with the original. The PropertyChanged delegate is cleared, so the original's
+        /// subscribers do not hear changes made on the clone.
         /// </summary>
         public object Clone()
         {
-            return this.MemberwiseClone();
+            RuleConditionEntity copy = (RuleConditionEntity)this.MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
 
         /// <summary>
@@ -445,7 +447,9 @@ namespace Accelerator.Client.Common
 
         public object Clone()
         {
-            return this.MemberwiseClone();
+            Operand copy = (Operand)this.MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
 
         public bool Equals(Operand other)

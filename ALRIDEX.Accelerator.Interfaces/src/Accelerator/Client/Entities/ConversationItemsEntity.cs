@@ -129,8 +129,10 @@ namespace Accelerator.Client.Entities {
 		#region Clone logic
 		public object Clone() {
 			// The copy is shallow: Message, ChildMessages and Parent are shared with the original,
-			// and PropertyChanged subscribers are copied too.
-			return MemberwiseClone();
+			// but PropertyChanged subscribers are not copied.
+			ConversationItemsEntity copy = ( ConversationItemsEntity )MemberwiseClone();
+			copy.PropertyChanged = null;
+			return copy;
 		}
 		#endregion
 
