@@ -116,12 +116,14 @@ namespace ALRIDEX.Accelerator.Interfaces
         #region ICloneable Members
 
         /// <summary>
-        /// This is a shallow copy: reference fields are shared with the original, and the copy
-        /// starts with the same PropertyChanged subscribers.
+        /// This is a shallow copy: reference fields are shared with the original, but the copy
+        /// starts with no PropertyChanged subscribers.
         /// </summary>
         public object Clone()
         {
-            return MemberwiseClone();
+            AnalyticsStateEntity copy = (AnalyticsStateEntity)MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
 
         #endregion
@@ -274,7 +276,9 @@ namespace ALRIDEX.Accelerator.Interfaces
 
         public object Clone()
         {
-            return MemberwiseClone();
+            AnalyticsDiskFullErrorInfoEntity copy = (AnalyticsDiskFullErrorInfoEntity)MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
 
         #endregion
@@ -362,7 +366,9 @@ namespace ALRIDEX.Accelerator.Interfaces
 
         public object Clone()
         {
-            return MemberwiseClone();
+            RuleMarkingCountsEntity copy = (RuleMarkingCountsEntity)MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
 
         #endregion
@@ -502,7 +508,9 @@ namespace ALRIDEX.Accelerator.Interfaces
 
         public object Clone()
         {
-            return MemberwiseClone();
+            RuleHitStatsEntity copy = (RuleHitStatsEntity)MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
 
         #endregion
@@ -665,7 +673,9 @@ namespace ALRIDEX.Accelerator.Interfaces
 
         public object Clone()
         {
-            return MemberwiseClone();
+            TaskStatusEntity copy = (TaskStatusEntity)MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
 
         #endregion
@@ -1059,7 +1069,9 @@ namespace ALRIDEX.Accelerator.Interfaces
         /// </summary>
         public object Clone()
         {
-            return MemberwiseClone();
+            AnalyticsStatusEntity copy = (AnalyticsStatusEntity)MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
 
         #endregion
@@ -1174,7 +1186,9 @@ namespace ALRIDEX.Accelerator.Interfaces
 
         public object Clone()
         {
-            return MemberwiseClone();
+            AnalyticItemErrorEntity copy = (AnalyticItemErrorEntity)MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
 
         #endregion
@@ -1249,7 +1263,9 @@ namespace ALRIDEX.Accelerator.Interfaces
 
         public object Clone()
         {
-            return MemberwiseClone();
+            AnalyticsIngestionStatusCountEntity copy = (AnalyticsIngestionStatusCountEntity)MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
 
         #endregion

@@ -947,12 +947,14 @@ namespace ALRIDEX.Accelerator.Interfaces
 
         /// <summary>
         /// The clone is shallow. VaultStores, DeptEntity and DeptCasePermissions are shared with
-        /// the original, so editing them through the clone changes both. The clone keeps the event
-        /// subscribers.
+        /// the original, so editing them through the clone changes both. The clone starts with no
+        /// event subscribers.
         /// </summary>
         public object Clone()
         {
-            return this.MemberwiseClone();
+            CaseEntity copy = (CaseEntity)this.MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
 
         #endregion

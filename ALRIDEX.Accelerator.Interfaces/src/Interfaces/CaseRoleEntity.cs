@@ -130,7 +130,9 @@ namespace ALRIDEX.Accelerator.Interfaces
         /// </summary>
         public object Clone()
         {
-            return (CaseRoleEntity)MemberwiseClone();
+            CaseRoleEntity copy = (CaseRoleEntity)MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
     }
 }

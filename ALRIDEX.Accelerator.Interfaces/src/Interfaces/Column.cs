@@ -130,7 +130,9 @@ namespace ALRIDEX.Accelerator.Interfaces
         {
             // Shallow copy: the operators, values and inner column arrays are shared with the
             // source.
-            return this.MemberwiseClone();
+            Column copy = (Column)this.MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
 
         #endregion

@@ -500,10 +500,10 @@ namespace ALRIDEX.Accelerator.Interfaces {
 
         /// <summary>
         /// MemberwiseClone makes a shallow copy. The clone shares the same AttributeDS instance. It
-        /// also copies the PropertyChanged delegate, so handlers attached to the original are
-        /// called when the clone changes.
+        /// also copies the PropertyChanged delegate, which is cleared so handlers attached to the
+        /// original are not called when the clone changes.
         /// </summary>
-        public object Clone() { return this.MemberwiseClone(); }
+        public object Clone() { DepartmentDetailsEntity copy = (DepartmentDetailsEntity)this.MemberwiseClone(); copy.PropertyChanged = null; return copy; }
     }
 
     #endregion
@@ -667,9 +667,9 @@ namespace ALRIDEX.Accelerator.Interfaces {
 		public bool Equals(CasePermissionsEntity other) { return ID == other.ID; }
 
         /// <summary>
-        /// A shallow copy, including any PropertyChanged subscribers attached to the original.
+        /// A shallow copy, without any PropertyChanged subscribers attached to the original.
         /// </summary>
-        public object Clone() { return this.MemberwiseClone(); }
+        public object Clone() { CasePermissionsEntity copy = (CasePermissionsEntity)this.MemberwiseClone(); copy.PropertyChanged = null; return copy; }
     }
 
     #endregion

@@ -90,9 +90,11 @@ namespace ALRIDEX.Accelerator.Interfaces
 
         public object Clone()
         {
-            // This is a shallow copy. The strings are immutable, so nothing mutable is shared
-            // except the event subscribers.
-            return this.MemberwiseClone();
+            // This is a shallow copy. The strings are immutable and the event subscribers are
+            // cleared, so nothing mutable is shared.
+            DepartmentAttributeValueEntity copy = (DepartmentAttributeValueEntity)this.MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
 
     }

@@ -111,12 +111,13 @@ namespace ALRIDEX.Accelerator.Interfaces
         }
 
         /// <summary>
-        /// A shallow copy is enough because all fields are values or strings, though listeners on
-        /// the PropertyChanged event are copied as well.
+        /// A shallow copy is enough because all fields are values or strings, and listeners on
+        /// the PropertyChanged event are not copied.
         /// </summary>
         public object Clone()
         {
             DepartmentEntity deptEntity = (DepartmentEntity)this.MemberwiseClone();
+            deptEntity.PropertyChanged = null;
             return deptEntity;
         }
     }

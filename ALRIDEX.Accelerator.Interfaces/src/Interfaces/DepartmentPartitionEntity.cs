@@ -196,9 +196,10 @@ namespace ALRIDEX.Accelerator.Interfaces
         /// <returns>freshly created duplicate copy</returns>
         public object Clone()
         {
-            // MemberwiseClone copies the PropertyChanged delegate too, so the copy notifies the
-            // same listeners.
+            // MemberwiseClone copies the PropertyChanged delegate too, so it is cleared and the
+            // copy starts with no listeners.
             DepartmentPartitionEntity copy = (DepartmentPartitionEntity)this.MemberwiseClone();
+            copy.PropertyChanged = null;
 
             // A new list is always made, so a clone never shares its department collection and has
             // an empty list even when the source had null.

@@ -170,7 +170,9 @@ namespace ALRIDEX.Accelerator.Interfaces
 
         public object Clone()
         {
-            return (EmployeeAndGroupBasicEntity)MemberwiseClone();
+            EmployeeAndGroupBasicEntity copy = (EmployeeAndGroupBasicEntity)MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
 
         /// <summary>

@@ -138,11 +138,13 @@ namespace ALRIDEX.Accelerator.Interfaces
         }
 
         /// <summary>
-        /// Shallow copy that keeps the original's event subscribers.
+        /// Shallow copy without the original's event subscribers.
         /// </summary>
         public object Clone()
         {
-            return (EmployeeHistoricMemberOfDeptEntity)MemberwiseClone();
+            EmployeeHistoricMemberOfDeptEntity copy = (EmployeeHistoricMemberOfDeptEntity)MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
     }
 }

@@ -133,12 +133,14 @@ namespace ALRIDEX.Accelerator.Interfaces
         #region ICloneable Members
 
         /// <summary>
-        /// This member-wise copy also duplicates the event delegate, so the clone notifies the
-        /// original's subscribers.
+        /// This member-wise copy also duplicates the event delegate, which is cleared so the clone
+        /// does not notify the original's subscribers.
         /// </summary>
         public object Clone()
         {
-            return this.MemberwiseClone();
+            EmployeeHistoryEntity copy = (EmployeeHistoryEntity)this.MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
 
         #endregion

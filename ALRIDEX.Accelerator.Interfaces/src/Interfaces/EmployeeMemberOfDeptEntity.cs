@@ -189,11 +189,13 @@ namespace ALRIDEX.Accelerator.Interfaces
         }
 
         /// <summary>
-        /// Shallow copy. The clone keeps the original's PropertyChanged subscribers.
+        /// Shallow copy. The clone does not keep the original's PropertyChanged subscribers.
         /// </summary>
         public object Clone()
         {
-            return (EmployeeMemberOfDeptEntity)MemberwiseClone();
+            EmployeeMemberOfDeptEntity copy = (EmployeeMemberOfDeptEntity)MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
     }
 }

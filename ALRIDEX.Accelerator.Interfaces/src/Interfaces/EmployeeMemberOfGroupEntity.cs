@@ -81,12 +81,14 @@ namespace ALRIDEX.Accelerator.Interfaces
         }
 
         /// <summary>
-        /// Shallow copy. Every field is a value or an immutable string, but the event subscribers
-        /// are shared.
+        /// Shallow copy. Every field is a value or an immutable string, and the event subscribers
+        /// are not shared.
         /// </summary>
         public object Clone()
         {
-            return (EmployeeMemberOfGroupEntity)MemberwiseClone();
+            EmployeeMemberOfGroupEntity copy = (EmployeeMemberOfGroupEntity)MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
     }
 }

@@ -112,7 +112,9 @@ namespace ALRIDEX.Accelerator.Interfaces
         /// </summary>
         public object Clone()
         {
-            return this.MemberwiseClone();
+            ExportProductionCreationData copy = (ExportProductionCreationData)this.MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
     }
 }

@@ -218,11 +218,13 @@ namespace ALRIDEX.Accelerator.Interfaces
         }
 
         /// <summary>
-        /// Shallow copy that keeps the original's event subscribers.
+        /// Shallow copy without the original's event subscribers.
         /// </summary>
         public object Clone()
         {
-            return (HistoricPermissionEntity)MemberwiseClone();
+            HistoricPermissionEntity copy = (HistoricPermissionEntity)MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
     }
 }

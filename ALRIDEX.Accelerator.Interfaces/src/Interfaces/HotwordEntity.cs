@@ -35,7 +35,9 @@ namespace ALRIDEX.Accelerator.Interfaces
 
         public object Clone()
         {
-            return this.MemberwiseClone();
+            HotwordEntity copy = (HotwordEntity)this.MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
 
         public override string ToString()

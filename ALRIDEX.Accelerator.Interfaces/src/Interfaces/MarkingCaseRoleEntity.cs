@@ -87,8 +87,10 @@ namespace ALRIDEX.Accelerator.Interfaces
 		public object Clone()
 		{
 			// Shallow copy: the string is shared but immutable, and PropertyChanged subscribers
-			// are copied along with the fields.
-			return MemberwiseClone();
+			// are cleared rather than copied along with the fields.
+			MarkingCaseRoleEntity copy = (MarkingCaseRoleEntity)MemberwiseClone();
+			copy.PropertyChanged = null;
+			return copy;
 		}
 
 		#endregion

@@ -126,9 +126,11 @@ namespace ALRIDEX.Accelerator.Interfaces
 
         public object Clone()
         {
-            // All fields are strings or booleans, so a shallow copy holds independent data; only
-            // the event listeners are shared.
-            return this.MemberwiseClone();
+            // All fields are strings or booleans, so a shallow copy holds independent data; the
+            // event listeners are not shared.
+            OperatorEntity copy = (OperatorEntity)this.MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
 
         #endregion

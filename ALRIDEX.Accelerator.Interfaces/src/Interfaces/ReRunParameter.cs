@@ -69,7 +69,9 @@ namespace ALRIDEX.Accelerator.Interfaces
 
         public object Clone()
         {
-            return this.MemberwiseClone();
+            ReRunParameter copy = (ReRunParameter)this.MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
 
         #endregion

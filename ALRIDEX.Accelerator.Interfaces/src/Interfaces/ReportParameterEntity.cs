@@ -256,9 +256,10 @@ namespace ALRIDEX.Accelerator.Interfaces
         /// <returns>The cloned object.</returns>
         public object Clone()
         {
-            // The shallow copy shares the PropertyChanged delegate with the source; only the valid
+            // The shallow copy drops the PropertyChanged delegate of the source; only the valid
             // value array is rebuilt.
             ReportParameterEntity result = (ReportParameterEntity)this.MemberwiseClone();
+            result.PropertyChanged = null;
 
             if (this.ValidValues != null)
             {

@@ -404,10 +404,11 @@ namespace ALRIDEX.Accelerator.Interfaces
         /// <returns>The cloned object.</returns>
         public object Clone()
         {
-            // MemberwiseClone also copies the PropertyChanged delegate, so the copy notifies the
-            // same listeners until they are detached; the parameter array is then replaced so the
+            // MemberwiseClone also copies the PropertyChanged delegate, so it is cleared and the
+            // copy starts with no listeners; the parameter array is then replaced so the
             // copy can be edited without touching the original.
             ReportSnapshotEntity result = (ReportSnapshotEntity)this.MemberwiseClone();
+            result.PropertyChanged = null;
 
             if (this.ReportParameters != null)
             {

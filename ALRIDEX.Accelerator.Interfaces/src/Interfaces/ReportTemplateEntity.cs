@@ -121,7 +121,9 @@ namespace ALRIDEX.Accelerator.Interfaces
         /// </summary>
         public object Clone()
         {
-            return (ReportTemplateEntity)this.MemberwiseClone();
+            ReportTemplateEntity copy = (ReportTemplateEntity)this.MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
     }
 }

@@ -176,6 +176,7 @@ namespace ALRIDEX.Accelerator.Interfaces
         public object Clone()
         {
             RoleTargetEntity r = (RoleTargetEntity)this.MemberwiseClone();
+            r.PropertyChanged = null;
             if (CaseRoles != null)
             {
                 r.CaseRoles = new ObservableCollection<CaseRoleEntity>();

@@ -242,7 +242,9 @@ namespace ALRIDEX.Accelerator.Interfaces
         {
             // Shallow copy: arrays of values, operators, operands and inner attributes are shared
             // with the source.
-            return this.MemberwiseClone();
+            RuleAttributeEntity copy = (RuleAttributeEntity)this.MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
 
         #endregion

@@ -100,7 +100,9 @@ namespace ALRIDEX.Accelerator.Interfaces
 
         public object Clone()
         {
-            return (TargetAndGroupBasicEntity)MemberwiseClone();
+            TargetAndGroupBasicEntity copy = (TargetAndGroupBasicEntity)MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
 
         /// <summary>

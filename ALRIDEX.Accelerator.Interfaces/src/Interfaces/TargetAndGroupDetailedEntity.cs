@@ -100,7 +100,9 @@ namespace ALRIDEX.Accelerator.Interfaces
         /// </summary>
         public object Clone()
         {
-            return (TargetDetailedEntity)MemberwiseClone();
+            TargetDetailedEntity copy = (TargetDetailedEntity)MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
     }
 
@@ -206,7 +208,9 @@ namespace ALRIDEX.Accelerator.Interfaces
         /// </summary>
         public object Clone()
         {
-            return (TargetGroupDetailedEntity)MemberwiseClone();
+            TargetGroupDetailedEntity copy = (TargetGroupDetailedEntity)MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
     }
 }

@@ -110,9 +110,11 @@ namespace ALRIDEX.Accelerator.Interfaces
         /// <returns>The cloned object.</returns>
         public object Clone()
         {
-            // A shallow copy is enough because both fields are immutable strings, though the event
-            // delegate is shared with the source.
-            return this.MemberwiseClone();
+            // A shallow copy is enough because both fields are immutable strings, and the event
+            // delegate is not shared with the source.
+            ValidValueEntity copy = (ValidValueEntity)this.MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
 
         #endregion

@@ -113,9 +113,11 @@ namespace ALRIDEX.Accelerator.Interfaces
 
         public object Clone()
         {
-            // Shallow copy; the string fields are immutable, so the copy can be edited
-            // independently apart from shared listeners.
-            return this.MemberwiseClone();
+            // Shallow copy; the string fields are immutable and listeners are not shared, so the
+            // copy can be edited independently.
+            ValueEntity copy = (ValueEntity)this.MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
 
         #endregion

@@ -278,11 +278,13 @@ namespace ALRIDEX.Accelerator.Interfaces
 
         /// <summary>
         /// The clone is shallow. All fields are values or immutable strings, so the copy is
-        /// independent, apart from the PropertyChanged subscribers it carries over.
+        /// independent, and it carries over no PropertyChanged subscribers.
         /// </summary>
         public object Clone()
         {
-            return this.MemberwiseClone();
+            VaultEntity copy = (VaultEntity)this.MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
 
         #endregion

@@ -186,12 +186,14 @@ namespace ALRIDEX.Accelerator.Interfaces
         #region ICloneable Members
 
         /// <summary>
-        /// Makes a shallow copy. The copy shares the original's string fields and its event
+        /// Makes a shallow copy. The copy shares the original's string fields but not its event
         /// subscribers.
         /// </summary>
         public object Clone()
         {
-            return this.MemberwiseClone();
+            AccountInformationEntity copy = (AccountInformationEntity)this.MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
 
         #endregion

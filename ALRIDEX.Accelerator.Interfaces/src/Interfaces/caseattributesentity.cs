@@ -221,11 +221,13 @@ namespace ALRIDEX.Accelerator.Interfaces
         }
 
         /// <summary>
-        /// Makes a shallow copy that keeps the existing PropertyChanged subscribers.
+        /// Makes a shallow copy without the existing PropertyChanged subscribers.
         /// </summary>
         public object Clone()
         {
-            return this.MemberwiseClone();
+            CaseAttributesEntity copy = (CaseAttributesEntity)this.MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
     }
 }

@@ -79,11 +79,13 @@ namespace ALRIDEX.Accelerator.Interfaces
         #region ICloneable Members
 
         /// <summary>
-        /// Makes a shallow copy that shares the event subscribers.
+        /// Makes a shallow copy that does not share the event subscribers.
         /// </summary>
         public object Clone()
         {
-            return this.MemberwiseClone();
+            ConfigurationSectionEntity copy = (ConfigurationSectionEntity)this.MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
 
         #endregion

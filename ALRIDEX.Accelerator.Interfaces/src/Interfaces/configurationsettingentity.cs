@@ -442,11 +442,13 @@ namespace ALRIDEX.Accelerator.Interfaces
 
         /// <summary>
         /// Makes a shallow copy. Value and SavedValue are strings, and strings are immutable, so
-        /// sharing them between copies is harmless. The event subscribers are shared as well.
+        /// sharing them between copies is harmless. The event subscribers are not shared.
         /// </summary>
         public object Clone()
         {
-            return this.MemberwiseClone();
+            ConfigurationSettingEntity copy = (ConfigurationSettingEntity)this.MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
 
         #endregion

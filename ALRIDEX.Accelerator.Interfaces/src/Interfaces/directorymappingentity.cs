@@ -163,11 +163,13 @@ namespace ALRIDEX.Accelerator.Interfaces
         #region ICloneable Members
 
         /// <summary>
-        /// Makes a shallow copy that shares PropertyChanged subscribers with the original.
+        /// Makes a shallow copy that does not share PropertyChanged subscribers with the original.
         /// </summary>
         public object Clone()
         {
-            return this.MemberwiseClone();
+            DirectoryMappingEntity copy = (DirectoryMappingEntity)this.MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
 
         #endregion

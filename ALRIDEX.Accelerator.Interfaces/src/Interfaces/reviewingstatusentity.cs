@@ -131,12 +131,14 @@ namespace ALRIDEX.Accelerator.Interfaces
         #region ICloneable Members
 
         /// <summary>
-        /// Makes a shallow copy. The event delegate is copied too, so handlers attached to the
-        /// original also fire for the clone.
+        /// Makes a shallow copy. The event delegate is cleared, so handlers attached to the
+        /// original do not fire for the clone.
         /// </summary>
         public object Clone()
         {
-            return this.MemberwiseClone();
+            ReviewingStatusEntity copy = (ReviewingStatusEntity)this.MemberwiseClone();
+            copy.PropertyChanged = null;
+            return copy;
         }
 
         #endregion
