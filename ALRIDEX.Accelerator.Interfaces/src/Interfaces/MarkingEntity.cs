@@ -263,18 +263,19 @@ namespace ALRIDEX.Accelerator.Interfaces
         #region ICloneable Members
 
         /// <summary>
-        /// MemberwiseClone also copies the event delegate, so the clone notifies the original's
-        /// listeners. Roles gets a new array of cloned roles so edits to the copy don't reach the
+        /// MemberwiseClone also copies the event delegate, which is cleared so the clone starts with
+        /// no listeners. Roles gets a new array of cloned roles so edits to the copy don't reach the
         /// original; the other reference fields stay shared.
         /// </summary>
         public object Clone()
         {
             MarkingEntity result = (MarkingEntity) this.MemberwiseClone();
+            result._PropertyChanged = null;
 
             if (Roles != null)
             {
-                // Assigning through the property raises a Roles notice on the clone, which reaches
-                // the copied listeners.
+                // Assigning through the property raises a Roles notice on the clone, which has no
+                // listeners yet.
                 result.Roles = new MarkingCaseRoleEntity[Roles.Length];
                 for (int i = 0; i < Roles.Length; i++)
                 {

@@ -195,12 +195,14 @@ namespace ALRIDEX.Accelerator.Interfaces
         #region ICloneable Members
 
         /// <summary>
-        /// Shallow copy: the clone shares the Markings and Roles arrays and the event listeners
-        /// with the original, so changing an element through either one changes both.
+        /// Shallow copy: the clone shares the Markings and Roles arrays with the original, so
+        /// changing an element through either one changes both; it starts with no listeners.
         /// </summary>
         public object Clone()
         {
-            return this.MemberwiseClone();
+            MarkingGroupEntity copy = (MarkingGroupEntity)this.MemberwiseClone();
+            copy._PropertyChanged = null;
+            return copy;
         }
 
         #endregion

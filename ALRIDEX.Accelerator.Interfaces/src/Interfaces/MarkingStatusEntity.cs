@@ -65,11 +65,13 @@ namespace ALRIDEX.Accelerator.Interfaces
         #region ICloneable Members
 
         /// <summary>
-        /// Shallow copy; the clone keeps the original's listeners, so its changes notify them.
+        /// Shallow copy; the clone starts with no listeners of its own.
         /// </summary>
         public object Clone()
         {
-            return this.MemberwiseClone();
+            MarkingStatusEntity copy = (MarkingStatusEntity)this.MemberwiseClone();
+            copy._PropertyChanged = null;
+            return copy;
         }
 
         #endregion

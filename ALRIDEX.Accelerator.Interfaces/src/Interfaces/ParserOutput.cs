@@ -93,11 +93,13 @@ namespace ALRIDEX.Accelerator.Interfaces
         }
 
         /// <summary>
-        /// Shallow copy; the clone also carries the same change subscribers.
+        /// Shallow copy; the clone starts with no change subscribers.
         /// </summary>
         public object Clone()
         {
-            return this.MemberwiseClone();
+            ParserOutput copy = (ParserOutput)this.MemberwiseClone();
+            copy._propertyChanged = null;
+            return copy;
         }
     }
 

@@ -108,12 +108,13 @@ namespace ALRIDEX.Accelerator.Interfaces
         }
 
         /// <summary>
-        /// Shallow copy: the clone keeps the original's change subscribers, so both instances
-        /// notify the same handlers.
+        /// Shallow copy: the clone starts with no change subscribers of its own.
         /// </summary>
         public object Clone()
         {
-            return this.MemberwiseClone();
+            RuleActionEntity copy = (RuleActionEntity)this.MemberwiseClone();
+            copy._propertyChanged = null;
+            return copy;
         }
 
         /// <summary>

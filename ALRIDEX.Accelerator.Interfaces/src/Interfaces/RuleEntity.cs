@@ -526,12 +526,14 @@ namespace ALRIDEX.Accelerator.Interfaces
         }
 
         /// <summary>
-        /// Shallow copy: the clone shares the actions list and change subscribers, so AddAction or
-        /// setting Actions on the clone also changes the original.
+        /// Shallow copy: the clone shares the actions list, so AddAction or setting Actions on the
+        /// clone also changes the original; it starts with no change subscribers.
         /// </summary>
         public object Clone()
         {
-            return this.MemberwiseClone();
+            RuleEntity copy = (RuleEntity)this.MemberwiseClone();
+            copy._propertyChanged = null;
+            return copy;
         }
 
         /// <summary>

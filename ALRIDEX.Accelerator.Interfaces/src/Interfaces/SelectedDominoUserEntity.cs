@@ -96,9 +96,11 @@ namespace ALRIDEX.Accelerator.Interfaces
         #region ICloneable Members
         public object Clone()
         {
-            // MemberwiseClone is shallow and also copies the handler field, so the copy raises
-            // events to the same subscribers as the source.
-            return this.MemberwiseClone();
+            // MemberwiseClone is shallow and also copies the handler field, which is cleared so the
+            // copy starts with no subscribers.
+            SelectedDominoUserEntity copy = (SelectedDominoUserEntity)this.MemberwiseClone();
+            copy._PropertyChanged = null;
+            return copy;
         }
         #endregion
     }
