@@ -41,37 +41,8 @@ namespace Accelerator.Client.Common
             targetControl.LostFocus += targetControl_LostFocus;
             targetControl.IsVisibleChanged += targetControl_IsVisibleChanged;
 
-            // If the target is a ComboBox : add listeners for the target properties that we
-            // might be interested in.
-            ComboBox targetComboBox = targetControl as ComboBox;
-            if (targetComboBox != null)
-            {
-                // ComboBox.Text has no change event, so a property descriptor is used to observe
-                // it.
-                DependencyPropertyDescriptor textDescriptor =
-                  DependencyPropertyDescriptor.FromProperty
-                  (ComboBox.TextProperty, typeof(ComboBox));
-                textDescriptor.AddValueChanged(targetComboBox,
-                    TargetTextChanged);
+            AttachValueChangedHandlers(targetControl);
 
-                // Editability decides whether a watermark is shown on a ComboBox at all.
-                DependencyPropertyDescriptor IsEditableDescriptor =
-                    DependencyPropertyDescriptor.FromProperty
-                    (ComboBox.IsEditableProperty, typeof(ComboBox));
-                IsEditableDescriptor.AddValueChanged(targetComboBox, TargetIsEditableChanged);
-
-            }
-
-            // if the target is a TextBox
-            TextBox targetTextBox = targetControl as TextBox;
-            if (targetTextBox != null)
-            {
-                DependencyPropertyDescriptor textDescriptor =
-                    DependencyPropertyDescriptor.FromProperty
-                    (TextBox.TextProperty, typeof(TextBox));
-                textDescriptor.AddValueChanged(targetTextBox,
-                    TargetTextChanged);
-            }
             // Make sure we're showing the watermark, if appropriate,
             // when the control initializes.
             ShowWaterMarkIfAppropriate(targetControl);
@@ -202,19 +173,36 @@ namespace Accelerator.Client.Common
 
         private static void AttachValueChangedHandlers(Control targetControl)
         {
+            // If the target is a ComboBox : add listeners for the target properties that we
+            // might be interested in.
             ComboBox targetComboBox = targetControl as ComboBox;
             if (targetComboBox != null)
             {
-                DependencyPropertyDescriptor.FromProperty(ComboBox.TextProperty, typeof(ComboBox))
-                    .AddValueChanged(targetComboBox, TargetTextChanged);
-                DependencyPropertyDescriptor.FromProperty(ComboBox.IsEditableProperty, typeof(ComboBox))
-                    .AddValueChanged(targetComboBox, TargetIsEditableChanged);
+                // ComboBox.Text has no change event, so a property descriptor is used to observe
+                // it.
+                DependencyPropertyDescriptor textDescriptor =
+                  DependencyPropertyDescriptor.FromProperty
+                  (ComboBox.TextProperty, typeof(ComboBox));
+                textDescriptor.AddValueChanged(targetComboBox,
+                    TargetTextChanged);
+
+                // Editability decides whether a watermark is shown on a ComboBox at all.
+                DependencyPropertyDescriptor IsEditableDescriptor =
+                    DependencyPropertyDescriptor.FromProperty
+                    (ComboBox.IsEditableProperty, typeof(ComboBox));
+                IsEditableDescriptor.AddValueChanged(targetComboBox, TargetIsEditableChanged);
+
             }
+
+            // if the target is a TextBox
             TextBox targetTextBox = targetControl as TextBox;
             if (targetTextBox != null)
             {
-                DependencyPropertyDescriptor.FromProperty(TextBox.TextProperty, typeof(TextBox))
-                    .AddValueChanged(targetTextBox, TargetTextChanged);
+                DependencyPropertyDescriptor textDescriptor =
+                    DependencyPropertyDescriptor.FromProperty
+                    (TextBox.TextProperty, typeof(TextBox));
+                textDescriptor.AddValueChanged(targetTextBox,
+                    TargetTextChanged);
             }
         }
 
