@@ -879,6 +879,7 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
             TargetAndGroupBasicEntity selectedEntity = this.TargetManagementSummaryVDM.SelectedTargetAndGroup.Data;
 
             TargetAndGroupDetailedBaseEntity activeEntity = null;
+            AccValidationCollection validators = null;
 
             if (selectedEntity == null)
             {
@@ -889,12 +890,14 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
                 activeEntity = TargetService.GetDetailedTarget(this.CurrentCaseID, selectedEntity.ID);
 
                 this.TargetManagementSummaryVDM.CurrentActivity.Data = TargetManagementSummaryDataModel.TargetManagementActivity.ViewTarget;
+                validators = this.TargetManagementSummaryVDM.Targetvalidators;
             }
             else if (selectedEntity.Type == TargetTypeEnum.TargetGroup)
             {
                 activeEntity = TargetService.GetDetailedTargetGroup(this.CurrentCaseID, selectedEntity.ID);
 
                 this.TargetManagementSummaryVDM.CurrentActivity.Data = TargetManagementSummaryDataModel.TargetManagementActivity.ViewTargetGroup;
+                validators = this.TargetManagementSummaryVDM.Targetgroupvalidators;
             }
 
             // This assignment fires ActiveTargetAndGroupChanged, which attaches
@@ -902,13 +905,10 @@ namespace Accelerator.Modules.EmployeeTargetManagementModule.Views
             // detail pane empty.
             this.TargetManagementSummaryVDM.ActiveTargetAndGroup.Data = activeEntity;
 
-            if (selectedEntity != null && selectedEntity.Type == TargetTypeEnum.Target)
+            // The validators run against the entity just made active.
+            if (validators != null)
             {
-                this.TargetManagementSummaryVDM.Targetvalidators.Validate(true);
-            }
-            else if (selectedEntity != null && selectedEntity.Type == TargetTypeEnum.TargetGroup)
-            {
-                this.TargetManagementSummaryVDM.Targetgroupvalidators.Validate(true);
+                validators.Validate(true);
             }
         }
 
