@@ -46,6 +46,11 @@ namespace Accelerator.Modules.CaseAdministrationModule
             // The title is first read here, when IsPlacingHolds still holds its default of
             // true unless a style or inherited value supplies another. A property-changed
             // callback keeps this text current when IsPlacingHolds is set afterwards.
+            ShowTitle();
+        }
+
+        private void ShowTitle()
+        {
             _Title.Text = IsPlacingHolds ? "Place items on legal hold" : "Release items from legal hold";
         }
 
@@ -53,7 +58,7 @@ namespace Accelerator.Modules.CaseAdministrationModule
         {
             HoldDetails details = (HoldDetails)d;
             if (details._Title != null)
-                details._Title.Text = (bool)e.NewValue ? "Place items on legal hold" : "Release items from legal hold";
+                details.ShowTitle();
         }
 
         #region Presentation Properties
