@@ -268,17 +268,7 @@ namespace ALRIDEX.Accelerator.Application
                     AddLogEntry(aLogDS, AcceleratorApplicationResource.TypeInfo, 2, AcceleratorApplicationResource.LogDS_Info_ExportingDepartmentGroup);
                     DataAdapterHelper.SetTimeOut(ref sqlDataAdapterEmployeeGroup);
                     sqlDataAdapterEmployeeGroup.SelectCommand.Parameters["@CustID"].Value = caseRow.CustID;
-                    // @AllGroups is 1 for this fill only; its earlier value is put back afterwards.
-                    object prevAllGroups = sqlDataAdapterEmployeeGroup.SelectCommand.Parameters["@AllGroups"].Value;
-                    sqlDataAdapterEmployeeGroup.SelectCommand.Parameters["@AllGroups"].Value = 1;
-                    try
-                    {
-                        sqlDataAdapterEmployeeGroup.Fill(myDS.DepartmentGroup);
-                    }
-                    finally
-                    {
-                        sqlDataAdapterEmployeeGroup.SelectCommand.Parameters["@AllGroups"].Value = prevAllGroups;
-                    }
+                    FillWithAll(sqlDataAdapterEmployeeGroup, "@AllGroups", myDS.DepartmentGroup);
                     AddLogEntry(aLogDS, AcceleratorApplicationResource.TypeCount, 1, string.Format(AcceleratorApplicationResource.LogDS_Count_NumberofDepartmentEmployeeGroups, myDS.DepartmentGroup.Rows.Count));
 
                     AddLogEntry(aLogDS, AcceleratorApplicationResource.TypeInfo, 2, AcceleratorApplicationResource.LogDS_Info_ExportingDepartmentGroupRole);
@@ -295,17 +285,7 @@ namespace ALRIDEX.Accelerator.Application
                     AddLogEntry(aLogDS, AcceleratorApplicationResource.TypeInfo, 2, AcceleratorApplicationResource.LogDS_Info_ExportingDepartmentMembers);
                     DataAdapterHelper.SetTimeOut(ref sqlDataAdapterEmployee);
                     sqlDataAdapterEmployee.SelectCommand.Parameters["@CustID"].Value = caseRow.CustID;
-                    // @AllEmployees is 1 for this fill only; its earlier value is put back afterwards.
-                    object prevAllEmployees = sqlDataAdapterEmployee.SelectCommand.Parameters["@AllEmployees"].Value;
-                    sqlDataAdapterEmployee.SelectCommand.Parameters["@AllEmployees"].Value = 1;
-                    try
-                    {
-                        sqlDataAdapterEmployee.Fill(myDS.DepartmentMember);
-                    }
-                    finally
-                    {
-                        sqlDataAdapterEmployee.SelectCommand.Parameters["@AllEmployees"].Value = prevAllEmployees;
-                    }
+                    FillWithAll(sqlDataAdapterEmployee, "@AllEmployees", myDS.DepartmentMember);
                     AddLogEntry(aLogDS, AcceleratorApplicationResource.TypeCount, 1, string.Format(AcceleratorApplicationResource.LogDS_Count_NumberofDepartmentMembers, myDS.DepartmentMember.Rows.Count));
 
                     AddLogEntry(aLogDS, AcceleratorApplicationResource.TypeInfo, 2, AcceleratorApplicationResource.LogDS_Info_ExportingDepartmentEmployeeRole);
@@ -873,6 +853,24 @@ namespace ALRIDEX.Accelerator.Application
 			// The dataset returns on both success and failure; after a failure it may hold only
 			// some of the tables and relations.
 			return myDS;
+		}
+
+		/// <summary>
+		/// Fills the table with the adapter's "all" parameter set to 1 for this fill only; its
+		/// earlier value is put back afterwards.
+		/// </summary>
+		private static void FillWithAll(SqlDataAdapter adapter, string allParameter, DataTable table)
+		{
+			object earlierValue = adapter.SelectCommand.Parameters[allParameter].Value;
+			adapter.SelectCommand.Parameters[allParameter].Value = 1;
+			try
+			{
+				adapter.Fill(table);
+			}
+			finally
+			{
+				adapter.SelectCommand.Parameters[allParameter].Value = earlierValue;
+			}
 		}
 		#endregion
 
