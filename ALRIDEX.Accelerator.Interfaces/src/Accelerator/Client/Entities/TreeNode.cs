@@ -106,13 +106,8 @@ namespace Accelerator.Client.Entities {
 
 			if( Parent != null ) {
 				int countChildren = Parent.Collection.Count;
-				// This count takes only children whose Status is false, so countCheckedNodes
-				// counts unchecked children.
-				int countCheckedNodes = GetCountCheckedNodes(Parent);
-				int countUnCheckedNodes = 0;
-				foreach (TreeNode sibling in Parent.Collection) {
-					if (sibling.Status == true) { countUnCheckedNodes++; }
-				}
+				int countUnCheckedNodes = GetCountNodesWithStatus(Parent, false);
+				int countCheckedNodes = GetCountNodesWithStatus(Parent, true);
 
 				if( countChildren == countCheckedNodes || countChildren == countUnCheckedNodes ) {
 					Parent.SetStatus( value, false );
@@ -271,12 +266,12 @@ namespace Accelerator.Client.Entities {
 		}
 
 		
-		private int GetCountCheckedNodes(TreeNode node) {
+		private int GetCountNodesWithStatus(TreeNode node, bool status) {
 			int result = 0;
 
 			foreach (TreeNode u in node.Collection) {
 				bool? bit = u.Status;
-				if (bit != true && bit != null) {
+				if (bit == status) {
 					result++;
 				}
 			}
