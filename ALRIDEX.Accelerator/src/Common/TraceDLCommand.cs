@@ -238,8 +238,7 @@ namespace ALRIDEX.Accelerator.Common
                     sw.Stop();
                     if (RethrowSQLEx(sqlEx, RetryDLs, sw.ElapsedMilliseconds, ref nRetries, adapter.SelectCommand.CommandText, adapter.SelectCommand))
                         throw;
-                    while (dt.Rows.Count > rowCount)
-                        dt.Rows.RemoveAt(dt.Rows.Count - 1);
+                    TrimRows(dt, rowCount);
                     continue;
                 }
 
@@ -339,11 +338,16 @@ namespace ALRIDEX.Accelerator.Common
         private static void TrimRows(DataSet ds, Hashtable counts)
         {
             foreach (DataTable t in ds.Tables)
-            {
-                int n = counts.ContainsKey(t) ? (int)counts[t] : 0;
-                while (t.Rows.Count > n)
-                    t.Rows.RemoveAt(t.Rows.Count - 1);
-            }
+                TrimRows(t, counts.ContainsKey(t) ? (int)counts[t] : 0);
+        }
+
+        /// <summary>
+        /// Remove rows added to the table after its first rowCount rows
+        /// </summary>
+        private static void TrimRows(DataTable dt, int rowCount)
+        {
+            while (dt.Rows.Count > rowCount)
+                dt.Rows.RemoveAt(dt.Rows.Count - 1);
         }
 
         /// <summary>
