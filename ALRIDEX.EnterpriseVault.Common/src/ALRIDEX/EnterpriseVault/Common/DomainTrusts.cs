@@ -148,7 +148,7 @@ namespace ALRIDEX.EnterpriseVault.Common
 		// reinitializes dwItems to 0 before actual call to DsEnumerateDomainTrusts 
 		public DomainTrusts(string Server,uint flags) 
 		{
-			if(this.pTrusts.ToInt32() > 0)
+			if(this.pTrusts != IntPtr.Zero)
 			{					
 				NetApiBufferFree(pTrusts);
 				pTrusts = IntPtr.Zero;
@@ -178,7 +178,7 @@ namespace ALRIDEX.EnterpriseVault.Common
 			// always check index
 			if(index < this.dwItems)
 			{
-				IntPtr pOffSet = new IntPtr(this.pTrusts.ToInt64() + OffSet(index));
+				IntPtr pOffSet = new IntPtr(OffSet(index));
 				// m_Trust is overwritten on every lookup, so use the returned value rather than
 				// the field.
 				this.m_Trust = (DS_DOMAIN_TRUSTS)Marshal.PtrToStructure(pOffSet,typeof(DS_DOMAIN_TRUSTS));
@@ -197,7 +197,7 @@ namespace ALRIDEX.EnterpriseVault.Common
 			// always check index
 			if(index < this.dwItems)
 			{
-					IntPtr pOffSet = new IntPtr(this.pTrusts.ToInt64() + OffSet(index));
+					IntPtr pOffSet = new IntPtr(OffSet(index));
 					this.m_Trust = 
 						(DS_DOMAIN_TRUSTS)Marshal.PtrToStructure(pOffSet,typeof(DS_DOMAIN_TRUSTS));
 					return this.m_Trust.NetbiosDomainName;
@@ -212,12 +212,12 @@ namespace ALRIDEX.EnterpriseVault.Common
         // returns offset of trust to set m_Trust struct before marshalling; each trust
 		// is located by its offset in the buffer returned by DsEnumerateDomainTrusts
 		// and then marshalled into m_Trust
-		private int OffSet(int index)
+		private long OffSet(int index)
 		{
 			// check index
 			if(index < this.dwItems)
 			{
-				int offset = 0;
+				long offset = this.pTrusts.ToInt64();
 				// Entry i starts i struct sizes past the buffer start. For example, index 2 lies
 				// two sizes in.
 				offset += Marshal.SizeOf(this.m_Trust) * index;
@@ -237,7 +237,7 @@ namespace ALRIDEX.EnterpriseVault.Common
 			// always check index
 			if(index < this.dwItems)
 			{
-					IntPtr pOffSet = new IntPtr(this.pTrusts.ToInt64() + OffSet(index));
+					IntPtr pOffSet = new IntPtr(OffSet(index));
 					this.m_Trust = 
 						(DS_DOMAIN_TRUSTS)Marshal.PtrToStructure(pOffSet,typeof(DS_DOMAIN_TRUSTS));                       
 				return this.m_Trust.DnsDomainName;
@@ -254,7 +254,7 @@ namespace ALRIDEX.EnterpriseVault.Common
 			// always check index
 			if(index < this.dwItems)
 			{
-					IntPtr pOffSet = new IntPtr(this.pTrusts.ToInt64() + OffSet(index));
+					IntPtr pOffSet = new IntPtr(OffSet(index));
 					this.m_Trust = 
 						(DS_DOMAIN_TRUSTS)Marshal.PtrToStructure(pOffSet,typeof(DS_DOMAIN_TRUSTS));                       
 				// This is an index into the same buffer, usable with the other accessors.
@@ -284,7 +284,7 @@ namespace ALRIDEX.EnterpriseVault.Common
                            
 				for(int i = 0;i < this.dwItems;i++)
 				{                    
-					IntPtr pOffSet = new IntPtr(this.pTrusts.ToInt64() + OffSet(i));
+					IntPtr pOffSet = new IntPtr(OffSet(i));
 					this.m_Trust = 
 						(DS_DOMAIN_TRUSTS)Marshal.PtrToStructure(pOffSet,typeof(DS_DOMAIN_TRUSTS));
                        
@@ -367,7 +367,7 @@ namespace ALRIDEX.EnterpriseVault.Common
 
             for(int i= 0;i<this.dwItems;i++)
             {
-                IntPtr pOffSet = new IntPtr(this.pTrusts.ToInt64() + OffSet(i));                    
+                IntPtr pOffSet = new IntPtr(OffSet(i));                    
                 this.m_Trust = (DS_DOMAIN_TRUSTS)Marshal.PtrToStructure(pOffSet,typeof(DS_DOMAIN_TRUSTS));                       
                 // Unlike IsTree, this reads each entry's own Flags. The result is -1 when no entry
                 // is a tree root.
