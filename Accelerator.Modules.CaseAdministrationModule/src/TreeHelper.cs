@@ -407,9 +407,9 @@ namespace Accelerator.Modules.CaseAdministrationModule
                         {
                             if (vaultstorelist.ContainsKey(rw.VaultStoreID))
                             {
-                                // Compares a bool with a bool?. A null status always counts as
-                                // different, and .Value then throws, which the catch below logs.
-                                if ((rw.On != vaultstorelist[rw.VaultStoreID]))
+                                // Compares a bool with a bool?. A null (mixed) status leaves the
+                                // row's stored value as it is.
+                                if (vaultstorelist[rw.VaultStoreID].HasValue && (rw.On != vaultstorelist[rw.VaultStoreID]))
                                 {
                                     rw.On = vaultstorelist[rw.VaultStoreID].Value;
                                 }

@@ -148,5 +148,28 @@ namespace Accelerator.Tests
             filter.Clear();
             Assert.True(filter.IsEmpty);
         }
+
+        [Fact]
+        public void SavingStores_KeepsAMixedStoreAsStored_AndSavesTheOthers()
+        {
+            var ds = new CaseVaultStoreDS();
+            foreach (int id in new[] { 1, 2 })
+            {
+                CaseVaultStoreDS.VaultStoreRow row = ds.VaultStore.NewVaultStoreRow();
+                row.VaultStoreID = id;
+                row.On = id == 1;
+                ds.VaultStore.AddVaultStoreRow(row);
+            }
+            ds.AcceptChanges();
+            var nodes = new TreeNodeCollection();
+            nodes.Add(new TreeNode { NodeType = NodeType.VaultStore, VaultStoreID = 1, Status = null });
+            nodes.Add(new TreeNode { NodeType = NodeType.VaultStore, VaultStoreID = 2, Status = true });
+            var entity = new CaseEntity { ID = 5 };
+
+            RecordingServer.With(new RecordingServer { Answer = m => ds }, () => TreeHelper.GetUpdatedVaultStores(entity, nodes));
+
+            Assert.Same(ds, entity.VaultStores);
+            Assert.True(ds.VaultStore[0].On && ds.VaultStore[1].On);
+        }
     }
 }
