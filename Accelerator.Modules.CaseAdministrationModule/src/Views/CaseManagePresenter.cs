@@ -95,7 +95,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                 this.CaseManageVDM.ActiveCase.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(ActiveCase_PropertyChanged);
                 if (this.CaseManageVDM.ActiveCase.Data != null)
                     this.CaseManageVDM.ActiveCase.Data.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(Data_PropertyChanged);
-                if (this.CaseManageVDM.ActiveCase.Data.DeptEntity != null)
+                if (this.CaseManageVDM.ActiveCase.Data != null && this.CaseManageVDM.ActiveCase.Data.DeptEntity != null)
                 {
                     this.CaseManageVDM.ActiveCase.Data.DeptEntity.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(Data_PropertyChanged);
                 }
