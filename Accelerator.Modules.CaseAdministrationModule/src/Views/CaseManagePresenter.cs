@@ -369,7 +369,7 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
                 this.CaseManageVDM.CanShowExportPanel = true;
                 // Exceptions are authorised against their parent exception id. Roots are
                 // authorised by department-property rights or the global create-departments right.
-                if (((ObjectType == ActiveObjectType.DeptException) && PermissionsBase.CanManageException(myCase.ParentExceptionID, -1)) || 
+                if (((ObjectType == ActiveObjectType.DeptException) && myCase != null && PermissionsBase.CanManageException(myCase.ParentExceptionID, -1)) || 
                     ((ObjectType == ActiveObjectType.DeptCase) && (PermissionsBase.CanConfigureDepartmentProperties(ObjectID, -1) || PermissionsBase.CanCreateDepartments()))) 
                 {
                     if (myCase != null)
