@@ -135,9 +135,9 @@ namespace Accelerator.Modules.CaseAdministrationModule
                                     vdm.CreateCase(caseParameter.ParentID);
                                 }
                             }
-                            // Unlike the create branch, this assumes the active presenter is a
-                            // CaseManagePresenter; if it is not, vdm is null here.
-                            if (caseParameter != null && caseParameter.Operation == CaseOperation.ManageCase)
+                            // As in the create branch, edit mode is set only when the active
+                            // presenter is a CaseManagePresenter.
+                            if (caseParameter != null && caseParameter.Operation == CaseOperation.ManageCase && vdm != null)
                             {
                                 vdm.CaseManageVDM.IsEditingCaseOrFolder = true;
                             }
