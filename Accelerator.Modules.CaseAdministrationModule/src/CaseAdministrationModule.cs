@@ -394,10 +394,9 @@ namespace Accelerator.Modules.CaseAdministrationModule
                                     if (objectID > 0)
                                     {
                                         // The case is fetched to check rights on its parent
-                                        // exception; the returned entity is dereferenced without a
-                                        // null check.
+                                        // exception; a case that is not found is not enabled.
                                         CaseEntity caseEntity = CaseService.GetCaseDetails(objectID);
-                                        var val = PermissionsBase.CanManageException(caseEntity.ParentExceptionID, InvalidConstants.INVALID_ID);
+                                        var val = caseEntity != null && PermissionsBase.CanManageException(caseEntity.ParentExceptionID, InvalidConstants.INVALID_ID);
                                         return val;
                                     }
                                     break;
