@@ -495,7 +495,9 @@ namespace Accelerator.Client.Review
             bool canBulkReviewAction = true;
             foreach (int caseID in caseIDs)
             {
-                if (!m_perms.CanApplyBulkReviewAction(caseID, proxyID))
+                if (!(mode == ReviewEscalationMode.EscalationReview
+                        ? m_perms.CanApplyEscalationBulkReviewAction(caseID, proxyID)
+                        : m_perms.CanApplyBulkReviewAction(caseID, proxyID)))
                 {
                     ATrace.WriteLine(this, ATraceLevel.Low, 
                         "Can't apply bulk review action in case {0}, so returning false.", caseID);

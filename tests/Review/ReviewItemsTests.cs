@@ -92,5 +92,24 @@ namespace Accelerator.Tests
                 Assert.True(facet.FacetValues[0].PartOfItemSet);
             }
         }
+
+        class EscalationBulkOnly : Permissions
+        {
+            public override bool CanApplyBulkReviewAction(int caseID, int proxyID) { return false; }
+            public override bool CanApplyEscalationBulkReviewAction(int caseID, int proxyID) { return true; }
+        }
+
+        class BulkModel : ReviewModel
+        {
+            public override Permissions Permissions { get { return new EscalationBulkOnly(); } }
+        }
+
+        [Fact]
+        public void BulkReviewInEscalationModeAsksForTheEscalationBulkRight()
+        {
+            var manager = new PermissionsManager(new ReviewPresenterContext { Model = new BulkModel() });
+
+            Assert.True(manager.CanApplyBulkReviewActionInAllCases(ReviewEscalationMode.EscalationReview, new[] { 4 }, -1));
+        }
     }
 }
