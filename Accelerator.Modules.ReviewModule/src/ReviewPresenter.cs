@@ -811,10 +811,16 @@ namespace Accelerator.Client.Review
 			if (m_viewModel.Mode == ReviewMode.Review)
 			{
 				BeginIgnoreViewCommands();
+				try
+				{
 					ATrace.Low(this, "OnFacetValuePickerValuesSelected: switching view to 'custom'");
 					if (m_viewModel.SelectedFilterView.Type != FilterViewType.Implicit)
 						m_viewModel.SelectedFilterView = m_viewModel.FilterViews.GetFilterView(FilterViewList.CustomSearchName);
-				EndIgnoreViewCommands();
+				}
+				finally
+				{
+					EndIgnoreViewCommands();
+				}
 			}
 		}
 
