@@ -2353,7 +2353,7 @@ namespace Accelerator.Client.Review
 					foreach (MarkingEntity mark in m_viewModel.Marks)
 					{
 						KeyWithModifier markKey = 
-							KeyParser.Parse(mark.AccessKey.ToUpperInvariant(), shortcutModifier);
+							KeyParser.Parse(mark.AccessKey?.ToUpperInvariant(), shortcutModifier);
 	
 						if (keyAndModifiers.Equals(markKey))
 						{
@@ -2418,7 +2418,7 @@ namespace Accelerator.Client.Review
 					{
 						MarkingEntity tag = tagWithGroup.Tag;
 						KeyWithModifier tagKey = 
-							KeyParser.Parse(tag.AccessKey.ToUpperInvariant(), shortcutModifier);
+							KeyParser.Parse(tag.AccessKey?.ToUpperInvariant(), shortcutModifier);
 
 						if (keyAndModifiers.Equals(tagKey))
 						{
