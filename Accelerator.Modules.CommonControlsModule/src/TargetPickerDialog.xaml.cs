@@ -697,7 +697,7 @@ namespace Accelerator.Modules.CommonControlsModule
             // Combo items are compared by reference. That holds only while
             // targetTypeCombo.ItemsSource keeps the array set in the constructor.
             int attributeId = -1;
-            if (currentSelectedItem.ID == TargetPickerItem.CustodiansWithAttributes)
+            if (currentSelectedItem.ID == TargetPickerItem.CustodiansWithAttributes && attributeCombo.SelectedIndex != -1)
             {
                 attributeId = (int)attributeCombo.SelectedValue;
             }
