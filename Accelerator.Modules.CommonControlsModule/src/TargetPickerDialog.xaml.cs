@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Controls;
 using System.Data;
@@ -440,12 +441,13 @@ namespace Accelerator.Modules.CommonControlsModule
                 if (IsCustodiansByAttribute)
                 {
                     // Single quotes are doubled to stay inside the RowFilter string literal, e.g.
-                    // O'Brien becomes O''Brien.
-                    descriptionFilter = string.Format(" AND (Description LIKE '%{0}%' OR AttributeValue LIKE '%{0}%')", _Filter.Replace("'", "''"));
+                    // O'Brien becomes O''Brien, and the wildcards * and % and the brackets are
+                    // bracketed to be taken literally, e.g. 50% becomes 50[%].
+                    descriptionFilter = string.Format(" AND (Description LIKE '%{0}%' OR AttributeValue LIKE '%{0}%')", Regex.Replace(_Filter, @"[\[\]*%]", "[$0]").Replace("'", "''"));
                 }
                 else
                 {
-                    descriptionFilter = string.Format(" AND Description LIKE '%{0}%' ", _Filter.Replace("'", "''"));
+                    descriptionFilter = string.Format(" AND Description LIKE '%{0}%' ", Regex.Replace(_Filter, @"[\[\]*%]", "[$0]").Replace("'", "''"));
                 }
             }
 
