@@ -168,10 +168,16 @@ namespace Accelerator.Modules.RuleBuilder
         }
         
         /// <summary>
-        /// Set the view datamodel flag to true to display grid.
+        /// Set the view datamodel flag to true to display grid, or the load failure when the load
+        /// threw.
         /// </summary>
         private void ruleBuilderWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                HandlePresentationException(e.Error);
+                RuleBuilderVDM.FailedToLoad = true;
+            }
             RuleBuilderVDM.IsDataLoaded = true;
         }
 
