@@ -23,6 +23,11 @@ namespace Accelerator.Modules.RuleBuilder
         private BackgroundWorker ruleBuilderWorker;
         private RuleSummaryDataModel ruleBuilderVDM = null;
         /// <summary>
+        /// The latest change at this view's location that arrived during a load; handled when the
+        /// load completes.
+        /// </summary>
+        private ActiveObjectChangedEventArgs pendingChange = null;
+        /// <summary>
         /// Passed unchanged to every update and delete call; nothing in this class ever changes it
         /// from 1.
         /// </summary>
@@ -99,14 +104,18 @@ namespace Accelerator.Modules.RuleBuilder
         /// <param name="args">the parameters to the event handler</param>
         protected override void OnActiveObjectChanged(object sender, ActiveObjectChangedEventArgs args)
         {
-            // A busy worker cannot be started again, so a change that arrives during a load only
-            // requests cancellation and is then dropped; no reload follows.
+            // A busy worker cannot be started again, so a change at this view's location that
+            // arrives during a load is kept and handled again when the load completes.
             if (ruleBuilderWorker != null)
             {
                 if (ruleBuilderWorker.IsBusy)
                 {
                     ATrace.WriteLine(this, ATraceLevel.Low, "OnActiveObjectChanged - Rulebuilder background worker thread is busy canceling it.");
                     ruleBuilderWorker.CancelAsync();
+                    if (args.Location == MyLocation)
+                    {
+                        pendingChange = args;
+                    }
                     return;
                 }
 
@@ -169,7 +178,7 @@ namespace Accelerator.Modules.RuleBuilder
         
         /// <summary>
         /// Set the view datamodel flag to true to display grid, or the load failure when the load
-        /// threw.
+        /// threw, then handle a case change that arrived during the load.
         /// </summary>
         private void ruleBuilderWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -179,6 +188,12 @@ namespace Accelerator.Modules.RuleBuilder
                 RuleBuilderVDM.FailedToLoad = true;
             }
             RuleBuilderVDM.IsDataLoaded = true;
+            if (pendingChange != null)
+            {
+                ActiveObjectChangedEventArgs change = pendingChange;
+                pendingChange = null;
+                OnActiveObjectChanged(sender, change);
+            }
         }
 
         /// <summary>
