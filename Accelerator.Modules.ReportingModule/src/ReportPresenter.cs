@@ -643,18 +643,28 @@ namespace Accelerator.Modules.ReportingModule.Views
 			} 
 			else if (currentConnectionState == true)
 			{
-				// Only the slot write is locked, so Count is read outside the lock and the list
-				// can change between the check and the write.
-				for (int i = 0; i < ReportVDM.ReportSnapshotsCache.Data.Count; i++)
+				// The UI thread may add or remove entries meanwhile, so the loop reads a copy taken
+				// under the lock, and each write finds its entry again under the lock; an entry
+				// removed meanwhile is not written back.
+				List<ReportSnapshotEntity> snapshots;
+				lock (_reportSnapshotCacheLock)
+				{
+					snapshots = new List<ReportSnapshotEntity>(ReportVDM.ReportSnapshotsCache.Data);
+				}
+				for (int i = 0; i < snapshots.Count; i++)
 				{						
-					if (ReportVDM.ReportSnapshotsCache.Data[i].Status == ReportStatusEnum.Processing)
+					if (snapshots[i].Status == ReportStatusEnum.Processing)
 					{
-						ReportSnapshotEntity reportSnapshot = ReportingService.RefreshReportSnapshot(ReportVDM.ReportSnapshotsCache.Data[i]);
+						ReportSnapshotEntity reportSnapshot = ReportingService.RefreshReportSnapshot(snapshots[i]);
 						if (reportSnapshot != null)
 						{
 							lock (_reportSnapshotCacheLock)
 							{
-								ReportVDM.ReportSnapshotsCache.Data[i] = reportSnapshot;
+								int index = ReportVDM.ReportSnapshotsCache.Data.IndexOf(snapshots[i]);
+								if (index >= 0)
+								{
+									ReportVDM.ReportSnapshotsCache.Data[index] = reportSnapshot;
+								}
 							}
 						}
 					}
