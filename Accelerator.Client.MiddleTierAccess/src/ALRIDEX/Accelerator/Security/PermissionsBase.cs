@@ -2246,8 +2246,8 @@ namespace ALRIDEX.Accelerator.Security
 		}
 
 		/// <summary>
-		/// Returns the dataView of the case permissions for a particular case and permission that
-		/// the user has explicitly been granted.
+		/// Returns the dataView of all the case permissions for a particular case that the
+		/// user has explicitly been granted.
 		/// </summary>
 		private static DataView GetViewByCaseAndPermissionID(Int32 CaseID, Int32 PermissionID, Int32 ProxyID)
 		{
@@ -2256,8 +2256,8 @@ namespace ALRIDEX.Accelerator.Security
 			// permission by sort key.
 			return IsSystemCase(CaseID) ? GetApplicationView(PermissionID, ProxyID) :
 			     GetPermissionView(CasePermissions, string.Format(
-				GetProxyIDFilterFormat(ProxyID, "CaseID = {0} AND PermissionID = {1}"),
-				CaseID, PermissionID));
+				GetProxyIDFilterFormat(ProxyID, "CaseID = {0}"),
+				CaseID));
 		}
 
 		/// <summary>
