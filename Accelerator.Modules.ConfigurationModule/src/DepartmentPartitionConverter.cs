@@ -7,9 +7,9 @@ namespace Accelerator.Modules.ConfigurationModule
     {
         #region IValueConverter Members
         /// <summary>
-        /// With both a value and a parameter, IsReadOnly always yields false and IsEnabled always
-        /// yields true, regardless of the value; other parameters and null inputs return the value
-        /// unchanged.
+        /// With both a value and a parameter, IsReadOnly yields the value and IsEnabled its inverse,
+        /// so a set store is read-only and disabled; other parameters and null inputs return the
+        /// value unchanged.
         /// </summary>
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
@@ -24,11 +24,11 @@ namespace Accelerator.Modules.ConfigurationModule
                 // The parameter name is compared case-insensitively.
                 if (String.Compare(param, "IsReadOnly", true) == 0)
                 {
-                    return false;
+                    return storeset;
                 }
                 else if (String.Compare(param, "IsEnabled", true) == 0)
                 {
-                    return true;
+                    return !storeset;
                 }
             }
             return value;
