@@ -386,8 +386,8 @@ namespace Accelerator.Client.Review
 			if (reviewMode == ReviewMode.Review)
 			{
 				// These three checks are independent ifs, not else-ifs. With analytics on, the
-				// analytics set is appended on top of the set added for the discovery or regular
-				// branch, so the same Facet instance can appear more than once in the collection.
+				// analytics set is appended after the set added for the regular branch; AddRange
+				// skips a facet that the collection already holds.
 				if (isDiscovery && !bAnalyticsEnabled)
 				{
 					facets.AddRange(new Facet[] { principalFacet, markStatusFacet, markingFacet, tagFacet, dateFacet, captureDateFacet, authorFacet, searchFacet, scheduledSearchFacet, typeFacet, directionFacet, policyFacet, policyActionFacet, reviewerFacet, commentFacet, sizeFacet, attachmentsFacet, legalHoldFacet });
