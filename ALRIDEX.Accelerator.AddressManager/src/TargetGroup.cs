@@ -616,7 +616,8 @@ namespace ALRIDEX.Accelerator.AddressManager
             {
                 // -1 sets @TargetGroupID to null, which SqlClient does not send, so the
                 // procedure's own default applies. CaseType.Undefined at the next check leaves
-                // @CaseType as it already is on this instance's command.
+                // @CaseType as it already is on this instance's command; the synchronisation
+                // select declares no @CaseType, so it is not given one.
                 if (TargetGroupID != -1)
                 {
                     aSqlDataAdapter.SelectCommand.Parameters["@TargetGroupID"].Value = TargetGroupID;
@@ -625,7 +626,7 @@ namespace ALRIDEX.Accelerator.AddressManager
                 {
                     aSqlDataAdapter.SelectCommand.Parameters["@TargetGroupID"].Value = null;
                 }
-                if (aCaseType != CaseType.Undefined)
+                if (aCaseType != CaseType.Undefined && aSqlDataAdapter.SelectCommand.Parameters.Contains("@CaseType"))
                 {
                     aSqlDataAdapter.SelectCommand.Parameters["@CaseType"].Value = (int)aCaseType;
                 }
