@@ -30,10 +30,10 @@ namespace ALRIDEX.Accelerator.Common
                         // Throws when no process has this pid, for example one that already
                         // exited; the error is only traced and the wait state stays as it was.
                         Process process = Process.GetProcessById(pid);
-                        // Exited is raised only when EnableRaisingEvents is set, so this comes
-                        // before attaching the handler.
-                        process.EnableRaisingEvents = true;
+                        // The handler is attached before EnableRaisingEvents is set, since a
+                        // process that has already exited raises Exited as soon as it is set.
                         process.Exited += new EventHandler(process_Exited);
+                        process.EnableRaisingEvents = true;
                         processes.Add(process, pid);
                         // Reset under the same lock as process_Exited, so an exit can never leave
                         // the event unsignaled while the table is empty.
