@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
@@ -83,6 +84,18 @@ namespace Accelerator.Tests
             Assert.Equal(new[] { "11:5:Add", "11:6:Remove", "12:5:Add", "12:6:Remove" },
                 ops.ConvertAll(o => o.ItemID + ":" + o.TagID + ":" + o.Operation).ToArray());
             Assert.Equal(2, items.GetTheItemRows().Length);
+        }
+
+        [Fact]
+        public void RemovingAnUnsavedDepartmentMonitoringRemovesThatOne()
+        {
+            var first = new DepartmentMonitoringEntity();
+            var second = new DepartmentMonitoringEntity();
+            var list = new List<DepartmentMonitoringEntity> { first, second };
+
+            list.Remove(second);
+
+            Assert.Same(first, Assert.Single(list));
         }
     }
 }

@@ -395,13 +395,13 @@ namespace ALRIDEX.Accelerator.Interfaces
 
         /// <summary>
         /// Equality depends on ID alone, so two entities with different percentages or caps but the
-        /// same ID compare equal. Every unsaved entity has ID -1, so all of them compare equal to
-        /// each other. Passing null throws. Object.Equals and GetHashCode are not overridden, so
+        /// same ID compare equal. Every unsaved entity has ID -1, so an unsaved entity equals only
+        /// itself. Passing null throws. Object.Equals and GetHashCode are not overridden, so
         /// hash-based collections still use reference identity.
         /// </summary>
         public bool Equals(DepartmentMonitoringEntity other)
         {
-            return this.ID == other.ID;
+            return this.ID == other.ID && (this.ID != -1 || this == other);
         }
 
         /// <summary>
