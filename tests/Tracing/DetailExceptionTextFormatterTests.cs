@@ -43,5 +43,20 @@ namespace Accelerator.Tests
 
             Assert.Contains("Case locked", text.ToString());
         }
+
+        [Fact]
+        public void EachPredictableFailureKeepsItsOwnDefaultText()
+        {
+            // Both classes' static constructors run before the instances below are made.
+            new AccServerUnavailableException();
+            new AccUserNotPermittedException();
+
+            var unavailable = new AccServerUnavailableException();
+            var notPermitted = new AccUserNotPermittedException();
+
+            Assert.Equal("AccServerUnavailableException_Message", unavailable.Message);
+            Assert.Equal("AccUserNotPermittedException_Message", notPermitted.Message);
+            Assert.Equal("AccServerUnavailableException_Message", unavailable.GetLocalizedDefaultExceptionText());
+        }
     }
 }

@@ -11,9 +11,8 @@ namespace ALRIDEX.Accelerator.Common
 	{
 		#region Static Method
 		/// <summary>
-		/// Runs once, before the first constructor call on this type, so this key is set when the
-		/// first instance reads DefaultExceptionText. It needs a matching
-		/// AcceleratorExceptionMessages entry.
+		/// Runs once, before the first constructor call on this type. The key it sets is shared by
+		/// every class, so this class's constructors take their text from its own resource entry.
 		/// </summary>
 		static AccInvalidOperationException()
 		{
@@ -25,7 +24,7 @@ namespace ALRIDEX.Accelerator.Common
 		/// <summary>
 		/// Constructor
 		/// </summary>
-		public AccInvalidOperationException():base(DefaultExceptionText)
+		public AccInvalidOperationException():base(AcceleratorExceptionMessages.AccInvalidOperationException_Message)
 		{
 		}
 
@@ -35,7 +34,7 @@ namespace ALRIDEX.Accelerator.Common
 		/// Constructor
 		/// </summary>
 		/// <param name="e">inner Exception</param>
-		public AccInvalidOperationException(Exception e):base(DefaultExceptionText,e)
+		public AccInvalidOperationException(Exception e):base(AcceleratorExceptionMessages.AccInvalidOperationException_Message,e)
 		{
 		}
 

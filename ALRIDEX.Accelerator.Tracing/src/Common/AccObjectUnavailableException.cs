@@ -11,9 +11,8 @@ namespace ALRIDEX.Accelerator.Common
 	{
 		#region Static Method
 		/// <summary>
-		/// Runs once, before the first constructor call on this type, so the key is in place when
-		/// the first instance reads DefaultExceptionText. The key must exist in
-		/// AcceleratorExceptionMessages.
+		/// Runs once, before the first constructor call on this type. The key it sets is shared by
+		/// every class, so this class's constructors take their text from its own resource entry.
 		/// </summary>
 		static AccObjectUnavailableException()
 		{
@@ -24,7 +23,7 @@ namespace ALRIDEX.Accelerator.Common
 		/// <summary>
 		/// Constructor
 		/// </summary>
-		public AccObjectUnavailableException():base(DefaultExceptionText)
+		public AccObjectUnavailableException():base(AcceleratorExceptionMessages.AccObjectUnavailableException_Message)
 		{
 		}
 
@@ -34,7 +33,7 @@ namespace ALRIDEX.Accelerator.Common
 		/// Constructor
 		/// </summary>
 		/// <param name="e">inner Exception</param>
-		public AccObjectUnavailableException(Exception e):base(DefaultExceptionText,e)
+		public AccObjectUnavailableException(Exception e):base(AcceleratorExceptionMessages.AccObjectUnavailableException_Message,e)
 		{
 		}
 

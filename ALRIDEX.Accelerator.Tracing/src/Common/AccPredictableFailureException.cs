@@ -77,12 +77,14 @@ namespace ALRIDEX.Accelerator.Common
 		}
 
 		/// <summary>
-		/// Default exception text in user preferred language
+		/// Default exception text of this exception's own class in user preferred language: the
+		/// key is the class name followed by "_Message", as the shared static key holds only the
+		/// key of whichever class's static constructor ran last.
 		/// </summary>
 		/// <returns></returns>
 		public string GetLocalizedDefaultExceptionText()
 		{
-			return DefaultExceptionText;
+			return AcceleratorExceptionMessages.ResourceManager.GetString(GetType().Name + "_Message");
 		}
 		#endregion
 		#region ISerializable implementation

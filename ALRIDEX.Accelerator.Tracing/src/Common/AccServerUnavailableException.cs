@@ -11,9 +11,8 @@ namespace ALRIDEX.Accelerator.Common
 	{
 		#region Static Method
 		/// <summary>
-		/// Runs once, before the first constructor call on this type, so this key is set when the
-		/// first instance reads DefaultExceptionText. It needs a matching
-		/// AcceleratorExceptionMessages entry.
+		/// Runs once, before the first constructor call on this type. The key it sets is shared by
+		/// every class, so this class's constructors take their text from its own resource entry.
 		/// </summary>
 		static AccServerUnavailableException()
 		{
@@ -25,7 +24,7 @@ namespace ALRIDEX.Accelerator.Common
 		/// <summary>
 		/// Constructor
 		/// </summary>
-		public AccServerUnavailableException():base(DefaultExceptionText)
+		public AccServerUnavailableException():base(AcceleratorExceptionMessages.AccServerUnavailableException_Message)
 		{
 		}
 
@@ -33,7 +32,7 @@ namespace ALRIDEX.Accelerator.Common
 		/// Constructor
 		/// </summary>
 		/// <param name="e">inner Exception</param>
-		public AccServerUnavailableException(Exception e):base(DefaultExceptionText,e)
+		public AccServerUnavailableException(Exception e):base(AcceleratorExceptionMessages.AccServerUnavailableException_Message,e)
 		{
 		}
 

@@ -37,7 +37,7 @@ namespace ALRIDEX.Accelerator.Common
 		/// <summary>
 		/// Constructor
 		/// </summary>
-		public AccServerValidationFailedException():base(DefaultExceptionText)
+		public AccServerValidationFailedException():base(AcceleratorExceptionMessages.AccServerValidationFailedException_Message)
 		{
 		}
 
@@ -45,7 +45,7 @@ namespace ALRIDEX.Accelerator.Common
 		/// Constructor
 		/// </summary>
 		/// <param name="e">inner Exception</param>
-		public AccServerValidationFailedException(Exception e):base(DefaultExceptionText,e)
+		public AccServerValidationFailedException(Exception e):base(AcceleratorExceptionMessages.AccServerValidationFailedException_Message,e)
 		{
 		}
 

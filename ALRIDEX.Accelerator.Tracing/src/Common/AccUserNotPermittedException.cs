@@ -11,9 +11,8 @@ namespace ALRIDEX.Accelerator.Common
     {
         #region Static Method
         /// <summary>
-        /// Runs once, before the first constructor call on this type, so the first instance's
-        /// default text comes from this key. The key must exist in AcceleratorExceptionMessages, or
-        /// the text is null.
+        /// Runs once, before the first constructor call on this type. The key it sets is shared by
+        /// every class, so this class's constructors take their text from its own resource entry.
         /// </summary>
         static AccUserNotPermittedException()
         {
@@ -25,7 +24,7 @@ namespace ALRIDEX.Accelerator.Common
         /// <summary>
         /// Constructor
         /// </summary>
-        public AccUserNotPermittedException() : base(DefaultExceptionText)
+        public AccUserNotPermittedException() : base(AcceleratorExceptionMessages.AccUserNotPermittedException_Message)
         {
         }
               
@@ -33,7 +32,7 @@ namespace ALRIDEX.Accelerator.Common
         /// Constructor
         /// </summary>
         /// <param name="e">inner Exception</param>
-        public AccUserNotPermittedException(Exception e) : base(DefaultExceptionText, e)
+        public AccUserNotPermittedException(Exception e) : base(AcceleratorExceptionMessages.AccUserNotPermittedException_Message, e)
         {
         }
 
