@@ -438,16 +438,17 @@ namespace Accelerator.Modules.CommonControlsModule
 
             if (!string.IsNullOrEmpty(_Filter))
             {
+                // Single quotes are doubled to stay inside the RowFilter string literal, e.g.
+                // O'Brien becomes O''Brien, and the wildcards * and % and the brackets are
+                // bracketed to be taken literally, e.g. 50% becomes 50[%].
+                string likeText = Regex.Replace(_Filter, @"[\[\]*%]", "[$0]").Replace("'", "''");
                 if (IsCustodiansByAttribute)
                 {
-                    // Single quotes are doubled to stay inside the RowFilter string literal, e.g.
-                    // O'Brien becomes O''Brien, and the wildcards * and % and the brackets are
-                    // bracketed to be taken literally, e.g. 50% becomes 50[%].
-                    descriptionFilter = string.Format(" AND (Description LIKE '%{0}%' OR AttributeValue LIKE '%{0}%')", Regex.Replace(_Filter, @"[\[\]*%]", "[$0]").Replace("'", "''"));
+                    descriptionFilter = string.Format(" AND (Description LIKE '%{0}%' OR AttributeValue LIKE '%{0}%')", likeText);
                 }
                 else
                 {
-                    descriptionFilter = string.Format(" AND Description LIKE '%{0}%' ", Regex.Replace(_Filter, @"[\[\]*%]", "[$0]").Replace("'", "''"));
+                    descriptionFilter = string.Format(" AND Description LIKE '%{0}%' ", likeText);
                 }
             }
 
