@@ -28,8 +28,9 @@ namespace ALRIDEX.Accelerator.Application
         private static string serverUrl = AppConfig.ReportServer;
 
         /// <summary>
-        /// Reporting service.
+        /// Reporting service, one per thread, since each Exec rewrites its Url for the method named.
         /// </summary>
+        [ThreadStatic]
         private static AcceleratorReportingService reportingService = null;
 
         /// <summary>
@@ -92,9 +93,9 @@ namespace ALRIDEX.Accelerator.Application
 
             set
             {
-                // Changing the server drops the cached service so the next Exec builds one for the
-                // new URL. TimeOut has no such step and takes effect only when the service is next
-                // built.
+                // Changing the server drops this thread's cached service so its next Exec builds one
+                // for the new URL. TimeOut has no such step and takes effect only when the service
+                // is next built.
                 if (serverUrl != value)
                 {
                     serverUrl = value;
@@ -142,8 +143,8 @@ namespace ALRIDEX.Accelerator.Application
             get
             {
                 Version result = null;
-                // Requires an earlier Exec to have created the service. The header holds the
-                // version text the server returned.
+                // Requires an earlier Exec on this thread to have created the service. The header
+                // holds the version text the server returned.
                 if (!string.IsNullOrEmpty(reportingService.ServerInfoHeaderValue.ReportServerVersion))
                 {
                     // Picks a version such as 10.50.1600.1 out of the header text. The third part
@@ -188,8 +189,8 @@ namespace ALRIDEX.Accelerator.Application
                 builder.Port = -1;
             }
 
-            // The same shared instance is returned for every method, and each Exec rewrites its
-            // Url for the method named.
+            // This thread's instance is returned, and each Exec rewrites its Url for the method
+            // named, so a call on another thread keeps its own scheme.
             reportingService.Url = builder.ToString();
             return reportingService;
         }
