@@ -599,13 +599,13 @@ namespace Accelerator.Modules.CaseAdministrationModule.Views
            
             emptyCase.FolderType = FolderType.NotFolder;
 
-            // The export folder is inherited from the parent when one is given and has one set.
-            // Otherwise the configured default is used, and C:\ when that is empty too.
+            // The export folder is inherited from the parent when one is given, is found and has
+            // one set. Otherwise the configured default is used, and C:\ when that is empty too.
             if (TheCaseID > 0)
             {
                 CaseEntity ParentCase =  CaseService.GetCaseDetails(TheCaseID, CaseRole.Admin);
 
-                if (!String.IsNullOrEmpty(ParentCase.ExportDirectory))
+                if (ParentCase != null && !String.IsNullOrEmpty(ParentCase.ExportDirectory))
                 {
                     emptyCase.ExportDirectory = ParentCase.ExportDirectory;
                 }
