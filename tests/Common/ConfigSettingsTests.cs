@@ -117,6 +117,18 @@ namespace Accelerator.Tests
             Assert.Equal(EnqueueStates.Enqueued, queue.Enqueue("b"));
         }
 
+        [Fact]
+        public void AQueueWithAPerformanceCounterWaitsAtItsThresholdUntilAnItemIsTaken()
+        {
+            var queue = new ThreadSafeQueue(2, "QueueLength");
+            queue.UpperThreshold = 1;
+            Assert.Equal(EnqueueStates.Enqueued, queue.Enqueue("a"));
+            var pending = System.Threading.Tasks.Task.Run(() => queue.Enqueue("b"));
+            Assert.False(pending.Wait(200));
+            Assert.Equal("a", queue.Dequeue());
+            Assert.Equal(EnqueueStates.Enqueued, pending.Result);
+        }
+
         static void InitFromConsoleArguments()
         {
             TasksModuleInfo.InitFromArguments(new[] { "-CUSTOM:" + (int)ApplicationType.AT + "|7|12" });

@@ -92,6 +92,7 @@ namespace ALRIDEX.Accelerator.Common
             theQueue = new Queue(initialSize);
             performanceCounter = performanceCounterName;
             TheTimeItemQueue = new Queue(initialSize);
+            WaitWhenThresholdReached = true;
             DelayedQueuePollingInterval = 2;
         }
 
