@@ -35,8 +35,8 @@ namespace ALRIDEX.Accelerator.Common
           CreateSTA();
         }
 
-        // If the constructor threw on the STA thread, no signal is sent, so CreateSTA throws after
-        // its timeout and this line is not reached.
+        // If the constructor threw on the STA thread, CreateSTA throws with that cause and this
+        // line is not reached.
         return m_objectInSTA;
       }
     }
@@ -73,12 +73,20 @@ namespace ALRIDEX.Accelerator.Common
 
       m_staThread.Start();
 
-      // The caller is blocked for up to 60 seconds until the object exists. A timeout leaves the
-      // thread set, so a later read returns null.
+      // The caller is blocked for up to 60 seconds until the object exists or its creation fails.
+      // A timeout leaves the thread set, so a later read returns null.
       bool signaled = m_objectAvailableEvent.WaitOne( TimeSpan.FromSeconds( 60 ), false );
       if ( !signaled )
       {
         throw new Exception( "STA thread failed to signal successful creation." );
+      }
+      if ( m_creationError != null )
+      {
+        // The thread and the error are cleared so that a later read tries the creation again.
+        Exception cause = m_creationError;
+        m_creationError = null;
+        m_staThread = null;
+        throw new Exception( "STA thread failed to create the object.", cause );
       }
     }
 
@@ -110,6 +118,12 @@ namespace ALRIDEX.Accelerator.Common
       catch ( Exception e )
       {
         ATrace.WriteLine( this, ATraceLevel.Error, e, "CObjectInSTA.ThreadMain: Exception on STA thread." );
+        if ( m_objectInSTA == null )
+        {
+          // The constructor threw: the waiting caller is told at once, with the cause.
+          m_creationError = e;
+          m_objectAvailableEvent.Set();
+        }
       }
       finally
       {
@@ -122,6 +136,7 @@ namespace ALRIDEX.Accelerator.Common
 
     protected I m_objectInSTA;
     protected Thread m_staThread;
+    protected Exception m_creationError;
     protected AutoResetEvent m_objectAvailableEvent = new AutoResetEvent( false );
     protected AutoResetEvent m_shutdownEvent = new AutoResetEvent( false );
   }
