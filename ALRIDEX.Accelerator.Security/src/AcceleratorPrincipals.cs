@@ -214,6 +214,12 @@ namespace ALRIDEX.Accelerator.Security
 
 				this.GetUserDetails( LoginName, principalRow );
 
+				// A failed directory lookup leaves the new row without a SID; it is not added.
+				if ( string.IsNullOrEmpty( principalRow["SID"] as string ) )
+				{
+					throw new Exception( "The directory lookup failed for user " + LoginName );
+				}
+
 				tempPerinspack.tblPrincipal.AddtblPrincipalRow(principalRow);
 
 				// Update makes its own admin demand and closes the connection when done.
