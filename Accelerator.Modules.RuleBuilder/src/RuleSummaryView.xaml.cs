@@ -363,8 +363,8 @@ namespace Accelerator.Modules.RuleBuilder
         {
             RuleListEventArgs ruleListEventArgs = e as RuleListEventArgs;
             RuleSummaryDataModel vdm = DataContext as RuleSummaryDataModel;
-            // Saving goes ahead only when at least one rule is selected. IsEdited is cleared at
-            // the end whether or not the save succeeded.
+            // Saving goes ahead only when at least one rule is selected. IsEdited is cleared only
+            // once the save succeeds, so a failed save keeps the edits marked as unsaved.
             if (ruleListEventArgs.SelectedRules != null && ruleListEventArgs.SelectedRules.Length > 0)
             {
                 ParserParams param = new ParserParams();
@@ -441,6 +441,7 @@ namespace Accelerator.Modules.RuleBuilder
                                 ReRunAllRules(false, false);
                             }
                             EnableRulesList(true);
+                            presenter.RuleBuilderVDM.IsEdited = false;
                         }
                         catch (Exception exp)
                         {
@@ -471,7 +472,6 @@ namespace Accelerator.Modules.RuleBuilder
                     }
                 }
             }
-            presenter.RuleBuilderVDM.IsEdited = false;
         }
 
         private CustodianManagerOptions GetCustodianOptions()
