@@ -973,10 +973,13 @@ namespace ALRIDEX.Accelerator.AddressManager {
 				if(TargetID != -1) {
 					aSqlDataAdapter.SelectCommand.Parameters["@AddressOwnerID"].Value = TargetID;
 				}
+				// The attribute select declares neither case parameter, so each is set only on a
+				// select that declares it.
 				if(aCaseType != CaseType.Undefined) {
-					aSqlDataAdapter.SelectCommand.Parameters["@CaseType"].Value = (int)aCaseType;
+					if(aSqlDataAdapter.SelectCommand.Parameters.Contains("@CaseType"))
+						aSqlDataAdapter.SelectCommand.Parameters["@CaseType"].Value = (int)aCaseType;
 				} 
-				else if(CaseID != -1) {
+				else if(CaseID != -1 && aSqlDataAdapter.SelectCommand.Parameters.Contains("@CaseID")) {
 					aSqlDataAdapter.SelectCommand.Parameters["@CaseID"].Value = CaseID;
 				}
 				// The RowVersion filter is applied only for positive values. Callers pass -1 to
