@@ -123,6 +123,22 @@ namespace Accelerator.Tests
         }
 
         [Fact]
+        public void AClonedEmployeeKeepsItsMembershipsAndChangeEventsToItself()
+        {
+            var ann = new EmployeeDetailedEntity { DisplayName = "Ann Lee" };
+            var sales = new EmployeeMemberOfGroupEntity();
+            ann.GroupMembership = new List<EmployeeMemberOfGroupEntity> { sales };
+            var changed = new List<string>();
+            ann.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
+
+            var copy = (EmployeeDetailedEntity)ann.Clone();
+            copy.GroupMembership = new List<EmployeeMemberOfGroupEntity>();
+
+            Assert.Equal(new[] { sales }, ann.GroupMembership);
+            Assert.Empty(changed);
+        }
+
+        [Fact]
         public void AGroupAndItsMembersAreSavedSynchronisedAndDeleted()
         {
             var model = new EmployeeManagementSummaryDataModel();

@@ -889,9 +889,15 @@ namespace ALRIDEX.Accelerator.Interfaces {
       /// </summary>
       /// <returns></returns>
       public object Clone() {
-         // Shallow copy. The clone shares the same list instances and the same subscribers as the
-         // original, so changing a list on one is visible on the other.
-         return this.MemberwiseClone();
+         // The clone gets lists of its own, holding the same items, and starts with no
+         // subscribers, so changing a list on one is not seen on the other.
+         EmployeeDetailedEntity copy = (EmployeeDetailedEntity)this.MemberwiseClone();
+         copy._PropertyChanged = null;
+         copy._DeptHistory = new List<EmployeeHistoricMemberOfDeptEntity>(_DeptHistory);
+         copy._DeptMembership = new List<EmployeeMemberOfDeptEntity>(_DeptMembership);
+         copy._GroupMembership = new List<EmployeeMemberOfGroupEntity>(_GroupMembership);
+         copy._PermissionHistory = new List<HistoricPermissionEntity>(_PermissionHistory);
+         return copy;
       }
    }
 }
