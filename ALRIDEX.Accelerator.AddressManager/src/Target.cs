@@ -974,10 +974,9 @@ namespace ALRIDEX.Accelerator.AddressManager {
 					aSqlDataAdapter.SelectCommand.Parameters["@AddressOwnerID"].Value = TargetID;
 				}
 				// The attribute select declares neither case parameter, so each is set only on a
-				// select that declares it.
-				if(aCaseType != CaseType.Undefined) {
-					if(aSqlDataAdapter.SelectCommand.Parameters.Contains("@CaseType"))
-						aSqlDataAdapter.SelectCommand.Parameters["@CaseType"].Value = (int)aCaseType;
+				// select that declares it (a case type comes with no case ID, as checked above).
+				if(aCaseType != CaseType.Undefined && aSqlDataAdapter.SelectCommand.Parameters.Contains("@CaseType")) {
+					aSqlDataAdapter.SelectCommand.Parameters["@CaseType"].Value = (int)aCaseType;
 				} 
 				else if(CaseID != -1 && aSqlDataAdapter.SelectCommand.Parameters.Contains("@CaseID")) {
 					aSqlDataAdapter.SelectCommand.Parameters["@CaseID"].Value = CaseID;
